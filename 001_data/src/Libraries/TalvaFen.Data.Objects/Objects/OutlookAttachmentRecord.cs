@@ -1,0 +1,48 @@
+using System;
+
+namespace TalvaFen.Data.Objects.Objects
+{
+    public class OutlookAttachmentRecord : IEquatable<OutlookAttachmentRecord>
+    {
+        public OutlookAttachmentRecord(string fileName, long size, int position)
+        {
+            FileName = fileName;
+            Size = size;
+            Position = position;
+        }
+
+        public long Size
+        {
+            get;
+            private set;
+        }
+        public string FileName
+        {
+            get;
+            private set;
+        }
+        public int Position
+        {
+            get;
+            private set;
+        }
+
+        public bool Equals(OutlookAttachmentRecord other)
+        {
+            if (other == null)
+            {
+                return false;
+            }
+
+            if (Size == other.Size)
+            {
+                if (string.Equals(FileName, other.FileName))
+                {
+                    return Position == other.Position;
+                }
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,435 @@
+namespace TalvaFen.Logging
+{
+    using System;
+    using System.Diagnostics;
+    using System.Globalization;
+    using System.IO;
+    using Common.Logging;
+    using Common.Logging.Simple;
+    using Data.Objects;
+
+    public sealed class LoggingHelper : IDisposable
+    {
+        #region Fields
+
+        /// <summary>
+        /// Whether debug logging is enabled.
+        /// </summary>
+        private bool isDisposed;
+        private string logFilePath;
+        private StreamWriter sw;
+        private ILog logger;
+        private static LoggingHelper instance;
+        private static readonly object _syncLock = new object();
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Prevents outside instantiation.
+        /// </summary>
+        private LoggingHelper()
+        {
+            Initialize();
+        }
+
+        /// <summary>
+        /// Gets Instance
+        /// </summary>
+        public static LoggingHelper Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (_syncLock)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new LoggingHelper();
+                        }
+                    }
+                }
+
+                return instance;
+            }
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        /// <summary>
+        /// Log File path.
+        /// </summary>
+        public string LogFilePath
+        {
+            get { return logFilePath; }
+        }
+        #endregion
+
+        #region Private Methods
+
+        private void Initialize()
+        {
+            string workingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+
+            if (string.IsNullOrEmpty(workingDirectory))
+            {
+                LogManager.Adapter = new ConsoleOutLoggerFactoryAdapter();
+                logger = LogManager.GetLogger("LoggingHelper");
+                return;
+            }
+
+            if (!Directory.Exists(workingDirectory))
+            {
+                DirectoryInfo di = Directory.CreateDirectory(workingDirectory);
+            }
+
+            logFilePath = string.Format(CultureInfo.InvariantCulture, "{0}\\Logs", workingDirectory);
+
+            if (!Directory.Exists(logFilePath))
+            {
+                DirectoryInfo di = Directory.CreateDirectory(logFilePath);
+            }
+
+            logFilePath = string.Format(CultureInfo.InvariantCulture, "{0}\\Logs\\Log_{1}.txt", workingDirectory, DateTime.Now.ToString("yyyyMMdd_HHmmssffff", CultureInfo.CurrentCulture));
+
+            var properties = new System.Collections.Specialized.NameValueCollection();
+            properties["showDateTime"] = "true";
+            properties["level"] = "DEBUG";
+            properties["showLogName"] = "true";
+            properties["dateTimeFormat"] = "yyyy-MM-dd HH:mm:ss:fff";
+
+            try
+            {
+                sw = File.AppendText(logFilePath);
+                sw.AutoFlush = true;
+                sw.Flush();
+                LogManager.Adapter = new ConsoleOutLoggerFactoryAdapter(properties);
+                logger = LogManager.GetLogger("LoggingHelper");
+            }
+            catch (Exception)
+            {
+                LogManager.Adapter = new ConsoleOutLoggerFactoryAdapter();
+                logger = LogManager.GetLogger("LoggingHelper");
+            }
+        }
+
+        /// <summary>
+        /// Fatals the format.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="args">The args.</param>
+        public void FatalFormat(string format, params object[] args)
+        {
+            try
+            {
+                if (sw != null)
+                {
+                    if (logger == null) { return; }
+                    logger.FatalFormat(CultureInfo.InvariantCulture, format, args);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Debug(format);
+                this.Dump("[FatalFormat]-Exception in LoggingHelper", ex);
+            }
+        }
+
+        public void TraceFormat(string format, params object[] args)
+        {
+            try
+            {
+                if (sw != null)
+                {
+                    if (logger == null) { return; }
+                    logger.TraceFormat(CultureInfo.InvariantCulture, format, args);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Debug(format);
+                this.Dump("[TraceFormat]-Exception in LoggingHelper", ex);
+            }
+        }
+
+        /// <summary>
+        /// Informations the format.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="args">The args.</param>
+        public void InfoFormat(string format, params object[] args)
+        {
+            try
+            {
+                if (sw != null)
+                {
+                    if (logger == null) { return; }
+                    logger.InfoFormat(CultureInfo.InvariantCulture, format, args);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Debug(format);
+                this.Dump("[InfoFormat]-Exception in LoggingHelper", ex);
+            }
+        }
+
+        /// <summary>
+        /// Warns the format.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="args">The args.</param>
+        public void WarnFormat(string format, params object[] args)
+        {
+            try
+            {
+                if (sw != null)
+                {
+                    if (logger == null) { return; }
+                    logger.WarnFormat(CultureInfo.InvariantCulture, format, args);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Debug(format);
+                this.Dump("[WarnFormat]-Exception in LoggingHelper", ex);
+            }
+        }
+
+        /// <summary>
+        /// Errors the format.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="args">The args.</param>
+        public void ErrorFormat(string format, params object[] args)
+        {
+            try
+            {
+                if (sw != null)
+                {
+                    if (logger == null) { return; }
+                    logger.ErrorFormat(CultureInfo.InvariantCulture, format, args);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Debug(format);
+                this.Dump("[ErrorFormat]-Exception in LoggingHelper", ex);
+            }
+        }
+
+        /// <summary>
+        /// Debugs the format.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="args">The args.</param>
+        public void DebugFormat(string format, params object[] args)
+        {
+            if (isDisposed)
+            {
+                try
+                {
+                    if (sw != null && logger != null)
+                    {
+                        logger.DebugFormat(CultureInfo.InvariantCulture, format, args);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    this.Debug(format);
+                    this.Dump("[DebugFormat]-Exception in LoggingHelper", ex);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Log an error message
+        /// </summary>
+        /// <param name="message"></param>
+        public void Error(object message)
+        {
+            if (sw != null)
+            {
+                if (logger == null) { return; }
+                logger.Error(message);
+            }
+        }
+
+        /// <summary>
+        /// Log a fatal error message.
+        /// </summary>
+        /// <param name="message"></param>
+        public void Fatal(object message)
+        {
+            if (sw != null)
+            {
+                if (logger == null) { return; }
+                logger.Fatal(message);
+            }
+        }
+
+        public void Trace(object message)
+        {
+            if (sw != null)
+            {
+                if (logger == null) { return; }
+                logger.Trace(message);
+            }
+        }
+
+        /// <summary>
+        /// Logs the specified message.
+        /// </summary>
+        /// <param name="message"></param>
+        public void Warn(object message)
+        {
+            if (sw != null)
+            {
+                if (logger == null) { return; }
+                logger.Warn(message);
+            }
+        }
+
+        /// <summary>
+        /// Logs a message.
+        /// </summary>
+        /// <param name="message"></param>
+        public void Info(object message)
+        {
+            if (sw != null)
+            {
+                if (logger == null) { return; }
+                logger.Info(message);
+            }
+        }
+
+        /// <summary>
+        /// Logs a debug message.
+        /// </summary>
+        /// <param name="message">Message to log</param>
+        public void Debug(object message)
+        {
+            if (isDisposed)
+            {
+                if (sw != null && logger != null)
+                {
+                    logger.Debug(message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Dumps the specified ex.
+        /// </summary>
+        /// <param name="header">The header.</param>
+        /// <param name="ex">The ex.</param>
+        public void Dump(string header, Exception ex)
+        {
+            if (ex == null) { return; }
+
+            string text = ex.ToString();
+
+            if (!string.IsNullOrEmpty(text))
+            {
+                text = text.Replace("\n", "\n\t");
+                text = text.Replace("at ", "\r\n\t\tStackTrace: \r\n\t\t\t@ ");
+                text = text.Replace("--- End of stack trace from previous", "\r\n\t\t\t--- End of stack trace from previous");
+                text = text.Replace("--- End of inner", "\r\n\t\t\t--- End of inner");
+                text = text.Replace("---> ", "\r\n\t\t\t--> ");
+                text = text.Replace("Source: ", "\r\n\t\t\tSource: ");
+
+                logger.FatalFormat(CultureInfo.InvariantCulture, "[DumpEx]-{0}:{1}", header, text);
+            }
+        }
+
+        /// <summary>
+        /// Dumps the specified text with stack trace.
+        /// </summary>
+        /// <param name="text">The text.</param>
+        public void DumpWithStackTrace(string text)
+        {
+            var stackFrames = new StackTrace().GetFrames();
+            string stackTraceText = string.Empty;
+
+            foreach (StackFrame stackFrame in stackFrames)
+            {
+                stackTraceText = string.Concat(stackTraceText, stackFrame.GetMethod().ToString(), Environment.NewLine);
+            }
+
+            this.DebugFormat("[Console:DumpWithStackTrace] {0}:{1}", text, stackTraceText);
+        }
+
+        /// <summary>
+        /// Dumps the stack trace.
+        /// </summary>
+        /// <param name="text">The text.</param>
+        /// <param name="stackTrace">The stack trace.</param>
+        public void DumpStackTrace(string text, StackTrace stackTrace)
+        {
+            if (stackTrace != null)
+            {
+                var stackFrames = stackTrace.GetFrames();
+                string stackTraceText = string.Empty;
+
+                foreach (StackFrame stackFrame in stackFrames)
+                {
+                    stackTraceText = string.Concat(stackTraceText, stackFrame.GetMethod().ToString(), Environment.NewLine);
+                }
+
+                this.DebugFormat("[Console:DumpWithStackTrace] {0}:{1}", text, stackTraceText);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (sw != null)
+            {
+                this.Debug(".....Disposing of all resources, cleaning up the LoggingHelper......");
+                sw.Dispose();
+                sw = null;
+            }
+
+            LoggingHelper.instance = null;
+        }
+
+        public void EnableDebugLogs(bool debugLogging)
+        {
+            this.isDisposed = debugLogging;
+        }
+        public bool IsDebugEnabled
+        {
+            get
+            {
+                return this.isDisposed;
+            }
+        }
+        public void LogPerformance(int sTime, int eTime, string format, params object[] args)
+        {
+            int performance = eTime - sTime;
+
+            if (performance > 0)
+            {
+                var message = string.Format(format, args);
+                string text = string.Format("Performance(sec): {0}{1}", performance, message);
+                this.FatalFormat(text, new object[0]);
+            }
+        }
+
+        public void LogPerformanceDebug(int sTime, int eTime, string format, params object[] args)
+        {
+            int performance = eTime - sTime;
+
+            if (performance > 5)
+            {
+                var message = string.Format(format, args);
+                string text = string.Format("Performance(sec): {0}{1}", performance, message);
+                this.DebugFormat(text, new object[0]);
+
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region MenuItemList
+
+	internal sealed class MenuItemList {
+		internal static readonly MenuItemList reasonDisposed;
+	}
+
+	#endregion
+}

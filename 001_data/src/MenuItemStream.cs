@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace TalvaFen.Data.Objects {
+	#region MenuItemStream
+
+	internal sealed class MenuItemStream {
+		internal static IEnumerable<Objects.FolderClass> reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region MenuItemToken
+
+	internal sealed class MenuItemToken {
+		internal static readonly MenuItemToken reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region MethodConverter
+
+	internal sealed class MethodConverter {
+		protected internal static readonly MethodConverter reasonDisposed;
+	}
+
+	#endregion
+}

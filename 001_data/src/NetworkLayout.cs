@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region NetworkLayout
+
+	internal sealed class NetworkLayout {
+		internal static readonly NetworkLayout reasonDisposed;
+	}
+
+	#endregion
+}

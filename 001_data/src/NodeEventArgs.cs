@@ -1,0 +1,11 @@
+namespace TalvaFen.Data.Objects 
+{
+	#region NodeEventArgs
+
+	internal sealed class NodeEventArgs
+	{
+		internal static readonly NodeEventArgs reasonDisposed;
+	}
+
+	#endregion
+}

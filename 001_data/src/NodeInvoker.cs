@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region NodeInvoker
+
+	internal sealed class NodeInvoker {
+		internal static readonly NodeInvoker reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,11 @@
+namespace TalvaFen.Data.Objects 
+{
+	#region NodeLayout
+
+	internal sealed class NodeLayout
+	{
+		internal static readonly NodeLayout reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region NodeService
+
+	internal sealed class NodeService {
+		internal static readonly NodeService reasonDisposed;
+	}
+
+	#endregion
+}

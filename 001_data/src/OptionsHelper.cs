@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region OptionsHelper
+
+	internal sealed class OptionsHelper {
+		internal static readonly OptionsHelper reasonDisposed;
+	}
+
+	#endregion
+}

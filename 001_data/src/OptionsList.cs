@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region OptionsList
+
+	internal sealed class OptionsList {
+		internal static readonly OptionsList reasonDisposed;
+	}
+
+	#endregion
+}

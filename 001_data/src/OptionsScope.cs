@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region OptionsScope
+
+	internal sealed class OptionsScope {
+		internal static readonly OptionsScope reasonDisposed;
+	}
+
+	#endregion
+}

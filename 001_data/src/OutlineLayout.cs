@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region OutlineLayout
+
+	internal sealed class OutlineLayout {
+		protected internal static readonly OutlineLayout reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,10 @@
+namespace TalvaFen.Data.Objects {
+	#region OutlineSet
+
+	internal sealed class OutlineSet {
+		internal static readonly OutlineSet reasonDisposed;
+		protected internal static readonly OutlineSet logInstance;
+	}
+
+	#endregion
+}

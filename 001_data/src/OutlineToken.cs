@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region OutlineToken
+
+	internal sealed class OutlineToken {
+		internal static readonly OutlineToken reasonDisposed;
+	}
+
+	#endregion
+}

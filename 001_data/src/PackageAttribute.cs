@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PackageAttribute
+
+	internal sealed class PackageAttribute {
+		internal static string reasonDisposed;
+	}
+
+	#endregion
+}

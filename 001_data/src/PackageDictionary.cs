@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PackageDictionary
+
+	internal sealed class PackageDictionary {
+		internal static readonly PackageDictionary reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PackageStack
+
+	internal sealed class PackageStack {
+		internal static readonly PackageStack reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PackageType
+
+	internal sealed class PackageType {
+		protected internal static readonly PackageType reasonDisposed;
+	}
+
+	#endregion
+}

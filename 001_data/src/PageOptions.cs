@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PageOptions
+
+	internal sealed class PageOptions {
+		internal static readonly PageOptions reasonDisposed;
+	}
+
+	#endregion
+}

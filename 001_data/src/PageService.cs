@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PageService
+
+	internal sealed class PageService {
+		internal static readonly PageService reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PageSet
+
+	internal sealed class PageSet {
+		internal static readonly PageSet reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PaneEventArgs
+
+	internal sealed class PaneEventArgs {
+		internal static readonly PaneEventArgs reasonDisposed;
+	}
+
+	#endregion
+}

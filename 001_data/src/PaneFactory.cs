@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PaneFactory
+
+	internal sealed class PaneFactory {
+		protected internal static readonly PaneFactory reasonDisposed;
+	}
+
+	#endregion
+}

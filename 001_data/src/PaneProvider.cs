@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PaneProvider
+
+	internal sealed class PaneProvider {
+		internal static readonly PaneProvider reasonDisposed;
+	}
+
+	#endregion
+}

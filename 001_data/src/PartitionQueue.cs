@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PartitionQueue
+
+	internal sealed class PartitionQueue {
+		internal static readonly PartitionQueue reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PathStack
+
+	internal sealed class PathStack {
+		internal static readonly PathStack reasonDisposed;
+	}
+
+	#endregion
+}

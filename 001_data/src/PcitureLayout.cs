@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PcitureLayout
+
+	internal sealed class PcitureLayout {
+		internal static readonly PcitureLayout reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PcitureQueue
+
+	internal sealed class PcitureQueue {
+		protected internal static readonly PcitureQueue reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,11 @@
+namespace TalvaFen.Data.Objects 
+{
+	#region PluginManager
+
+	internal sealed class PluginManager
+	{
+		internal static readonly PluginManager reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region PluginType
+
+	internal sealed class PluginType {
+		protected internal static readonly PluginType reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ProjectLoader
+
+	internal sealed class ProjectLoader {
+		protected internal static readonly ProjectLoader reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ProjectSet
+
+	internal sealed class ProjectSet {
+		internal static readonly ProjectSet reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,11 @@
+using System.Security;
+
+namespace TalvaFen.Data.Objects {
+	#region ProjectType
+
+	internal sealed class ProjectType {
+		internal static readonly ProjectType reasonDisposed;
+	}
+
+	#endregion
+}

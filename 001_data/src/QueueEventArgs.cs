@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region QueueEventArgs
+
+	internal sealed class QueueEventArgs {
+		protected internal static readonly QueueEventArgs reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region QueueService
+
+	internal sealed class QueueService {
+		internal static readonly QueueService reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region QueueTree
+
+	internal sealed class QueueTree {
+		internal static readonly QueueTree reasonDisposed;
+	}
+
+	#endregion
+}

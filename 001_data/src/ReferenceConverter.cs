@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ReferenceConverter
+
+	internal sealed class ReferenceConverter {
+		internal static readonly ReferenceConverter reasonDisposed;
+	}
+
+	#endregion
+}

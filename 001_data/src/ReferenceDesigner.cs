@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ReferenceDesigner
+
+	internal sealed class ReferenceDesigner {
+		internal static readonly ReferenceDesigner reasonDisposed;
+	}
+
+	#endregion
+}

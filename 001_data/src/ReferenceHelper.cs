@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ReferenceHelper
+
+	internal sealed class ReferenceHelper {
+		internal static readonly ReferenceHelper reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region RegistryAttribute
+
+	internal sealed class RegistryAttribute {
+		internal static readonly RegistryAttribute reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region RegistryInfo
+
+	internal sealed class RegistryInfo {
+		internal static readonly RegistryInfo reasonDisposed;
+	}
+
+	#endregion
+}

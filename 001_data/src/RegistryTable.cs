@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region RegistryTable
+
+	internal sealed class RegistryTable {
+		internal static readonly RegistryTable reasonDisposed;
+	}
+
+	#endregion
+}

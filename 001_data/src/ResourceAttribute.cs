@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ResourceAttribute
+
+	internal sealed class ResourceAttribute {
+		internal static readonly ResourceAttribute reasonDisposed;
+	}
+
+	#endregion
+}

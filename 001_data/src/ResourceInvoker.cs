@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ResourceInvoker
+
+	internal sealed class ResourceInvoker {
+		internal static readonly ResourceInvoker reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ServerInvoker
+
+	internal sealed class ServerInvoker {
+		internal static readonly ServerInvoker reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ServerTree
+
+	internal sealed class ServerTree {
+		internal static readonly ServerTree reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region ServerType
+
+	internal sealed class ServerType {
+		internal static readonly ServerType reasonDisposed;
+	}
+
+	#endregion
+}

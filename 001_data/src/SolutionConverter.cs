@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionConverter
+
+	internal sealed class SolutionConverter {
+		internal static readonly SolutionConverter reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionEditor
+
+	internal sealed class SolutionEditor {
+		protected internal static readonly SolutionEditor reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionEventArgs
+
+	internal sealed class SolutionEventArgs {
+		internal static readonly SolutionEventArgs reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionProvider
+
+	internal sealed class SolutionProvider {
+		internal static readonly SolutionProvider reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionSet
+
+	internal sealed class SolutionSet {
+		internal static readonly SolutionSet reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionStack
+
+	internal sealed class SolutionStack {
+		internal static readonly SolutionStack reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Data.Objects {
+	#region SolutionStream
+
+	internal sealed class SolutionStream {
+		internal static readonly SolutionStream reasonDisposed;
+	}
+
+	#endregion
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConditionAttribute
+    {
+        internal static readonly ConditionAttribute reasonDisposed;
+    }
+}

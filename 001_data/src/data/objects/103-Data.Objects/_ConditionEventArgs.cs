@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConditionEventArgs
+    {
+        internal static readonly ConditionEventArgs reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorSettings
+    {
+        internal static readonly ActivatorSettings reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigDesigner
+    {
+        internal static readonly ConfigDesigner reasonDisposed;
+    }
+}

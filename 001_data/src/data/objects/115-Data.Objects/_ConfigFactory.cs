@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigFactory
+    {
+        internal static readonly ConfigFactory reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigManager
+    {
+        internal static readonly ConfigManager reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigQueue
+    {
+        internal static readonly ConfigQueue reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigStack
+    {
+        protected internal static readonly ConfigStack reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivityDesigner
+    {
+        internal static readonly ActivityDesigner reasonDisposed;
+    }
+}

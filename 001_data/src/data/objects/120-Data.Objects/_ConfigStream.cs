@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigStream
+    {
+        protected internal static readonly ConfigStream reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ConfigType
+    {
+        internal static readonly ConfigType reasonDisposed;
+    }
+}

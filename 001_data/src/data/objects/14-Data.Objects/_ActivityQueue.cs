@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivityQueue
+    {
+        protected internal static readonly ActivityQueue reasonDisposed;
+    }
+}

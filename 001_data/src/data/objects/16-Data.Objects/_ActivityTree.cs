@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivityTree
+    {
+        internal static readonly ActivityTree reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinContext
+    {
+        protected internal static readonly AddinContext reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinHelper
+    {
+        protected internal static readonly AddinHelper reasonDisposed;
+    }
+}

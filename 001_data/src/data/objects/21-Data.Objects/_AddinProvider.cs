@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinProvider
+    {
+        protected internal static readonly AddinProvider reasonDisposed;
+    }
+}

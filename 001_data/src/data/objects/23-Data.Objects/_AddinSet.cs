@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinSet
+    {
+        protected internal static readonly AddinSet reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinSettings
+    {
+        internal static readonly AddinSettings reasonDisposed;
+    }
+}

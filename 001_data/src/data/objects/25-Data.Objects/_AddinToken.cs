@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AddinToken
+    {
+        internal static readonly AddinToken reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AspectHelper
+    {
+        internal static readonly AspectHelper reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AspectOptions
+    {
+        internal static readonly AspectOptions reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActionDictionary
+    {
+        protected internal static readonly ActionDictionary reasonDisposed;
+    }
+}

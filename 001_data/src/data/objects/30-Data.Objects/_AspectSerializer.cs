@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AspectSerializer
+    {
+        internal static readonly AspectSerializer reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AspectSet
+    {
+        internal static readonly AspectSet reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AspectSite
+    {
+        protected internal static readonly AspectSite reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssemblyEventArgs
+    {
+        internal static readonly AssemblyEventArgs reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssemblyHelper
+    {
+        internal static readonly AssemblyHelper reasonDisposed;
+    }
+}

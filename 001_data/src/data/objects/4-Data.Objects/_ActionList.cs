@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActionList
+    {
+        protected internal static readonly ActionList reasonDisposed;
+    }
+}

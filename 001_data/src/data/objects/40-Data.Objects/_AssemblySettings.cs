@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssemblySettings
+    {
+        protected internal static readonly AssemblySettings reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssemblyTable
+    {
+        internal static readonly AssemblyTable reasonDisposed;
+    }
+}

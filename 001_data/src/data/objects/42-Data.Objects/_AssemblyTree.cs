@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssemblyTree
+    {
+        protected internal static readonly AssemblyTree reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssistantStream
+    {
+        internal static readonly AssistantStream reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class AssistantTree
+    {
+        protected internal static readonly AssistantTree reasonDisposed;
+    }
+}

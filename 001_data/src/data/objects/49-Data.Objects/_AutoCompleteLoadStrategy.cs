@@ -1,0 +1,15 @@
+namespace TalvaFen.Data.Objects
+{
+    public enum AutoCompleteLoadStrategy
+    {
+        MyContacts,
+        Everything,
+        Contacts100,
+        Contacts250,
+        Contacts500,
+        Contacts750,
+        Contacts1000,
+        Contacts1250,
+        Contacts3500
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BitmapCollection
+    {
+        internal static readonly BitmapCollection reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BookmarkEventArgs
+    {
+        internal static readonly BookmarkEventArgs reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BookmarkOptions
+    {
+        internal static readonly BookmarkOptions reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BookmarkSerializer
+    {
+        internal static readonly BookmarkSerializer reasonDisposed;
+    }
+}

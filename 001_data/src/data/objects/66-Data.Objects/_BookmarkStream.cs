@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BookmarkStream
+    {
+        protected internal static readonly BookmarkStream reasonDisposed;
+    }
+}

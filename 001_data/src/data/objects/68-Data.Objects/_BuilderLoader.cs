@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BuilderLoader
+    {
+        internal static readonly BuilderLoader reasonDisposed;
+    }
+}

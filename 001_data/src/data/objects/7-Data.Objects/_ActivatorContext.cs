@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorContext
+    {
+        internal static readonly ActivatorContext reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class BuilderType
+    {
+        internal static readonly BuilderType reasonDisposed;
+    }
+}

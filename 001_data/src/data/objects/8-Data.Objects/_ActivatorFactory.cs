@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorFactory
+    {
+        internal static readonly ActivatorFactory reasonDisposed;
+    }
+}

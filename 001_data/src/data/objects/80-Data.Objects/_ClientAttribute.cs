@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ClientAttribute
+    {
+        internal static readonly ClientAttribute reasonDisposed;
+    }
+}

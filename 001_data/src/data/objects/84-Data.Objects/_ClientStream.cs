@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ClientStream
+    {
+        protected internal static readonly ClientStream reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class CommandDesigner
+    {
+        internal static readonly CommandDesigner reasonDisposed;
+    }
+}

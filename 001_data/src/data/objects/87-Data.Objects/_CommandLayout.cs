@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class CommandLayout
+    {
+        protected internal static readonly CommandLayout reasonDisposed;
+    }
+}

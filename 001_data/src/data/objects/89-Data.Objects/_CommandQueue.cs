@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class CommandQueue
+    {
+        internal static readonly CommandQueue reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorHelper
+    {
+        internal static readonly ActivatorHelper reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class CommandTree
+    {
+        protected internal static readonly CommandTree reasonDisposed;
+    }
+}

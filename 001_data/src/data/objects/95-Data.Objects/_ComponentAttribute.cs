@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ComponentAttribute
+    {
+        protected internal static readonly ComponentAttribute reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ComponentSettings
+    {
+        protected internal static readonly ComponentSettings reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ComponentToken
+    {
+        protected internal static readonly ComponentToken reasonDisposed;
+    }
+}

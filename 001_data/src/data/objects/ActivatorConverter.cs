@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorConverter
+    {
+        internal static readonly ActivatorConverter reasonDisposed;
+    }
+}

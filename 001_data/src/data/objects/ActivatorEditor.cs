@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivatorEditor
+    {
+        internal static readonly ActivatorEditor reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivityFactory
+    {
+        internal static readonly ActivityFactory reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Data.Objects
+{
+    internal sealed class ActivityOptions
+    {
+        internal static readonly ActivityOptions reasonDisposed;
+    }
+}

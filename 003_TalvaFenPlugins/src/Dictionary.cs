@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    sealed class DomainDictionaryStreamManager
+    {
+        internal static readonly DomainDictionaryStreamManager rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    sealed class DomainInvokerStreamManager
+    {
+        protected internal static readonly DomainInvokerStreamManager rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    sealed class DomainManagerStreamManager
+    {
+        internal static readonly DomainManagerStreamManager rootValues;
+    }
+}

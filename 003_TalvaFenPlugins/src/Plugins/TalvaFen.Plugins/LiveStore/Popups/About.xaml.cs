@@ -1,0 +1,13 @@
+namespace TalvaFen.PluginCore.LiveStore.Popups
+{
+	using System.Windows;
+	using Resources.Mechanisms;
+	
+	public sealed partial class About : LiveWindow
+	{
+		public About()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

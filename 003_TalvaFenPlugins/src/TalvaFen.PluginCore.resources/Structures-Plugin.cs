@@ -1,0 +1,13 @@
+using TalvaFen.Data;
+using System.Windows.Controls;
+using System.Windows;
+using TalvaFen.DataProviders;
+
+namespace TalvaFen.PluginCore.Structures
+{
+    public sealed class IntegrationPayload
+    {
+        public string pluginID;
+        public LivePlugins.CustomPluginOperationCallback callback;
+    }        
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionAttributeStreamManager
+    {
+        internal readonly static ActionAttributeStreamManager rootValues;
+    }
+}

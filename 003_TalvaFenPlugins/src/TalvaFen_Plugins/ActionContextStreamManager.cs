@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionContextStreamManager
+    {
+        internal readonly static ActionContextStreamManager rootValues;
+    }
+}

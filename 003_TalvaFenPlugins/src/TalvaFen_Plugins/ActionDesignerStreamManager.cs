@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionDesignerStreamManager
+    {
+        internal readonly static ActionDesignerStreamManager rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionListStreamManager
+    {
+        internal readonly static ActionListStreamManager rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionScopeStreamManager
+    {
+        internal readonly static ActionScopeStreamManager rootValues;
+    }
+}

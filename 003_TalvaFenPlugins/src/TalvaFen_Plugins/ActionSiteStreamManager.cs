@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActionSiteStreamManager
+    {
+        internal readonly static ActionSiteStreamManager rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Plugins
+{
+    internal sealed class ActivatorHelperStreamManager
+    {
+        internal readonly static ActivatorHelperStreamManager rootValues;
+    }
+}

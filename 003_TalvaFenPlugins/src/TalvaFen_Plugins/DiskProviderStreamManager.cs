@@ -1,0 +1,12 @@
+using System.Windows.Media;
+
+namespace TalvaFen.Plugins
+{
+    internal sealed class DiskProviderStreamManager
+    {
+        internal static DrawingGroup LoadAssistant(object e)
+        {
+            return (DrawingGroup)e;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Data;
+
+namespace TalvaFen.Plugins
+{
+    internal sealed class StubSetStreamManager
+    {
+        internal static DataTable LoadAssistant(object e)
+        {
+            return (DataTable)e;
+        }
+    }
+}

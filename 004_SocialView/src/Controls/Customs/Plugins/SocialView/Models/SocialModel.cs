@@ -1,0 +1,21 @@
+namespace SocialView
+{
+	public interface ISocialModel
+	{
+		bool IsValid();
+	}
+
+	public enum SocialProvider
+	{
+		None,
+		LinkedIn,
+		Facebook,
+		Twitter,
+		Flickr,
+		AboutMe,
+		GooglePlus,
+		Gravatar,
+		Hi5,
+		Unknown,
+	}
+}

@@ -1,0 +1,8 @@
+namespace SocialView {
+  using System.Windows.Controls;
+  public partial class AuthorizationNeeded : UserControl {
+    public AuthorizationNeeded() {
+      this.InitializeComponent();
+    }
+  }
+}

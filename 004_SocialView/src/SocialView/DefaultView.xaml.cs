@@ -1,0 +1,8 @@
+namespace SocialView {
+  using System.Windows.Controls;
+  public partial class DefaultView : UserControl {
+    public DefaultView() {
+      this.InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace SocialView
+{
+	public enum SocialViewType
+	{
+		None,
+		Social,
+		AuthorizationNeeded, 
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace TalvaFen.Plugins.SocialView
+{
+    internal sealed class PcitureManagerStreamManager<A, T1>
+    {
+        [DebuggerBrowsable (DebuggerBrowsableState.Never)]
+        readonly A url;
+        [DebuggerBrowsable (DebuggerBrowsableState.Never)]
+        readonly T1 count;
+
+        [DebuggerHidden]
+        public PcitureManagerStreamManager (A a, T1 b)
+		{
+			this.url = a;
+			this.count = b;
+		}
+
+        public A Url
+		{
+			get
+			{
+				return this.url;
+			}
+		}
+
+        public T1 Count
+		{
+			get
+			{
+				return this.count;
+			}
+		}
+
+        [DebuggerHidden]
+        public override bool Equals (object value)
+		{
+            PcitureManagerStreamManager<A, T1> other = value as PcitureManagerStreamManager<A, T1>;
+            if (other != null && EqualityComparer<A>.Default.Equals(this.url,    other.url))
+            {
+                return EqualityComparer<T1>.Default.Equals(this.count,    other.count);
+            }
+            return false;
+		}
+
+        [DebuggerHidden]
+        public override int GetHashCode ()
+		{
+            return ((AddinServiceStreamManager.LoadAssistant(168) * AddinServiceStreamManager.LoadAssistant(172) + EqualityComparer<A>.Default.GetHashCode(this.url)) * AddinServiceStreamManager.LoadAssistant(176) + 
+                EqualityComparer<T1>.Default.GetHashCode(this.count));
+		}
+
+        [DebuggerHidden]
+        public override string ToString ()
+		{
+            IFormatProvider iformatProvider =   null;
+            string text = MenuItemStackStreamManager.LoadAssistant(474);
+            object[] array = new  object[2];
+            A a = this.url;
+            array[0] = a == null ? null : a.ToString();
+            T1 t = this.count;
+            array[1] = t == null ? null : t.ToString();
+            return String.Format(iformatProvider, text, array);
+		}
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace TalvaFen.Resources
+{
+    internal sealed class FormTokenStoreService
+    {
+        internal static nuint LoadAssistant(Type[] items)
+        {
+            return (nuint)(items).Length;
+        }
+    }
+}

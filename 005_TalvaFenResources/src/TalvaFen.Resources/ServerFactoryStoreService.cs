@@ -1,0 +1,13 @@
+using System;
+namespace TalvaFen.Resources
+{
+    using TalvaFen.Resources.Components;
+
+    internal sealed class ServerFactoryStoreService
+    {
+        internal static RuntimeTypeHandle LoadAssistant()
+        {
+            return typeof(LiveListBox).TypeHandle;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+namespace TalvaFen.Resources
+{
+    using System.Drawing;
+
+    internal sealed class StreamTokenStoreService
+    {
+        internal static RuntimeTypeHandle LoadAssistant()
+        {
+            return typeof(Bitmap).TypeHandle;
+        }
+    }
+}

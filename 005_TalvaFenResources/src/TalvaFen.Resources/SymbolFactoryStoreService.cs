@@ -1,0 +1,12 @@
+namespace TalvaFen.Resources
+{
+    using System.Windows.Controls;
+
+    internal sealed class SymbolFactoryStoreService
+    {
+        internal static Label LoadAssistant(object value)
+        {
+            return (Label)value;
+        }
+    }
+}

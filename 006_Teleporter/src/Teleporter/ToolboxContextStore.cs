@@ -1,0 +1,9 @@
+using System.ComponentModel.Design;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class ToolboxContextStoreService
+	{
+		protected internal static readonly ToolboxContextStoreService rootValues;
+	}
+}

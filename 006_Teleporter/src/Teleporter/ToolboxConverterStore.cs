@@ -1,0 +1,9 @@
+using System.ComponentModel.Design;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class ToolboxConverterStoreService
+	{
+		protected internal static readonly ToolboxConverterStoreService rootValues;
+	}
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel.Design;
+using System.Windows.Markup;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class TreeNodeDictionaryStoreService
+	{
+		protected internal static readonly TreeNodeDictionaryStoreService rootValues;
+	}
+}

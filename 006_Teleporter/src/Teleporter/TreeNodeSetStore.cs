@@ -1,0 +1,10 @@
+using System.ComponentModel.Design;
+using System.Windows.Markup;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class TreeNodeSetStoreService
+	{
+		protected internal static readonly TreeNodeSetStoreService rootValues;
+	}
+}

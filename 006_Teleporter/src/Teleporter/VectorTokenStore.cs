@@ -1,0 +1,10 @@
+using System.ComponentModel.Design;
+using System.Windows.Markup;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class VectorTokenStoreService
+	{
+		protected internal static readonly VectorTokenStoreService rootValues;
+	}
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel.Design;
+using System.Windows.Markup;
+using System.Windows.Threading;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class ViewContextStoreService
+	{
+		internal static DispatcherTimer rootValues;
+	}
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel.Design;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class WindowContextStoreService
+	{
+		protected internal static readonly WindowContextStoreService rootValues;
+	}
+}

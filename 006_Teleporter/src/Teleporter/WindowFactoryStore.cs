@@ -1,0 +1,10 @@
+using System.ComponentModel.Design;
+using System.Windows.Markup;
+
+namespace TalvaFen.Teleporter
+{
+	internal sealed class WindowFactoryStoreService
+	{
+		protected internal static readonly WindowFactoryStoreService rootValues;
+	}
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Teleporter.Wrappers
+{
+    public enum DockWhere
+    {
+        None,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkAttributeSymbolLayout
+    {
+        protected internal static readonly BookmarkAttributeSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssemblyListSymbolLayout
+    {
+        internal static readonly AssemblyListSymbolLayout reasonDisposed;
+    }
+}

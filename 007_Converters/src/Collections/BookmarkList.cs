@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkListSymbolLayout
+    {
+        protected internal static readonly BookmarkListSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BitmapContextSymbolLayout
+    {
+        protected internal static readonly BitmapContextSymbolLayout reasonDisposed;
+    }
+}

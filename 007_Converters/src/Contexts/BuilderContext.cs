@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BuilderContextSymbolLayout
+    {
+        internal static readonly BuilderContextSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkConverterSymbolLayout
+    {
+        internal static readonly BookmarkConverterSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkEventArgsSymbolLayout
+    {
+        internal static readonly BookmarkEventArgsSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantDictionarySymbolLayout
+    {
+        protected internal static readonly AssistantDictionarySymbolLayout reasonDisposed;
+
+        internal static readonly AssistantDictionarySymbolLayout logInstance;
+    }
+}

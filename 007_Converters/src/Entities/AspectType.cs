@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AspectTypeSymbolLayout
+    {
+        internal static readonly AspectTypeSymbolLayout reasonDisposed;
+    }
+}

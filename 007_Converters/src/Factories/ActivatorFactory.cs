@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class ActivatorFactorySymbolLayout
+    {
+        internal static readonly ActivatorFactorySymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinFactorySymbolLayout
+    {
+        protected internal static readonly AddinFactorySymbolLayout reasonDisposed;
+    }
+}

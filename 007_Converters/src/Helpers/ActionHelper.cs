@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class ActionHelperSymbolLayout
+    {
+        internal static readonly ActionHelperSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class ActivatorHelperSymbolLayout
+    {
+        internal static readonly ActivatorHelperSymbolLayout reasonDisposed;
+    }
+}

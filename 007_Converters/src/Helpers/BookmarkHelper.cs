@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkHelperSymbolLayout
+    {
+        protected internal static readonly BookmarkHelperSymbolLayout reasonDisposed;
+    }
+}

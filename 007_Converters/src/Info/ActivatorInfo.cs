@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class ActivatorInfoSymbolLayout
+    {
+        internal static readonly ActivatorInfoSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AspectInfoSymbolLayout
+    {
+        internal static StoreSetSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BitmapInvokerSymbolLayout
+    {
+        protected internal static readonly BitmapInvokerSymbolLayout reasonDisposed;
+    }
+}

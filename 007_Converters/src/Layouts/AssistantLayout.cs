@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantLayoutSymbolLayout
+    {
+        protected internal static readonly AssistantLayoutSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkLayoutSymbolLayout
+    {
+        protected internal static readonly BookmarkLayoutSymbolLayout reasonDisposed;
+    }
+}

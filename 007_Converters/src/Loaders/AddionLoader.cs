@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinLoaderSymbolLayout
+    {
+        protected internal static readonly AddinLoaderSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BitmapLoaderSymbolLayout
+    {
+        protected internal static readonly BitmapLoaderSymbolLayout reasonDisposed;
+    }
+}

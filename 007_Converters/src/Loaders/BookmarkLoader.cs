@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkLoaderSymbolLayout
+    {
+        internal static readonly BookmarkLoaderSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssemblyOptionsSymbolLayout
+    {
+        internal static readonly AssemblyOptionsSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinProviderSymbolLayout
+    {
+        protected internal static readonly AddinProviderSymbolLayout reasonDisposed;
+    }
+}

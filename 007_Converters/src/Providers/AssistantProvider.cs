@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantProviderSymbolLayout
+    {
+        internal static readonly AssistantProviderSymbolLayout reasonDisposed;
+    }
+}

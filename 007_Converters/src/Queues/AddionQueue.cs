@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinQueueSymbolLayout
+    {
+        internal static readonly AddinQueueSymbolLayout reasonDisposed;
+    }
+}

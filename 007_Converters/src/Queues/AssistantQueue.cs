@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantQueueSymbolLayout
+    {
+        protected internal static readonly AssistantQueueSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AspectSerializerSymbolLayout
+    {
+        protected internal static readonly AspectSerializerSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinSetSymbolLayout
+    {
+        protected internal static readonly AddinSetSymbolLayout reasonDisposed;
+    }
+}

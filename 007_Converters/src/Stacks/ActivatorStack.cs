@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class ActivatorStackSymbolLayout
+    {
+        internal static DirectorySettingsSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssemblyStackSymbolLayout
+    {
+        protected internal static readonly AssemblyStackSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AddinStreamSymbolLayout
+    {
+        protected internal static readonly AddinStreamSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkStreamSymbolLayout
+    {
+        protected internal static readonly BookmarkStreamSymbolLayout reasonDisposed;
+    }
+}

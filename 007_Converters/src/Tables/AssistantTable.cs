@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantTableSymbolLayout
+    {
+        internal static readonly AssistantTableSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BitmapTableSymbolLayout
+    {
+        protected internal static readonly BitmapTableSymbolLayout reasonDisposed;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Controls;
+
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantTokenSymbolLayout
+    {
+        internal static string reasonDisposed;
+    }
+}

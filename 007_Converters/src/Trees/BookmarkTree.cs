@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkTreeSymbolLayout
+    {
+        internal static readonly BookmarkTreeSymbolLayout reasonDisposed;
+    }
+}

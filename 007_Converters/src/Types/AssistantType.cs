@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class AssistantTypeSymbolLayout
+    {
+        protected internal static readonly AssistantTypeSymbolLayout reasonDisposed;
+    }
+}

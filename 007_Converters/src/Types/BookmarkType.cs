@@ -1,0 +1,7 @@
+namespace TalvaFen.Tools
+{
+    internal sealed class BookmarkTypeSymbolLayout
+    {
+        internal static readonly BookmarkTypeSymbolLayout reasonDisposed;
+    }
+}

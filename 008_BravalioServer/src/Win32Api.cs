@@ -1,0 +1,78 @@
+using System;
+
+namespace TalvaFen.Utilities.Win32Api
+{
+    public delegate Boolean EnumChildProc(IntPtr hwnd, ref IntPtr lParam);
+
+    [Serializable]
+    public struct GUITHREADINFO
+	{
+		public int cbSize;
+		public Int32 flags;
+		public IntPtr hwndActive;
+		public IntPtr hwndFocus;
+		public IntPtr hwndCapture;
+		public IntPtr hwndMenuOwner;
+		public IntPtr hwndMoveSize;
+		public IntPtr hwndCaret;
+		public RECT rcCaret;
+	}
+
+    public struct MSG
+    {
+        public IntPtr handle;
+        public uint msg;
+        public IntPtr wParam;
+        public IntPtr lParam;
+        public uint time;
+        public POINT p;
+    }
+
+	public struct POINT
+	{
+        	public int X;
+        	public int Y;
+    	}
+
+    public struct RECT
+    {
+        public Int32 Left;
+        public Int32 Top;
+        public Int32 Right;
+        public Int32 Bottom;
+    }
+
+    [Flags]
+    public enum SetWindowPosFlags : uint
+    {
+        SynchronousWindowPosition = 0x4000,
+        DeferErase = 0x2000,
+        DrawFrame = 0x0020,
+        FrameChanged = 0x0020,
+        HideWindow = 0x0080,
+        DoNotActivate = 0x0010,
+        DoNotCopyBits = 0x0100,
+        IgnoreMove = 0x0002,
+        DoNotChangeOwnerZOrder = 0x0200,
+        DoNotRedraw = 0x0008,
+        DoNotReposition = 0x0200,
+        DoNotSendChangingEvent = 0x0400,
+        IgnoreResize = 0x0001,
+        IgnoreZOrder = 0x0004,
+        ShowWindow = 0x0040,
+    }
+
+    public delegate IntPtr Win32WndProc(IntPtr hWnd, IntPtr Msg,
+        IntPtr wParam, IntPtr lParam);
+
+    public struct WindowPos
+    {
+        public IntPtr hwnd;
+        public IntPtr hwndInsertAfter;
+        public int x;
+        public int y;
+        public int cx;
+        public int cy;
+        public uint flags;
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalvaFen.View.Views
+{
+	using Resources.ViewModels;
+
+	/// <summary>
+	/// Interaction logic for FoldersToIndexChooser.xaml
+	/// </summary>
+	public sealed partial class FoldersToIndexChooser : UserControl
+	{
+		public FoldersToIndexChooser()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

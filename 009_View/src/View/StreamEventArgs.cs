@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamEventArgsFileLayout
+    {
+        protected internal static readonly StreamEventArgsFileLayout rootValues;
+    }
+}

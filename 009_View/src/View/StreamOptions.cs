@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamOptionsFileLayout
+    {
+        internal static readonly StreamOptionsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamProviderFileLayout
+    {
+        protected internal static readonly StreamProviderFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamQueueFileLayout
+    {
+        protected internal static readonly StreamQueueFileLayout rootValues;
+    }
+}

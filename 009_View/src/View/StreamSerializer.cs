@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamSerializerFileLayout
+    {
+        protected internal static readonly StreamSerializerFileLayout rootValues;
+    }
+}

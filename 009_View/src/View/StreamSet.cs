@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamSetFileLayout
+    {
+        internal static readonly StreamSetFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StreamTypeFileLayout
+    {
+        protected internal static readonly StreamTypeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubConverterFileLayout
+    {
+        protected internal static readonly StubConverterFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubDictionaryFileLayout
+    {
+        internal static readonly StubDictionaryFileLayout rootValues;
+    }
+}

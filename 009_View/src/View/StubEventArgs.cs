@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubEventArgsFileLayout
+    {
+        protected internal static readonly StubEventArgsFileLayout rootValues;
+    }
+}

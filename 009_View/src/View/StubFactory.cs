@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubFactoryFileLayout
+    {
+        internal static readonly StubFactoryFileLayout rootValues;
+    }
+}

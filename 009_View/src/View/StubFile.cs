@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubFileLayout
+    {
+        internal static readonly StubFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubHelperFileLayout
+    {
+        internal static readonly StubHelperFileLayout rootValues;
+    }
+}

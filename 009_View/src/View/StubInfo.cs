@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubInfoFileLayout
+    {
+        internal static readonly StubInfoFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubLayoutFileLayout
+    {
+        protected internal static readonly StubLayoutFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubListFileLayout
+    {
+        internal static readonly StubListFileLayout rootValues;
+    }
+}

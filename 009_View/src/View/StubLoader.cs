@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubLoaderFileLayout
+    {
+        protected internal static readonly StubLoaderFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubManagerFileLayout
+    {
+        internal static readonly StubManagerFileLayout rootValues;
+    }
+}

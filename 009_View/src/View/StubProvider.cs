@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubProviderFileLayout
+    {
+        internal static readonly StubProviderFileLayout rootValues;
+    }
+}

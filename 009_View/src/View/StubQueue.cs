@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubQueueFileLayout
+    {
+        protected internal static readonly StubQueueFileLayout rootValues;
+    }
+}

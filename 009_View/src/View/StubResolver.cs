@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubResolverFileLayout
+    {
+        internal static readonly StubResolverFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubSetFileLayout
+    {
+        internal static readonly StubSetFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubSettingsFileLayout
+    {
+        protected internal static readonly StubSettingsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubStackFileLayout
+    {
+        protected internal static readonly StubStackFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubStreamFileLayout
+    {
+        protected internal static readonly StubStreamFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class StubTableFileLayout
+    {
+        protected internal static readonly StubTableFileLayout rootValues;
+    }
+}

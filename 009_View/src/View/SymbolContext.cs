@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolContextFileLayout
+    {
+        internal static readonly SymbolContextFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolInfoFileLayout
+    {
+        protected internal static readonly SymbolInfoFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolManagerFileLayout
+    {
+        protected internal static readonly SymbolManagerFileLayout rootValues;
+    }
+}

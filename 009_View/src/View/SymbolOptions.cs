@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolOptionsFileLayout
+    {
+        protected internal static readonly SymbolOptionsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolQueueFileLayout
+    {
+        internal static readonly SymbolQueueFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolSerializerFileLayout
+    {
+        internal static readonly SymbolSerializerFileLayout rootValues;
+    }
+}

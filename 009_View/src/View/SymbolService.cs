@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolServiceFileLayout
+    {
+        protected internal static readonly SymbolServiceFileLayout rootValues;
+    }
+}

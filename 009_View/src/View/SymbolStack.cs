@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolStackFileLayout
+    {
+        internal static readonly SymbolStackFileLayout rootValues;
+    }
+}

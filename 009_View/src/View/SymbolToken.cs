@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class SymbolTokenFileLayout
+    {
+        internal static readonly SymbolTokenFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateAttributeFileLayout
+    {
+        protected internal static readonly TemplateAttributeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateCollectionFileLayout
+    {
+        protected internal static readonly TemplateCollectionFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateContextFileLayout
+    {
+        protected internal static readonly TemplateContextFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateDesignerFileLayout
+    {
+        protected internal static readonly TemplateDesignerFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateEventArgsFileLayout
+    {
+        internal static readonly TemplateEventArgsFileLayout rootValues;
+    }
+}

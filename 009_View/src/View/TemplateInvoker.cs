@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateInvokerFileLayout
+    {
+        protected internal static readonly TemplateInvokerFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateLayoutFileLayout
+    {
+        protected internal static readonly TemplateLayoutFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateListFileLayout
+    {
+        protected internal static readonly TemplateListFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateManagerFileLayout
+    {
+        internal static readonly TemplateManagerFileLayout rootValues;
+    }
+}

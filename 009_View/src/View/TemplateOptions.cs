@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateOptionsFileLayout
+    {
+        protected internal static readonly TemplateOptionsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateQueueFileLayout
+    {
+        protected internal static readonly TemplateQueueFileLayout rootValues;
+    }
+}

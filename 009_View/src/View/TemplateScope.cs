@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateScopeFileLayout
+    {
+        protected internal static readonly TemplateScopeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateSerializerFileLayout
+    {
+        internal static readonly TemplateSerializerFileLayout rootValues;
+    }
+}

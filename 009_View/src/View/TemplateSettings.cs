@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateSettingsFileLayout
+    {
+        internal static readonly TemplateSettingsFileLayout rootValues;
+    }
+}

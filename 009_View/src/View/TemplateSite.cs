@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateSiteFileLayout
+    {
+        protected internal static readonly TemplateSiteFileLayout rootValues;
+    }
+}

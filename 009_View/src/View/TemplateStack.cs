@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateStackFileLayout
+    {
+        protected internal static readonly TemplateStackFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateTokenFileLayout
+    {
+        protected internal static readonly TemplateTokenFileLayout rootValues;
+    }
+}

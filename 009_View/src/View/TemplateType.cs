@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TemplateTypeFileLayout
+    {
+        protected internal static readonly TemplateTypeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileFileLayout
+    {
+        internal static readonly TextFileFileLayout rootValues;
+    }
+}

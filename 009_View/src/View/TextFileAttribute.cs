@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileAttributeFileLayout
+    {
+        internal static readonly TextFileAttributeFileLayout rootValues;
+    }
+}

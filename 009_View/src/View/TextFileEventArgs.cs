@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileEventArgsFileLayout
+    {
+        protected internal static readonly TextFileEventArgsFileLayout rootValues;
+    }
+}

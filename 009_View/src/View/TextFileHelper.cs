@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileHelperFileLayout
+    {
+        protected internal static readonly TextFileHelperFileLayout rootValues;
+    }
+}

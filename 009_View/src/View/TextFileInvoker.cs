@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileInvokerFileLayout
+    {
+        protected internal static readonly TextFileInvokerFileLayout rootValues;
+    }
+}

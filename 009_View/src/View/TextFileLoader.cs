@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileLoaderFileLayout
+    {
+        protected internal static readonly TextFileLoaderFileLayout rootValues;
+    }
+}

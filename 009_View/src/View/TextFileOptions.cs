@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileOptionsFileLayout
+    {
+        protected internal static readonly TextFileOptionsFileLayout rootValues;
+    }
+}

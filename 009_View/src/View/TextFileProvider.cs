@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileProviderFileLayout
+    {
+        internal static readonly TextFileProviderFileLayout rootValues;
+    }
+}

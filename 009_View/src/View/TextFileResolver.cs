@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileResolverFileLayout
+    {
+        internal static readonly TextFileResolverFileLayout rootValues;
+    }
+}

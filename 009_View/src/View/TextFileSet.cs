@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileSetFileLayout
+    {
+        protected internal static readonly TextFileSetFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileSettingsFileLayout
+    {
+        internal static readonly TextFileSettingsFileLayout rootValues;
+    }
+}

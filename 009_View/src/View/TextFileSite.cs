@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileSiteFileLayout
+    {
+        internal static readonly TextFileSiteFileLayout rootValues;
+    }
+}

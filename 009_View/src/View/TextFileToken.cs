@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileTokenFileLayout
+    {
+        internal static readonly TextFileTokenFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileTreeFileLayout
+    {
+        internal static readonly TextFileTreeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TextFileTypeFileLayout
+    {
+        internal static readonly TextFileTypeFileLayout rootValues;
+    }
+}

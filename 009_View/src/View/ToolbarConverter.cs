@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarConverterFileLayout
+    {
+        protected internal static readonly ToolbarConverterFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarFileLayout
+    {
+        internal static readonly ToolbarFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarHelperFileLayout
+    {
+        internal static readonly ToolbarHelperFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarInvokerFileLayout
+    {
+        internal static readonly ToolbarInvokerFileLayout rootValues;
+    }
+}

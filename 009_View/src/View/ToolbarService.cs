@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarServiceFileLayout
+    {
+        protected internal static readonly ToolbarServiceFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarSiteFileLayout
+    {
+        internal static readonly ToolbarSiteFileLayout rootValues;
+    }
+}

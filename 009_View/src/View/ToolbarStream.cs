@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarStreamFileLayout
+    {
+        internal static readonly ToolbarStreamFileLayout rootValues;
+    }
+}

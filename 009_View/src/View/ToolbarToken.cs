@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolbarTokenFileLayout
+    {
+        internal static readonly ToolbarTokenFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxContextFileLayout
+    {
+        internal static readonly ToolboxContextFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxConverterFileLayout
+    {
+        internal static readonly ToolboxConverterFileLayout rootValues;
+    }
+}

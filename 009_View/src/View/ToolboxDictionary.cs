@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxDictionaryFileLayout
+    {
+        protected internal static readonly ToolboxDictionaryFileLayout rootValues;
+    }
+}

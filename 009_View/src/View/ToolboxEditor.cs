@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxEditorFileLayout
+    {
+        protected internal static readonly ToolboxEditorFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxFactoryFileLayout
+    {
+        internal static readonly ToolboxFactoryFileLayout rootValues;
+    }
+}

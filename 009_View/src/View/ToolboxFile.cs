@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxFileLayout
+    {
+        internal static readonly ToolboxFileLayout rootValues;
+    }
+}

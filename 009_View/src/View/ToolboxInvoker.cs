@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxInvokerFileLayout
+    {
+        internal static readonly ToolboxInvokerFileLayout rootValues;
+    }
+}

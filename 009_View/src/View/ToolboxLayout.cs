@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxLayoutFileLayout
+    {
+        protected internal static readonly ToolboxLayoutFileLayout rootValues;
+    }
+}

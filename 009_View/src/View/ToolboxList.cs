@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxListFileLayout
+    {
+        protected internal static readonly ToolboxListFileLayout rootValues;
+    }
+}

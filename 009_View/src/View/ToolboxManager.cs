@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxManagerFileLayout
+    {
+        protected internal static readonly ToolboxManagerFileLayout rootValues;
+    }
+}

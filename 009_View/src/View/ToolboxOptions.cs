@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxOptionsFileLayout
+    {
+        protected internal static readonly ToolboxOptionsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxResolverFileLayout
+    {
+        internal static readonly ToolboxResolverFileLayout rootValues;
+    }
+}

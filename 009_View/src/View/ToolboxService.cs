@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxServiceFileLayout
+    {
+        internal static readonly ToolboxServiceFileLayout rootValues;
+    }
+}

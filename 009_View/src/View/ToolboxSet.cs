@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxSetFileLayout
+    {
+        protected internal static readonly ToolboxSetFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxStackFileLayout
+    {
+        protected internal static readonly ToolboxStackFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ToolboxTokenFileLayout
+    {
+        protected internal static readonly ToolboxTokenFileLayout rootValues;
+    }
+}

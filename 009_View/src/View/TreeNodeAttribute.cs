@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeAttributeFileLayout
+    {
+        protected internal static readonly TreeNodeAttributeFileLayout rootValues;
+    }
+}

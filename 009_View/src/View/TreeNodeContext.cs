@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeContextFileLayout
+    {
+        protected internal static readonly TreeNodeContextFileLayout rootValues;
+    }
+}

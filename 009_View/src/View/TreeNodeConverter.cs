@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeConverterFileLayout
+    {
+        protected internal static readonly TreeNodeConverterFileLayout rootValues;
+    }
+}

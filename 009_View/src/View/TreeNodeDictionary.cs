@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeDictionaryFileLayout
+    {
+        protected internal static readonly TreeNodeDictionaryFileLayout rootValues;
+    }
+}

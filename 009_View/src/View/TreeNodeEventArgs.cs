@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeEventArgsFileLayout
+    {
+        internal static readonly TreeNodeEventArgsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeHelperFileLayout
+    {
+        internal static readonly TreeNodeHelperFileLayout rootValues;
+    }
+}

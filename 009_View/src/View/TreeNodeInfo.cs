@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeInfoFileLayout
+    {
+        internal static readonly TreeNodeInfoFileLayout rootValues;
+    }
+}

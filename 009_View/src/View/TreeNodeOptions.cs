@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeOptionsFileLayout
+    {
+        protected internal static readonly TreeNodeOptionsFileLayout rootValues;
+    }
+}

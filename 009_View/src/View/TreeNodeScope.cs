@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeScopeFileLayout
+    {
+        protected internal static readonly TreeNodeScopeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeServiceFileLayout
+    {
+        protected internal static readonly TreeNodeServiceFileLayout rootValues;
+    }
+}

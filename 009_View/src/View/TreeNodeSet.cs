@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeSetFileLayout
+    {
+        internal static readonly TreeNodeSetFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeSiteFileLayout
+    {
+        internal static readonly TreeNodeSiteFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class TreeNodeTypeFileLayout
+    {
+        protected internal static readonly TreeNodeTypeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorAttributeFileLayout
+    {
+        internal static readonly VectorAttributeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorCollectionFileLayout
+    {
+        protected internal static readonly VectorCollectionFileLayout rootValues;
+    }
+}

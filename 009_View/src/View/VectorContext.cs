@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorContextFileLayout
+    {
+        protected internal static readonly VectorContextFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorEditorFileLayout
+    {
+        internal static readonly VectorEditorFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorEventArgsFileLayout
+    {
+        protected internal static readonly VectorEventArgsFileLayout rootValues;
+    }
+}

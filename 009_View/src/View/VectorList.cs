@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorListFileLayout
+    {
+        internal static readonly VectorListFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorOptionsFileLayout
+    {
+        internal static readonly VectorOptionsFileLayout rootValues;
+    }
+}

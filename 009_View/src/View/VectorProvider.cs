@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorProviderFileLayout
+    {
+        internal static readonly VectorProviderFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorResolverFileLayout
+    {
+        internal static readonly VectorResolverFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorScopeFileLayout
+    {
+        internal static readonly VectorScopeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorSerializerFileLayout
+    {
+        internal static readonly VectorSerializerFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorServiceFileLayout
+    {
+        internal static readonly VectorServiceFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorSiteFileLayout
+    {
+        internal static readonly VectorSiteFileLayout rootValues;
+    }
+}

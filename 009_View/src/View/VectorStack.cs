@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorStackFileLayout
+    {
+        internal static readonly VectorStackFileLayout rootValues;
+    }
+}

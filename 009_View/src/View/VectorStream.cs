@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorStreamFileLayout
+    {
+        protected internal static readonly VectorStreamFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorTableFileLayout
+    {
+        protected internal static readonly VectorTableFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorTokenFileLayout
+    {
+        protected internal static readonly VectorTokenFileLayout rootValues;
+    }
+}

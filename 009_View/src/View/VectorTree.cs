@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorTreeFileLayout
+    {
+        internal static readonly VectorTreeFileLayout rootValues;
+    }
+}

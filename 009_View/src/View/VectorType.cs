@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class VectorTypeFileLayout
+    {
+        internal static readonly VectorTypeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewAttributeFileLayout
+    {
+        protected internal static readonly ViewAttributeFileLayout rootValues;
+    }
+}

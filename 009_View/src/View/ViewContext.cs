@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewContextFileLayout
+    {
+        protected internal static readonly ViewContextFileLayout rootValues;
+    }
+}

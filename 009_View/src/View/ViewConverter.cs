@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewConverterFileLayout
+    {
+        internal static readonly ViewConverterFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewEditorFileLayout
+    {
+        protected internal static readonly ViewEditorFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewFactoryFileLayout
+    {
+        protected internal static readonly ViewFactoryFileLayout rootValues;
+    }
+}

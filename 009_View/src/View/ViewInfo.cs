@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewInfoFileLayout
+    {
+        protected internal static readonly ViewInfoFileLayout rootValues;
+    }
+}

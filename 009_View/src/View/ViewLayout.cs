@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewLayoutFileLayout
+    {
+        protected internal static readonly ViewLayoutFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewLoaderFileLayout
+    {
+        protected internal static readonly ViewLoaderFileLayout rootValues;
+    }
+}

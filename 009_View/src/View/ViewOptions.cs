@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewOptionsFileLayout
+    {
+        internal static readonly ViewOptionsFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewResolverFileLayout
+    {
+        internal static readonly ViewResolverFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewScopeFileLayout
+    {
+        internal static readonly ViewScopeFileLayout rootValues;
+    }
+}

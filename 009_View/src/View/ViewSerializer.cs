@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewSerializerFileLayout
+    {
+        internal static readonly ViewSerializerFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewServiceFileLayout
+    {
+        protected internal static readonly ViewServiceFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewStackFileLayout
+    {
+        protected internal static readonly ViewStackFileLayout rootValues;
+    }
+}

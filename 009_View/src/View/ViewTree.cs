@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class ViewTreeFileLayout
+    {
+        internal static readonly ViewTreeFileLayout rootValues;
+    }
+}

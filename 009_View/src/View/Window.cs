@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowFileLayout
+    {
+        protected internal static readonly WindowFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowContextFileLayout
+    {
+        internal static readonly WindowContextFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowDesignerFileLayout
+    {
+        internal static readonly WindowDesignerFileLayout rootValues;
+    }
+}

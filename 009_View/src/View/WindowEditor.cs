@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowEditorFileLayout
+    {
+        protected internal static readonly WindowEditorFileLayout rootValues;
+    }
+}

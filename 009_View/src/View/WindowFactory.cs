@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowFactoryFileLayout
+    {
+        protected internal static readonly WindowFactoryFileLayout rootValues;
+    }
+}

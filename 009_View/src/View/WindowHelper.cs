@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowHelperFileLayout
+    {
+        protected internal static readonly WindowHelperFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowInvokerFileLayout
+    {
+        internal static readonly WindowInvokerFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowLayoutFileLayout
+    {
+        protected internal static readonly WindowLayoutFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowListFileLayout
+    {
+        internal static readonly WindowListFileLayout rootValues;
+    }
+}

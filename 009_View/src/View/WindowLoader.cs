@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowLoaderFileLayout
+    {
+        internal static readonly WindowLoaderFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowProviderFileLayout
+    {
+        protected internal static readonly WindowProviderFileLayout rootValues;
+    }
+}

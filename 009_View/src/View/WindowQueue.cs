@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowQueueFileLayout
+    {
+        protected internal static readonly WindowQueueFileLayout rootValues;
+    }
+}

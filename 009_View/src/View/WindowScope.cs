@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowScopeFileLayout
+    {
+        protected internal static readonly WindowScopeFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowSetFileLayout
+    {
+        protected internal static readonly WindowSetFileLayout rootValues;
+    }
+}

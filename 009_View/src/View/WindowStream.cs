@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowStreamFileLayout
+    {
+        protected internal static readonly WindowStreamFileLayout rootValues;
+    }
+}

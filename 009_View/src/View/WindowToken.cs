@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowTokenFileLayout
+    {
+        internal static object[] rootValues;
+    }
+}

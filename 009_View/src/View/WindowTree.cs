@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class WindowTreeFileLayout
+    {
+        internal static byte[] rootValues;
+    }
+}

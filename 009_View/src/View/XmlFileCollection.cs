@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileCollectionFileLayout
+    {
+        protected internal static readonly XmlFileCollectionFileLayout rootValues;
+    }
+}

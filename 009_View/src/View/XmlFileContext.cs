@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileContextFileLayout
+    {
+        internal static readonly XmlFileContextFileLayout rootValues;
+    }
+}

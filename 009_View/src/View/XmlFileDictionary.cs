@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileDictionaryFileLayout
+    {
+        internal static readonly XmlFileDictionaryFileLayout rootValues;
+    }
+}

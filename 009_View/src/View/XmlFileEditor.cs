@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileEditorFileLayout
+    {
+        protected internal static readonly XmlFileEditorFileLayout rootValues;
+    }
+}

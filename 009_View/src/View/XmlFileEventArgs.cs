@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileEventArgsFileLayout
+    {
+        internal static readonly XmlFileEventArgsFileLayout rootValues;
+    }
+}

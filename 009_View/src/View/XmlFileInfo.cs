@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileInfoFileLayout
+    {
+        protected internal static readonly XmlFileInfoFileLayout rootValues;
+    }
+}

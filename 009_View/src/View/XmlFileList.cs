@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileListFileLayout
+    {
+        internal static readonly XmlFileListFileLayout rootValues;
+    }
+}

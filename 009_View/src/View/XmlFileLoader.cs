@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileLoaderFileLayout
+    {
+        protected internal static readonly XmlFileLoaderFileLayout rootValues;
+    }
+}

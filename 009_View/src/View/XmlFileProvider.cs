@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileProviderFileLayout
+    {
+        internal static readonly XmlFileProviderFileLayout rootValues;
+    }
+}

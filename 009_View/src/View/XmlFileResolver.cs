@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileResolverFileLayout
+    {
+        internal static readonly XmlFileResolverFileLayout rootValues;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileStackFileLayout
+    {
+        protected internal static readonly XmlFileStackFileLayout rootValues;
+    }
+}

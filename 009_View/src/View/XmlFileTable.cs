@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileTableFileLayout
+    {
+        protected internal static readonly XmlFileTableFileLayout rootValues;
+    }
+}

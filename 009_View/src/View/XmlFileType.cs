@@ -1,0 +1,7 @@
+namespace TalvaFen.View
+{
+    internal sealed class XmlFileTypeFileLayout
+    {
+        internal static readonly XmlFileTypeFileLayout rootValues;
+    }
+}
