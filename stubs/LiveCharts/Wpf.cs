@@ -1,0 +1,24 @@
+// Stand-in for LiveCharts.Wpf (namespace LiveCharts.Wpf), which no registry serves. Only what 009 names: the column
+// series that SetUiCommon builds, and the tooltip interface and data that LiveChartTooltip implements and shows.
+using System;
+using System.Collections;
+using System.Windows.Controls;
+using LiveCharts.Definitions.Series;
+
+namespace LiveCharts.Wpf
+{
+    public class ColumnSeries : Control, ISeriesView
+    {
+        public IList Values { get; set; }
+
+        public bool DataLabels { get; set; }
+
+        public Func<ChartPoint, string> LabelPoint { get; set; }
+
+        public double ColumnPadding { get; set; }
+    }
+
+    public interface IChartTooltip { }
+
+    public class TooltipData { }
+}
