@@ -1,6 +1,6 @@
 // Stand-in for LiveCharts 0.9 (namespaces LiveCharts, LiveCharts.Configurations, LiveCharts.Definitions.Series),
 // which no registry serves. Only what 009's chart code names: the mail-frequency points (MailPoint), the series
-// collection and values, the point mapper that SetUiCommon registers, and the tooltip's selection mode.
+// collection and a point's value, the point mapper that SetUiCommon registers, and the tooltip's selection mode.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -13,8 +13,6 @@ namespace LiveCharts
     {
         event Action PointChanged;
     }
-
-    public class ChartValues<T> : ObservableCollection<T> { }
 
     public class SeriesCollection : ObservableCollection<ISeriesView> { }
 
