@@ -5,7 +5,7 @@ namespace TalvaFen.Resources
     {
         internal static RuntimeTypeHandle LoadAssistant()
         {
-            return typeof(global::TalvaFen.Resources.Resources.Resources).TypeHandle;
+            return typeof(global::TalvaFen.Resources.Resources).TypeHandle;
         }
     }
 }

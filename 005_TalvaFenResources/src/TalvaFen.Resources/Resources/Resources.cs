@@ -1,9 +1,9 @@
-// TalvaFen.Resources' strings (TalvaFen.Resources.Resources.Resources, as 005's proxy names it): the resx class
+// TalvaFen.Resources' strings (TalvaFen.Resources.Resources, as its callers name it): the resx class
 // that SocialView (004) reads through Instance and the indexing rows (009 IndexedItem) read statically;
 // only the strings that callers read, in English.
 using System.Globalization;
 
-namespace TalvaFen.Resources.Resources
+namespace TalvaFen.Resources
 {
     public sealed class Resources
     {
