@@ -7,7 +7,6 @@ using System.Runtime.Versioning;
 namespace Microsoft.Office.Core
 {
     [Guid("000C033D-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     [ComImport]
     public interface ICTPFactory
     {

@@ -7,7 +7,6 @@ using System.Runtime.Versioning;
 namespace Microsoft.Office.Interop.Outlook
 {
     [Guid("0006302C-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface ApplicationEvents_11

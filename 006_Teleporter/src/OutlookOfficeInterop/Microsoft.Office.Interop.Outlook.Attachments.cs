@@ -10,7 +10,6 @@ using System.Runtime.Versioning;
 namespace Microsoft.Office.Interop.Outlook
 {
     [Guid("0006303C-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     [DefaultMember("Item")]
     [ComImport]
     public interface Attachments : IEnumerable

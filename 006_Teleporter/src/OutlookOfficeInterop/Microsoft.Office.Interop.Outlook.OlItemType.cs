@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook
 {
-    [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlItemType")]
     public enum OlItemType
     {
         olMailItem = 0,

@@ -7,7 +7,6 @@ using System.Runtime.Versioning;
 namespace Microsoft.Office.Interop.Outlook
 {
     [Guid("00063045-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     [ComImport]
     public interface Recipient
     {

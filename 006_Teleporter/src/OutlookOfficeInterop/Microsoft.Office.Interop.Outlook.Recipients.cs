@@ -10,7 +10,6 @@ namespace Microsoft.Office.Interop.Outlook
 {
     [Guid("0006303B-0000-0000-C000-000000000046")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     [ComImport]
     public interface Recipients : IEnumerable
     {

@@ -7,7 +7,6 @@ using System.Runtime.Versioning;
 namespace Microsoft.Office.Interop.Outlook
 {
     [Guid("00063033-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     [ComImport]
     public interface _AppointmentItem
     {

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Outlook
+{
+    [Guid("00063005-0000-0000-C000-000000000046")]
+    [ComImport]
+    public interface _Inspector
+    {
+        string Caption { get; }
+        object CurrentItem { get; }
+        void Activate();
+    }
+}
