@@ -20,6 +20,24 @@ namespace TalvaFen.Data.Objects {
 		/// TalvaFen database only synchronization.
 		/// </summary>
 		SynchronizeTalvaFenOnly = 2,
+
+		/// <summary>
+		/// Sync states of an address: not a valid address, no Outlook contact, in step.
+		/// </summary>
+		notValid = 3,
+
+		contactMissing = 4,
+
+		Synchronized = 5,
+
+		/// <summary>
+		/// Connection states shown beside a mail.
+		/// </summary>
+		Online = 6,
+
+		Offline = 7,
+
+		Syncing = 8,
 	}
 
 	#endregion

@@ -31,6 +31,28 @@ namespace TalvaFen.Data.Objects {
 		ForgotPasswordFailed = 0x0B,
 
 		ExpiredOrRevoked = 0x0C,
+
+		Registration = Register,
+
+		SignUp = Register,
+
+		Login = Signin,
+
+		REMOVING_USER = 0x0D,
+
+		TryProduct = 0x0E,
+
+		EnterpriseProduct = 0x0F,
+
+		Participate = 0x10,
+
+		LaunchBusinessFree = 0x11,
+
+		NetworkingFree = 0x12,
+
+		SocialActivitiesFree = 0x13,
+
+		TryPublisherFree = 0x14,
 	}
 
 	#endregion

@@ -86,14 +86,14 @@ namespace TalvaFen.Logging
                 DirectoryInfo di = Directory.CreateDirectory(workingDirectory);
             }
 
-            logFilePath = string.Format(CultureInfo.InvariantCulture, "{0}\\Logs", workingDirectory);
+            logFilePath = Path.Combine(workingDirectory, "Logs");
 
             if (!Directory.Exists(logFilePath))
             {
                 DirectoryInfo di = Directory.CreateDirectory(logFilePath);
             }
 
-            logFilePath = string.Format(CultureInfo.InvariantCulture, "{0}\\Logs\\Log_{1}.txt", workingDirectory, DateTime.Now.ToString("yyyyMMdd_HHmmssffff", CultureInfo.CurrentCulture));
+            logFilePath = Path.Combine(logFilePath, string.Format(CultureInfo.InvariantCulture, "Log_{0}.txt", DateTime.Now.ToString("yyyyMMdd_HHmmssffff", CultureInfo.CurrentCulture)));
 
             var properties = new System.Collections.Specialized.NameValueCollection();
             properties["showDateTime"] = "true";
@@ -107,7 +107,7 @@ namespace TalvaFen.Logging
                 sw.AutoFlush = true;
                 sw.Flush();
                 LogManager.Adapter = new ConsoleOutLoggerFactoryAdapter(properties);
-                logger = LogManager.GetLogger("LoggingHelper");
+                logger = new FileLogger(sw, properties["dateTimeFormat"]);
             }
             catch (Exception)
             {
@@ -430,6 +430,98 @@ namespace TalvaFen.Logging
 
             }
         }
+
+        /// <summary>
+        /// Another name of Instance.
+        /// </summary>
+        public static LoggingHelper Singleton
+        {
+            get { return Instance; }
+        }
+
+        public static void Log(string format, params object[] args)
+        {
+            Instance.InfoFormat(format, args);
+        }
+
+        public static void LogMessage(string format, params object[] args)
+        {
+            Instance.InfoFormat(format, args);
+        }
+
+        public static void LogInfo(string format, params object[] args)
+        {
+            Instance.InfoFormat(format, args);
+        }
+
+        public static void LogWarning(string format, params object[] args)
+        {
+            Instance.WarnFormat(format, args);
+        }
+
+        public static void LogError(string message, Exception ex)
+        {
+            Instance.Error(message, ex);
+        }
+
+        public void LogException(string header, Exception ex)
+        {
+            this.Dump(header, ex);
+        }
+
+        public void Error(string message, Exception ex)
+        {
+            this.ErrorFormat("{0}: {1}", message, ex);
+        }
+
+        public void Error(string format, params object[] args)
+        {
+            this.ErrorFormat(format, args);
+        }
+
+        public void Warn(string format, params object[] args)
+        {
+            this.WarnFormat(format, args);
+        }
+
+        public void Info(string format, params object[] args)
+        {
+            this.InfoFormat(format, args);
+        }
+
+        public void Debug(string format, params object[] args)
+        {
+            this.DebugFormat(format, args);
+        }
+
+        public void Trace(string format, params object[] args)
+        {
+            this.TraceFormat(format, args);
+        }
         #endregion
+
+        /// <summary>
+        /// Writes each entry as a line of the log file.
+        /// </summary>
+        private sealed class FileLogger : AbstractSimpleLogger
+        {
+            private readonly TextWriter writer;
+
+            public FileLogger(TextWriter writer, string dateTimeFormat)
+                : base("LoggingHelper", LogLevel.All, true, true, true, dateTimeFormat)
+            {
+                this.writer = writer;
+            }
+
+            protected override void WriteInternal(LogLevel level, object message, Exception exception)
+            {
+                var sb = new System.Text.StringBuilder();
+                FormatOutput(sb, level, message, exception);
+                lock (writer)
+                {
+                    writer.WriteLine(sb.ToString());
+                }
+            }
+        }
     }
 }

@@ -56,7 +56,7 @@ namespace TalvaFen.Data.Objects
         //This will be used by the calling application (Outlook Plugin) to set the main window handle
         public void SetOutlookMainWindowHandle(IntPtr handle)
         {
-            LoggingHelper.Instance.ShowLog("OutlookMainWindowHandle={0}", handle);
+            LoggingHelper.Instance.InfoFormat("OutlookMainWindowHandle={0}", handle);
             _outlookHandle = handle;
         }
 
@@ -67,7 +67,7 @@ namespace TalvaFen.Data.Objects
             get
             {
                 if (_dispatcher == null)
-                    LoggingHelper.Instance.ShowLog("_dispatcher object is not initialised. Please set this by calling SetDispatcher from the plugin.");
+                    LoggingHelper.Instance.InfoFormat("_dispatcher object is not initialised. Please set this by calling SetDispatcher from the plugin.");
                 return _dispatcher;
             }
         }
@@ -112,7 +112,7 @@ namespace TalvaFen.Data.Objects
             get
             {
                 if (_rootElement == null)
-                    LoggingHelper.Instance.ShowLog("_rootElement object is not initialised. Please set this by calling SetRootElement from the plugin.");
+                    LoggingHelper.Instance.InfoFormat("_rootElement object is not initialised. Please set this by calling SetRootElement from the plugin.");
                 return _rootElement;
             }
         }

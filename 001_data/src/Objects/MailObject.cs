@@ -7,7 +7,7 @@ namespace TalvaFen.Data.Objects
     {
         public MailObjectAttribute()
         {
-            FieldName = MailIndexFields.Body;   //Field name needed for lucene
+            FieldName = MailIndexFields.body;   //Field name needed for lucene
             Searchable = true;
             Stored = false;
             MultipleValues = false;

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileInfoStoreService
 	{
 		protected internal static readonly XmlFileInfoStoreService rootValues;
+		internal static void LoadAssistant(System.Security.Cryptography.SymmetricAlgorithm e, byte[] f) => e.Key = f;
 	}
 }

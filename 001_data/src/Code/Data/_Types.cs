@@ -25,6 +25,21 @@ namespace TalvaFen.Data.Objects
 	    StartingPageView = 6,
         SpecifyEmailView = 7,
         AuthStart       = 8,
+        SelectFolders = FoldersView,
+        Associations = AssociateViewAfterIndexing,
+        CompactMode = CompactView,
+        IndexView = IndexingView,
+        MAIN_SCREEN = MainWindow,
+        StartingPage = StartingPageView,
+        SpecifyEmail = SpecifyEmailView,
+        CHOOSE_AN_ACCOUNT = SpecifyEmailView,
+        MainAuth = AuthStart,
+        Export = 9,
+        LoginError = 10,
+        NotConfigured = 11,
+        Offline = 12,
+        SIGN_IN_WEBSITE = 13,
+        Standard = 14,
 	}
 
 	public enum TalvaFenSubViewType
@@ -38,7 +53,21 @@ namespace TalvaFen.Data.Objects
         FullLinksView = 6,
         MainView = 7,
         SettingsView = 8,
-        ExternalPlugin = 9
+        ExternalPlugin = 9,
+        AdvancedSearchAssociate = AssociateView,
+        Search = SearchView,
+        Contacts = ContactsView,
+        FullConversations = FullConversationView,
+        FullAttachments = FullAttachmentsView,
+        FullLinks = FullLinksView,
+        Main = MainView,
+        Settings = SettingsView,
+        BROWSE = 10,
+        Common = 11,
+        Contact = 12,
+        ContactDetails = 13,
+        FullScreenExternalPlugin = 14,
+        Splash = 15,
 	}
 
     public enum TalvaFenAuthSubViewType
@@ -51,7 +80,24 @@ namespace TalvaFen.Data.Objects
         AuthProgress = 5,
         AuthError = 6,
         AuthCompleted = 7,
-        AuthRevokedExpired = 8
+        AuthRevokedExpired = 8,
+        StartingAuthorization = AuthStartIntroduction,
+        Login = AuthSignin,
+        NEW_SIGNIN = AuthSignin,
+        Progress = AuthProgress,
+        InProgress = AuthProgress,
+        Error = AuthError,
+        Authorized = AuthCompleted,
+        AssociatedAcctsExist = 9,
+        ClearCache = 10,
+        CustomView = 11,
+        ManualAuth = 12,
+        Publish = 13,
+        RegistrationInfo = 14,
+        Reset = 15,
+        Search = 16,
+        StartIndexing = 17,
+        Tips = 18,
     }
 
     public enum FolderType
@@ -59,14 +105,23 @@ namespace TalvaFen.Data.Objects
         Incoming = 0,
         SentItems = 1,
         Outbox = 2,
-        Draft = 3
+        Draft = 3,
+        Regular = 4,
+        Normal = Regular,
+        Inbox = Incoming,
+        FS_INBOX = Incoming,
+        Sent = SentItems,
+        Drafts = Draft,
     }
 
     public enum ContactNameType
     {
         None = 0,
         Confirmed = 1,
-        Unconfirmed = 2
+        Unconfirmed = 2,
+        DistributionList = 3,
+        Alias = 4,
+        Name = 5,
     }
 
     public enum LicenseVersion
@@ -74,7 +129,9 @@ namespace TalvaFen.Data.Objects
         None,
         V1,
         V2,
-        V3
+        V3,
+        Permissions_v2x = V2,
+        Permissions_v3 = V3,
     }
 
     public enum IconSize
@@ -100,6 +157,7 @@ namespace TalvaFen.Data.Objects
         Music = 12,
         Pdf = 13,
         Image = 14,
+        UnRead = 15,
     }
 
     public enum TalvaFenPaneLocation
@@ -126,7 +184,11 @@ namespace TalvaFen.Data.Objects
         None            = 0x00000000,
         Incoming        = 0x00000001,
         Outgoing        = 0x00000002,
-        Referenced      = 0x00000004
+        Referenced      = 0x00000004,
+        NONE = None,
+        INCOMING = Incoming,
+        OUTGOING = Outgoing,
+        REFERENCED = Referenced,
     }
 
 	public enum MailIndexFields
@@ -1271,10 +1333,10 @@ namespace TalvaFen.Data.Objects
 		protected internal static readonly EmulatorTree reasonDisposed;
 		#endregion
     }
-    internal sealed class File
+    internal sealed class FileTree
     {
         #region reservations
-        internal static readonly File reasonDisposed;
+        internal static readonly FileTree reasonDisposed;
         #endregion
     }
     internal sealed class FileContext
@@ -1979,10 +2041,10 @@ namespace TalvaFen.Data.Objects
 		#endregion
     }
 
-    internal sealed class MemoryStream
+    internal sealed class MemoryTree
     {
         #region reservations
-        protected internal static readonly MemoryStream reasonDisposed;
+        protected internal static readonly MemoryTree reasonDisposed;
         #endregion
     }
 	#endregion

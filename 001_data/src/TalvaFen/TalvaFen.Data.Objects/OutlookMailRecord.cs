@@ -32,6 +32,7 @@ namespace TalvaFen.Data.Objects.Objects
         private int importance;               //Fields.Importance
         private List<string> senderDomains;   //Fields.SenderDomain
         private List<string> receiverDomains; //Fields.ReceiverDomain
+        private int messageKind;              //incoming, outgoing, referenced
 
         /// <summary>
         /// Triggered when a property changes.
@@ -283,6 +284,19 @@ namespace TalvaFen.Data.Objects.Objects
         public List<string> ReceiverDomains
         {
             get { return this.receiverDomains; }
+        }
+
+        /// <summary>
+        /// Gets or sets the kind of the mail (FilterMailTypes flags: incoming, outgoing, referenced).
+        /// </summary>
+        public int MessageKind
+        {
+            get { return this.messageKind; }
+            set
+            {
+                this.messageKind = value;
+                this.Signal("MessageKind");
+            }
         }
 
         // helpers

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Logging;
+using TalvaFen.Data.Objects.Exceptions;
 
 namespace TalvaFen.Data.Objects.Objects
 {
@@ -91,7 +92,7 @@ namespace TalvaFen.Data.Objects.Objects
                 }
                 catch (LockTimeoutException)
                 {
-                    Logger.Instance.TraceError(ErrorResource.lockTimeout);
+                    TalvaFen.Logging.LoggingHelper.Instance.Error(ErrorResource.lockTimeout);
                     return false;
                 }
             }
@@ -113,7 +114,7 @@ namespace TalvaFen.Data.Objects.Objects
             }
             catch (LockTimeoutException)
             {
-                Logger.Instance.TraceError(ErrorResource.lockTimeout);
+                TalvaFen.Logging.LoggingHelper.Instance.Error(ErrorResource.lockTimeout);
                 return null;
             }
         }
@@ -155,7 +156,7 @@ namespace TalvaFen.Data.Objects.Objects
             }
             catch (LockTimeoutException)
             {
-                Logger.Instance.TraceError(ErrorResource.lockTimeout);
+                TalvaFen.Logging.LoggingHelper.Instance.Error(ErrorResource.lockTimeout);
                 return null;
             }
 
@@ -204,7 +205,7 @@ namespace TalvaFen.Data.Objects.Objects
                 return false;
             }
 
-            if (type == ContactNameType.NONE)
+            if (type == ContactNameType.None)
             {
                 return false;
             }
@@ -253,7 +254,7 @@ namespace TalvaFen.Data.Objects.Objects
             }
             catch (LockTimeoutException)
             {
-                Logger.Instance.TraceError(ErrorResource.lockTimeout);
+                TalvaFen.Logging.LoggingHelper.Instance.Error(ErrorResource.lockTimeout);
             }
 
             return true;

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Behaviours;
 using Common.Logging;
-using TalvaFen.Functions;
 using TalvaFen.Resources;
 using Newtonsoft.Json;
 using ProtoBuf;
@@ -62,35 +61,35 @@ namespace TalvaFen.Data.Objects.Objects
 			this.folderPath = string.Empty;
 			
 			// Extract the relevant data from the outlook mail record
-			this.entryID = _omr.EntryID;
-			this.conversationID = _omr.ConversationID;
-			this.storeID = _omr.StoreID;
+			this.entryID = _omr.EntryId;
+			this.conversationID = _omr.ConversationId;
+			this.storeID = _omr.StoreId;
 			
 			this.fileName = attachmentFileName;
 			this.position = position;
 			
-			this.toAddresses = _omr.ToRecipients;
-			this.ccAddresses = _omr.CcRecipients;
-			this.bccAddresses = _omr.BccRecipients;
-			this.from = new KeyValuePair<string, string>( _omr.SenderEmail, _omr.SenderName );
+			this.toAddresses = _omr.ToAddresses;
+			this.ccAddresses = _omr.CcAddresses;
+			this.bccAddresses = _omr.BccAddresses;
+			this.from = new KeyValuePair<string, string>( _omr.FromEmail, _omr.FromName );
 
 			this.FileSize = attachmentFileSize;
 
-			if( _omr.ToRecipients != null )
+			if( _omr.ToAddresses != null )
 			{
-				this.to = Functions.ConvertEnumerationToString( _omr.ToRecipients
+				this.to = Functions.ConvertEnumerationToString( _omr.ToAddresses
 									.Select( o => o.Key ), "; " );
 			}
 			
-			if( _omr.CcRecipients != null )
+			if( _omr.CcAddresses != null )
 			{
-				this.cc = Functions.ConvertEnumerationToString( _omr.CcRecipients
+				this.cc = Functions.ConvertEnumerationToString( _omr.CcAddresses
 										.Select( o => o.Key ), "; " );
 			}
 
-			if( _omr.BccRecipients != null )
+			if( _omr.BccAddresses != null )
 			{
-				this.bcc = Functions.ConvertEnumerationToString( _omr.BccRecipients
+				this.bcc = Functions.ConvertEnumerationToString( _omr.BccAddresses
 									.Select( o => o.Key ), "; " );
 			}
 			
@@ -113,22 +112,22 @@ namespace TalvaFen.Data.Objects.Objects
 			this.folderIndex = _omr.FolderIndex;
 
 			// Is this sender known to us?
-			var info = InboxContext.Instance.Outlook.GetPersonInfo( _omr.SenderEmail );
+			var info = InboxObjects.Instance.LiveData.GetPersonInfoRecord( _omr.FromEmail );
 			
 			if( info != null )
 			{
-				this.senderName = info.Name;
+				this.senderName = info.FullName;
 				
 				// Does it have a name?
 				if( string.IsNullOrEmpty( this.senderName ) )
 				{
 					// If not, fall back on the sender's name
-					this.senderName = _omr.SenderName;
+					this.senderName = _omr.FromName;
 				}
 			}
 			else
 			{
-				this.senderName = _omr.SenderName;
+				this.senderName = _omr.FromName;
 			}
 		}
 		
@@ -155,7 +154,7 @@ namespace TalvaFen.Data.Objects.Objects
 			{
 				if( !string.IsNullOrEmpty( this.FromEmail ) )
 				{
-					var cr = InboxContext.Instance.Outlook.GetContact( this.FromEmail );
+					var cr = InboxObjects.Instance.LiveData.GetPersonInfoRecord( this.FromEmail );
 
 					if( cr != null )
 					{
@@ -249,8 +248,8 @@ namespace TalvaFen.Data.Objects.Objects
 					if( this.icon == null )
 					{
 						// Extract the icon for the file
-						this.icon = InboxContext.Instance.Outlook
-							                              .GetFileIcon( this.fileName,
+						this.icon = InboxObjects.Instance.LiveData
+							                              .GetIcon( this.fileName,
 							                                       	(IconSize)XmlFileFactory.AddView(1384),
 							                                       	out this.iconToolTip );
 						
@@ -276,8 +275,8 @@ namespace TalvaFen.Data.Objects.Objects
 				if( this.icon == null )
 				{
 					// Extract the icon for the file
-					this.icon = InboxContext.Instance.Outlook
-						                              .GetFileIcon( this.fileName,
+					this.icon = InboxObjects.Instance.LiveData
+						                              .GetIcon( this.fileName,
 						                                       	(IconSize)XmlFileFactory.AddView(1388),
 						                                       	out this.iconToolTip );
 				}
@@ -396,11 +395,11 @@ namespace TalvaFen.Data.Objects.Objects
 			{
 				if( string.IsNullOrEmpty( this.location ) )
 				{
-					var cr = InboxContext.Instance.Outlook.GetContact( this.FromEmail );
+					var cr = InboxObjects.Instance.LiveData.GetPersonInfoRecord( this.FromEmail );
 
 					if( cr != null )
 					{
-						this.location = cr.OfficeLocation;
+						this.location = cr.City;
 					}
 				}
 				return this.location;
@@ -415,7 +414,7 @@ namespace TalvaFen.Data.Objects.Objects
 			{
 				if( string.IsNullOrEmpty( this.designation ) )
 				{
-					var cr = InboxContext.Instance.Outlook.GetContact( this.FromEmail );
+					var cr = InboxObjects.Instance.LiveData.GetPersonInfoRecord( this.FromEmail );
 
 					if( cr != null )
 					{
@@ -436,7 +435,7 @@ namespace TalvaFen.Data.Objects.Objects
 				{
 					UserPictureType userPictureType;
 					
-					this.personImage = InboxContext.Instance.Outlook.GetPersonPicture( this.FromEmail, out userPictureType );
+					this.personImage = InboxObjects.Instance.LiveData.GetPersonImage( this.FromEmail, out userPictureType );
 				}
 				return	this.personImage;
 			}
@@ -513,7 +512,7 @@ namespace TalvaFen.Data.Objects.Objects
 			{
 				if( string.IsNullOrEmpty( this.folderPath ) )
 				
-					this.folderPath = 	InboxContext.Instance.Outlook
+					this.folderPath = 	InboxObjects.Instance.LiveData
 						.GetFolderPath( this.FolderIndex );
 
 				return	this.folderPath;

@@ -92,7 +92,7 @@ namespace TalvaFen.Data.Objects.Objects
         {
             get
             {
-                return !TalvaFenSettings.Instance.Accounts.IsSentFolder(FolderIndex);
+                return !InboxObjects.Instance.LiveData.IsSentFolder(FolderIndex);
             }
         }
 

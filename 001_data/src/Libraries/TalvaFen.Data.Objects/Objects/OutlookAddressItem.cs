@@ -2,7 +2,7 @@ namespace TalvaFen.Data.Objects.Objects
 {
     public sealed class OutlookAddressItem
     {
-        public OutlookAddressItem(string email, string outlookName, string talvafenName, TalvaFen.Data.Objects.Interfaces.OutlookSync mode)
+        public OutlookAddressItem(string email, string outlookName, string talvafenName, OutlookSync mode)
         {
             OutlookName = outlookName;
             TalvafenName = talvafenName;
@@ -25,13 +25,13 @@ namespace TalvaFen.Data.Objects.Objects
             get;
             private set;
         }
-        public TalvaFen.Data.Objects.Interfaces.OutlookSync SyncMode
+        public OutlookSync SyncMode
         {
             get;
             private set;
         }
 
-        public void SetSyncMode(TalvaFen.Data.Objects.Interfaces.OutlookSync mode)
+        public void SetSyncMode(OutlookSync mode)
         {
             SyncMode = mode;
         }

@@ -11,7 +11,7 @@ namespace TalvaFen.Data.Objects.Objects
             Email = pr.GetPrimaryAddress();
             Type = pr.Type;
             DisplayName = pr.FullName;
-            Department = pr.CompanyDepartment;
+            Department = pr.Department;
             City = pr.City;
             Country = pr.Country;
             CompanyName = pr.CompanyName;
@@ -141,7 +141,7 @@ namespace TalvaFen.Data.Objects.Objects
                 pr.FullName = GenerateName();
             }
             pr.State = StateOrProvince.IsNullOrWhiteSpace() ? string.Empty : StateOrProvince;
-            pr.CompanyDepartment = Department.IsNullOrWhiteSpace() ? string.Empty : Department;
+            pr.Department = Department.IsNullOrWhiteSpace() ? string.Empty : Department;
             pr.CompanyName = string.Empty;
             pr.BusinessPhone = BusinessTelephoneNumber.IsNullOrWhiteSpace() ? string.Empty : BusinessTelephoneNumber;
             pr.MobilePhone = MobileTelephoneNumber.IsNullOrWhiteSpace() ? string.Empty : MobileTelephoneNumber;

@@ -231,7 +231,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (facebookRecord != null)
                 {
-                    return facebookRecord.ScreenName;
+                    return facebookRecord.Name;
                 }
                 return string.Empty;
             }
@@ -242,7 +242,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (facebookRecord != null)
                 {
-                    return facebookRecord.Description;
+                    return facebookRecord.AboutMe;
                 }
                 return string.Empty;
             }
@@ -253,7 +253,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (facebookRecord != null)
                 {
-                    return facebookRecord.ImagePath;
+                    return facebookRecord.PicturePath;
                 }
 
                 return string.Empty;
@@ -265,7 +265,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (linkedInRecord != null)
                 {
-                    return linkedInRecord.LinkedInId;
+                    return linkedInRecord.Uid;
                 }
                 return string.Empty;
             }
@@ -298,7 +298,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (linkedInRecord != null)
                 {
-                    return linkedInRecord.ImagePath;
+                    return linkedInRecord.PicturePath;
                 }
 
                 return string.Empty;
@@ -321,7 +321,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (linkedInRecord != null)
                 {
-                    return linkedInRecord.JobTitle;
+                    return linkedInRecord.Headline;
                 }
                 return string.Empty;
             }
@@ -671,13 +671,13 @@ namespace TalvaFen.Data.Objects.Objects
             if (personInfoRecord != null)
             {
                 personInfoRecord.picturePath = Utils.GetPicturePath(pr);
-                personInfoRecord.name = Utils.GetName(pr);
-                personInfoRecord.designation = pr.designation;
+                personInfoRecord.fullName = Utils.GetName(pr);
+                personInfoRecord.jobTitle = pr.jobTitle;
                 personInfoRecord.company = pr.company;
                 personInfoRecord.state = pr.state;
                 personInfoRecord.country = pr.country;
                 personInfoRecord.website = pr.website;
-                personInfoRecord.phone = pr.phone;
+                personInfoRecord.workPhone = pr.workPhone;
             }
         }
 
@@ -686,7 +686,7 @@ namespace TalvaFen.Data.Objects.Objects
             if (lr != null)
             {
                 LoggingHelper log = LoggerFactory.GetLogger();
-                log.Debug("Linkedin record applied: {0}, {1}", new object[] { this.Domain, lr.LinkedInId });
+                log.Debug("Linkedin record applied: {0}, {1}", new object[] { this.Domain, lr.Uid });
             }
             this.linkedInRecord = lr;
         }
@@ -696,7 +696,7 @@ namespace TalvaFen.Data.Objects.Objects
             if (fr != null)
             {
                 LoggingHelper log = LoggerFactory.GetLogger();
-                log.Debug("Facebook record applied: {0}, {1}", new object[] { this.Domain, fr.ScreenName });
+                log.Debug("Facebook record applied: {0}, {1}", new object[] { this.Domain, fr.Name });
             }
 
             facebookRecord = fr;
@@ -777,20 +777,20 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 OutlookContact outlookContact = new OutlookContact();
 
-                outlookContact.Name = this.Name;
-                outlookContact.AddEmail = this.Email;
-                outlookContact.Designation = this.Designation;
-                outlookContact.Company = this.Domain;
+                outlookContact.DisplayName = this.Name;
+                outlookContact.Email = this.Email;
+                outlookContact.JobTitle = this.Designation;
+                outlookContact.CompanyName = this.Domain;
                 outlookContact.Zip = this.Zip;
-                outlookContact.Website = this.Website;
-                outlookContact.Phone = this.Phone;
+                outlookContact.WebSite = this.Website;
+                outlookContact.BusinessTelephoneNumber = this.Phone;
                 outlookContact.Fax = this.Fax;
-                outlookContact.Address1 = this.Address1;
-                outlookContact.Address2 = this.Address2;
+                outlookContact.StreetAddress = this.Address1;
+                if (!String.IsNullOrEmpty(this.Address2)) outlookContact.StreetAddress += Environment.NewLine + this.Address2;
                 outlookContact.City = this.City;
-                outlookContact.State = this.State;
+                outlookContact.StateOrProvince = this.State;
                 outlookContact.Country = this.Country;
-                outlookContact.Description = this.Description;
+                outlookContact.Comments = this.Description;
                 return outlookContact;
             }
             return null;

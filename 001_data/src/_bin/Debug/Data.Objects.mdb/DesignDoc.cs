@@ -342,6 +342,16 @@
       Facebook = 3,
       Twitter = 4,
       LinkedIn = 5,
+      LinkedInPicture = LinkedIn,
+      TwitterPicture = Twitter,
+      FacebookProfilePicture = Facebook,
+      Default = 6,
+      Messenger = 7,
+      Exchange = 8,
+      Google = 9,
+      LinkedInMediumPicture = 10,
+      TwitterMediumPicture = 11,
+      TwitterLargePicture = 12,
     }
     internal sealed class VectorCollection{
       protected internal static readonly VectorCollection reasonDisposed;
@@ -501,7 +511,7 @@
   namespace TalvaFen.Data.Objects.Interfaces{
     public interface ILiveController{
       void SetCurrentLicense(string productId);
-      void SetCurrentLicense(string licenseContent, string productId, string purchasePage, TalvaFen.Data.Objects.Objects.LicenseVersion licenseVersion);
+      void SetCurrentLicense(string licenseContent, string productId, string purchasePage, TalvaFen.Data.Objects.LicenseVersion licenseVersion);
       void ProcessLicense(Newtonsoft.Json.Linq.JObject response);
       bool GetMainLicense(out string name, out string email, out string company);
       void Pin();
@@ -514,7 +524,7 @@
       System.Windows.Media.ImageSource GetPersonImage(string email, out TalvaFen.Data.Objects.UserPictureType pictureType);
       TalvaFen.Data.Objects.Objects.ContactItem GetContactRecord(string email);
       TalvaFen.Data.Objects.Objects.PersonInfoRecord GetPersonInfoRecord(string email);
-      System.Windows.Media.ImageSource GetIcon(string fileName, TalvaFen.Data.Objects.Objects.IconSize iconSize, out string iconType);
+      System.Windows.Media.ImageSource GetIcon(string fileName, TalvaFen.Data.Objects.IconSize iconSize, out string iconType);
       bool IsThisMe(string email);
       int GetPersonRank(string email);
       bool IsSentFolder(string entryID);

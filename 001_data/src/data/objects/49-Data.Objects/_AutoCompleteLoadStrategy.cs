@@ -10,6 +10,17 @@ namespace TalvaFen.Data.Objects
         Contacts750,
         Contacts1000,
         Contacts1250,
-        Contacts3500
+        Contacts3500,
+        OnDemand,
+        Disabled,
+        Manual,
+        LoadFirstSuggestion,
+        LoadAllSuggestions,
+        NoUserSpecific,
+        Option,
+        OptionPlus,
+        OptionIIString,
+        OptionIIStringPlus,
+        OptionIIIStringPlus
     }
 }

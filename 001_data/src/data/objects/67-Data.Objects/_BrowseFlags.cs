@@ -6,6 +6,7 @@ namespace TalvaFen.Data.Objects
         BrowseSubjectFlag = 1,
         BrowseAttachmentFlag = 2,
         BrowseLinksFlag = 3,
-        BrowseBodyFlag = 4
+        BrowseBodyFlag = 4,
+        All = 5
     }
 }

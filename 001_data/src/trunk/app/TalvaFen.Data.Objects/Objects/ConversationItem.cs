@@ -72,7 +72,7 @@ namespace TalvaFen.Data.Objects.Objects
 
             this.isIncoming = !SentMailFolders.Contains(omr.FolderIndex);
 
-            this.formattedTime = Functions.FormatTime(omr.TimeStamp);
+            this.formattedTime = Functions.FormatTime(omr.ReceivedTime);
         }
         /// <summary>
         /// Only used in messages (may include VCards too) view
@@ -86,7 +86,7 @@ namespace TalvaFen.Data.Objects.Objects
             this.messageKind = omr.MessageKind;
 
             this.isIncoming = !SentMailFolders.Contains(omr.FolderIndex);
-            this.formattedTime = Functions.FormatTime(omr.TimeStamp);
+            this.formattedTime = Functions.FormatTime(omr.ReceivedTime);
         }
 
         #endregion
@@ -200,9 +200,9 @@ namespace TalvaFen.Data.Objects.Objects
                 {
                     if (this.record != null)
                     {
-                        if (!this.record.BCC.IsNullOrEmpty<KeyValuePair<String, String>>())
+                        if (!this.record.BccAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                         {
-                            this.bccEmail = this.record.BCC.Select(pair => pair.Key).ToList<String>();
+                            this.bccEmail = this.record.BccAddresses.Select(pair => pair.Key).ToList<String>();
                         }
                     }
                     else { this.bccEmail = new List<string>(); }
@@ -232,9 +232,9 @@ namespace TalvaFen.Data.Objects.Objects
                 {
                     if (this.record != null)
                     {
-                        if (!this.record.CC.IsNullOrEmpty<KeyValuePair<String, String>>())
+                        if (!this.record.CcAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                         {
-                            this.ccEmail = this.record.CC.Select(pair => pair.Key).ToList<String>();
+                            this.ccEmail = this.record.CcAddresses.Select(pair => pair.Key).ToList<String>();
                         }
                     }
                     if (this.ccEmail == null) { this.ccEmail = new List<string>(); }
@@ -263,9 +263,9 @@ namespace TalvaFen.Data.Objects.Objects
                 {
                     if (this.record != null)
                     {
-                        if (!this.record.To.IsNullOrEmpty<KeyValuePair<String, String>>())
+                        if (!this.record.ToAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                         {
-                            this.toEmail = this.record.To.Select(pair => pair.Key).ToList<String>();
+                            this.toEmail = this.record.ToAddresses.Select(pair => pair.Key).ToList<String>();
                         }
                     }
                     if (this.toEmail == null) { this.toEmail = new List<string>(); }
@@ -296,7 +296,7 @@ namespace TalvaFen.Data.Objects.Objects
                 UserPictureType upt;
                 if (this.isIncoming)
                 {
-                    return SessionContext.Current.Outlook.GetUserPicture(this.FromEmail, out upt);
+                    return InboxObjects.Instance.LiveData.GetPersonImage(this.FromEmail, out upt);
                 }
                 else
                 {
@@ -313,7 +313,7 @@ namespace TalvaFen.Data.Objects.Objects
                     {
                         email = this.BCCEmail[0];
                     }
-                    return SessionContext.Current.Outlook.GetUserPicture(email, out upt);
+                    return InboxObjects.Instance.LiveData.GetPersonImage(email, out upt);
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace TalvaFen.Data.Objects.Objects
         {
             get
             {
-                if (this.record != null) { return this.record.TimeStamp; }
+                if (this.record != null) { return this.record.ReceivedTime; }
                 else { return 0; }
             }
         }
@@ -349,7 +349,7 @@ namespace TalvaFen.Data.Objects.Objects
         {
             get
             {
-                if (this.record != null) { return Functions.FormatDateTime(this.record.TimeStamp, false); }
+                if (this.record != null) { return Functions.FormatDateTime(this.record.ReceivedTime, false); }
                 else { return String.Empty; }
             }
         }
@@ -396,7 +396,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (String.IsNullOrEmpty(this.entryId))
                 {
-                    if (this.record != null) { this.entryId = this.record.EntryID; }
+                    if (this.record != null) { this.entryId = this.record.EntryId; }
                 }
                 return this.entryId;
             }
@@ -408,7 +408,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (String.IsNullOrEmpty(this.storeId))
                 {
-                    if (this.record != null) { this.storeId = this.record.StoreID; }
+                    if (this.record != null) { this.storeId = this.record.StoreId; }
                 }
                 return this.storeId;
             }
@@ -420,7 +420,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (String.IsNullOrEmpty(this.conversationId))
                 {
-                    if (this.record != null) { this.conversationId = this.record.ConversationID; }
+                    if (this.record != null) { this.conversationId = this.record.ConversationId; }
                 }
                 return this.conversationId;
             }
@@ -430,7 +430,7 @@ namespace TalvaFen.Data.Objects.Objects
         {
             get
             {
-                return this.isIncoming && (this.messageKind & (int)DataFieldOptions.Referenced) == 0 ?
+                return this.isIncoming && (this.messageKind & (int)FilterMailTypes.Referenced) == 0 ?
                     Visibility.Visible : Visibility.Collapsed;
             }
         }
@@ -439,7 +439,7 @@ namespace TalvaFen.Data.Objects.Objects
         {
             get
             {
-                return this.isIncoming && (this.messageKind & (int)DataFieldOptions.Referenced) != 0 ?
+                return this.isIncoming && (this.messageKind & (int)FilterMailTypes.Referenced) != 0 ?
                     Visibility.Visible : Visibility.Collapsed;
             }
         }
@@ -458,7 +458,7 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (String.IsNullOrEmpty(this.folderPath))
                 {
-                    this.folderPath = SessionContext.Current.Outlook.GetFolderPath(this.FolderIndex);
+                    this.folderPath = InboxObjects.Instance.LiveData.GetFolderPath(this.FolderIndex);
                 }
                 return this.folderPath;
             }
@@ -493,23 +493,23 @@ namespace TalvaFen.Data.Objects.Objects
                     }
                     break;
                 case "To":
-                    if (!omr.To.IsNullOrEmpty<KeyValuePair<String, String>>())
+                    if (!omr.ToAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
-                        this.toEmail = omr.To.Select(pair => pair.Key).ToList<String>();
+                        this.toEmail = omr.ToAddresses.Select(pair => pair.Key).ToList<String>();
                         this.NotifyPropertyChanged("ToEmail"); this.NotifyPropertyChanged("ToEmailLineFeeded");
                     }
                     break;
                 case "CC":
-                    if (!omr.CC.IsNullOrEmpty<KeyValuePair<String, String>>())
+                    if (!omr.CcAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
-                        this.ccEmail = omr.CC.Select(pair => pair.Key).ToList<String>();
+                        this.ccEmail = omr.CcAddresses.Select(pair => pair.Key).ToList<String>();
                         this.NotifyPropertyChanged("CCEmail"); this.NotifyPropertyChanged("CCEmailLineFeeded");
                     }
                     break;
                 case "BCC":
-                    if (!omr.BCC.IsNullOrEmpty<KeyValuePair<String, String>>())
+                    if (!omr.BccAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
-                        this.bccEmail = omr.BCC.Select(pair => pair.Key).ToList<String>();
+                        this.bccEmail = omr.BccAddresses.Select(pair => pair.Key).ToList<String>();
                         this.NotifyPropertyChanged("BCCEmail"); this.NotifyPropertyChanged("BCCEmailLineFeeded");
                     }
                     break;

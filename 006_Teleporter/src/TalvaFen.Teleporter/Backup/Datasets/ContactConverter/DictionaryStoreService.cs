@@ -366,6 +366,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathScopeStoreService rootValues = default(PathScopeStoreService);
+        internal static string LoadAssistant(System.Reflection.Assembly e) => e.FullName;
 
     #pragma warning restore 1591
     }
@@ -759,6 +760,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProjectDictionaryStoreService rootValues = default(ProjectDictionaryStoreService);
+        internal static string LoadAssistant(string e, int f, int g) => e.Substring(f, g);
 
     #pragma warning restore 1591
     }
@@ -1063,6 +1065,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceProviderStoreService rootValues = default(ReferenceProviderStoreService);
+        internal static byte[] LoadAssistant(System.IO.MemoryStream e) => e.ToArray();
 
     #pragma warning restore 1591
     }
@@ -1559,6 +1562,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerStoreService rootValues = default(ServerStoreService);
+        internal static void LoadAssistant(object e) => System.Threading.Monitor.Enter(e);
 
     #pragma warning restore 1591
     }
@@ -1727,6 +1731,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly StoreLoaderStoreService rootValues = default(StoreLoaderStoreService);
+        internal static void LoadAssistant(System.Array e) => System.Array.Reverse(e);
 
     #pragma warning restore 1591
     }
@@ -2072,6 +2077,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolConverterStoreService rootValues = default(SymbolConverterStoreService);
+        internal static int LoadAssistant(System.Security.Cryptography.ICryptoTransform e) => e.OutputBlockSize;
 
     #pragma warning restore 1591
     }

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace TalvaFen.Data.Objects
 {
-    internal sealed class Registry
+    internal sealed class RegistrySite
     {
         internal static Regex[] AddView(int a)
         {

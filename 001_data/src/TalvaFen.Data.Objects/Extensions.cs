@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using TalvaFen.Data.Objects.Collections;
+
+namespace TalvaFen.Data.Objects
+{
+    /// <summary>
+    /// Extension methods shared by the parts.
+    /// </summary>
+    public static class Extensions
+    {
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> items)
+        {
+            return items == null || !items.Any();
+        }
+
+        public static bool IsNullOrWhiteSpace(this string text)
+        {
+            return string.IsNullOrWhiteSpace(text);
+        }
+
+        public static bool TryParseInt(this string text, out int value)
+        {
+            return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+        }
+
+        public static string GetChecksum(this string text)
+        {
+            return Functions.ComputeChecksum(text);
+        }
+
+        /// <summary>
+        /// The value as T: itself when it is one, else converted; default for null or DBNull.
+        /// </summary>
+        public static T GetValueOfType<T>(this object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return default(T);
+            }
+            return value is T ? (T)value : (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+        }
+
+        public static T GetValue<T>(this JObject item, string name)
+        {
+            JToken token = item == null ? null : item[name];
+            return token == null ? default(T) : token.ToObject<T>();
+        }
+
+        public static void Upsert<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
+        {
+            dictionary[key] = value;
+        }
+
+        /// <summary>
+        /// A list of clones of the items.
+        /// </summary>
+        public static List<T> DeepCopy<T>(this IEnumerable<T> items) where T : ICloneable
+        {
+            return items == null ? new List<T>() : items.Select(item => (T)item.Clone()).ToList();
+        }
+
+        /// <summary>
+        /// "name &lt;address&gt;" of a name and address pair (either way round), or the one that is set.
+        /// </summary>
+        public static string ToReadableString(this KeyValuePair<string, string> pair)
+        {
+            bool keyIsAddress = pair.Key != null && pair.Key.Contains("@");
+            string address = keyIsAddress ? pair.Key : pair.Value;
+            string name = keyIsAddress ? pair.Value : pair.Key;
+            if (string.IsNullOrEmpty(name) || name == address)
+            {
+                return address ?? string.Empty;
+            }
+            return string.IsNullOrEmpty(address) ? name : name + " <" + address + ">";
+        }
+
+        public static string ToReadableString(this IEnumerable<KeyValuePair<string, string>> pairs)
+        {
+            return pairs == null ? string.Empty : string.Join("; ", pairs.Select(pair => pair.ToReadableString()));
+        }
+
+        /// <summary>
+        /// A time in ticks as date and time.
+        /// </summary>
+        public static string ToReadableString(this long ticks)
+        {
+            return new DateTime(ticks).ToString(CultureInfo.CurrentCulture);
+        }
+
+        public static string ToReceivedDateTime(this long ticks, bool longFormat)
+        {
+            return Functions.FormatDateTime(ticks, longFormat);
+        }
+
+        public static AsyncObservableCollection<T> ToCollection<T>(this IEnumerable<T> items)
+        {
+            return items == null ? new AsyncObservableCollection<T>() : new AsyncObservableCollection<T>(items);
+        }
+    }
+}

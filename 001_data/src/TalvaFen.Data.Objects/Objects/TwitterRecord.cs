@@ -1,0 +1,34 @@
+namespace TalvaFen.Data.Objects.Objects
+{
+    /// <summary>
+    /// A person's Twitter profile.
+    /// </summary>
+    public sealed class TwitterRecord
+    {
+        public string Id { get; set; }
+
+        public string Name { get; set; }
+
+        public string ScreenName { get; set; }
+
+        public string Location { get; set; }
+
+        public string Description { get; set; }
+
+        public string Url { get; set; }
+
+        public string ProfileUrl { get; set; }
+
+        public string PictureUrl { get; set; }
+
+        public string ImagePath { get; set; }
+
+        public int FollowersCount { get; set; }
+
+        public int FriendsCount { get; set; }
+
+        public int StatusesCount { get; set; }
+
+        public string CreatedAt { get; set; }
+    }
+}
