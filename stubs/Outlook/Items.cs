@@ -79,6 +79,7 @@ namespace TalvaFen.Stubs.Outlook
 
         internal override string Kind => "Contact";
 
+        public string FullName { get { return Contact.FullName; } set { Contact.FullName = value; } }
         public string FirstName { get { return Contact.FirstName; } set { Contact.FirstName = value; } }
         public string LastName { get { return Contact.LastName; } set { Contact.LastName = value; } }
         public string CompanyName { get { return Contact.CompanyName; } set { Contact.CompanyName = value; } }

@@ -141,6 +141,9 @@ namespace Interop.TalvaFenHelper
 
         public RDOStore DefaultStore => box.DefaultStore;
 
+        /// <summary>The store of the Exchange public folders, null when the profile has none.</summary>
+        public RDOStore FindExchangePublicFoldersStore() => box.Stores.FirstOrDefault(s => s.StoreKind == TxStoreKind.stkPublicFolders);
+
         public RDOStore this[object Index]
         {
             get

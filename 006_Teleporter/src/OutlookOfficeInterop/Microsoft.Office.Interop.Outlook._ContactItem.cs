@@ -9,6 +9,7 @@ namespace Microsoft.Office.Interop.Outlook
     {
         string EntryID { get; }
         string Body { get; set; }
+        string FullName { get; set; }
         string FirstName { get; set; }
         string LastName { get; set; }
         string CompanyName { get; set; }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateContextStoreService
 	{
 		protected internal static readonly TemplateContextStoreService rootValues;
+		internal static Microsoft.Office.Interop.Outlook.NameSpace LoadAssistant(Microsoft.Office.Interop.Outlook.Application e) => e.Session;
 	}
 }

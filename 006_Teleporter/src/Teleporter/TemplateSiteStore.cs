@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateSiteStoreService
 	{
 		internal static readonly TemplateSiteStoreService rootValues;
+		internal static System.Exception LoadAssistant() => new System.NotSupportedException();
 	}
 }

@@ -5,5 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TextFileResolverStoreService
 	{
 		protected internal static readonly TextFileResolverStoreService rootValues;
+		internal static int LoadAssistant(TalvaFen.Data.Objects.InboxObjects e) => e.OutlookVersion;
 	}
 }

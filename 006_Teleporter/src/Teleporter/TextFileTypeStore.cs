@@ -5,5 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TextFileTypeStoreService
 	{
 		internal static readonly TextFileTypeStoreService rootValues;
+		internal static bool LoadAssistant(string e) => string.IsNullOrEmpty(e);
 	}
 }

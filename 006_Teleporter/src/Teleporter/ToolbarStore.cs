@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolbarStoreService
 	{
 		protected internal static readonly ToolbarStoreService rootValues;
+		internal static void LoadAssistant(Interop.TalvaFenHelper.RDOMail e, string f, Interop.TalvaFenHelper.rdoSaveAsType g) => e.SaveAs(f, g);
 	}
 }

@@ -5,5 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolboxConverterStoreService
 	{
 		protected internal static readonly ToolboxConverterStoreService rootValues;
+		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.LastName;
 	}
 }

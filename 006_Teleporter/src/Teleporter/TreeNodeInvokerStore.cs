@@ -3,7 +3,7 @@ using System.Windows.Markup;
 
 namespace TalvaFen.Teleporter
 {
-	internal sealed class TreeNodeInvokerStoreService
+	internal sealed partial class TreeNodeInvokerStoreService
 	{
 		protected internal static readonly TreeNodeInvokerStoreService rootValues;
 	}

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeScopeStoreService
 	{
 		protected internal static readonly TreeNodeScopeStoreService rootValues;
+		internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.Description;
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeServiceStoreService
 	{
 		internal static readonly TreeNodeServiceStoreService rootValues;
+		internal static TalvaFen.Data.Objects.InboxObjects LoadAssistant() => TalvaFen.Data.Objects.InboxObjects.Instance;
 	}
 }

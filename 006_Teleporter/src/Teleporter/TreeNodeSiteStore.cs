@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeSiteStoreService
 	{
 		internal static readonly TreeNodeSiteStoreService rootValues;
+		internal static TalvaFen.Logging.LoggingHelper LoadAssistant() => TalvaFen.Logging.LoggingHelper.Instance;
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorProviderStoreService
 	{
 		protected internal static readonly VectorProviderStoreService rootValues;
+		internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e) => e.CompanyName;
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorSerializerStoreService
 	{
 		protected internal static readonly VectorSerializerStoreService rootValues;
+		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessFaxNumber;
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorStreamStoreService
 	{
 		protected internal static readonly VectorStreamStoreService rootValues;
+		internal static void LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e, string f) => e.WebSite = f;
 	}
 }

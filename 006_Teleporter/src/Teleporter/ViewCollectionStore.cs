@@ -3,7 +3,7 @@ using System.Windows.Markup;
 
 namespace TalvaFen.Teleporter
 {
-	internal sealed class ViewCollectionStoreService
+	internal sealed partial class ViewCollectionStoreService
 	{
 		protected internal static readonly ViewCollectionStoreService rootValues;
 	}

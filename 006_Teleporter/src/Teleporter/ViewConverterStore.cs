@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ViewConverterStoreService
 	{
 		internal static readonly ViewConverterStoreService rootValues;
+		internal static int LoadAssistant(string e, string f) => string.Compare(e, f);
 	}
 }

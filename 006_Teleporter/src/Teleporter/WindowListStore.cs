@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class WindowListStoreService
 	{
 		internal static readonly WindowListStoreService rootValues;
+		internal static bool LoadAssistant(ref System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>.Enumerator e) => e.MoveNext();
 	}
 }

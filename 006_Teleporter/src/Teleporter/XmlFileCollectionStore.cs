@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileCollectionStoreService
 	{
 		internal static readonly XmlFileCollectionStoreService rootValues;
+		internal static bool LoadAssistant(ref System.Collections.Generic.List<string>.Enumerator e) => e.MoveNext();
 	}
 }

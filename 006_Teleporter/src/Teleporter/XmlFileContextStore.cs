@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileContextStoreService
 	{
 		internal static readonly XmlFileContextStoreService rootValues;
+		internal static System.Text.StringBuilder LoadAssistant() => new System.Text.StringBuilder();
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileDictionaryStoreService
 	{
 		protected internal static readonly XmlFileDictionaryStoreService rootValues;
+		internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.Name;
 	}
 }

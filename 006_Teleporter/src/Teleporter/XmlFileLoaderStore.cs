@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileLoaderStoreService
 	{
 		internal static readonly XmlFileLoaderStoreService rootValues;
+		internal static bool LoadAssistant(string e) => string.IsNullOrWhiteSpace(e);
 	}
 }

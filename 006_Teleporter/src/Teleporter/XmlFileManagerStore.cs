@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileManagerStoreService
 	{
 		protected internal static readonly XmlFileManagerStoreService rootValues;
+		internal static void LoadAssistant(System.IDisposable e) => e.Dispose();
 	}
 }

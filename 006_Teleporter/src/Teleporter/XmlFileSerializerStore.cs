@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class XmlFileSerializerStoreService
 	{
 		internal static readonly XmlFileSerializerStoreService rootValues;
+		internal static long LoadAssistant(ref System.DateTime e) => e.Ticks;
 	}
 }

@@ -6,6 +6,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryCollectionStoreService rootValues = default(RegistryCollectionStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.Email;
 
     #pragma warning restore 1591
     }
@@ -14,6 +15,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly RegistryConverterStoreService rootValues = default(RegistryConverterStoreService);
+        internal static string LoadAssistant(string e, string[] f) => string.Join(e, f);
 
     #pragma warning restore 1591
     }
@@ -38,6 +40,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly RegistryFactoryStoreService rootValues = default(RegistryFactoryStoreService);
+        internal static int LoadAssistant() => System.Environment.TickCount;
 
     #pragma warning restore 1591
     }
@@ -46,6 +49,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryHelperStoreService rootValues = default(RegistryHelperStoreService);
+        internal static Interop.TalvaFenHelper.RDONickName LoadAssistant(Interop.TalvaFenHelper.RDONicknames e, int f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -54,6 +58,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryInvokerStoreService rootValues = default(RegistryInvokerStoreService);
+        internal static Interop.TalvaFenHelper.RDOMail LoadAssistant(Interop.TalvaFenHelper.RDOSession e, string f, object g, object h) => e.GetMessageFromID(f, g, h);
 
     #pragma warning restore 1591
     }
@@ -70,11 +75,12 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryListStoreService rootValues = default(RegistryListStoreService);
+        internal static void LoadAssistant(Microsoft.Office.Interop.Outlook.ContactItem e, string f) => e.FullName = f;
 
     #pragma warning restore 1591
     }
 
-    internal sealed class RegistryOptionsStoreService {
+    internal sealed partial class RegistryOptionsStoreService {
     #pragma warning disable 1591
 
         internal static readonly RegistryOptionsStoreService rootValues = default(RegistryOptionsStoreService);
@@ -86,6 +92,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryProviderStoreService rootValues = default(RegistryProviderStoreService);
+        internal static Microsoft.Office.Interop.Outlook.Attachment LoadAssistant(Microsoft.Office.Interop.Outlook.Attachments e, string f, object g, object h, object i) => e.Add(f, g, h, i);
 
     #pragma warning restore 1591
     }
@@ -94,6 +101,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryScopeStoreService rootValues = default(RegistryScopeStoreService);
+        internal static void LoadAssistant(Microsoft.Office.Interop.Outlook.ContactItem e, string f) => e.CompanyName = f;
 
     #pragma warning restore 1591
     }
@@ -118,6 +126,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryStreamStoreService rootValues = default(RegistryStreamStoreService);
+        internal static int LoadAssistant(Interop.TalvaFenHelper.RDORecipients e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -126,6 +135,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryTokenStoreService rootValues = default(RegistryTokenStoreService);
+        internal static void LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e, string f) => e.BusinessTelephoneNumber = f;
 
     #pragma warning restore 1591
     }
@@ -142,11 +152,12 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryTypeStoreService rootValues = default(RegistryTypeStoreService);
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f) => e.Debug(f);
 
     #pragma warning restore 1591
     }
 
-    internal sealed class PaneTokenStoreService {
+    internal sealed partial class PaneTokenStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly PaneTokenStoreService rootValues = default(PaneTokenStoreService);
@@ -166,6 +177,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PaneTypeStoreService rootValues = default(PaneTypeStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressCountry;
 
     #pragma warning restore 1591
     }
@@ -182,6 +194,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionDesignerStoreService rootValues = default(PartitionDesignerStoreService);
+        internal static string LoadAssistant(Microsoft.Office.Interop.Outlook.ContactItem e) => e.Email2Address;
 
     #pragma warning restore 1591
     }
@@ -198,6 +211,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly PartitionFactoryStoreService rootValues = default(PartitionFactoryStoreService);
+        internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.FolderClass>>.Enumerator e) => e.MoveNext();
 
     #pragma warning restore 1591
     }
@@ -214,6 +228,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionInvokerStoreService rootValues = default(PartitionInvokerStoreService);
+        internal static TalvaFen.Data.Objects.Objects.FolderClass LoadAssistant(System.Collections.Generic.IEnumerator<TalvaFen.Data.Objects.Objects.FolderClass> e) => e.Current;
 
     #pragma warning restore 1591
     }
@@ -246,6 +261,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionScopeStoreService rootValues = default(PartitionScopeStoreService);
+        internal static int LoadAssistant(System.Threading.Thread e) => e.ManagedThreadId;
 
     #pragma warning restore 1591
     }
@@ -254,6 +270,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionSetStoreService rootValues = default(PartitionSetStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDONickName e) => e.Name;
 
     #pragma warning restore 1591
     }
@@ -262,6 +279,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionStackStoreService rootValues = default(PartitionStackStoreService);
+        internal static string LoadAssistant(string e) => System.Uri.UnescapeDataString(e);
 
     #pragma warning restore 1591
     }
@@ -286,6 +304,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathCollectionStoreService rootValues = default(PathCollectionStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOStore e) => e.Name;
 
     #pragma warning restore 1591
     }
@@ -302,6 +321,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathEventArgsStoreService rootValues = default(PathEventArgsStoreService);
+        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOFolder e) => e.DefaultItemType;
 
     #pragma warning restore 1591
     }
@@ -322,7 +342,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class PathInvokerStoreService {
+    internal sealed partial class PathInvokerStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly PathInvokerStoreService rootValues = default(PathInvokerStoreService);
@@ -334,6 +354,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathManagerStoreService rootValues = default(PathManagerStoreService);
+        internal static string LoadAssistant(System.Func<System.Runtime.CompilerServices.CallSite, object, string> e, System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, string>> f, object g) => e(f, g);
 
     #pragma warning restore 1591
     }
@@ -375,6 +396,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathSetStoreService rootValues = default(PathSetStoreService);
+        internal static byte[] LoadAssistant(System.Func<System.Runtime.CompilerServices.CallSite, object, byte[]> e, System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, byte[]>> f, object g) => e(f, g);
 
     #pragma warning restore 1591
     }
@@ -391,6 +413,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathTableStoreService rootValues = default(PathTableStoreService);
+        internal static string LoadAssistant(string e) => System.IO.Path.GetPathRoot(e);
 
     #pragma warning restore 1591
     }
@@ -439,6 +462,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PcitureInfoStoreService rootValues = default(PcitureInfoStoreService);
+        internal static object LoadAssistant(Microsoft.Office.Interop.Outlook.NameSpace e) => e.MAPIOBJECT;
 
     #pragma warning restore 1591
     }
@@ -455,6 +479,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly PcitureListStoreService rootValues = default(PcitureListStoreService);
+        internal static string LoadAssistant(string e) => e.Trim();
 
     #pragma warning restore 1591
     }
@@ -471,6 +496,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly PcitureProviderStoreService rootValues = default(PcitureProviderStoreService);
+        internal static System.Collections.Generic.Dictionary<string, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.FolderClass>> LoadAssistant() => new System.Collections.Generic.Dictionary<string, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.FolderClass>>();
 
     #pragma warning restore 1591
     }
@@ -503,6 +529,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PcitureStackStoreService rootValues = default(PcitureStackStoreService);
+        internal static System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore>.Enumerator LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore> e) => e.GetEnumerator();
 
     #pragma warning restore 1591
     }
@@ -519,6 +546,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PcitureTreeStoreService rootValues = default(PcitureTreeStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.Website;
 
     #pragma warning restore 1591
     }
@@ -559,6 +587,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PluginListStoreService rootValues = default(PluginListStoreService);
+        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -647,11 +676,12 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PluginTypeStoreService rootValues = default(PluginTypeStoreService);
+        internal static Interop.TalvaFenHelper.RDOFolder LoadAssistant(Interop.TalvaFenHelper.RDOStore e) => e.IPMRootFolder;
 
     #pragma warning restore 1591
     }
 
-    internal sealed class ProcessContextStoreService {
+    internal sealed partial class ProcessContextStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessContextStoreService rootValues = default(ProcessContextStoreService);
@@ -672,6 +702,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProcessFactoryStoreService rootValues = default(ProcessFactoryStoreService);
+        internal static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOMail>> LoadAssistant(System.Runtime.CompilerServices.CallSiteBinder e) => System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOMail>>.Create(e);
 
     #pragma warning restore 1591
     }
@@ -684,7 +715,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class ProcessListStoreService {
+    internal sealed partial class ProcessListStoreService {
     #pragma warning disable 1591
 
         internal static readonly ProcessListStoreService rootValues = default(ProcessListStoreService);
@@ -712,6 +743,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessServiceStoreService rootValues = default(ProcessServiceStoreService);
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.ErrorFormat(f, g);
 
     #pragma warning restore 1591
     }
@@ -728,6 +760,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProcessStackStoreService rootValues = default(ProcessStackStoreService);
+        internal static System.IFormatProvider LoadAssistant() => System.Globalization.CultureInfo.CurrentCulture;
 
     #pragma warning restore 1591
     }
@@ -736,6 +769,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessTableStoreService rootValues = default(ProcessTableStoreService);
+        internal static Interop.TalvaFenHelper.RDOAddressLists LoadAssistant(Interop.TalvaFenHelper.RDOAddressBook e, bool f) => e.AddressLists(f);
 
     #pragma warning restore 1591
     }
@@ -744,6 +778,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessTypeStoreService rootValues = default(ProcessTypeStoreService);
+        internal static void LoadAssistant(System.Collections.Generic.List<Interop.TalvaFenHelper.RDOContactItem> e) => e.Clear();
 
     #pragma warning restore 1591
     }
@@ -752,6 +787,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProjectDesignerStoreService rootValues = default(ProjectDesignerStoreService);
+        internal static System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOSearchFolder> LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOSearchFolder>.Enumerator e) => e.Current;
 
     #pragma warning restore 1591
     }
@@ -773,7 +809,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class ProjectFactoryStoreService {
+    internal sealed partial class ProjectFactoryStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly ProjectFactoryStoreService rootValues = default(ProjectFactoryStoreService);
@@ -817,6 +853,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProjectResolverStoreService rootValues = default(ProjectResolverStoreService);
+        internal static object LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOItems> e) => e.Key;
 
     #pragma warning restore 1591
     }
@@ -873,6 +910,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly QueueContextStoreService rootValues = default(QueueContextStoreService);
+        internal static System.Collections.Generic.KeyValuePair<string, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.FolderClass>> LoadAssistant(ref System.Collections.Generic.Dictionary<string, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.FolderClass>>.Enumerator e) => e.Current;
 
     #pragma warning restore 1591
     }
@@ -897,6 +935,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly QueueEventArgsStoreService rootValues = default(QueueEventArgsStoreService);
+        internal static void LoadAssistant(Microsoft.Office.Interop.Outlook.ContactItem e, string f) => e.BusinessFaxNumber = f;
 
     #pragma warning restore 1591
     }
@@ -913,6 +952,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly QueueManagerStoreService rootValues = default(QueueManagerStoreService);
+        internal static Interop.TalvaFenHelper.RDOAddressList LoadAssistant(Interop.TalvaFenHelper.RDOAddressLists e, int f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -929,6 +969,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly QueueQueueStoreService rootValues = default(QueueQueueStoreService);
+        internal static System.DateTime LoadAssistant() => System.DateTime.Now;
 
     #pragma warning restore 1591
     }
@@ -937,6 +978,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly QueueResolverStoreService rootValues = default(QueueResolverStoreService);
+        internal static string LoadAssistant(Microsoft.Office.Interop.Outlook.ContactItem e) => e.Email1Address;
 
     #pragma warning restore 1591
     }
@@ -1001,6 +1043,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceConverterStoreService rootValues = default(ReferenceConverterStoreService);
+        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOItems e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -1017,6 +1060,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceEditorStoreService rootValues = default(ReferenceEditorStoreService);
+        internal static object LoadAssistant(TalvaFen.Data.Objects.Objects.FolderClass e) => e.FolderPath;
 
     #pragma warning restore 1591
     }
@@ -1025,6 +1069,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceEventArgsStoreService rootValues = default(ReferenceEventArgsStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.FolderClass e) => e.StoreId;
 
     #pragma warning restore 1591
     }
@@ -1033,6 +1078,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ReferenceFactoryStoreService rootValues = default(ReferenceFactoryStoreService);
+        internal static Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo LoadAssistant(Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfoFlags e, string f) => Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo.Create(e, f);
 
     #pragma warning restore 1591
     }
@@ -1041,6 +1087,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ReferenceListStoreService rootValues = default(ReferenceListStoreService);
+        internal static bool LoadAssistant(string e) => System.IO.File.Exists(e);
 
     #pragma warning restore 1591
     }
@@ -1110,7 +1157,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class ReferenceSetStoreService {
+    internal sealed partial class ReferenceSetStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceSetStoreService rootValues = default(ReferenceSetStoreService);
@@ -1138,6 +1185,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceStackStoreService rootValues = default(ReferenceStackStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.LinkedInLocation;
 
     #pragma warning restore 1591
     }
@@ -1178,6 +1226,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceFactoryStoreService rootValues = default(ResourceFactoryStoreService);
+        internal static void LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore> e, string f, Interop.TalvaFenHelper.RDOStore g) => e.Add(f, g);
 
     #pragma warning restore 1591
     }
@@ -1210,6 +1259,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceLayoutStoreService rootValues = default(ResourceLayoutStoreService);
+        internal static void LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e, string f) => e.Department = f;
 
     #pragma warning restore 1591
     }
@@ -1250,6 +1300,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceResolverStoreService rootValues = default(ResourceResolverStoreService);
+        internal static void LoadAssistant(System.Collections.Generic.List<string> e, string f) => e.Add(f);
 
     #pragma warning restore 1591
     }
@@ -1266,6 +1317,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ResourceSettingsStoreService rootValues = default(ResourceSettingsStoreService);
+        internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOItems>.Enumerator e) => e.MoveNext();
 
     #pragma warning restore 1591
     }
@@ -1282,6 +1334,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceStoreService rootValues = default(ResourceStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e) => e.Company;
 
     #pragma warning restore 1591
     }
@@ -1290,6 +1343,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceStreamStoreService rootValues = default(ResourceStreamStoreService);
+        internal static void LoadAssistant(System.Text.StringBuilder e, string f) => e.AppendLine(f);
 
     #pragma warning restore 1591
     }
@@ -1298,6 +1352,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceTypeStoreService rootValues = default(ResourceTypeStoreService);
+        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOFolder e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -1306,6 +1361,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionCollectionStoreService rootValues = default(SelectionCollectionStoreService);
+        internal static System.Collections.IEnumerator LoadAssistant(Interop.TalvaFenHelper.RDOFolders e) => e.GetEnumerator();
 
     #pragma warning restore 1591
     }
@@ -1338,6 +1394,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionEditorStoreService rootValues = default(SelectionEditorStoreService);
+        internal static object[] LoadAssistant(Interop.TalvaFenHelper.RDOMail e, object[] f) => e.GetProps(f);
 
     #pragma warning restore 1591
     }
@@ -1362,6 +1419,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionInvokerStoreService rootValues = default(SelectionInvokerStoreService);
+        internal static void LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, Interop.TalvaFenHelper.MAPITags f, string g) => e.Fields[f] = g;
 
     #pragma warning restore 1591
     }
@@ -1370,6 +1428,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionLoaderStoreService rootValues = default(SelectionLoaderStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressCity;
 
     #pragma warning restore 1591
     }
@@ -1386,6 +1445,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionQueueStoreService rootValues = default(SelectionQueueStoreService);
+        internal static Interop.TalvaFenHelper.RDOStores LoadAssistant(Interop.TalvaFenHelper.RDOSession e) => e.Stores;
 
     #pragma warning restore 1591
     }
@@ -1394,6 +1454,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionSerializerStoreService rootValues = default(SelectionSerializerStoreService);
+        internal static void LoadAssistant(System.Threading.Thread e, object f) => e.Start(f);
 
     #pragma warning restore 1591
     }
@@ -1434,6 +1495,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionTreeStoreService rootValues = default(SelectionTreeStoreService);
+        internal static bool LoadAssistant(TalvaFen.Data.Objects.Objects.FolderClass e) => e.IsSelected;
 
     #pragma warning restore 1591
     }
@@ -1450,6 +1512,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerCollectionStoreService rootValues = default(ServerCollectionStoreService);
+        internal static System.IO.Stream LoadAssistant(string e, System.IO.FileMode f, System.IO.FileAccess g) => new System.IO.FileStream(e, f, g);
 
     #pragma warning restore 1591
     }
@@ -1458,6 +1521,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerConverterStoreService rootValues = default(ServerConverterStoreService);
+        internal static System.DateTime LoadAssistant(ref System.DateTime e, System.TimeSpan f) => e.Add(f);
 
     #pragma warning restore 1591
     }
@@ -1466,6 +1530,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerDesignerStoreService rootValues = default(ServerDesignerStoreService);
+        internal static uint LoadAssistant() => (uint)System.AppDomain.GetCurrentThreadId();
 
     #pragma warning restore 1591
     }
@@ -1490,6 +1555,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerInfoStoreService rootValues = default(ServerInfoStoreService);
+        internal static string LoadAssistant(ref System.DateTime e, string f, System.IFormatProvider g) => e.ToString(f, g);
 
     #pragma warning restore 1591
     }
@@ -1502,7 +1568,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class ServerLoaderStoreService {
+    internal sealed partial class ServerLoaderStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly ServerLoaderStoreService rootValues = default(ServerLoaderStoreService);
@@ -1522,6 +1588,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerResolverStoreService rootValues = default(ServerResolverStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOExchangeMailboxStore e) => e.OstPath;
 
     #pragma warning restore 1591
     }
@@ -1530,6 +1597,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerScopeStoreService rootValues = default(ServerScopeStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.Country;
 
     #pragma warning restore 1591
     }
@@ -1546,6 +1614,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerSetStoreService rootValues = default(ServerSetStoreService);
+        internal static TalvaFen.Data.Objects.Objects.PersonInfoRecord LoadAssistant() => new TalvaFen.Data.Objects.Objects.PersonInfoRecord();
 
     #pragma warning restore 1591
     }
@@ -1554,6 +1623,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerStackStoreService rootValues = default(ServerStackStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.FileAs;
 
     #pragma warning restore 1591
     }
@@ -1579,11 +1649,12 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ServerTypeStoreService rootValues = default(ServerTypeStoreService);
+        internal static System.Collections.Generic.List<string> LoadAssistant() => new System.Collections.Generic.List<string>();
 
     #pragma warning restore 1591
     }
 
-    internal sealed class SolutionDictionaryStoreService {
+    internal sealed partial class SolutionDictionaryStoreService {
     #pragma warning disable 1591
 
         internal static readonly SolutionDictionaryStoreService rootValues = default(SolutionDictionaryStoreService);
@@ -1611,6 +1682,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly SolutionListStoreService rootValues = default(SolutionListStoreService);
+        internal static string LoadAssistant(string e) => System.IO.Path.GetDirectoryName(e);
 
     #pragma warning restore 1591
     }
@@ -1619,6 +1691,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SolutionLoaderStoreService rootValues = default(SolutionLoaderStoreService);
+        internal static void LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e, string f) => e.DisplayName = f;
 
     #pragma warning restore 1591
     }
@@ -1683,6 +1756,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly StoreConverterStoreService rootValues = default(StoreConverterStoreService);
+        internal static System.DateTime LoadAssistant(ref System.DateTime e, double f) => e.AddSeconds(f);
 
     #pragma warning restore 1591
     }
@@ -1707,6 +1781,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreFactoryStoreService rootValues = default(StoreFactoryStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e) => e.BusinessTelephoneNumber;
 
     #pragma warning restore 1591
     }
@@ -1748,6 +1823,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreOptionsStoreService rootValues = default(StoreOptionsStoreService);
+        internal static Interop.TalvaFenHelper.RDOAttachment LoadAssistant(Interop.TalvaFenHelper.RDOAttachments e, int f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -1760,7 +1836,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class StoreResolverStoreService {
+    internal sealed partial class StoreResolverStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly StoreResolverStoreService rootValues = default(StoreResolverStoreService);
@@ -1788,6 +1864,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreTableStoreService rootValues = default(StoreTableStoreService);
+        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOAddressLists e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -1796,6 +1873,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreTreeStoreService rootValues = default(StoreTreeStoreService);
+        internal static void LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, string f) => e.BusinessFaxNumber = f;
 
     #pragma warning restore 1591
     }
@@ -1828,6 +1906,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StreamEventArgsStoreService rootValues = default(StreamEventArgsStoreService);
+        internal static void LoadAssistant<T>(System.Collections.Generic.ICollection<T> e) => e.Clear();
 
     #pragma warning restore 1591
     }
@@ -1900,6 +1979,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StreamSetStoreService rootValues = default(StreamSetStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressPostalCode;
 
     #pragma warning restore 1591
     }
@@ -1932,6 +2012,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubDictionaryStoreService rootValues = default(StubDictionaryStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.MobileTelephoneNumber;
 
     #pragma warning restore 1591
     }
@@ -1956,6 +2037,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubHelperStoreService rootValues = default(StubHelperStoreService);
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookContact e) => e.WebSite;
 
     #pragma warning restore 1591
     }
@@ -1972,6 +2054,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubLayoutStoreService rootValues = default(StubLayoutStoreService);
+        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -1996,6 +2079,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubManagerStoreService rootValues = default(StubManagerStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.EntryID;
 
     #pragma warning restore 1591
     }
@@ -2028,6 +2112,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubSettingsStoreService rootValues = default(StubSettingsStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.LastName;
 
     #pragma warning restore 1591
     }
@@ -2045,6 +2130,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubStoreService rootValues = default(StubStoreService);
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.DebugFormat(f, g);
 
     #pragma warning restore 1591
     }
@@ -2053,6 +2139,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubStreamStoreService rootValues = default(StubStreamStoreService);
+        internal static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>.Enumerator LoadAssistant(System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> e) => e.GetEnumerator();
 
     #pragma warning restore 1591
     }
@@ -2061,6 +2148,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubTableStoreService rootValues = default(StubTableStoreService);
+        internal static Interop.TalvaFenHelper.RDOFolder LoadAssistant(Interop.TalvaFenHelper.RDOStore e, string f, object g) => e.GetFolderFromID(f, g);
 
     #pragma warning restore 1591
     }
@@ -2086,6 +2174,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolInfoStoreService rootValues = default(SymbolInfoStoreService);
+        internal static Interop.TalvaFenHelper.RDOAddressEntries LoadAssistant(Interop.TalvaFenHelper.RDOAddressList e) => e.AddressEntries;
 
     #pragma warning restore 1591
     }
@@ -2094,6 +2183,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly SymbolInvokerStoreService rootValues = default(SymbolInvokerStoreService);
+        internal static bool LoadAssistant(string e) => e.Contains("@");
 
     #pragma warning restore 1591
     }
@@ -2102,6 +2192,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolListStoreService rootValues = default(SymbolListStoreService);
+        internal static bool LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOSearchFolder> e, string f) => e.ContainsKey(f);
 
     #pragma warning restore 1591
     }
@@ -2110,6 +2201,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly SymbolManagerStoreService rootValues = default(SymbolManagerStoreService);
+        internal static void LoadAssistant(string e, System.Exception f) => TalvaFen.Logging.LoggingHelper.LogError(e, f);
 
     #pragma warning restore 1591
     }
@@ -2130,7 +2222,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning restore 1591
     }
 
-    internal sealed class SymbolResolverStoreService {
+    internal sealed partial class SymbolResolverStoreService {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolResolverStoreService rootValues = default(SymbolResolverStoreService);
@@ -2143,6 +2235,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolSerializerStoreService rootValues = default(SymbolSerializerStoreService);
+        internal static Interop.TalvaFenHelper.RDOMail LoadAssistant(Interop.TalvaFenHelper.RDOStore e, string f, object g) => e.GetMessageFromID(f, g);
 
     #pragma warning restore 1591
     }
@@ -2151,6 +2244,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolServiceStoreService rootValues = default(SymbolServiceStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.EntryID;
 
     #pragma warning restore 1591
     }
@@ -2167,6 +2261,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolTokenStoreService rootValues = default(SymbolTokenStoreService);
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.Name;
 
     #pragma warning restore 1591
     }
