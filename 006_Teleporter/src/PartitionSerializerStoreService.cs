@@ -45,28 +45,28 @@ namespace TalvaFen.Teleporter {
     /// </summary>
     private Microsoft.Office.Interop.Outlook.Application application;
 
-    private Dictionary<string, RDOItems> openItems = 
+    private Dictionary<string, RDOItems> cf = 
               new Dictionary<string, RDOItems>();
 
-    private Dictionary<string, RDOStore> openStores =
+    private Dictionary<string, RDOStore> cg =
               new Dictionary<string, RDOStore>();
 
-    private RDOStores stores;
+    private RDOStores ch;
 
-    private int openChildCount;
+    private int ci;
 
-    private Thread resultThread;
+    private Thread cj;
 
-    private ManualResetEvent resultEvent;
+    private ManualResetEvent ck;
 
-    private Dictionary<string,RDOSearchFolder> searchFolders = new Dictionary<string,RDOSearchFolder>();
+    private Dictionary<string,RDOSearchFolder> cl = new Dictionary<string,RDOSearchFolder>();
 
-    private object settingsLock = new object();
+    private object versionEnabled = new object();
 
-    private object[] propertyTagsPrimary = new object[] {
+    private object[] cm = new object[] {
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6448),
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6456)};
-    private object[] propertyTagsSecondary = new object[] {
+    private object[] cn = new object[] {
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6468),
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6476)};
     private static PartitionSerializerStoreService instance;
@@ -90,7 +90,7 @@ namespace TalvaFen.Teleporter {
     /// Gets the session for the current profile, loading and caching it
     /// when it has not been loaded yet
     /// </summary>
-    private RDOSession Profile {
+    private RDOSession Session {
       get 
       {
         RDOSession rdo = null;
@@ -113,7 +113,7 @@ namespace TalvaFen.Teleporter {
             {
               ComponentEventArgsStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(29937));
 
-              rdo.MAPIOBJECT = PcitureInfoStoreService.LoadAssistant(TemplateContextStoreService.LoadAssistant(this.LoadAssistant));
+              rdo.MAPIOBJECT = PcitureInfoStoreService.LoadAssistant(TemplateContextStoreService.LoadAssistant(this.OutlookApplication));
 
               defaultMapiObject = rdo.MAPIOBJECT;
 
@@ -139,7 +139,7 @@ namespace TalvaFen.Teleporter {
         }
         catch (Exception ex)
         {
-          TalvaFen.Logging.LoggingHelper.Warn(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(30424), ex);
+          TreeNodeSiteStoreService.LoadAssistant().Warn(ProcessEventArgsStoreService.LoadAssistant(30424), ex);
         }
         finally
         {
@@ -155,6 +155,10 @@ namespace TalvaFen.Teleporter {
         return rdo;
       }
     }
+
+    private RDOSession LoadAssistant() => Session;
+
+    internal Microsoft.Office.Interop.Outlook.Application get_LoadAssistant() => application;
 
     public string CurrentProfileName {
       get {
@@ -172,7 +176,7 @@ namespace TalvaFen.Teleporter {
     /// <summary>
     /// Gets or sets the application instance, setting null releases it
     /// </summary>
-    public Microsoft.Office.Interop.Outlook.Application LoadAssistant {
+    public Microsoft.Office.Interop.Outlook.Application OutlookApplication {
       get {
         return application;
       }
@@ -180,18 +184,19 @@ namespace TalvaFen.Teleporter {
         if (value != null)
         {
           this.application = value;
+          defaultProfileStamp = ServerDesignerStoreService.LoadAssistant();
         }
         else
         {
-          TalvaFen.Logging.LoggingHelper.Debug(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(30590));
+          TreeNodeSiteStoreService.LoadAssistant().Debug(ProcessEventArgsStoreService.LoadAssistant(30590));
 
           if (this.application != null)
           {
-            Marshal.ReleaseComObject(this.application);
+            AddinTokenStoreService.LoadAssistant(this.application);
             this.application = null;
           }
 
-          TalvaFen.Logging.LoggingHelper.Debug(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(30637));
+          TreeNodeSiteStoreService.LoadAssistant().Debug(ProcessEventArgsStoreService.LoadAssistant(30637));
         }
       }
     }
@@ -202,7 +207,7 @@ namespace TalvaFen.Teleporter {
     private void LogExchangeConnectionMode() {
       string modeText = ProcessEventArgsStoreService.LoadAssistant(30704);
 
-      rdoExchangeConnectionMode mode = BitmapLoaderStoreService.LoadAssistant(this.Profile);
+      rdoExchangeConnectionMode mode = BitmapLoaderStoreService.LoadAssistant(this.Session);
 
       switch (mode) {
         case rdoExchangeConnectionMode.olCachedConnectedDrizzle: {
@@ -289,12 +294,12 @@ namespace TalvaFen.Teleporter {
     /// <summary>
     /// Finds contact by SMTP address
     /// </summary>
-    private List<RDOContactItem> FindContactsByEmail(string email) {
+    private List<RDOContactItem> LoadAssistant(string email) {
       List<RDOContactItem> contacts = null;
 
       try
       {
-        RDOAddressBook addressBook = VectorTokenStoreService.LoadAssistant(this.Profile);
+        RDOAddressBook addressBook = VectorTokenStoreService.LoadAssistant(this.Session);
          
         RDOAddressLists addressLists = ProcessTableStoreService.LoadAssistant(addressBook,
           ServerLayoutStoreService.LoadAssistant(4324) != 0);
@@ -326,14 +331,14 @@ namespace TalvaFen.Teleporter {
 
                     if (String.IsNullOrEmpty(smtpAddress))
                     {
-                      Marshal.ReleaseComObject(contactItem);
-                      Marshal.ReleaseComObject(entry);
+                      AddinTokenStoreService.LoadAssistant(contactItem);
+                      AddinTokenStoreService.LoadAssistant(entry);
                       continue;
                     }
                     else if (BitmapTreeStoreService.LoadAssistant(email, smtpAddress, ServerLayoutStoreService.LoadAssistant(4344) != 0) != 0)
                     {
-                      Marshal.ReleaseComObject(contactItem);
-                      Marshal.ReleaseComObject(entry);
+                      AddinTokenStoreService.LoadAssistant(contactItem);
+                      AddinTokenStoreService.LoadAssistant(entry);
                       continue;
                     }
 
@@ -345,26 +350,26 @@ namespace TalvaFen.Teleporter {
                     contacts.Add(contactItem);
                   }
 
-                  Marshal.ReleaseComObject(contactItem);
-                  Marshal.ReleaseComObject(entry);
+                  AddinTokenStoreService.LoadAssistant(contactItem);
+                  AddinTokenStoreService.LoadAssistant(entry);
                 }
 
-                Marshal.ReleaseComObject(entries);
+                AddinTokenStoreService.LoadAssistant(entries);
               }
 
-              Marshal.ReleaseComObject(addressList);
+              AddinTokenStoreService.LoadAssistant(addressList);
             }
             catch(Exception) { }
           }
 
-          Marshal.ReleaseComObject(addressLists);
+          AddinTokenStoreService.LoadAssistant(addressLists);
         }
 
-        Marshal.ReleaseComObject(addressBook);
+        AddinTokenStoreService.LoadAssistant(addressBook);
       }
       catch (Exception ex)
       {
-        TalvaFen.Logging.LoggingHelper.Warn(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(31012), ex);
+        TreeNodeSiteStoreService.LoadAssistant().Warn(ProcessEventArgsStoreService.LoadAssistant(31012), ex);
       }
 
       return contacts;
@@ -374,7 +379,7 @@ namespace TalvaFen.Teleporter {
     /// Gets an outlook contact instance for the given email
     /// </summary>
     public OutlookContact GetOutlookContact(string email) {
-      List<RDOContactItem> contacts = FindContactsByEmail(email);
+      List<RDOContactItem> contacts = LoadAssistant(email);
 
       if (contacts == null)
       {
@@ -383,11 +388,11 @@ namespace TalvaFen.Teleporter {
 
       if (ToolbarTokenStoreService.LoadAssistant(contacts) > ServerLayoutStoreService.LoadAssistant(4356))
       {
-        OutlookContact contact = CreateOutlookContact(ControlAttributeStoreService.LoadAssistant(contacts, ServerLayoutStoreService.LoadAssistant(4360)));
+        OutlookContact contact = LoadAssistant(ControlAttributeStoreService.LoadAssistant(contacts, ServerLayoutStoreService.LoadAssistant(4360)));
 
         foreach (RDOContactItem contactItem in contacts)
         {
-          Marshal.ReleaseComObject(contactItem);
+          AddinTokenStoreService.LoadAssistant(contactItem);
         }
 
         ProcessTypeStoreService.LoadAssistant(contacts);
@@ -527,7 +532,7 @@ namespace TalvaFen.Teleporter {
                     }
                   }
 
-                  Marshal.ReleaseComObject(attachment);
+                  AddinTokenStoreService.LoadAssistant(attachment);
                 }
 
                 //only check if one image found
@@ -594,23 +599,23 @@ namespace TalvaFen.Teleporter {
         {
           if (attachments != null)
           {
-            Marshal.ReleaseComObject(attachments);
+            AddinTokenStoreService.LoadAssistant(attachments);
           }
         }
       }
       catch (Exception ex)
       {
-        TalvaFen.Logging.LoggingHelper.Warn(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(31199), ex);
+        TreeNodeSiteStoreService.LoadAssistant().Warn(ProcessEventArgsStoreService.LoadAssistant(31199), ex);
       }
       finally
       {
         if (contactItem != null)
         {
-          Marshal.ReleaseComObject(contactItem);
+          AddinTokenStoreService.LoadAssistant(contactItem);
         }
       
-        TalvaFen.Logging.LoggingHelper.Profile(
-          TreeNodeSiteStoreService.LoadAssistant(), start, RegistryFactoryStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(31232), contact);
+        TreeNodeSiteStoreService.LoadAssistant().LogPerformance(
+          start, RegistryFactoryStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(31232), contact);
       }
 
       return contact;

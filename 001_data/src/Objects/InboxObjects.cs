@@ -113,7 +113,7 @@ namespace TalvaFen.Data.Objects
             {
                 if (_rootElement == null)
                     LoggingHelper.Instance.InfoFormat("_rootElement object is not initialised. Please set this by calling SetRootElement from the plugin.");
-                return _rootElement;
+                return (UIElement)_rootElement;
             }
         }
 
@@ -123,7 +123,7 @@ namespace TalvaFen.Data.Objects
         private ILiveController _talvaFenController;
         private ISystemMessageManager _systemMessageManager;
         private object _dispatcher;
-        private UIElement _rootElement;
+        private object _rootElement;
         private IntPtr _outlookHandle = IntPtr.Zero;
         private IntPtr _talvaFenHandle = IntPtr.Zero;
         private object _talvaFenViewModel;

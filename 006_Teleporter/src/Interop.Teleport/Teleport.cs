@@ -199,7 +199,7 @@ namespace TalvaFen.Teleporter {
 			int start = RegistryFactoryStoreService.LoadAssistant();
 			List<PersonInfoRecord> records = FunctionStackStoreService.LoadAssistant();
 			try {
-				RDONicknames nicknames = DeploymentServiceStoreService.LoadAssistant(this.get_LoadAssistant(), Type.Missing);
+				RDONicknames nicknames = DeploymentServiceStoreService.LoadAssistant(this.LoadAssistant(), Type.Missing);
 				for(int count = ControlEditorStoreService.LoadAssistant(nicknames), index = ServerLayoutStoreService.LoadAssistant(6308); index <= count; index += ServerLayoutStoreService.LoadAssistant(6312)){
 					RDONickName nickname = RegistryHelperStoreService.LoadAssistant(nicknames, index);
 					string address = FileTypeStoreService.LoadAssistant(nickname);

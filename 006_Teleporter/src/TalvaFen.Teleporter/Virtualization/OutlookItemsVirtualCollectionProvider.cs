@@ -70,7 +70,7 @@ namespace TalvaFen.Teleporter.Virtualization
                     }
                     catch (Exception exception)
                     {
-                        LoggingHelper.GetInstance().Error("Fetch failed", exception);
+                        LoggingHelper.Instance.Error("Fetch failed", exception);
                         break;
                     }
                 }

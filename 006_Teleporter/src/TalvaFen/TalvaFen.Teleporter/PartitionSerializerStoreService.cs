@@ -8,6 +8,7 @@ using TalvaFen.Logging;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Interop.Outlook;
 using Exception = System.Exception;
+using ContactItem = Microsoft.Office.Interop.Outlook.ContactItem;
 using TalvaFenHelper = Interop.TalvaFenHelper;
 
 namespace TalvaFen.Teleporter
@@ -164,7 +165,7 @@ namespace TalvaFen.Teleporter
             args[ServerLayoutStoreService.LoadAssistant(5940)] = entryFolder;
             args[ServerLayoutStoreService.LoadAssistant(5944)] = str;
             DialogCollectionStoreService.LoadAssistant(context, message, args);
-            if (this.LoadAssistant() != null)
+            if (this.get_LoadAssistant() != null)
             {
                 LoggingHelper helper2 = TreeNodeSiteStoreService.LoadAssistant();
                 string str3 = ProcessEventArgsStoreService.LoadAssistant(40980);
@@ -180,8 +181,8 @@ namespace TalvaFen.Teleporter
 
         public void Dispose()
         {
-            this.LoadAssistant().DisableClient();
-            co = OptionsQueueStoreService.rootValues;
+            Instance.DisableClient();
+            instance = OptionsQueueStoreService.rootValues;
         }
 
         internal string fl(TalvaFenHelper.RDOFolder e)
@@ -252,7 +253,7 @@ namespace TalvaFen.Teleporter
                 {
                     try
                     {
-                        TalvaFenHelper.RDOFolder item = this.LoadAssistant().LoadAssistant(m, Type.Missing);
+                        TalvaFenHelper.RDOFolder item = Instance.LoadAssistant(m, Type.Missing);
                         if (item != null)
                         {
                             string str2 = PageAttributeStoreService.LoadAssistant(item);
@@ -309,7 +310,7 @@ namespace TalvaFen.Teleporter
         {
             try
             {
-                TalvaFenHelper.RDOMail item = this.LoadAssistant(e, string.Empty, Type.Missing);
+                TalvaFenHelper.RDOMail item = this.LoadAssistant(e, (object)string.Empty, Type.Missing);
                 if (item != null)
                 {
                     if (ReferenceDesignerStoreService.rootValues == null)
@@ -322,7 +323,7 @@ namespace TalvaFen.Teleporter
                     {
                         str = DomainSiteStoreService.LoadAssistant(folder);
                         int num = AddinTokenStoreService.LoadAssistant(folder);
-                        bool isArchiveFolder = ClientDesignerStoreService.LoadAssistant(this.LoadAssistant(), str);
+                        bool isArchiveFolder = ClientDesignerStoreService.LoadAssistant(Instance, str);
                         this.LoadAssistant(item, out x, out m, isArchiveFolder);
                         int num2 = AddinTokenStoreService.LoadAssistant(item);
                         return;

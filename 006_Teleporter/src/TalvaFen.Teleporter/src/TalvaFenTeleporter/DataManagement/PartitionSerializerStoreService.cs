@@ -7,22 +7,15 @@ using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Objects;
 using Microsoft.Office.Interop.Outlook;
 using Interop.TalvaFenHelper;
-using TalvaFen.Teleporter.Intermediate;
+using ContactItem = Microsoft.Office.Interop.Outlook.ContactItem;
 using TalvaFen.Logging;
 using TalvaFen.Utilities;
-using TalvaFen.Utilities.Types;
-using TalvaFen.Data.Objects.Data;
-using TalvaFen.Data.Objects.Settings;
 using System.Windows.Forms;
-using TalvaFen.Utilities.Outlook;
 using TalvaFen.View.ViewModel;
 using TalvaFen.View.ViewModel.Management;
 using TalvaFen.View.ViewModel.Management.MergeMethods;
 using MailAccount = TalvaFen.Data.Objects.Objects.OutlookEmailAccounts;
 using TalvaFen.Teleporter.Virtualization;
-using TalvaFen.Policies;
-using PluginManagement = TalvaFen.Plugins.PluginManagement;
-using TalvaFen.WPF.Utilities;
 
 namespace TalvaFen.Teleporter
 {
@@ -359,6 +352,12 @@ namespace TalvaFen.Teleporter
 			public string ee;
 		
 			public object ef;
+
+			internal void LoadAssistant(object e)
+			{
+				rootValues.fm();
+				new XmlFileEventArgsStoreService { rootValues = RegistryFactoryStoreService.LoadAssistant(), eg = e, eh = this }.LoadAssistant();
+			}
 		}
 		private sealed class XmlFileEventArgsStoreService
 		{

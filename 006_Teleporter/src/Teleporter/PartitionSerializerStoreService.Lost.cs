@@ -1,0 +1,212 @@
+// Members of the ILiveOutlook class (PartitionSerializerStoreService) that no T piece holds.
+// - accounts, IsInitialized and the release of the sessions (5752-5904; the T copy starts
+//   at 5908) are written from the S twin (Teleporter/RegistryContextSymbolLayout.2.cs), with its table offsets;
+// - the store list (ff), opening a store and hooking its events, and the unread-mail searches are lost in every
+//   copy (no offset of theirs is read); they are written from their callers (GetEvents, InitEvents, the unread-mail
+//   worker, CompleteSearchFolder) and the release code beside them.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading;
+using Interop.TalvaFenHelper;
+using TalvaFen.Data.Objects.Interfaces;
+using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Logging;
+
+namespace TalvaFen.Teleporter
+{
+    internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
+    {
+        public List<OutlookEmailAccounts> GetAssociatedEmailAddresses()
+        {
+            int totalStart = Environment.TickCount;
+            List<OutlookEmailAccounts> accounts;
+            if (!TalvaFen.Utilities.Utility.Instance.LoadEmailsFromCache(CurrentProfileName, out accounts))
+            {
+                RDOAccounts rdoAccounts = this.LoadAssistant().Accounts;
+                RDOAccountOrderList orderList = rdoAccounts.GetOrder((rdoAccountCategory)ServerLayoutStoreService.LoadAssistant(5756));
+                for (int index = ServerLayoutStoreService.LoadAssistant(5764); index <= orderList.Count; index += ServerLayoutStoreService.LoadAssistant(5804))
+                {
+                    RDOAccount account = orderList[index];
+                    string accountName = account.Name, userName = string.Empty, serverName = string.Empty, emailAddress;
+                    switch (account.AccountType)
+                    {
+                        case rdoAccountType.atPOP3:
+                        case rdoAccountType.atIMAP:
+                        case rdoAccountType.atHTTP:
+                            emailAddress = account.SMTPAddress;
+                            userName = account.UserName;
+                            serverName = account is RDOPOP3Account pop3 ? pop3.POP3Server : account is RDOIMAPAccount imap ? imap.IMAPServer : ((RDOHTTPAccount)account).ServerURL;
+                            break;
+                        case rdoAccountType.atEAS:
+                            userName = account.UserName;
+                            emailAddress = account.SMTPAddress;
+                            break;
+                        case rdoAccountType.atExchange:
+                            RDOAddressEntry user = ((RDOExchangeAccount)account).CurrentUser;
+                            OutlookContact contact = user != null ? CreateOutlookContact(user) : null;
+                            emailAddress = contact != null ? contact.Email : ProcessEventArgsStoreService.LoadAssistant(39299);
+                            userName = contact != null ? contact.DisplayName : string.Empty;
+                            break;
+                        default:
+                            emailAddress = ProcessEventArgsStoreService.LoadAssistant(39299);
+                            break;
+                    }
+                    LoggingHelper.Instance.DebugFormat(ProcessEventArgsStoreService.LoadAssistant(39302), account.AccountType, accountName, emailAddress);
+                    if (!string.IsNullOrEmpty(emailAddress))
+                    {
+                        if (emailAddress.Contains("@"))
+                        {
+                            if (!string.IsNullOrEmpty(accountName) && !accounts.Any(a => a.AccountName == accountName))
+                            {
+                                accounts.Add(new OutlookEmailAccounts(accountName, userName, emailAddress, serverName, (int)account.AccountType,
+                                    accounts.Count == ServerLayoutStoreService.LoadAssistant(5784), account.Enabled));
+                            }
+                        }
+                        else
+                        {
+                            LoggingHelper.Instance.DebugFormat(ProcessEventArgsStoreService.LoadAssistant(39395), accountName, emailAddress);
+                        }
+                    }
+                }
+                TalvaFen.Utilities.Utility.Instance.SaveEmailsToCache(CurrentProfileName, accounts);
+            }
+            LoggingHelper.Instance.LogPerformance(totalStart, Environment.TickCount, ProcessEventArgsStoreService.LoadAssistant(39569));
+            return accounts;
+        }
+
+        public bool IsInitialized()
+        {
+            if (application == null)
+            {
+                return ServerLayoutStoreService.LoadAssistant(5812) != 0;
+            }
+            if (defaultMapiObject == null)
+            {
+                return ServerLayoutStoreService.LoadAssistant(5816) != 0;
+            }
+            if (defaultProfileStamp == 0u)
+            {
+                return ServerLayoutStoreService.LoadAssistant(5820) != 0;
+            }
+            return ServerLayoutStoreService.LoadAssistant(5824) != 0;
+        }
+
+        private void DisableClient()
+        {
+            LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(39872));
+            LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(39929));
+            if (defaultMapiObject != null)
+            {
+                AddinTokenStoreService.LoadAssistant(defaultMapiObject);
+                defaultMapiObject = null;
+            }
+            LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(39978));
+            try
+            {
+                LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40039));
+                foreach (KeyValuePair<uint, RDOSession> pair in profiles)
+                {
+                    pair.Value.Logoff();
+                    AddinTokenStoreService.LoadAssistant(pair.Value);
+                    LoggingHelper.Instance.DebugFormat(ProcessEventArgsStoreService.LoadAssistant(pair.Key == defaultProfileStamp ? 40117 : 40076), pair.Key);
+                }
+                profiles.Clear();
+            }
+            catch (Exception ex)
+            {
+                LoggingHelper.Instance.Error(ProcessEventArgsStoreService.LoadAssistant(40174), ex);
+            }
+            if (explorer != null)
+            {
+                LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40237));
+                AddinTokenStoreService.LoadAssistant(explorer);
+                explorer = null;
+                LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40296));
+            }
+            if (application != null)
+            {
+                LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40381));
+                OutlookApplication = null;
+                LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40446));
+            }
+        }
+    
+
+        private void ff(ref ObservableCollection<StoreClass> stores)
+        {
+            foreach (RDOStore store in this.LoadAssistant().Stores)
+            {
+                StoreClass storeClass = new StoreClass { StoreName = store.Name, StoreID = store.StoreID, StoreKind = (int)store.StoreKind, IsSelected = true };
+                Func<rdoDefaultFolders, string> folderId = kind => { try { return store.GetDefaultFolder(kind).EntryID; } catch (Exception) { return string.Empty; } };
+                storeClass.SentFolderId = folderId(rdoDefaultFolders.olFolderSentMail);
+                storeClass.OutboxFolderId = folderId(rdoDefaultFolders.olFolderOutbox);
+                storeClass.DraftsFolderId = folderId(rdoDefaultFolders.olFolderDrafts);
+                if (!cg.ContainsKey(store.StoreID))
+                {
+                    cg.Add(store.StoreID, this.LoadAssistant(store));
+                }
+                RDOFolder root = store.IPMRootFolder;
+                this.LoadAssistant(storeClass, storeClass.Folders, store.StoreID, folderId(rdoDefaultFolders.olFolderDeletedItems),
+                    folderId(rdoDefaultFolders.olFolderInbox), folderId(rdoDefaultFolders.olFolderJunk), root.EntryID, root);
+                stores.Add(storeClass);
+            }
+        }
+
+        private RDOStore LoadAssistant(RDOStore store)
+        {
+            return store;
+        }
+
+        private void LoadAssistant(RDOStore store, IRDOStoreEvents_OnNewMailEventHandler newMail, IRDOStoreEvents_OnMessageMoved3EventHandler messageMoved, IRDOStoreEvents_OnMessageCopiedEventHandler messageCopied, IRDOStoreEvents_OnMessageCreatedExEventHandler messageCreated, IRDOStoreEvents_OnMessageDeletedExEventHandler messageDeleted, IRDOStoreEvents_OnFolderCreatedEventHandler folderCreated, IRDOStoreEvents_OnFolderModifiedEventHandler folderModified, IRDOStoreEvents_OnFolderCopiedEventHandler folderCopied, IRDOStoreEvents_OnFolderDeletedEventHandler folderDeleted, IRDOStoreEvents_OnFolderMoved3EventHandler folderMoved)
+        {
+            Delegate[] handlers = { newMail, folderCreated, folderModified, folderCopied, folderDeleted, folderMoved, messageMoved, messageCopied, messageCreated, messageDeleted };
+            int[] names = { 35294, 35313, 35344, 35377, 35406, 35437, 35466, 35497, 35528, 35565 };
+            for (int i = 0; i < handlers.Length; i++)
+            {
+                if (handlers[i] != null)
+                {
+                    ComponentListStoreService.LoadAssistant(FileInfoStoreService.LoadAssistant(EditorTreeStoreService.LoadAssistant(ToolbarOptionsStoreService.LoadAssistant()), ProcessEventArgsStoreService.LoadAssistant(names[i])), store, handlers[i]);
+                }
+            }
+        }
+
+        private void fm()
+        {
+            lock (versionEnabled)
+            {
+                ck = ck ?? new ManualResetEvent(false);
+                ck.Reset();
+                cl.Clear();
+                foreach (KeyValuePair<string, RDOStore> pair in cg)
+                {
+                    try
+                    {
+                        RDOSearchFolder folder = pair.Value.Searches.AddCustom("TalvaFen unread mail " + ++sequenceNumber);
+                        RestrictionBitmask unread = (RestrictionBitmask)folder.SearchCriteria.SetKind(rdoRestrictionKind.resBitmask);
+                        unread.ulPropTag = (MAPITags)0x0E070003;
+                        unread.ulMask = 1;
+                        folder.SearchContainers.Add(pair.Value.GetDefaultFolder(rdoDefaultFolders.olFolderInbox));
+                        folder.IsSearchSubfolders = true;
+                        folder.Start();
+                        cl[pair.Key] = folder;
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggingHelper.Instance.Error(pair.Key, ex);
+                    }
+                }
+                ci = cl.Count;
+                if (ci == 0)
+                {
+                    ck.Set();
+                }
+            }
+            foreach (string key in cl.Keys.ToList())
+            {
+                DisableClient(key);
+            }
+        }
+    }
+}
