@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Teleporter.Virtualization;
+using Xunit;
+
+namespace TalvaFen.Tests.Teleporter
+{
+    [Collection("Outlook")]
+    public class OutlookServiceTests
+    {
+        private readonly OutlookHost host;
+
+        public OutlookServiceTests(OutlookHost host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void StartInitializesTheAddInAndTerminateUndoesIt()
+        {
+            Assert.True(host.Start.IsTalvaFenInitiallized());
+            host.Start.Terminate();
+            Assert.False(host.Start.IsTalvaFenInitiallized());
+            Assert.False(host.Outlook.IsInitialized());
+            host.Begin();
+            Assert.True(host.Start.IsTalvaFenInitiallized());
+        }
+
+        [Fact]
+        public void ContactAndPersonDetailsOfAnAddress()
+        {
+            OutlookContact contact = host.Outlook.GetOutlookContact("BOB@example.com");
+            PersonInfoRecord person = host.Outlook.GetPersonDetailsFromOutlook("bob@example.com");
+
+            Assert.Equal(new[] { "Bob", "Builder", "Acme", "bob@example.com" }, new[] { contact.FirstName, contact.LastName, contact.CompanyName, contact.Email });
+            Assert.Equal("Bob Builder", person.FullName);
+            Assert.Null(host.Outlook.GetOutlookContact("nobody@example.com"));
+        }
+
+        [Fact]
+        public void AccountsOfTheProfile()
+        {
+            OutlookEmailAccounts account = Assert.Single(host.Outlook.GetAssociatedEmailAddresses());
+
+            Assert.Equal("alice@example.com", account.EmailAddress);
+        }
+
+        [Fact]
+        public void AttachmentIsSavedToDisk()
+        {
+            string path = Path.Combine(host.Folder, "plan.bin");
+
+            Assert.True(host.Outlook.SaveAttachment(host.Unread.Store.StoreID, host.Unread.EntryID, 0, path));
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(path));
+            Assert.False(host.Outlook.SaveAttachment(host.Read.Store.StoreID, host.Read.EntryID, 0, path));
+        }
+
+        [Fact]
+        public void MailIsSaved()
+        {
+            string path = Path.Combine(host.Folder, "mail.msg");
+
+            Assert.True(host.Outlook.SaveMail(host.Read.Store.StoreID, host.Read.EntryID, path));
+            Assert.Contains("Hello", File.ReadAllText(path));
+            Assert.False(host.Outlook.SaveMail(host.Read.Store.StoreID, "unknown", path));
+        }
+
+        [Fact]
+        public void UnreadMailsAreFetchedThroughThePagedCollection()
+        {
+            var done = new ManualResetEventSlim();
+            object result = null;
+            host.Outlook.FetchAllUnReadMails("unread", "payload", (id, payload, found) => { result = found; done.Set(); });
+
+            Assert.True(done.Wait(10000));
+            OutlookItemsVirtualCollection<OutlookMailRecord> unread = Assert.Single((List<OutlookItemsVirtualCollection<OutlookMailRecord>>)result);
+            Assert.Equal(new[] { host.Unread.EntryID }, unread.Select(m => m.EntryId));
+        }
+
+        [Fact]
+        public void NickNamesAreTheRecipientsOfSentMail()
+        {
+            PersonInfoRecord nickname = Assert.Single(host.Outlook.GetNickNames());
+
+            Assert.Equal("carol@example.com", nickname.GetPrimaryAddress());
+        }
+
+        [Fact]
+        public void LowDiskCheckFindsEnoughSpace()
+        {
+            Assert.False(host.Outlook.CheckLowDiskSpace(out string message));
+            Assert.Equal(string.Empty, message);
+        }
+    }
+}
