@@ -12,6 +12,7 @@ namespace TalvaFen.Utilities
     sealed class IconListStoreService
     {
         protected internal static readonly IconListStoreService rootValues;
+        internal static void LoadAssistant(System.Timers.Timer e, System.Timers.ElapsedEventHandler f) => e.Elapsed += f;
     }
 
     sealed class IconServiceFileLayout
@@ -37,6 +38,7 @@ namespace TalvaFen.Utilities
     sealed class ImageOptionsStoreService
     {
         protected internal static readonly ImageOptionsStoreService rootValues;
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f, System.Exception g) => e.Error(f, g);
     }
 
     sealed class ImageResolverFileLayout
@@ -62,6 +64,7 @@ namespace TalvaFen.Utilities
     sealed class ImageSettingsStoreService
     {
         internal static readonly ImageSettingsStoreService rootValues;
+        internal static void LoadAssistant(MailAlgorithm e) => e.ResetStatistics();
     }
 
     public enum IndexingState
@@ -188,6 +191,7 @@ namespace TalvaFen.Utilities
     sealed class MenuInvokerStoreService
     {
         protected internal static readonly MenuInvokerStoreService rootValues;
+        internal static int LoadAssistant(System.Text.RegularExpressions.MatchCollection e) => e.Count;
     }
 
     sealed class MenuItemEditorStoreService
@@ -198,11 +202,13 @@ namespace TalvaFen.Utilities
     sealed class MenuItemManagerStoreService
     {
         internal static readonly MenuItemManagerStoreService rootValues;
+        internal static int LoadAssistant() => System.Environment.TickCount;
     }
 
     sealed class MenuItemStoreService
     {
         protected internal static readonly MenuItemStoreService rootValues;
+        internal static void LoadAssistant(System.Timers.Timer e) => e.Start();
     }
 
     sealed class MenuQueueFileLayout
@@ -338,6 +344,7 @@ namespace TalvaFen.Utilities
     sealed class OutlineServiceStoreService
     {
         protected internal static readonly OutlineServiceStoreService rootValues;
+        internal static string LoadAssistant(string e) => e.Trim();
     }
 
     sealed class OutlineTokenStoreService
@@ -398,6 +405,7 @@ namespace TalvaFen.Utilities
     sealed class PaneAttributeStoreService
     {
         protected internal static readonly PaneAttributeStoreService rootValues;
+        internal static int LoadAssistant(System.Tuple<int, int> e) => e.Item1;
     }
 
     sealed class PaneListFileLayout
@@ -413,6 +421,7 @@ namespace TalvaFen.Utilities
     sealed class PaneQueueStoreService
     {
         protected internal static readonly PaneQueueStoreService rootValues;
+        internal static void LoadAssistant(System.Timers.Timer e, double f) => e.Interval = f;
     }
 
     sealed class PaneScopeFileLayout
@@ -473,6 +482,7 @@ namespace TalvaFen.Utilities
     sealed class PathFactoryStoreService
     {
         internal static readonly PathFactoryStoreService rootValues;
+        internal static bool LoadAssistant(string e) => string.IsNullOrEmpty(e);
     }
 
     sealed class PathLayoutFileLayout
@@ -528,6 +538,7 @@ namespace TalvaFen.Utilities
     sealed class PcitureSettingsStoreService
     {
         protected internal static readonly PcitureSettingsStoreService rootValues;
+        internal static System.Text.RegularExpressions.GroupCollection LoadAssistant(System.Text.RegularExpressions.Match e) => e.Groups;
     }
 
     sealed class PcitureSiteFileLayout
@@ -598,6 +609,7 @@ namespace TalvaFen.Utilities
     sealed class ProjectCollectionStoreService
     {
         internal static readonly ProjectCollectionStoreService rootValues;
+        internal static void LoadAssistant(NonReentrantTimer e) => e.Stop();
     }
 
     sealed class ProjectContextFileLayout
@@ -874,6 +886,7 @@ namespace TalvaFen.Utilities
     sealed class StoreTokenFileLayout
     {
         protected internal static readonly StoreTokenFileLayout rootValues;
+        internal static void LoadAssistant(System.Threading.TimerCallback e, object f) => e(f);
     }
 
     sealed class StreamContextFileLayout
@@ -1014,6 +1027,7 @@ namespace TalvaFen.Utilities
     sealed class TemplateLoaderStoreService
     {
         protected internal static readonly TemplateLoaderStoreService rootValues;
+        internal static System.Text.RegularExpressions.Group LoadAssistant(System.Text.RegularExpressions.GroupCollection e, int f) => e[f];
     }
 
     sealed class TextFileLayoutFileLayout
@@ -1129,6 +1143,7 @@ namespace TalvaFen.Utilities
     sealed class TreeNodeSettingsStoreService
     {
         protected internal static readonly TreeNodeSettingsStoreService rootValues;
+        internal static string LoadAssistant(System.Text.RegularExpressions.Group e) => e.Value;
     }
 
     sealed class TreeNodeTableStoreService

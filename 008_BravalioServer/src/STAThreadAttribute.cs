@@ -47,6 +47,7 @@ namespace TalvaFen.Utilities
     internal sealed class BookmarkScopeStoreService
     {
         protected internal static readonly BookmarkScopeStoreService rootValues;
+        internal static int LoadAssistant(System.Tuple<int, int> e) => e.Item2;
     }
     internal sealed class BookmarkStreamStoreService
     {
@@ -59,6 +60,7 @@ namespace TalvaFen.Utilities
     internal sealed class BuilderLoaderStoreService
     {
         internal static readonly BuilderLoaderStoreService rootValues;
+        internal static bool LoadAssistant(string e) => string.IsNullOrWhiteSpace(e);
     }
     internal sealed class BuilderProviderStoreService
     {
@@ -111,6 +113,7 @@ namespace TalvaFen.Utilities
     internal sealed class CommandSerializerStoreService
     {
         internal static readonly CommandSerializerStoreService rootValues;
+        internal static TalvaFen.Logging.LoggingHelper LoadAssistant() => TalvaFen.Logging.LoggingHelper.Instance;
     }
     internal sealed class CommandTokenStoreService
     {
@@ -147,6 +150,7 @@ namespace TalvaFen.Utilities
     internal sealed class ComponentSiteStoreService
     {
         protected internal static readonly ComponentSiteStoreService rootValues;
+        internal static System.Text.RegularExpressions.MatchCollection LoadAssistant(System.Text.RegularExpressions.Regex e, string f) => e.Matches(f);
     }
     internal sealed class ComponentStreamFileLayout
     {
@@ -211,6 +215,7 @@ namespace TalvaFen.Utilities
     internal sealed class ConfigSettingsStoreService
     {
         protected internal static readonly ConfigSettingsStoreService rootValues;
+        internal static void LoadAssistant(System.Timers.Timer e) => e.Dispose();
     }
     internal sealed class ConfigTableStoreService
     {
@@ -263,6 +268,7 @@ namespace TalvaFen.Utilities
     internal sealed class ControlLoaderStoreService
     {
         internal static readonly ControlLoaderStoreService rootValues;
+        internal static System.Tuple<int, int> LoadAssistant(int e, int f) => System.Tuple.Create(e, f);
     }
     internal sealed class ControlManagerFileLayout
     {
@@ -311,6 +317,7 @@ namespace TalvaFen.Utilities
     internal sealed class DatabaseSiteStoreService
     {
         protected internal static readonly DatabaseSiteStoreService rootValues;
+        internal static System.Text.RegularExpressions.Match LoadAssistant(System.Text.RegularExpressions.MatchCollection e, int f) => e[f];
     }
     internal sealed class DatabaseStreamFileLayout
     {
@@ -319,6 +326,7 @@ namespace TalvaFen.Utilities
     internal sealed class DeploymentHelperStoreService
     {
         internal static readonly DeploymentHelperStoreService rootValues;
+        internal static MailAlgorithm LoadAssistant() => (MailAlgorithm)System.Activator.CreateInstance(typeof(MailAlgorithm), true);
     }
     internal sealed class DeploymentProviderFileLayout
     {
@@ -367,6 +375,7 @@ namespace TalvaFen.Utilities
     internal sealed class DialogStackStoreService
     {
         protected internal static readonly DialogStackStoreService rootValues;
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.InfoFormat(f, g);
     }
     internal sealed class DirectoryDictionaryStoreService
     {
@@ -500,6 +509,7 @@ namespace TalvaFen.Utilities
     internal sealed class DomainScopeStoreService
     {
         protected internal static readonly DomainScopeStoreService rootValues;
+        internal static int LoadAssistant(System.Text.RegularExpressions.Group e) => e.Index;
     }
     internal sealed class DomainSetFileLayout
     {
@@ -540,6 +550,7 @@ namespace TalvaFen.Utilities
     internal sealed class EditorInvokerStoreService
     {
         protected internal static readonly EditorInvokerStoreService rootValues;
+        internal static int LoadAssistant(System.Text.RegularExpressions.GroupCollection e) => e.Count;
     }
     internal sealed class EditorProviderStoreService
     {
@@ -716,6 +727,7 @@ namespace TalvaFen.Utilities
     internal sealed class IconDesignerStoreService
     {
         protected internal static readonly IconDesignerStoreService rootValues;
+        internal static void LoadAssistant(System.Timers.Timer e, bool f) => e.AutoReset = f;
     }
     internal sealed class IconInvokerStoreService
     {

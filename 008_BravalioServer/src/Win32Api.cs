@@ -1,7 +1,11 @@
 using System;
+using System.Runtime.InteropServices;
 
-namespace TalvaFen.Utilities.Win32Api
+namespace TalvaFen.Utilities
 {
+    // A class, as 006 calls it (Win32Api.RECT, Win32Api.GetWindowRect); files that import its types write "using static".
+    public static class Win32Api
+    {
     public delegate Boolean EnumChildProc(IntPtr hwnd, ref IntPtr lParam);
 
     [Serializable]
@@ -40,6 +44,10 @@ namespace TalvaFen.Utilities.Win32Api
         public Int32 Top;
         public Int32 Right;
         public Int32 Bottom;
+
+        public int Width => Right - Left;
+
+        public int Height => Bottom - Top;
     }
 
     [Flags]
@@ -74,5 +82,15 @@ namespace TalvaFen.Utilities.Win32Api
         public int cx;
         public int cy;
         public uint flags;
+    }
+
+        [DllImport("user32.dll")]
+        public static extern bool GetWindowRect(IntPtr hWnd, ref RECT rect);
+
+        [DllImport("user32.dll")]
+        public static extern bool MoveWindow(IntPtr hWnd, int x, int y, int width, int height, bool repaint);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
     }
 }

@@ -100,5 +100,65 @@ namespace TalvaFen.Data.Objects
         {
             return items == null ? new AsyncObservableCollection<T>() : new AsyncObservableCollection<T>(items);
         }
+
+        public static bool Contains(this string text, string value, StringComparison comparison)
+        {
+            return text.IndexOf(value, comparison) >= 0;
+        }
+
+        public static string AsFormat(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.InvariantCulture, format, args);
+        }
+
+        public static string AsString(this Exception ex)
+        {
+            return ex == null ? string.Empty : ex.ToString();
+        }
+
+        /// <summary>
+        /// The text without the given characters.
+        /// </summary>
+        public static string Clean(this string text, char[] characters)
+        {
+            return new string(text.Where(c => !characters.Contains(c)).ToArray());
+        }
+
+        /// <summary>
+        /// The text as a file name: each character that a file name can't hold becomes '_'.
+        /// </summary>
+        public static string GetSafeFileName(this string text)
+        {
+            char[] invalid = System.IO.Path.GetInvalidFileNameChars();
+            return new string(text.Select(c => invalid.Contains(c) ? '_' : c).ToArray());
+        }
+
+        /// <summary>
+        /// The share (0 to 1) of the text's words that the other text holds too, ignoring case.
+        /// </summary>
+        public static float Similarity(this string text, string other)
+        {
+            string[] words = text.ToLowerInvariant().Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries);
+            string[] others = other.ToLowerInvariant().Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries);
+            return words.Length == 0 ? 0 : (float)words.Count(others.Contains) / words.Length;
+        }
+
+        public static string CultureInfoToString(this CultureInfo culture)
+        {
+            return culture.Name;
+        }
+
+        public static CultureInfo StringToCultureInfo(this string name)
+        {
+            return CultureInfo.GetCultureInfo(name);
+        }
+
+        /// <summary>
+        /// When the assembly's file was built (written).
+        /// </summary>
+        public static DateTime CreateBuildAt(this System.Reflection.Assembly assembly)
+        {
+            return System.IO.File.GetLastWriteTime(assembly.Location);
+        }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Reflection.Emit;
 using TalvaFen.Teleporter.Components;
-using TalvaFen.Utilities.Win32Api;
+using static TalvaFen.Utilities.Win32Api;
 using Interop.TalvaFenHelper;
 using Microsoft.Office.Interop.Outlook;
 using CSharpArgumentInfo = Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo;

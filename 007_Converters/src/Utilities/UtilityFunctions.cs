@@ -15,14 +15,17 @@ using TalvaFen.Utilities;
 
 namespace TalvaFen.Utilities
 {
+#if CALSATIA // 007's copies (the Calsatia key and folder); the add-in builds 008's TalvaFenVersion and its fuller Utility members
     public class TalvaFenVersion
     {
         public static readonly string TALVAFEN_VERSION = "2.7.1";
         public static readonly int TALVAFEN_VERSION_RELEASE = 0;
     }
+#endif
 
-	public static class Utility
+	public partial class Utility
 	{
+#if CALSATIA
         private static string workingDirectory = string.Empty;
 
         public static string GetStorageDirectory(string ProfileName)
@@ -113,6 +116,7 @@ namespace TalvaFen.Utilities
             {
             }
         }
+#endif
         public static string GetWorkDir()
         {
             try
@@ -130,6 +134,7 @@ namespace TalvaFen.Utilities
             }
             return string.Empty;
         }
+#if CALSATIA
         public static void RemoveAuxiliaryFiles(string DataFolderPath)
         {
             string shareDConfigEncrypted = System.IO.Path.Combine(DataFolderPath, "calsatia_config_data.data");
@@ -180,5 +185,6 @@ namespace TalvaFen.Utilities
             }
             return false;
         }
+#endif
 	}
 }

@@ -2524,7 +2524,7 @@ namespace TalvaFen.Utilities
                 return MIN_TALVAFEN_WIDTH_TO_COLLAPSE;
             }
 
-            double calculatedPaneWidth = GetPaneWidthRatio();
+            double calculatedPaneWidth = GetWidthRatio();
 
             if (calculatedPaneWidth < minPaneWidthRatio || calculatedPaneWidth > maxPaneWidthRatio)
             {
@@ -2669,7 +2669,7 @@ namespace TalvaFen.Utilities
 
         public String GetTempDragDropDir(Boolean generateSubdirectory)
         {
-            String outlookTempDir = TalvaFenVersion.GetTalvaFenInstallationDirectory();
+            String outlookTempDir = GetInstallationDir();
             outlookTempDir = Path.Combine(outlookTempDir, "OutlookTemp");
 
             try
@@ -3007,7 +3007,7 @@ namespace TalvaFen.Utilities
                 if (OnSendLog != null)
                 {
 					LoggingHelper.LogMessage("Sending Logs");
-					var logFolder = Path.Combine(TalvaFenVersion.GetTalvaFenInstallationDirectory(), "Files");
+					var logFolder = Path.Combine(GetInstallationDir(), "Files");
                     var outputFileList = Directory.GetFiles(logFolder, "*.log", SearchOption.AllDirectories);
                     String zipLogFilePath;
 
@@ -3038,7 +3038,7 @@ namespace TalvaFen.Utilities
 
 							try
 							{
-								var searchIndexFile = Path.Combine(TalvaFenVersion.GetTalvaFenInstallationDirectory(), "SearchIndex");
+								var searchIndexFile = Path.Combine(GetInstallationDir(), "SearchIndex");
 
 								if (File.Exists(searchIndexFile))
 								{
@@ -3050,7 +3050,7 @@ namespace TalvaFen.Utilities
 									LoggingHelper.LogMessage("File missing {0}", searchIndexFile);
 								}
 
-								var outlookAddinName = Path.Combine(TalvaFenVersion.GetTalvaFenInstallationDirectory(), "TalvaFenAddin.dll");
+								var outlookAddinName = Path.Combine(GetInstallationDir(), "TalvaFenAddin.dll");
 								if (File.Exists(outlookAddinName))
 								{
 									LoggingHelper.LogMessage("Adding {0} to log archive", outlookAddinName);
@@ -3061,7 +3061,7 @@ namespace TalvaFen.Utilities
 									LoggingHelper.LogMessage("File missing {0}", outlookAddinName);
 								}
 
-								var utilityName = Path.Combine(TalvaFenVersion.GetTalvaFenInstallationDirectory(), "TalvaFen.Utilities.dll");
+								var utilityName = Path.Combine(GetInstallationDir(), "TalvaFen.Utilities.dll");
 								if (File.Exists(utilityName))
 								{
 									LoggingHelper.LogMessage("Adding {0} to log archive", utilityName);

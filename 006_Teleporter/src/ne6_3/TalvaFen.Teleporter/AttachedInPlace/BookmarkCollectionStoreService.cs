@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using TalvaFen.Data.Objects;
 using TalvaFen.Logging;
 using TalvaFen.Teleporter.Wrappers;
-using TalvaFen.Utilities.Win32Api;
+using static TalvaFen.Utilities.Win32Api;
 using TalvaFen.Teleporter;
 using System.Linq;
 
