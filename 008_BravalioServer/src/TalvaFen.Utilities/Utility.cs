@@ -56,8 +56,8 @@ namespace TalvaFen.Utilities
         #region fields
 
         private string windowName;
-        private BitmapImage defaultImage;
-        private BitmapImage blankImage;
+        private dynamic defaultImage; // dynamic, not BitmapImage: so that Utility loads where WPF is missing (Mono)
+        private dynamic blankImage;
         private string[] interopAssemblies;
         private int timeBucket;
         private string cacheFolderName;

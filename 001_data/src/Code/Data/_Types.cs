@@ -246,6 +246,7 @@ namespace TalvaFen.Data.Objects
     }
     internal sealed class ConnectionLoader
     {
+        internal static bool AddView(string a, string b) => a == b;
         #region reservations
         internal static readonly ConnectionLoader reasonDisposed;
         #endregion
@@ -301,6 +302,8 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class ControlDictionary
 	{
+		internal static void AddView(Objects.StoreClass a, bool b) => a.DontPropogate = b;
+		internal static void ShowIcon(Objects.StoreClass a, string b) => a.StoreName = b;
 		#region references
 		protected internal static readonly ControlDictionary logInstance;
 		#endregion
@@ -441,6 +444,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class DeploymentEditor
 	{
+		internal static void AddView(Objects.StoreClass a, System.ComponentModel.PropertyChangedEventHandler b) => a.PropertyChanged -= b;
 		#region reservations
 		internal static readonly DeploymentEditor reasonDisposed;
 		#endregion
@@ -448,6 +452,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class DeploymentHelper
 	{
+		internal static bool AddView(string a) => string.IsNullOrWhiteSpace(a);
 		#region reservations
 		internal static readonly DeploymentHelper reasonDisposed;
 		#endregion
@@ -941,6 +946,7 @@ namespace TalvaFen.Data.Objects
 	}
 	internal sealed class DomainFactory
 	{
+		internal static string AddView(Objects.StoreClass a) => a.OutboxFolderId;
 		#region reservations
 		protected internal static readonly DomainFactory reasonDisposed;
 		#endregion
@@ -1028,6 +1034,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class DriveCollection
 	{
+		internal static string AddView(Objects.FolderClass a) => a.EntryId;
 		#region references
 		internal static readonly DriveCollection logInstance;
 		#endregion
@@ -1280,6 +1287,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class EmulatorProvider
 	{
+		internal static void AddView(Objects.StoreClass a, bool b) => a.IsSelected = b;
 		#region reservations
 		protected internal static readonly EmulatorProvider reasonDisposed;
 		#endregion
@@ -1515,6 +1523,7 @@ namespace TalvaFen.Data.Objects
     }
     internal sealed class FunctionConverter
     {
+        internal static bool AddView(string a) => string.IsNullOrEmpty(a);
         #region reservations
         internal static readonly FunctionConverter reasonDisposed;
         #endregion
@@ -1631,6 +1640,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class GroupHelper
 	{
+		internal static string AddView(string a, object b) => string.Format(a, b);
 		#region reservations
 		internal static readonly GroupHelper reasonDisposed;
 		#endregion
@@ -1662,6 +1672,7 @@ namespace TalvaFen.Data.Objects
 	
 	internal sealed class GroupProvider
 	{
+		internal static void AddView(Objects.StoreClass a) => a.Subscribe();
 		#region reservations
 		internal static readonly GroupProvider reasonDisposed;
 		#endregion
@@ -1804,6 +1815,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class ImageConverter
 	{
+		internal static int AddView(Objects.StoreClass a) => a.StoreKind;
 		#region reservations
 		internal static readonly ImageConverter reasonDisposed;
 		#endregion
@@ -1934,6 +1946,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class LineSet
 	{
+		internal static void AddView(Objects.StoreClass a, string b) => a.StoreID = b;
 		#region reservations
 		protected internal static readonly LineSet reasonDisposed;
 		#endregion

@@ -268,7 +268,7 @@ namespace TalvaFen.Data.Objects.Objects
 				{
 					if (BuilderSettings.ShowIcon(store) != null)
 						foreach (var folder in BuilderSettings.ShowIcon(store))
-							folder.AddView(TextFileSerializer.AddView(store));
+							folder.SetIsSelected(TextFileSerializer.AddView(store));
 				}
 			}
 		}

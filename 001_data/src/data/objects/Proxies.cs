@@ -4,4 +4,19 @@ namespace TalvaFen.Data.Objects
     {
         internal static byte[] LoadAssistant(long a, System.IO.Stream b) => TalvaFen.Teleporter.BitmapOptionsStoreService.LoadAssistant(a, b);
     }
+
+    internal sealed class AddinOptions
+    {
+        internal static void AddView(Objects.FolderClass a) => a.Subscribe();
+    }
+
+    internal sealed class ConfigList
+    {
+        internal static string AddView(Objects.StoreClass a) => a.SentFolderId;
+    }
+
+    internal sealed class ContextType
+    {
+        internal static bool AddView(object a, object b) => ReferenceEquals(a, b);
+    }
 }

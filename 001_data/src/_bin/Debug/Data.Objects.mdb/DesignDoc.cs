@@ -49,6 +49,7 @@
       protected internal static readonly StreamService reasonDisposed;
     }
     internal sealed class StreamSet{
+      internal static void AddView(System.ComponentModel.PropertyChangedEventHandler a, object b, System.ComponentModel.PropertyChangedEventArgs c) => a(b, c);
       protected internal static readonly StreamSet reasonDisposed;
     }
     internal sealed class StreamStack{
@@ -97,6 +98,7 @@
       internal static readonly StubSite reasonDisposed;
     }
     internal sealed class StubTable{
+      internal static bool AddView(System.DateTime a, System.DateTime b) => a != b;
       internal static readonly StubTable reasonDisposed;
     }
     internal sealed class StubToken{
@@ -152,6 +154,7 @@
       internal static readonly Template reasonDisposed;
     }
     internal sealed class TemplateCollection{
+      internal static string AddView(Objects.StoreClass a) => a.DraftsFolderId;
       protected internal static readonly TemplateCollection reasonDisposed;
     }
     internal sealed class TemplateEditor{
@@ -222,6 +225,8 @@
       internal static readonly TextFileScope reasonDisposed;
     }
     internal sealed class TextFileSerializer{
+      internal static bool AddView(Objects.StoreClass a) => a.IsSelected;
+      internal static string ShowIcon(Objects.StoreClass a) => a.StoreName;
       protected internal static readonly TextFileSerializer reasonDisposed;
       internal static readonly TextFileSerializer logInstance;
     }
@@ -357,6 +362,7 @@
       protected internal static readonly VectorCollection reasonDisposed;
     }
     internal sealed class VectorDictionary{
+      internal static System.Collections.Generic.IEnumerable<Objects.FolderClass> AddView(Objects.StoreClass a) => a.Flatten();
       internal static readonly VectorDictionary reasonDisposed;
     }
     internal sealed class VectorEventArgs{
@@ -452,6 +458,7 @@
       internal static readonly WindowLoader reasonDisposed;
     }
     internal sealed class WindowManager{
+      internal static System.ComponentModel.PropertyChangedEventArgs AddView(string a) => new System.ComponentModel.PropertyChangedEventArgs(a);
       internal static readonly WindowManager reasonDisposed;
     }
     internal sealed class WindowQueue{
