@@ -11,7 +11,7 @@ namespace TalvaFen.View
                 byte[] bytes = System.Convert.FromBase64String(s);
                 s = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
                 System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
-                values = EmbeddedResourceReader.Read(97L, stream);
+                values = PcitureStackOptionsSite.AddView(97L, stream);
             }
         }
         public EmbeddedConstants() {
