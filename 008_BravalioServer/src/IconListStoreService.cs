@@ -72,7 +72,11 @@ namespace TalvaFen.Utilities
         None,
         Normal,
         Aborted,
-        Finished
+        Finished,
+        Aborting,
+        ReadyToIndex,
+        Indexing = Normal,
+        Success = Finished,
     }
 
     sealed class LineFactoryFileLayout
