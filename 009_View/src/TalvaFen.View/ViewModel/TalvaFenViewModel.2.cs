@@ -4,14 +4,12 @@ using System.Windows.Threading;
 using LiveCharts;
 using LiveCharts.Configurations;
 using LiveCharts.Wpf;
-using TalvaFen.PluginCore.Action;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.Data;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Behaviours;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.View.Structures;
-using TalvaFen.View.View;
 using Newtonsoft.Json;
 
 namespace TalvaFen.View.ViewModel

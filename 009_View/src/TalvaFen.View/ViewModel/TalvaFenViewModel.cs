@@ -7,24 +7,14 @@ using System.Windows.Input;
 
 using TalvaFen.Data;
 using TalvaFen.Data.Objects;
-using TalvaFen.Data.Objects.Editor;
 using TalvaFen.Data.Objects.Helpers;
 using TalvaFen.Data.Objects.Behaviours;
-using TalvaFen.Data.Objects.Contracts;
-using TalvaFen.Utilities.Extensions;
 using TalvaFen.Data.Objects.Objects;
-using TalvaFen.Utilities.Helpers;
-using TalvaFen.Utilities.Resources;
 using TalvaFen.Utilities;
 using TalvaFen.Logging;
 using TalvaFen.Resources;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.View.Controller;
-using TalvaFen.View.Helpers;
-using TalvaFen.View.View;
-using TalvaFen.View.View.Controls;
-using TalvaFen.View.View.Windows;
-using TalvaFen.Data.Identification;
 
 namespace TalvaFen.View.ViewModel
 {

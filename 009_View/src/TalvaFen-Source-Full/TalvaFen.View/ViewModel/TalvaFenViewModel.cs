@@ -5,18 +5,14 @@ using System.Linq;
 using System.Windows.Media;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Behaviours;
-using TalvaFen.Data.Objects.Extensions;
 using TalvaFen.Data.Objects.Objects;
 using System.Windows;
 using TalvaFen.Logging;
 using Newtonsoft.Json;
-using ModernFramework.Helpers;
 using System.Windows.Automation;
 using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Structures;
 using System.Reflection;
-using TalvaFen.HostFramework;
-using TalvaFen.PluginCore.Interfaces;
 using TalvaFen.Utilities;
 using TalvaFen.View.Controller;
 

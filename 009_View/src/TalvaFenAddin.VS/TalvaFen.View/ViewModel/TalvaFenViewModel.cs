@@ -1,16 +1,10 @@
-using CommonHelper.IO;
 using LiveCharts;
 using LiveCharts.Wpf;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Behaviours;
 using TalvaFen.Data.Objects.Helpers;
 using TalvaFen.Data.Objects.Objects;
-using TalvaFen.Data.Repositories.Contracts;
 using TalvaFen.Logging;
-using TalvaFen.Plugins.Core;
-using TalvaFen.Resources.Language;
-using TalvaFen.Resources.Other;
-using TalvaFen.Resources.Other.Themes;
 using TalvaFen.Resources.Views.Popups;
 using TalvaFen.Utilities;
 using TalvaFen.View.Controller;

@@ -8,24 +8,11 @@ using TalvaFen.Data.Objects.Behaviours;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Virtuallization.Core;
-using TalvaFen.GlobalApplicationState;
-using TalvaFen.ListProviderService.Proxy.Database;
-using TalvaFen.ListProviderService.Proxy.ServiceProxies;
-using TalvaFen.ListProviderService.Proxy.ServiceProxies.PersonInfoContactService;
-using TalvaFen.ListProviderService.Proxy.Service;
-using TalvaFen.ListProviderService.Proxy.Service.PersonInfo;
 using TalvaFen.Logging;
-using TalvaFen.Outlook.Application;
-using TalvaFen.Outlook.DataAccessLayer.Services;
 using TalvaFen.Resources;
-using TalvaFen.View.Framework.Behaviour;
-using TalvaFen.View.Framework.ViewModel;
-using TalvaFen.View.Views.DockingPanes;
 using TalvaFen.View.Views.Popup;
-using LiveOutlook.ContextualCommunication.Plugin;
 using TreeNode = TalvaFen.Data.Objects.Objects.TreeNode;
 using TalvaFen.Data.Objects;
-using TalvaFen.Product;
 
 namespace TalvaFen.View.ViewModel
 {
