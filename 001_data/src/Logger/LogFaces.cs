@@ -39,3 +39,17 @@ namespace TalvaFen.Logging
         }
     }
 }
+
+namespace TalvaFen.Logging
+{
+    /// <summary>
+    /// The severities of LoggingHelper.Log.
+    /// </summary>
+    public enum LogSeverity
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+    }
+}

@@ -498,6 +498,91 @@ namespace TalvaFen.Logging
         {
             this.TraceFormat(format, args);
         }
+
+        /// <summary>
+        /// The View's names of the logger and of its calls.
+        /// </summary>
+        public static LoggingHelper Logger
+        {
+            get { return Instance; }
+        }
+
+        public void Log(LogSeverity severity, string message, Exception ex = null)
+        {
+            string text = ex == null ? message : message + ": " + ex;
+            switch (severity)
+            {
+                case LogSeverity.Error: this.Error((object)text); break;
+                case LogSeverity.Warning: this.Warn((object)text); break;
+                case LogSeverity.Debug: this.Debug((object)text); break;
+                default: this.Info((object)text); break;
+            }
+        }
+
+        public void LogEntry([System.Runtime.CompilerServices.CallerMemberName] string member = "")
+        {
+            this.Trace((object)("Enter " + member));
+        }
+
+        public static void ErrorLog(string format, params object[] args)
+        {
+            Instance.ErrorFormat(format, args);
+        }
+
+        public void WriteLog(string format, params object[] args)
+        {
+            this.InfoFormat(format, args);
+        }
+
+        public void WriteErrorLog(string message, Exception ex)
+        {
+            this.Error(message, ex);
+        }
+
+        public void LogDebugInfo(string format, params object[] args)
+        {
+            this.DebugFormat(format, args);
+        }
+
+        public void LogUserAction(object category, object action, string text, string detail)
+        {
+            this.InfoFormat("{0}/{1}: {2} [{3}]", category, action, text, detail);
+        }
+
+        public void Performance(int startTime, int endTime, string name, int before, int after)
+        {
+            this.LogPerformanceDebug(startTime, endTime, "{0}: {1} -> {2} items", name, before, after);
+        }
+
+        public static bool CanLog()
+        {
+            return Instance.IsDebugEnabled;
+        }
+
+        /// <summary>
+        /// The program's and machine's details for an error report, with the log when asked.
+        /// </summary>
+        public static string GetDetails(bool withLog)
+        {
+            string details = string.Format(CultureInfo.InvariantCulture, "OS: {0}; CLR: {1}; 64-bit: {2}; log: {3}",
+                Environment.OSVersion, Environment.Version, Environment.Is64BitProcess, Instance.LogFilePath);
+            if (withLog && File.Exists(Instance.LogFilePath))
+            {
+                using (var reader = new StreamReader(new FileStream(Instance.LogFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                {
+                    details += Environment.NewLine + reader.ReadToEnd();
+                }
+            }
+            return details;
+        }
+
+        /// <summary>
+        /// Mails the logs to support through the add-in's log sender.
+        /// </summary>
+        public static void SendMailWithErrorLogs(TalvaFen.Utilities.Utility utility)
+        {
+            utility.SendLogs();
+        }
         #endregion
 
         /// <summary>

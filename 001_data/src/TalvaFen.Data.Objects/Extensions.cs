@@ -154,6 +154,97 @@ namespace TalvaFen.Data.Objects
         }
 
         /// <summary>
+        /// A Unix time (seconds) as "Today", "Yesterday" or the short date; empty for no time.
+        /// </summary>
+        public static string FriendlyDateString(this long unixSeconds)
+        {
+            if (unixSeconds <= 0)
+            {
+                return string.Empty;
+            }
+            DateTime date = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixSeconds).ToLocalTime().Date;
+            if (date == DateTime.Today)
+            {
+                return "Today";
+            }
+            return date == DateTime.Today.AddDays(-1) ? "Yesterday" : date.ToShortDateString();
+        }
+
+        public static long ConversationFolderItemCount(this IList<Objects.OutlookMailRecord> items)
+        {
+            return items.Count;
+        }
+
+        public static long AttachmentFolderItemCount(this IList<Objects.AttachmentItem> items)
+        {
+            return items.Count;
+        }
+
+        public static long LinksFolderItemCount(this IList<Objects.LinkItem> items)
+        {
+            return items.Count;
+        }
+
+        public static long ContactFolderItemCount(this ICollection<Objects.ContactItem> items)
+        {
+            return items.Count;
+        }
+
+        public static bool EqualsTest(this string text, string other)
+        {
+            return string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static bool IsValid(this string text)
+        {
+            return !string.IsNullOrWhiteSpace(text);
+        }
+
+        public static TValue GetOrEmpty<TValue>(this IDictionary<string, TValue> dictionary, string key)
+        {
+            TValue value;
+            return dictionary != null && key != null && dictionary.TryGetValue(key, out value) ? value : default(TValue);
+        }
+
+        /// <summary>
+        /// Whether any of the addresses is among the given ones (ignoring case).
+        /// </summary>
+        public static bool ContainsAny(this IEnumerable<string> addresses, IEnumerable<string> others)
+        {
+            return addresses != null && others != null && addresses.Any(a => others.Contains(a, StringComparer.OrdinalIgnoreCase));
+        }
+
+        public static bool ContainsAny(this IEnumerable<KeyValuePair<string, string>> addresses, IEnumerable<string> others)
+        {
+            return addresses != null && addresses.Select(a => a.Key).ContainsAny(others);
+        }
+
+        public static bool ContainsKey(this IEnumerable<KeyValuePair<string, string>> addresses, string address)
+        {
+            return addresses != null && addresses.Any(a => string.Equals(a.Key, address, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public static bool IsIn(this string text, IEnumerable<string> others)
+        {
+            return text != null && others != null && others.Contains(text, StringComparer.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Whether the file name matches any of the patterns: an extension (".pdf"), a name, or a name with '*'.
+        /// </summary>
+        public static bool MatchesAny(this string fileName, string[] patterns)
+        {
+            return fileName != null && patterns.Any(p =>
+                p.StartsWith(".") ? fileName.EndsWith(p, StringComparison.OrdinalIgnoreCase)
+                : System.Text.RegularExpressions.Regex.IsMatch(fileName, "^" + System.Text.RegularExpressions.Regex.Escape(p).Replace("\\*", ".*") + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+        }
+
+        public static bool MatchesAny(this IEnumerable<string> fileNames, string[] patterns)
+        {
+            return fileNames != null && fileNames.Any(f => f.MatchesAny(patterns));
+        }
+
+        /// <summary>
         /// When the assembly's file was built (written).
         /// </summary>
         public static DateTime CreateBuildAt(this System.Reflection.Assembly assembly)

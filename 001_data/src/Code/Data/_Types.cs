@@ -40,6 +40,10 @@ namespace TalvaFen.Data.Objects
         Offline = 12,
         SIGN_IN_WEBSITE = 13,
         Standard = 14,
+        GlobalSearch = 15,
+        Incremental = 16,
+        ConfigureEmail = SpecifyEmailView,
+        First = StartingPageView,
 	}
 
 	public enum TalvaFenSubViewType
@@ -68,6 +72,9 @@ namespace TalvaFen.Data.Objects
         ContactDetails = 13,
         FullScreenExternalPlugin = 14,
         Splash = 15,
+        Integrations = 16,
+        LAST = 17,
+        DEFAULT_VIEW = MainView,
 	}
 
     public enum TalvaFenAuthSubViewType
@@ -98,6 +105,9 @@ namespace TalvaFen.Data.Objects
         Search = 16,
         StartIndexing = 17,
         Tips = 18,
+        Signin = AuthSignin,
+        Signup = AuthSignup,
+        ProgressMessage = AuthProgress,
     }
 
     public enum FolderType
@@ -275,6 +285,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class ContextInfo
 	{
+		internal static TalvaFen.Logging.LoggingHelper CreateLogger() => TalvaFen.Logging.LoggingHelper.Instance;
 		#region reservations
 		internal static readonly ContextInfo reasonDisposed;
 		#endregion

@@ -22,5 +22,10 @@ namespace TalvaFen.Data.Objects.Behaviours
         {
             NotifyPropertyChanged(propertyName);
         }
+
+        protected void OnPropertyChangedFromModelView(string propertyName)
+        {
+            NotifyPropertyChanged(propertyName);
+        }
     }
 }

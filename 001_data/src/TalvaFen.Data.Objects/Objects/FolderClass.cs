@@ -371,5 +371,26 @@ namespace TalvaFen.Data.Objects.Objects
         }
 
         #endregion Clone & DeepCopy code
+
+        // The View's names of the same values
+        public AsyncObservableCollection<FolderClass> FolderClasses { get { return Folders; } }
+
+        public AsyncObservableCollection<FolderClass> subFolders { get { return Folders; } }
+
+        public int folderItemCount { get { return Count; } }
+
+        public string folderName { get { return FolderName; } }
+
+        public string folderPath { get { return FolderPath; } }
+
+        public bool isSent { get { return IsSentFolder; } set { IsSentFolder = value; } }
+
+        /// <summary>Whether the folder came since the folders were last listed.</summary>
+        public bool IsNew { get; set; }
+
+        public string Path()
+        {
+            return FolderPath;
+        }
     }
 }

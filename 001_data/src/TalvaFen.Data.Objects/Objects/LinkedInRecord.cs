@@ -145,5 +145,22 @@ namespace TalvaFen.Data.Objects.Objects
 
             return sb_Combo.ToString().GetChecksum();
         }
+
+        // The View's names of the same values
+        public string company { get { return Company; } set { Company = value; } }
+
+        public string designation { get { return Headline; } set { Headline = value; } }
+
+        public string linkedInProfileUrl { get { return ProfileUrl; } set { ProfileUrl = value; } }
+
+        public string websites { get; set; }
+
+        /// <summary>The OAuth access token the record was read with.</summary>
+        public string AccessToken { get; set; }
+
+        public string AppendedAccessToken()
+        {
+            return AccessToken;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 
 namespace TalvaFen.Data.Objects.Objects
 {
@@ -117,6 +118,44 @@ namespace TalvaFen.Data.Objects.Objects
             Set(ref email, address, "Email");
         }
 
+        // The View's names of the same values
+        public string Email { get { return email; } set { Set(ref email, value, "Email"); } }
+
+        public string emailAddress { get { return email; } }
+
+        public string DisplayName { get { return fullName; } set { Set(ref fullName, value, "DisplayName"); } }
+
+        public string displayName { get { return fullName; } }
+
+        /// <summary>The profile picture the user chose, as its file bytes.</summary>
+        public byte[] PictureData { get; set; }
+
+        /// <summary>What is known of the person's work, place and phone.</summary>
+        public ContactLookupResult contactEmployResult { get { return new ContactLookupResult(company, jobTitle); } }
+
+        public ContactLookupResult contactColocResult { get { return new ContactLookupResult(city, country); } }
+
+        public ContactLookupResult contactPhoneResult { get { return new ContactLookupResult(workPhone, mobilePhone); } }
+
+        /// <summary>
+        /// The person as a vCard 3.0, with the given base64 JPEG picture when there is one.
+        /// </summary>
+        public string ToVCard(string picture)
+        {
+            var card = new System.Text.StringBuilder();
+            card.AppendLine("BEGIN:VCARD").AppendLine("VERSION:3.0");
+            card.AppendLine("FN:" + (fullName ?? email));
+            card.AppendLine("N:" + lastName + ";" + firstName + ";;;");
+            if (!string.IsNullOrEmpty(company)) card.AppendLine("ORG:" + company);
+            if (!string.IsNullOrEmpty(jobTitle)) card.AppendLine("TITLE:" + jobTitle);
+            if (!string.IsNullOrEmpty(workPhone)) card.AppendLine("TEL;TYPE=WORK:" + workPhone);
+            if (!string.IsNullOrEmpty(mobilePhone)) card.AppendLine("TEL;TYPE=CELL:" + mobilePhone);
+            card.AppendLine("EMAIL;TYPE=INTERNET:" + email);
+            if (!string.IsNullOrEmpty(website)) card.AppendLine("URL:" + website);
+            if (!string.IsNullOrEmpty(picture)) card.AppendLine("PHOTO;ENCODING=b;TYPE=JPEG:" + picture);
+            return card.AppendLine("END:VCARD").ToString();
+        }
+
         private void Set(ref string field, string value, string propertyName)
         {
             field = value;
@@ -125,6 +164,31 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 handler(this, new PropertyChangedEventArgs(propertyName));
             }
+        }
+    }
+}
+
+namespace TalvaFen.Data.Objects.Objects
+{
+    /// <summary>
+    /// Two facts found about a person (company and title, city and country, or two phones).
+    /// </summary>
+    public sealed class ContactLookupResult
+    {
+        public ContactLookupResult(string first, string second)
+        {
+            company = first;
+            title = second;
+        }
+
+        public string company { get; private set; }
+
+        public string title { get; private set; }
+
+        /// <summary>The facts that are set, joined by ", "; empty when none is.</summary>
+        public string AggregateOrEmpty()
+        {
+            return string.Join(", ", new[] { company, title }.Where(x => !string.IsNullOrEmpty(x)));
         }
     }
 }

@@ -30,5 +30,10 @@ namespace TalvaFen.Data.Objects.Objects
         public int StatusesCount { get; set; }
 
         public string CreatedAt { get; set; }
+
+        /// <summary>The OAuth secret, plain or as kept encrypted.</summary>
+        public string AccessSecret { get; set; }
+
+        public string EncryptedAccessSecret { get; set; }
     }
 }

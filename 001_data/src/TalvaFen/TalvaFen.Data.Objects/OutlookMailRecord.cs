@@ -439,5 +439,26 @@ namespace TalvaFen.Data.Objects.Objects
 
             return count;
         }
+
+        // The View's names of the same values
+        public string EmailAddressOrExchangeDN { get { return FromEmail; } }
+
+        public string EmailDisplayName { get { return FromName; } }
+
+        public List<KeyValuePair<string, string>> To { get { return ToAddresses; } }
+
+        public List<KeyValuePair<string, string>> CC { get { return CcAddresses; } }
+
+        public long DateOfMail { get { return ReceivedTime; } }
+
+        public bool HasAttachment { get { return HasAttachments; } }
+
+        public string BodyText { get { return Body; } }
+
+        /// <summary>The mail's id in the index.</summary>
+        public int MailId { get; set; }
+
+        /// <summary>0 unread, 1 read.</summary>
+        public int ReadStatus { get; set; }
     }
 }

@@ -579,5 +579,22 @@ namespace TalvaFen.Data.Objects.Objects
 
 			return	result.ToString();
 		}
+
+		// The View's names of the same values
+		public string EmailAddressOrExchangeDN { get { return this.FromEmail; } }
+
+		public string EmailDisplayName { get { return this.FromName; } }
+
+		public string MailEntryID { get { return this.EntryID; } }
+
+		public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> CC { get { return this.CcAddresses; } }
+
+		public long DateTicks { get { return this.ReceivedTime; } }
+
+		/// <summary>The mail's id in the index.</summary>
+		public int MailId { get; set; }
+
+		/// <summary>0 unread, 1 read.</summary>
+		public int ReadStatus { get; set; }
 	}
 }

@@ -211,5 +211,24 @@ namespace TalvaFen.Data.Objects.Objects
             var timeStampSb = locTbl.AppendFormat(TalvaFenStringResources.Instance.Get(4612), ReceivedTimeStamp.ToReadableString(), Environment.NewLine);
             return locTbl.ToString();
         }
+
+        // The View's names of the same values
+        public string EmailAddress { get { return FromEmail; } }
+
+        public string EmailDisplayName { get { return From; } }
+
+        public string SenderEmail { get { return FromEmail; } }
+
+        public List<KeyValuePair<string, string>> CC { get { return CcAddresses; } }
+
+        public long DateTicks { get { return ReceivedTimeStamp; } }
+
+        public string DateString { get { return ReceivedTime; } }
+
+        /// <summary>The mail's id in the index.</summary>
+        public int MailId { get; set; }
+
+        /// <summary>0 unread, 1 read.</summary>
+        public int ReadStatus { get; set; }
     }
 }

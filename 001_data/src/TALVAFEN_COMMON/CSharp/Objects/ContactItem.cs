@@ -958,5 +958,21 @@ namespace TalvaFen.Data.Objects.Objects
                 return !String.IsNullOrEmpty(Email);
             }
         }
+
+        // The View's names of the same values
+        public string AccountName { get { return Email; } }
+
+        public string DisplayName { get { return Name; } }
+
+        public string EmailAddress { get { return Email; } }
+
+        public string EmailAddressOrExchangeDN { get { return Email; } }
+
+        public string EmailDisplayName { get { return Name; } }
+
+        public bool Matches(string term)
+        {
+            return ContainsTerm(this, term);
+        }
     }
 }

@@ -527,5 +527,10 @@ namespace TalvaFen.Data.Objects.Objects
 
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
+
+        // The View's names of the same values
+        public string EntryId { get { return this.EntryID; } }
+
+        public string StoreId { get { return this.StoreID; } }
     }
 }

@@ -150,5 +150,10 @@ namespace TalvaFen.Data.Objects.Objects
         }
 
         #endregion
+
+        /// <summary>The access token, plain or as kept encrypted.</summary>
+        public string FbAccessToken { get; set; }
+
+        public string EncryptedFbAccessToken { get; set; }
     }
 }
