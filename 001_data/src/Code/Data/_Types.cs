@@ -286,9 +286,18 @@ namespace TalvaFen.Data.Objects
 	internal sealed class ContextInfo
 	{
 		internal static TalvaFen.Logging.LoggingHelper CreateLogger() => TalvaFen.Logging.LoggingHelper.Instance;
+		internal static readonly ContextInfo CurrentContext = new ContextInfo();
+		internal void HandleError(string a, Exception b) => TalvaFen.Logging.LoggingHelper.Instance.Error(a, b);
+		internal void LogHostStateContext(int a, int b, string c) => TalvaFen.Logging.LoggingHelper.Instance.InfoFormat("{0} (process {1}, {2})", c, a, b);
+		internal void LogHostStateContext(string a, int b, int c) => TalvaFen.Logging.LoggingHelper.Instance.InfoFormat(a, b, c);
 		#region reservations
 		internal static readonly ContextInfo reasonDisposed;
 		#endregion
+	}
+
+	internal static class ProcessContext
+	{
+		internal static int CurrentProcessId => System.Diagnostics.Process.GetCurrentProcess().Id;
 	}
 
 	internal sealed class ContextOptions

@@ -6,7 +6,7 @@ namespace TalvaFen.View.Views
 	using TalvaFen.Logging;
 	using TalvaFen.Plugins;
 	using TalvaFen.Resources.Components;
-	using ViewModels;
+	using TalvaFen.Data.Objects;
 	/// <summary>
 	/// Interaction logic for MainWindow.xaml
 	/// </summary>
