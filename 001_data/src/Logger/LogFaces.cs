@@ -52,4 +52,16 @@ namespace TalvaFen.Logging
         Warning,
         Error,
     }
+
+    /// <summary>The user actions that LoggingHelper.LogUserAction records.</summary>
+    public enum LoggingProviderEventCategory
+    {
+        Search,
+    }
+
+    public enum LoggingProviderEventType
+    {
+        SearchExecuted,
+        ContactSearchExecuted,
+    }
 }

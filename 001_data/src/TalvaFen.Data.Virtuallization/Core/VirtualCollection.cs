@@ -80,6 +80,22 @@ namespace TalvaFen.Data.Virtuallization.Core
             return GetEnumerator();
         }
 
+        /// <summary>
+        /// The items, each fetched when it is reached.
+        /// </summary>
+        public IEnumerable<T> Items
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// Stops holding the pages fetched so far (items are fetched when read, so no fetch is left running).
+        /// </summary>
+        public void StopQueueProcessing()
+        {
+            pages.Clear();
+        }
+
         public int IndexOf(T item)
         {
             for (int i = 0; i < Count; i++)

@@ -445,6 +445,8 @@ namespace TalvaFen.Data.Objects.Objects
 
         public string EmailDisplayName { get { return FromName; } }
 
+        public string SenderDisplayName { get { return FromName; } }
+
         public List<KeyValuePair<string, string>> To { get { return ToAddresses; } }
 
         public List<KeyValuePair<string, string>> CC { get { return CcAddresses; } }

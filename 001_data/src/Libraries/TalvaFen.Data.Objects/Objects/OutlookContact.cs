@@ -182,6 +182,14 @@ namespace TalvaFen.Data.Objects.Objects
             set;
         }
 
+        /// <summary>The Outlook contact item's entry id.</summary>
+        public string EntryID { get; set; }
+
+        public string FullName
+        {
+            get { return DisplayName; }
+        }
+
         public override string ToString()
         {
             var sb = new System.Text.StringBuilder();

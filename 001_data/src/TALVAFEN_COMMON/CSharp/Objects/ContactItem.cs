@@ -970,6 +970,8 @@ namespace TalvaFen.Data.Objects.Objects
 
         public string EmailDisplayName { get { return Name; } }
 
+        public string PersonDisplayName { get { return Name; } }
+
         public bool Matches(string term)
         {
             return ContainsTerm(this, term);

@@ -145,7 +145,7 @@ namespace TalvaFen.View.ViewModel
                 return new SimpleCommand<object>(
                                                                 x =>
                                                                 {
-                                                                    if (CurrentOperation == TalvaFenViewType.Incremental)
+                                                                    if (ViewType == TalvaFenViewType.Incremental)
                                                                     {
                                                                         ExecuteShowView(TalvaFenSubViewType.Common);
                                                                     }
@@ -195,7 +195,7 @@ namespace TalvaFen.View.ViewModel
                                                                 {
                                                                     if (contactVirtualCollection != null)
                                                                         contactVirtualCollection.StopQueueProcessing();
-                                                                    if (CurrentOperation == TalvaFenViewType.Incremental)
+                                                                    if (ViewType == TalvaFenViewType.Incremental)
                                                                     {
                                                                         ExecuteShowView(TalvaFenSubViewType.Contact);
                                                                         return;
@@ -588,14 +588,14 @@ namespace TalvaFen.View.ViewModel
         /// <param name="x"></param>
         private void ExecuteConnect(object x)
         {
-            if (this.CurrentOperation == TalvaFenViewType.Offline)
+            if (this.ViewType == TalvaFenViewType.Offline)
             {
                 this.SetTalvaFenState(TalvaFenAuthSubViewType.Login);
                 return;
             }
             String username = string.Empty;
             String password = string.Empty;
-            if (this.CurrentOperation == TalvaFenViewType.LoginError)
+            if (this.ViewType == TalvaFenViewType.LoginError)
             {
                 try
                 {
@@ -627,7 +627,7 @@ namespace TalvaFen.View.ViewModel
             Boolean result = false;
             if (!AppContext.Instance.ExchangeService.IsOnline)
             {
-                if (Properties.Settings.Default.WorkOffline == false && CurrentOperation != TalvaFenViewType.NotConfigured)
+                if (Properties.Settings.Default.WorkOffline == false && ViewType != TalvaFenViewType.NotConfigured)
                     result = true;
             }
 

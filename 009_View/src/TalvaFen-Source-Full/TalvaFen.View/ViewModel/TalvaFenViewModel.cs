@@ -674,7 +674,7 @@ namespace TalvaFen.View.ViewModel
                 int chosenCount = OriginalContactsUsingOutlook.IsNullOrEmpty() ? 0 : OriginalContactsUsingOutlook.Count(u => u.bChosen);
                 int totalCount = OriginalContactsUsingOutlook.IsNullOrEmpty() ? 0 : OriginalContactsUsingOutlook.Count();
                 int totalInMails = chosenCount * GlobalCache.SignUp.POINTS_PER_SIGNUP;
-                return string.Format(Resources.TalvaFen_ChosenOutlookContactsText, chosenCount, totalCount, totalInMails);
+                return string.Format(TalvaFenResources.TalvaFen_ChosenOutlookContactsText, chosenCount, totalCount, totalInMails);
             }
         }
 

@@ -1,7 +1,6 @@
 using FirstFloor.ModernUI.Windows.Controls;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;
-using TalvaFen.Data.Utilities.Extensions;
 using TalvaFen.Resources.Mechanisms;
 using TalvaFen.Utilities;
 using System;

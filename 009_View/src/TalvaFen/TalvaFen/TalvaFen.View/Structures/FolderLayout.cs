@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace TalvaFen.View.Structures
 {
-    public class FoldersToSkipIndex
+    public partial class FoldersToSkipIndex
     {
         string _FolderName;
         string _parent;
