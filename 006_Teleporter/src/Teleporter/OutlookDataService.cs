@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using TalvaFen.Data.Objects;
+using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Objects;
 
 namespace TalvaFen.Teleporter
@@ -40,5 +41,46 @@ namespace TalvaFen.Teleporter
         internal bool IsSentFolder(string entryId) => SentFolders.Contains(entryId);
 
         internal PersonInfoRecord GetPersonInfoRecord(string email) => InboxObjects.Instance.LiveData?.GetPersonInfoRecord(email);
+
+        // What the View (009's view model) reads and writes through the data service.
+
+        internal ObservableCollection<StoreClass> GetAllStores() => Stores;
+
+        internal ObservableCollection<FolderClass> GetAllRootFolders() => Folders;
+
+        internal FolderClass GetSentFolder(string path) => (FolderClass.Flatten(Folders) ?? new List<FolderClass>()).FirstOrDefault(f => f.FolderPath == path);
+
+        /// <summary>Keeps the folder (by its entry id) among the sent folders, or drops it.</summary>
+        internal void SetSentFolderData(string path, string entryId)
+        {
+            FolderClass folder = GetSentFolder(path);
+            SentFolders.Remove(entryId);
+            if (folder != null && folder.IsSentFolder)
+            {
+                SentFolders.Add(entryId);
+            }
+        }
+
+        internal AsyncObservableCollection<string> ListEmails => InboxObjects.Instance.LiveData?.GetOutlookEmailAddresses() ?? new AsyncObservableCollection<string>();
+
+        internal ContactItem GetContactByEmail(string email) => InboxObjects.Instance.LiveData?.GetContactRecord(email);
+
+        /// <summary>The name the index knows for the address (null when it knows none).</summary>
+        internal string GetDisplayName(string email, bool preferKnown) => GetPersonInfoRecord(email)?.FullName;
+
+        internal void SaveProfilePicture(string email, byte[] picture)
+        {
+            if (picture != null)
+            {
+                TalvaFen.Utilities.Utility.Instance.SetPicture(email, "user", new System.IO.MemoryStream(picture));
+            }
+        }
+
+        /// <summary>Saves the person's details as their contact in Outlook.</summary>
+        internal bool UpdatePersonInfo(PersonInfoRecord person, bool saveToOutlook, bool overwrite)
+        {
+            return saveToOutlook && InboxObjects.Instance.OutlookEngine != null
+                && InboxObjects.Instance.OutlookEngine.SaveTalvaFenContactToOutlookPAB(new OutlookContact(person));
+        }
     }
 }

@@ -241,6 +241,214 @@ namespace TalvaFen.View
         }
     }
 
+    /// <summary>
+    /// The program's shared data under the names the view model's pieces read them by: the profile, the
+    /// people the index knows, their LinkedIn records, the sign-up points.
+    /// </summary>
+    internal static class GlobalCache
+    {
+        internal static TalvaFen.Utilities.Utility SignUp
+        {
+            get { return TalvaFen.Utilities.Utility.Instance; }
+        }
+
+        internal static string GetProfileName(LoggingHelper logger)
+        {
+            ILiveOutlook outlook = InboxObjects.Instance.OutlookEngine;
+            return outlook == null ? string.Empty : outlook.CurrentProfileName;
+        }
+
+        internal static PersonInfoRecord GetMailContactsRecord(LoggingHelper logger, string email)
+        {
+            ILiveData data = InboxObjects.Instance.LiveData;
+            return data == null || string.IsNullOrEmpty(email) ? null : data.GetPersonInfoRecord(email);
+        }
+
+        /// <summary>
+        /// The LinkedIn records the View has read, by e-mail address.
+        /// </summary>
+        internal static Dictionary<string, LinkedInRecord> GetLinkedInRecords(LoggingHelper logger)
+        {
+            return LinkedInRecords;
+        }
+
+        internal static readonly Dictionary<string, LinkedInRecord> LinkedInRecords = new Dictionary<string, LinkedInRecord>(StringComparer.OrdinalIgnoreCase);
+    }
+
+    /// <summary>
+    /// The person the ribbon and the View show as the signed-in user.
+    /// </summary>
+    internal sealed class RibbonDriver
+    {
+        private static readonly RibbonDriver instance = new RibbonDriver();
+
+        internal static RibbonDriver GetID()
+        {
+            return instance;
+        }
+
+        internal PersonInfoRecord DriverPerson { get; private set; }
+
+        internal void SetDriverPerson(PersonInfoRecord person)
+        {
+            DriverPerson = person;
+            TalvaFenViewModel.Instance.AuthRegistrationEmail = person.Email;
+            TalvaFenViewModel.Instance.AuthRegistrationName = person.DisplayName;
+        }
+    }
+
+    internal static class FluidConverters
+    {
+        /// <summary>
+        /// The licence holder as a person.
+        /// </summary>
+        internal static PersonInfoRecord PermissionsOfUserToPersonInformation(PermissionsV3 permissions)
+        {
+            return new PersonInfoRecord { Email = permissions.Email, DisplayName = permissions.Name };
+        }
+    }
+
+    /// <summary>The string tests the pieces call by this name.</summary>
+    internal static class Utilities
+    {
+        internal static bool IsNullOrEmpty(string text)
+        {
+            return string.IsNullOrEmpty(text);
+        }
+    }
+
+    /// <summary>
+    /// The system messages the View lists: the program adds and removes them through ISystemMessageManager.
+    /// </summary>
+    internal sealed class ProviderService : ISystemMessageManager
+    {
+        internal static readonly ProviderService Instance = new ProviderService();
+
+        internal ObservableCollection<SystemMessages> SystemMessages { get; } = new ObservableCollection<SystemMessages>();
+
+        public void AddSystemMessage(string id, string type, string level, string url, bool persist, string message, DateTime messageTimeStamp, Action<object> callback)
+        {
+            RemoveSystemMessage(id);
+            SystemMessages.Add(new SystemMessages(id, type, level, url, true, message, messageTimeStamp, callback));
+            TalvaFenViewModel.Instance.MessagesIconVisibility = System.Windows.Visibility.Visible;
+        }
+
+        public void RemoveSystemMessage(string id)
+        {
+            foreach (SystemMessages old in SystemMessages.Where(m => id != null && m.Id == id).ToList())
+            {
+                SystemMessages.Remove(old);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The contacts that the search box suggests for what is typed.
+    /// </summary>
+    public sealed class ContactsSuggestionProvider : TalvaFen.Resources.Components.ISuggestionProvider
+    {
+        public IEnumerable GetSuggestions(string filter)
+        {
+            return TalvaFenViewModel.Instance.GetAutoSuggestions(filter);
+        }
+    }
+
+    /// <summary>
+    /// The sign-in's password as it is sent: its SHA-256, hex.
+    /// </summary>
+    internal static class Engine
+    {
+        internal static string WebSignupToServerString(object passwordBox)
+        {
+            System.Windows.Controls.PasswordBox box = passwordBox as System.Windows.Controls.PasswordBox;
+            string password = box == null ? passwordBox as string : box.Password;
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+            {
+                byte[] hash = sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password ?? string.Empty));
+                return string.Concat(hash.Select(b => b.ToString("x2")));
+            }
+        }
+    }
+
+    internal static class RegexChecker
+    {
+        private static readonly System.Text.RegularExpressions.Regex address =
+            new System.Text.RegularExpressions.Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+
+        internal static bool ValidEmailAddress(string email)
+        {
+            return email != null && address.IsMatch(email);
+        }
+    }
+
+    /// <summary>
+    /// Whether the View can reach Outlook (it is "disabled" while the session is not up).
+    /// </summary>
+    internal static class PluginControl
+    {
+        internal static bool IsDisabled
+        {
+            get { return !AppContext.Instance.ExchangeService.IsOnline; }
+        }
+    }
+
+    /// <summary>
+    /// The user's account as the filters see it: the mails that reference the user's own, the senders among the
+    /// user's contacts.
+    /// </summary>
+    internal sealed class AccountSettings
+    {
+        internal static readonly AccountSettings Instance = new AccountSettings();
+
+        internal List<int> GetReferencedMailIds(bool withSearchResults)
+        {
+            TalvaFenViewModel model = TalvaFenViewModel.Instance;
+            IEnumerable<OutlookMailRecord> mails = withSearchResults ? model.ConversationsList.Concat(model.SearchConversationsList) : model.ConversationsList;
+            return mails.Where(m => (m.MessageKind & (int)FilterMailTypes.Referenced) != 0).Select(m => m.MailId).ToList();
+        }
+
+        internal bool IsFavoriteSender(string email)
+        {
+            return TalvaFenViewModel.Instance.Contacts.Any(c => string.Equals(c.Email, email, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+
+    /// <summary>
+    /// The View's message boxes, and its controller under the name the drag-and-drop and export code uses.
+    /// </summary>
+    internal static class DialogHelper
+    {
+        internal static TalvaFen.View.Controller.LiveViewController Instance
+        {
+            get { return TalvaFen.View.Controller.LiveViewController.Instance; }
+        }
+
+        internal static System.Windows.Window Owner
+        {
+            get { return System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow; }
+        }
+
+        internal static System.Windows.MessageBoxResult ShowMessage(System.Windows.Window owner, string text, System.Windows.MessageBoxButton buttons)
+        {
+            string title = TalvaFen.Utilities.Utility.Instance.PRODUCT_NAME;
+            return owner == null ? System.Windows.MessageBox.Show(text, title, buttons) : System.Windows.MessageBox.Show(owner, text, title, buttons);
+        }
+
+        internal static void ShowMsg(string text)
+        {
+            ShowMessage(Owner, text, System.Windows.MessageBoxButton.OK);
+        }
+    }
+
+    /// <summary>The product's settings (Utility) under the name the sign-up reads them by.</summary>
+    internal static class OutlookRoutines
+    {
+        internal static TalvaFen.Utilities.Utility Self
+        {
+            get { return TalvaFen.Utilities.Utility.Instance; }
+        }
+    }
+
     /// <summary>The integrations view's states, as the view types that show them.</summary>
     internal static class AssociateViewType
     {

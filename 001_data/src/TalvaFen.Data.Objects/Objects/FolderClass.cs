@@ -392,5 +392,11 @@ namespace TalvaFen.Data.Objects.Objects
         {
             return FolderPath;
         }
+
+        /// <summary>The folder's key in the data service (its entry id).</summary>
+        public string ServiceFacade()
+        {
+            return EntryId;
+        }
     }
 }

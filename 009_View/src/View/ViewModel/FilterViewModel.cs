@@ -15,6 +15,12 @@ using TalvaFen.Resources;
 
 namespace TalvaFen.View.ViewModel
 {
+    /// <summary>What the filter panel filters.</summary>
+    public enum FilterType
+    {
+        SUB_FOLDERS,
+    }
+
     public sealed class FilterViewModel : ViewModelBase
     {
         #region +++++ Members
@@ -63,7 +69,7 @@ namespace TalvaFen.View.ViewModel
         }
         private void Filter(string id)
         {
-            LoggingHelper.Instance.PerformFilterCommand(button: id, filter: this.filterInfo);
+            TalvaFenViewModel.Instance.ApplyFilter(id, this.filterInfo);
         }
 
 
@@ -74,7 +80,7 @@ namespace TalvaFen.View.ViewModel
                 return new RelayCommand(x =>
                 {
                     this.ResetFilter();
-                    LoggingHelper.Instance.ResetFilterCommand(button: (string)x, filter: this.filterInfo);
+                    TalvaFenViewModel.Instance.ResetFilter((string)x, this.filterInfo);
                 });
             }
         }
@@ -164,7 +170,7 @@ namespace TalvaFen.View.ViewModel
                 {
                     this.SubSearchSearchKeywords = string.Empty;
                     this.ResetFilter();
-                    LoggingHelper.Instance.ResetFilterCommand(button: (string)x, filter: this.filterInfo);
+                    TalvaFenViewModel.Instance.ResetFilter((string)x, this.filterInfo);
                 });
             }
         }
@@ -701,6 +707,16 @@ namespace TalvaFen.View.ViewModel
             this.Filter((string)x);
         }
 
+        /// <summary>
+        /// Points the filter at what the view shows (for SUB_FOLDERS: the person's mails).
+        /// </summary>
+        internal void MarkFilterElements(FilterType type, string value)
+        {
+            this.filterInfo.EmailAddress = value;
+            this.FilterContactsList = new AsyncObservableCollection<string> { value };
+            this.OnPropertyChanged("FilterInfo");
+        }
+
         private void Subsearch(object x)
         {
             if (!string.IsNullOrEmpty(this.SubSearchSearchKeywords))
@@ -713,7 +729,7 @@ namespace TalvaFen.View.ViewModel
                     var viewModel = (FilterViewModel)element.DataContext;
                     string name = element.Name;
                     viewModel.FilterInfo.SearchKeyWords_matching = this.SubSearchSearchKeywords;
-                    LoggingHelper.Instance.Subsearch(name, viewModel.FilterInfo, this.SubSearchSearchKeywords);
+                    TalvaFenViewModel.Instance.FilterSubSearch(name, viewModel.FilterInfo, this.SubSearchSearchKeywords);
                 }
             }
         }

@@ -27,6 +27,17 @@ namespace TalvaFen.Data.Objects.Objects
             private set;
         }
 
+        // The View's names of the same values
+        public long FileSize
+        {
+            get { return Size; }
+        }
+
+        public int AttachmentId
+        {
+            get { return Position; }
+        }
+
         public bool Equals(OutlookAttachmentRecord other)
         {
             if (other == null)

@@ -972,6 +972,11 @@ namespace TalvaFen.Data.Objects.Objects
 
         public string PersonDisplayName { get { return Name; } }
 
+        public void ApplyPerson(PersonInfoRecord person)
+        {
+            UpdateUserProfile(person);
+        }
+
         public bool Matches(string term)
         {
             return ContainsTerm(this, term);

@@ -338,7 +338,7 @@ namespace TalvaFen.View.Components.Filters
                     cause = string.Concat(cause, " Please use the 64-bit version.");
                 }
 
-                ErrorReporter.Instance.Report(null, "Filter", "Conversations", "OutOfMemory", true, cause, DateTime.Now, null);
+                ProviderService.Instance.AddSystemMessage(null, "Filter", "Conversations", "OutOfMemory", true, cause, DateTime.Now, null);
                 LoggingHelper.Instance.Error(new OutOfMemoryException("Filter conversations ran out of memory"));
                 MessageBoxResult result = DialogHelper.ShowMessage(DialogHelper.Owner, cause, MessageBoxButton.OK);
                 return new List<OutlookMailRecord>();
@@ -410,7 +410,7 @@ namespace TalvaFen.View.Components.Filters
                 {
                     selectedList = selectedList.AsParallel().Where(delegate(AttachmentItem attachment)
                     {
-                        if (attachment.Bcc == null || attachment.To.Count == 0)
+                        if (attachment.Bcc == null || attachment.ToAddresses.Count == 0)
                         {
                             if (attachment.CC != null)
                             {
@@ -437,9 +437,9 @@ namespace TalvaFen.View.Components.Filters
                     {
                         selectedList = selectedList.AsParallel().Where(delegate(AttachmentItem attachment)
                         {
-                            if (attachment.To != null)
+                            if (attachment.ToAddresses != null)
                             {
-                                return attachment.To.Select(c => c.Key).ContainsAny(filter.EmailAddresses);
+                                return attachment.ToAddresses.Select(c => c.Key).ContainsAny(filter.EmailAddresses);
                             }
                             return false;
                         }).ToList();
@@ -658,7 +658,7 @@ namespace TalvaFen.View.Components.Filters
             {
                 selectedList = selectedList.AsParallel().Where(delegate(LinkItem c)
                 {
-                    if (c.To.Count == 0)
+                    if (c.ToAddresses.Count == 0)
                     {
                         if (c.CC.Count == 0)
                         {
@@ -677,7 +677,7 @@ namespace TalvaFen.View.Components.Filters
                 {
                     toResult = selectedList.AsParallel().Where(delegate(LinkItem c)
                     {
-                        return c.To.ContainsAny(emailAddresses);
+                        return c.ToAddresses.ContainsAny(emailAddresses);
                     });
                 }
 
@@ -813,7 +813,7 @@ namespace TalvaFen.View.Components.Filters
                                 {
                                     if (!c.CC.ContainsKey(emailAddress))
                                     {
-                                        return c.To.ContainsKey(emailAddress);
+                                        return c.ToAddresses.ContainsKey(emailAddress);
                                     }
                                     return true;
                                 }

@@ -7,7 +7,7 @@ namespace TalvaFen.View
 
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [DebuggerNonUserCode]
-    internal sealed class Constants
+    internal sealed partial class Constants
     {
         private static System.Resources.ResourceManager resourceMan;
         private static System.Globalization.CultureInfo resourceCulture;

@@ -74,7 +74,7 @@ namespace TalvaFen.View.ViewModel
         private readonly FilterViewModel filterViewModel = new FilterViewModel();
         private bool isLicenseValid;
         private bool isLoadingContactsWhoUseOutlook;
-        private List<OutlookUser> OriginalContactsUsingOutlook;
+        private IList<OutlookUser> OriginalContactsUsingOutlook;
         private IList<OutlookUser> contactsUsingOutlook = new List<OutlookUser>();
         private IList<OutlookUser> chosenContactsUsingOutlook = new List<OutlookUser>();
         private ObservableCollection<FolderClass> sentFolders;
@@ -169,7 +169,7 @@ namespace TalvaFen.View.ViewModel
         private TalvaFenViewModel()
         {
             LoggingHelper.Logger.LogEntry();
-            TrackIndexing = Settings.Default.TrackIndexing;
+            TrackIndexing = Properties.Settings.Default.TrackIndexing;
             IsUILoaded = false;
 
             LoggingHelper.Logger.Log(LogSeverity.Info, "Pinned state: " + PaneLocation);

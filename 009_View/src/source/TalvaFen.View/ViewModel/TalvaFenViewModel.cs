@@ -10,6 +10,8 @@ using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Virtuallization.Core;
 using TalvaFen.Logging;
 using TalvaFen.Resources;
+using TalvaFen.Teleporter;
+using TalvaFen.View.Components.Filters;
 using TalvaFen.View.Views.Popup;
 using TreeNode = TalvaFen.Data.Objects.Objects.TreeNode;
 using TalvaFen.Data.Objects;
@@ -364,33 +366,33 @@ namespace TalvaFen.View.ViewModel
             
             if (id == "btnConversations")
             {
-                this.ConversationsList = ActionProvider.MailSearcher
-                                                       .FilterOutlookMailRecord(id, filterInfo, originalConversationVirtualCollection, false);
+                this.ConversationsList = FilterUtility.Instance
+                                                       .FilterConversations(id, filterInfo, originalConversationVirtualCollection, false);
             }
             else if (id == "btnAttachments")
             {
-                this.AttachmentsList = ActionProvider.MailSearcher
-                                                     .FilterAttachmentItems(filterInfo, originalAttachmentList);
+                this.AttachmentList = FilterUtility.Instance
+                                                     .FilterAttachments(filterInfo, originalAttachmentList);
             }
             else if (id == "btnLinks")
             {
-                this.LinksList = ActionProvider.MailSearcher
-                                               .FilterLinkItem(filterInfo, originalLinksList, false);
+                this.LinksList = FilterUtility.Instance
+                                               .FilterLinks(filterInfo, originalLinksList, false);
             }
             else if (id == "btnSearchSubject")
             {
-                this.SearchSubjectList = ActionProvider.MailSearcher
-                                                       .FilterOutlookMailRecord(id, filterInfo, originalSearchSubjectVirtualCollection, true);
+                this.SearchSubjectList = FilterUtility.Instance
+                                                       .FilterConversations(id, filterInfo, originalSearchSubjectVirtualCollection, true);
             }
             else if (id == "btnSearchAttachment")
             {
-                this.SearchAttachmentsList = ActionProvider.MailSearcher
-                                                           .FilterAttachmentItems(filterInfo, originalSearchAttachmentListCollection);
+                this.SearchAttachmentsList = FilterUtility.Instance
+                                                           .FilterAttachments(filterInfo, originalSearchAttachmentListCollection);
             }
             else if (id == "btnSearchBody")
             {
-                this.SearchBodyList = ActionProvider.MailSearcher
-                                                    .FilterOutlookMailRecord(id, filterInfo, originalSearchBodyVirtualCollection, true);
+                this.SearchBodyList = FilterUtility.Instance
+                                                    .FilterConversations(id, filterInfo, originalSearchBodyVirtualCollection, true);
             }
             else
             {
@@ -412,7 +414,7 @@ namespace TalvaFen.View.ViewModel
             }
             else if (id == "btnAttachments")
             {
-                this.AttachmentsList = originalAttachmentList;
+                this.AttachmentList = originalAttachmentList;
             }
             else if (id == "btnLinks")
             {
@@ -620,12 +622,12 @@ namespace TalvaFen.View.ViewModel
 
         public List<string> TalvaFenAvailableWidths
         {
-            get { return talvaFenAvailableWidths.ToList(); }
+            get { return talvaFenAvailableWidths.Keys.ToList(); }
         }
 
         public List<string> TalvaFenAvailableAutoCompleteStrategies
         {
-            get { return talvaFenAvailableAutoCompleteStrategies.ToList(); }
+            get { return talvaFenAvailableAutoCompleteStrategies.Keys.ToList(); }
         }
 
         public string CurrentTalvaFenAvailableAutoCompleteStrategy

@@ -47,7 +47,7 @@ public sealed partial class TalvaFenViewModel
 		}
 		else
 		{
-			TalvaFen.Logging.LoggingHelper.Instance.Log("No Scenario found for filter : {0}", new object[] { filterType });
+			TalvaFen.Logging.LoggingHelper.Log("No Scenario found for filter : {0}", new object[] { filterType });
 		}
 	}
 
