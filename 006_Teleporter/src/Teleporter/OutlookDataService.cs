@@ -48,6 +48,8 @@ namespace TalvaFen.Teleporter
 
         internal ObservableCollection<FolderClass> GetAllRootFolders() => Folders;
 
+        internal ObservableCollection<FolderClass> GetFolderClasses() => Folders;
+
         internal FolderClass GetSentFolder(string path) => (FolderClass.Flatten(Folders) ?? new List<FolderClass>()).FirstOrDefault(f => f.FolderPath == path);
 
         /// <summary>Keeps the folder (by its entry id) among the sent folders, or drops it.</summary>

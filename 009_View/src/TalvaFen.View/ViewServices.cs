@@ -273,6 +273,10 @@ namespace TalvaFen.View
         }
 
         internal static readonly Dictionary<string, LinkedInRecord> LinkedInRecords = new Dictionary<string, LinkedInRecord>(StringComparer.OrdinalIgnoreCase);
+
+        internal static readonly Dictionary<string, TwitterRecord> TwitterRecords = new Dictionary<string, TwitterRecord>(StringComparer.OrdinalIgnoreCase);
+
+        internal static readonly Dictionary<string, FacebookRecord> FacebookRecords = new Dictionary<string, FacebookRecord>(StringComparer.OrdinalIgnoreCase);
     }
 
     /// <summary>
@@ -440,6 +444,244 @@ namespace TalvaFen.View
         }
     }
 
+    /// <summary>
+    /// The add-in as the View sees it: its data layer and how the user registered.
+    /// </summary>
+    internal static class App
+    {
+        internal enum RegistrationType
+        {
+            ByEmail,
+            ByLicenseKey,
+        }
+
+        internal static ILiveData TalvaFenData
+        {
+            get { return InboxObjects.Instance.LiveData; }
+        }
+
+        internal static RegistrationType RegisterType { get; set; }
+    }
+
+    /// <summary>
+    /// Waits for the typing to stop, then runs the scheduled search (the search box's schedule).
+    /// </summary>
+    internal sealed class SearchScheduler
+    {
+        internal static readonly SearchScheduler Instance = new SearchScheduler();
+
+        private const int Delay = 400;
+        private readonly System.Threading.Timer timer;
+        private string keywords;
+        private bool everywhere;
+
+        private SearchScheduler()
+        {
+            timer = new System.Threading.Timer(_ => Run(), null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+        }
+
+        internal void Schedule(string searchKeywords, bool searchEverywhere, bool contactsOnly)
+        {
+            keywords = searchKeywords;
+            everywhere = searchEverywhere;
+        }
+
+        internal void Start()
+        {
+            timer.Change(Delay, System.Threading.Timeout.Infinite);
+        }
+
+        internal void Stop()
+        {
+            timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+        }
+
+        private void Run()
+        {
+            if (!string.IsNullOrEmpty(keywords))
+            {
+                PageInfoFileLayout.Instance.QueueSearch(keywords, everywhere);
+            }
+        }
+    }
+
+    /// <summary>The logger under the name the drag-and-drop code uses.</summary>
+    internal sealed class Log
+    {
+        internal static readonly Log Default = new Log();
+
+        internal LoggingHelper DefaultLogger
+        {
+            get { return LoggingHelper.Instance; }
+        }
+    }
+
+    internal static class StringHelper
+    {
+        /// <summary>Whether the text is empty, blank or "None".</summary>
+        internal static bool IsEmptyOrNone(string text)
+        {
+            return string.IsNullOrWhiteSpace(text) || string.Equals(text.Trim(), "None", StringComparison.OrdinalIgnoreCase);
+        }
+    }
+
+    internal static class WindowsHelper
+    {
+        internal static System.Windows.MessageBoxResult ShowMessageBox(string text, System.Windows.MessageBoxButton buttons)
+        {
+            return DialogHelper.ShowMessage(DialogHelper.Owner, text, buttons);
+        }
+    }
+
+    /// <summary>
+    /// The people and folders as the drag-and-drop, export and categories code asks for them.
+    /// </summary>
+    internal sealed class ContactHelper
+    {
+        internal static readonly ContactHelper Instance = new ContactHelper();
+
+        private readonly List<string> categories = new List<string>();
+
+        internal FolderChart FolderChart { get; } = new FolderChart();
+
+        internal IEnumerable<string> Categories
+        {
+            get { return categories; }
+        }
+
+        internal string GetDisplayName(string email, bool preferKnown)
+        {
+            PersonInfoRecord person = GetPersonInfo(email);
+            return person == null ? null : person.FullName;
+        }
+
+        internal PersonInfoRecord GetPersonInfo(string email)
+        {
+            return GlobalCache.GetMailContactsRecord(LoggingHelper.Instance, email);
+        }
+
+        internal string GetPicturePath(string email, ref UserPictureType pictureType)
+        {
+            string path;
+            TalvaFen.Utilities.Utility.Instance.getAnyUserProfilePicture(email, out path, out pictureType);
+            return path;
+        }
+
+        /// <summary>Adds the category; false when it is empty or there already.</summary>
+        internal bool AddCategory(string name)
+        {
+            if (string.IsNullOrWhiteSpace(name) || categories.Contains(name, StringComparer.CurrentCultureIgnoreCase))
+            {
+                return false;
+            }
+            categories.Add(name.Trim());
+            return true;
+        }
+
+        /// <summary>The number of mails of each of Outlook's folders.</summary>
+        internal List<int> GetEmailItemsCountPerFolder(bool all)
+        {
+            return PluginCenter.OutlookClient.Folders.Select(f => f.Count).ToList();
+        }
+    }
+
+    /// <summary>The mails per folder, as the folder chart shows them.</summary>
+    internal sealed class FolderChart
+    {
+        internal Dictionary<string, int> Counts { get; } = new Dictionary<string, int>();
+
+        internal void Update(IEnumerable<FolderClass> folders)
+        {
+            Counts.Clear();
+            foreach (FolderClass folder in folders)
+            {
+                Counts[folder.FolderPath ?? folder.FolderName ?? string.Empty] = folder.Count;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Outlook as the drag-and-drop code reaches it: the folders (the data service) and the mail exporter
+    /// (the ILiveOutlook class, which saves mails and attachments to files).
+    /// </summary>
+    internal sealed class PluginCenter
+    {
+        internal static readonly PluginCenter Current = new PluginCenter();
+
+        internal static TalvaFen.Teleporter.OutlookDataService OutlookClient
+        {
+            get { return TalvaFen.Teleporter.OutlookDataService.Instance; }
+        }
+
+        internal PluginCenter MailExporter
+        {
+            get { return this; }
+        }
+
+        internal bool SaveMail(string storeId, string entryId, string path)
+        {
+            ILiveOutlook outlook = InboxObjects.Instance.OutlookEngine;
+            return outlook != null && outlook.SaveMail(storeId, entryId, path);
+        }
+
+        /// <summary>
+        /// Saves the shown attachment (the mail's attachment of that file name) to the path.
+        /// </summary>
+        internal bool SaveAttachment(string senderName, string senderEmail, string entryId, string path)
+        {
+            string fileName = System.IO.Path.GetFileName(path);
+            AttachmentItem attachment = TalvaFenViewModel.Instance.AttachmentList.FirstOrDefault(a => a.EntryID == entryId && a.FileName == fileName);
+            ILiveOutlook outlook = InboxObjects.Instance.OutlookEngine;
+            return attachment != null && outlook != null && outlook.SaveAttachment(attachment.StoreID, entryId, attachment.Position, path);
+        }
+    }
+
+    /// <summary>The settings under the name the drag-and-drop and categories code reads them by.</summary>
+    internal static class ConfigHelper
+    {
+        /// <summary>The View keeps no data in MongoDB.</summary>
+        internal const bool IsMongoDbEnabled = false;
+
+        internal static TalvaFen.Utilities.Utility Setting
+        {
+            get { return TalvaFen.Utilities.Utility.Instance; }
+        }
+
+        internal static void Save()
+        {
+            Properties.Settings.Default.Save();
+        }
+    }
+
+    internal static class TalvaFenViewModelHelper
+    {
+        internal static class LambdaExpressionHelper
+        {
+            private static readonly char[] forbidden = { ';', ',', '<', '>', '"' };
+
+            /// <summary>Whether the user's address holds none of the characters an address list can't take.</summary>
+            internal static bool Expression_OutlookUserNotContainsAnyCharOfForbiddenOutlookUsers(OutlookUser user)
+            {
+                return !string.IsNullOrEmpty(user.EmailAddress) && user.EmailAddress.IndexOfAny(forbidden) < 0;
+            }
+        }
+    }
+
+    /// <summary>The selected person and the theme's resources, as the chart code reads them.</summary>
+    internal static class Utils
+    {
+        internal static PersonInfoRecord GetCurrentPersonInfo()
+        {
+            return GlobalCache.GetMailContactsRecord(LoggingHelper.Instance, TalvaFenViewModel.Instance.SelectedUserEmail);
+        }
+
+        internal static System.Windows.Media.Brush GetResource(string key)
+        {
+            object resource = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.TryFindResource(key);
+            return resource as System.Windows.Media.Brush ?? System.Windows.Media.Brushes.Black;
+        }
+    }
+
     /// <summary>The product's settings (Utility) under the name the sign-up reads them by.</summary>
     internal static class OutlookRoutines
     {
@@ -468,5 +710,150 @@ namespace TalvaFen.View
     {
         None,
         Contacts,
+    }
+}
+
+namespace TalvaFen.View
+{
+    using System.Globalization;
+    using System.Windows.Threading;
+    using Newtonsoft.Json.Linq;
+    using TalvaFen.PluginCore;
+    using TalvaFen.PluginCore.Transport;
+    using TalvaFen.Utilities;
+
+    /// <summary>
+    /// The sign-in and sign-up requests' helpers: versions, paths, ids, and the request itself (a multipart
+    /// post through Transport, whose payload is the registration operation the answer is for).
+    /// </summary>
+    internal static class TransportUtility
+    {
+        internal static Version GetCurrentApplicationVersion()
+        {
+            return typeof(TransportUtility).Assembly.GetName().Version;
+        }
+
+        internal static string GetApplicationVersion(bool full)
+        {
+            Version version = GetCurrentApplicationVersion();
+            return full ? version.ToString() : version.ToString(2);
+        }
+
+        internal static string GetApplicationPath()
+        {
+            return Utility.GetInstallationDir();
+        }
+
+        internal static string convertToBase64(string text)
+        {
+            return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
+        }
+
+        internal static string GenerateRequestID()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        internal static void SendPostMessageAsync(string requestId, string operation, Transport.Method method, string email,
+            List<Transport.QueryParameter> parameters, string url, RegistrationOperations registration, Transport.Callback callback,
+            Transport.DownloadStatusCallback downloadCallback, Transport.UploadStatusCallback uploadCallback)
+        {
+            Transport.Method multipart = method == Transport.Method.PUT ? Transport.Method.MULTIPARTPUT : Transport.Method.MULTIPARTPOST;
+            Transport.Instance.PostMultiPart(operation, multipart, requestId, parameters, url, registration, callback, downloadCallback, uploadCallback);
+        }
+    }
+
+    /// <summary>The sign-up's name of the same request.</summary>
+    internal sealed class TransportManager
+    {
+        internal static readonly TransportManager Manager = new TransportManager();
+
+        internal void InvokeService(string operation, Transport.Method method, string email, List<Transport.QueryParameter> parameters, string url,
+            RegistrationOperations registration, Transport.Callback callback, Transport.DownloadStatusCallback downloadCallback, Transport.UploadStatusCallback uploadCallback)
+        {
+            TransportUtility.SendPostMessageAsync(TransportUtility.GenerateRequestID(), operation, method, email, parameters, url, registration, callback, downloadCallback, uploadCallback);
+        }
+    }
+
+    /// <summary>
+    /// The user's language, the user's details from the sign-in, and the View's dispatcher.
+    /// </summary>
+    internal sealed class WPFMultiLingualOperations
+    {
+        private static readonly WPFMultiLingualOperations reference = new WPFMultiLingualOperations();
+
+        internal static WPFMultiLingualOperations getReference()
+        {
+            return reference;
+        }
+
+        internal int LanguageId
+        {
+            get { return CultureInfo.CurrentUICulture.LCID; }
+        }
+
+        internal SignedInUser UserInfo { get; } = new SignedInUser();
+
+        internal DispatcherObject wpfMultiLingualOperation
+        {
+            get { return TalvaFen.View.Controller.LiveViewController.Instance.MainView; }
+        }
+    }
+
+    /// <summary>The signed-in user's name, e-mail and company, as the sign-in's answer gives them.</summary>
+    internal sealed class SignedInUser
+    {
+        internal void Update(JObject userInfo)
+        {
+            if (userInfo == null)
+            {
+                return;
+            }
+            TalvaFenViewModel model = TalvaFenViewModel.Instance;
+            model.AuthRegistrationName = userInfo.GetValue<string>("name") ?? model.AuthRegistrationName;
+            model.AuthRegistrationEmail = userInfo.GetValue<string>("email") ?? model.AuthRegistrationEmail;
+            model.AuthRegistrationCompany = userInfo.GetValue<string>("company") ?? model.AuthRegistrationCompany;
+        }
+    }
+
+    /// <summary>The about box (the plug-ins' host shows it).</summary>
+    internal sealed class AboutDialog
+    {
+        private static readonly AboutDialog instance = new AboutDialog();
+
+        internal static AboutDialog GetInstance()
+        {
+            return instance;
+        }
+
+        internal void Show(int languageId)
+        {
+            LivePlugins.Instance.ShowAboutBox(InboxObjects.Instance.OutlookVersion);
+        }
+    }
+
+    internal static class TalvaFenExtensionMethods
+    {
+        internal static bool EqualsTest(string text, string other)
+        {
+            return text.EqualsTest(other);
+        }
+    }
+
+    internal static class TalvaFenStatics
+    {
+        internal static bool IsNullOrEmpty(string text)
+        {
+            return string.IsNullOrEmpty(text);
+        }
+    }
+
+    internal static class TalvaFenUIStatics
+    {
+        /// <summary>The server's JSON answer; an empty object when there is none.</summary>
+        internal static JObject ConvertResultToResponse(string result)
+        {
+            return string.IsNullOrWhiteSpace(result) ? new JObject() : JObject.Parse(result);
+        }
     }
 }

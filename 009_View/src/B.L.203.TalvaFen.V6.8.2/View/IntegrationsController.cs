@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using TalvaFen.Logging;
-using TalvaFen.UtilityServices.Structures;
 using TalvaFen.PluginCore;
 using TalvaFen.View.Properties;
 using TalvaFen.PluginCore.Structures;

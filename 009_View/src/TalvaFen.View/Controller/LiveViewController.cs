@@ -96,6 +96,11 @@ namespace TalvaFen.View.Controller
             PageInfoFileLayout.Instance.QueueFolder(email, name, force);
         }
 
+        public void LookupAndOpenContact(string email, string name)
+        {
+            SelectContact(email, name, true);
+        }
+
         /// <summary>
         /// Nothing (or nothing known) is selected.
         /// </summary>
@@ -198,6 +203,12 @@ namespace TalvaFen.View.Controller
         public void SubViewNavigate(TalvaFenSubViewType subViewType)
         {
             SwitchView(subViewType);
+        }
+
+        /// <summary>Shows the person's data (the main sub view).</summary>
+        public void ShowData()
+        {
+            SwitchView(TalvaFenSubViewType.Main);
         }
 
         public void ResetNavigation()

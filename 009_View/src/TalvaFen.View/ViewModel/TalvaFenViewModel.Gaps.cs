@@ -17,6 +17,8 @@ using TalvaFen.PluginCore.Structures;
 using TalvaFen.PluginCore.Transport;
 using TalvaFen.Utilities;
 using TalvaFen.View.Controller;
+using TalvaFen.View.Structures;
+using License = TalvaFen.PluginCore.Structures.License;
 
 namespace TalvaFen.View.ViewModel
 {
@@ -481,12 +483,16 @@ namespace TalvaFen.View.ViewModel
             ShowUser(email, name);
         }
 
+        /// <summary>
+        /// Shows the contact as the index now holds it.
+        /// </summary>
         private void RefreshContact(string email, string name)
         {
-            ContactItem contact = Contacts.FirstOrDefault(c => string.Equals(c.Email, email, StringComparison.OrdinalIgnoreCase));
-            if (contact != null)
+            ContactItem shown = Contacts.FirstOrDefault(c => string.Equals(c.Email, email, StringComparison.OrdinalIgnoreCase));
+            ContactItem fresh = InboxObjects.Instance.LiveData == null ? null : InboxObjects.Instance.LiveData.GetContactRecord(email);
+            if (shown != null && fresh != null)
             {
-                contact.Name = name;
+                Contacts[Contacts.IndexOf(shown)] = fresh;
             }
         }
 
@@ -531,6 +537,389 @@ namespace TalvaFen.View.ViewModel
             if (width > TalvaFenMinimumContextualSearchPanelWidth)
             {
                 SearchContextWindowWidth = width;
+            }
+        }
+
+        #endregion
+
+        #region Positions, social tokens, invitations, integrations
+
+        public GridLength MailBarLength { get; set; }
+
+        public GridLength FolderBarLength { get; set; }
+
+        public int SelectedBar { get; set; }
+
+        public int SelectedIndexingBackgroundThread { get; set; }
+
+        public string LinkedInToken { get; set; }
+
+        public string TwitterToken { get; set; }
+
+        public string FacebookToken { get; set; }
+
+        public bool IsSocialValid
+        {
+            get { return isLinkedInValid || isTwitterValid || isFacebookValid; }
+        }
+
+        /// <summary>The user whose social accounts the View reads (the signed-in e-mail).</summary>
+        public string ActiveUser
+        {
+            get { return string.IsNullOrEmpty(AuthRegistrationEmail) ? CurrentEmail : AuthRegistrationEmail; }
+        }
+
+        private static LinkedInRecord GetLinkedInRecord(ILiveData data, string email)
+        {
+            return GlobalCache.LinkedInRecords.GetOrEmpty(email);
+        }
+
+        private static TwitterRecord GetTwitter(ILiveData data, string email)
+        {
+            return GlobalCache.TwitterRecords.GetOrEmpty(email);
+        }
+
+        private static FacebookRecord GetAvailableFacebook(ILiveData data, string email)
+        {
+            return GlobalCache.FacebookRecords.GetOrEmpty(email);
+        }
+
+        public ObservableCollection<ContactItem> LoadContactList
+        {
+            get { return Contacts; }
+        }
+
+        /// <summary>Keeps the contacts as the list the search scope is taken back to.</summary>
+        private void EnumerateContactSaving(ObservableCollection<ContactItem> contacts)
+        {
+            originalContactsList = new ObservableCollection<ContactItem>(contacts);
+        }
+
+        public ObservableCollection<OutlookUser> IncomingRequests { get; } = new ObservableCollection<OutlookUser>();
+
+        public string FriendShipTextProperty { get; set; }
+
+        private List<License> GetAvailableLicenses()
+        {
+            return pluginsList.ToList();
+        }
+
+        private void AssociateIntegration(object parameter)
+        {
+            IntegrationsController.Instance.Associate(parameter as License);
+        }
+
+        private void DeAssociateIntegration(object parameter)
+        {
+            IntegrationsController.Instance.DeAssociate(parameter as License);
+        }
+
+        private void SetTrialTextProperty(bool isRevoked, int trialDays, string installedDate)
+        {
+            ShowElapsedDays(isRevoked, trialDays, installedDate);
+        }
+
+        /// <summary>
+        /// The search box was emptied: the person's own lists show again.
+        /// </summary>
+        private void PerformRegularSearch()
+        {
+            ReleaseSearchMemory();
+            ResetSearchScope();
+        }
+
+        #endregion
+
+        #region Drag and drop, export, categories
+
+        public string SelectedEmailAddress
+        {
+            get { return SelectedUserEmail; }
+        }
+
+        public string SelectedDisplayName
+        {
+            get { return SelectedUserName; }
+        }
+
+        public OnExpandViewDelegete ExpandView
+        {
+            get { return ExpandViewCallback; }
+        }
+
+        public CollapseViewDelegete CollapseView
+        {
+            get { return OnCollapseView; }
+        }
+
+        public IEnumerable<string> Categories
+        {
+            get { return ContactHelper.Instance.Categories; }
+        }
+
+        private LiveViewController MainPage
+        {
+            get { return ParentViewContainer; }
+        }
+
+        private LiveViewController ClientContext
+        {
+            get { return ParentViewContainer; }
+        }
+
+        private ViewStrings T
+        {
+            get { return AppContext.Instance.LocalizationService; }
+        }
+
+        /// <summary>
+        /// Opens the shown attachment through the host (which needs the attachment's position in its mail).
+        /// </summary>
+        private Action<string, string, string, bool> OpenAttch
+        {
+            get
+            {
+                OpenAttachmentDelegate open = OnOpenAttachmentDelegate;
+                if (open == null)
+                {
+                    return null;
+                }
+                return (sender, fileName, entryId, openLocally) =>
+                {
+                    AttachmentItem attachment = AttachmentList.FirstOrDefault(a => a.EntryID == entryId && a.FileName == fileName);
+                    open(entryId, fileName, attachment == null ? 0 : attachment.Position, openLocally);
+                };
+            }
+        }
+
+        private void ClickContactPanel(string name, string email, string emailOrExchangeDN)
+        {
+            ParentViewContainer.SelectContact(string.IsNullOrEmpty(email) ? emailOrExchangeDN : email, name, true);
+        }
+
+        private void UpdateConversation(string name, string email)
+        {
+            ParentViewContainer.SelectContact(email, name, true);
+        }
+
+        /// <summary>
+        /// Keeps the folders the user chose as the ones Outlook's data service watches.
+        /// </summary>
+        private bool SaveMonitoredFolders(ObservableCollection<FolderClass> folders)
+        {
+            TalvaFen.Teleporter.OutlookDataService.Instance.Folders = folders;
+            return folders.Count > 0;
+        }
+
+        private void SaveSettings()
+        {
+            SavePositions();
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// The addresses found in an imported text become the people to invite.
+        /// </summary>
+        private void ImportText(string content)
+        {
+            string[] emails = Utility.Instance.ExtractEmailsFromString(content, true);
+            SetContactsUsingOutlook(emails.Select(e => new OutlookUser { EmailAddress = e, DisplayName = e }).ToList());
+        }
+
+        #endregion
+
+        #region Mail statistics chart
+
+        private readonly List<string> labels = new List<string>();
+
+        public List<MailPoint> MailFrequencyRecords { get; } = new List<MailPoint>();
+
+        public bool IsNeedRefreshBusinessHours { get; set; }
+
+        public string BusinessHours { get; set; }
+
+        public LiveCharts.SeriesCollection Series { get; set; }
+
+        public Func<double, string> YFormatter { get; set; }
+
+        public int HighestFrequency { get; set; }
+
+        public Visibility CurrentMainPanelVisibility { get; set; }
+
+        public Visibility UpdateBannerVisibility { get; set; }
+
+        #endregion
+
+        #region Web sign-in (the second auth implementation's names)
+
+        private static string[] Pool(int size, params object[] indexAndText)
+        {
+            string[] pool = new string[size];
+            for (int i = 0; i < indexAndText.Length; i += 2)
+            {
+                pool[(int)indexAndText[i]] = (string)indexAndText[i + 1];
+            }
+            return pool;
+        }
+
+        /// <summary>The sign-in request's parameter names and values.</summary>
+        private static readonly string[] stringDigitsPool1 = Pool(131,
+            8, "passcode", 22, "password", 23, "device", 40, "path", 46, "email", 50, "version", 56, "licensekey",
+            70, "socialview", 80, "email", 85, "product", 94, string.Empty, 127, "language", 130, "registration");
+
+        private static readonly string[] stringDigitsPool2 = Pool(60, 59, "x64");
+
+        private static readonly string[] assemblyResolver3 = Pool(9, 8, "x86");
+
+        /// <summary>The sign-in and sign-up answers' keys and statuses, and the messages they lead to.</summary>
+        private static readonly string[] jpsonPool1 = Pool(461,
+            345, "The e-mail address or the password is wrong.",
+            430, "message", 431, "error", 432, "The server refused the request: {0}",
+            433, "invalid_password", 434, "invalid_user", 435, "not_confirmed", 436, "locked", 437, "disabled",
+            438, "ok", 439, "Signed in.", 440, "The sign-in's answer could not be read", 442, "update_required",
+            443, "exists", 444, "invalid_email", 445, "The sign-up's answer could not be read",
+            446, "GraphVisibility", 447, "IsAxisVisible", 448, "userInfo",
+            449, "Please confirm your e-mail address first (see the mail we sent you).", 450, "This account is locked.",
+            451, "Try again", 452, "Signed in: {0}", 453, "This account is locked.", 454, "This account is disabled.",
+            455, "An account with this e-mail address exists: please sign in.", 456, "The e-mail address is not valid.",
+            457, "The server could not register this account.", 458, "TalvaFen", 459, "https://www.talvafen.com",
+            460, "The about box could not be shown");
+
+        private static readonly string[] jpsonPool2 = Pool(469, 466, "status", 468, "currentStatus");
+
+        private ViewStrings LocLib
+        {
+            get { return AppContext.Instance.LocalizationService; }
+        }
+
+        private LoggingHelper Logger
+        {
+            get { return LoggingHelper; }
+        }
+
+        public string ProgressMessage
+        {
+            get { return AuthProgressMessage; }
+            set { AuthProgressMessage = value; }
+        }
+
+        public string RegistrationInfoMessage
+        {
+            get { return AuthErrorMessage; }
+            set { AuthErrorMessage = value; }
+        }
+
+        public string RegistrationInfoButtonText
+        {
+            get { return AuthErrorRetryActionText; }
+            set { AuthErrorRetryActionText = value; }
+        }
+
+        public string StartIndexingContent
+        {
+            get { return AuthRevokedExpiredMessage; }
+            set { AuthRevokedExpiredMessage = value; }
+        }
+
+        private void ShowInAuthSubView(TalvaFenAuthSubViewType authSubViewType)
+        {
+            AuthSubViewType = authSubViewType;
+        }
+
+        /// <summary>The operation the answer is for (the request's payload).</summary>
+        private static RegistrationOperations VerifyFenreRelLicense(RegistrationOperations operation)
+        {
+            return operation;
+        }
+
+        private Action ShowChartAction(string email)
+        {
+            return SetUiCommon;
+        }
+
+        private void OnAfterAddEmail(object parameter)
+        {
+            ActionAfterAddingEmailDelegate after = AfterAddEmailActionDelegate;
+            if (after != null)
+            {
+                after();
+            }
+        }
+
+        private void OnEditProfile(object parameter)
+        {
+            ContactItem contact = parameter as ContactItem;
+            EditProfile(contact == null ? SelectedUserName : contact.Name, contact == null ? SelectedUserEmail : contact.Email);
+        }
+
+        private void OnExpandView(object parameter)
+        {
+            OnExpandViewDelegete expand = ExpandViewCallback;
+            if (expand != null)
+            {
+                expand();
+            }
+        }
+
+        private void OnStartIndexing(object parameter)
+        {
+            StartIndexingCallback start = StartIndexingCallback;
+            if (start != null)
+            {
+                start();
+            }
+            ParentViewContainer.SwitchView(TalvaFenViewType.IndexView);
+        }
+
+        private void OnSkipToMainWindow(object parameter)
+        {
+            ParentViewContainer.SwitchView(TalvaFenViewType.MainWindow);
+        }
+
+        /// <summary>
+        /// Applies the licence text given, or opens the purchase page when none is.
+        /// </summary>
+        private void OnPurchaseOrApplyLicense(object parameter)
+        {
+            string license = parameter as string;
+            if (string.IsNullOrWhiteSpace(license))
+            {
+                ParentViewContainer.PurchaseMoreLicenses();
+                return;
+            }
+            ApplyLicense(license);
+        }
+
+        private void OnTellUserOfRank(object parameter)
+        {
+            TellAFriend(SelectedUserName, SelectedUserEmail, RankText);
+        }
+
+        private string rankMailRecipient
+        {
+            get { return SelectedUserName; }
+        }
+
+        private string rankMailSubject
+        {
+            get { return RankText; }
+        }
+
+        /// <summary>The address the rank mail goes to (the selected person's).</summary>
+        public string RankMailBody
+        {
+            get { return SelectedUserEmail; }
+        }
+
+        /// <summary>
+        /// Has the host write the person a mail about their rank.
+        /// </summary>
+        private void SendRankMail(string recipientName, string rank, string email)
+        {
+            SendRankMailDelegate send = OnSendRankMailDelegate;
+            if (send != null)
+            {
+                send(recipientName, rank, null, email);
             }
         }
 

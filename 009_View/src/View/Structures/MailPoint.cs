@@ -54,6 +54,11 @@ namespace TalvaFen.View.Structures
             get { return _mailCount; }
         }
 
+        public int Frequency
+        {
+            get { return _mailCount; }
+        }
+
         public string AxisLabel
         {
             get { return _axisLabel; }

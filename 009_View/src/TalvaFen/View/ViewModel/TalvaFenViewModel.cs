@@ -312,9 +312,9 @@ namespace TalvaFen.View.ViewModel
         public ICommand SelectFoldersToIndexCommand => new RelayCommand(x =>
             CompactApplicationViewModel.Instance.SelectFoldersToIndex());
 
-        public ICommand OpenObjectCommand => new RelayCommand(OnOpenObject);
+        public ICommand OpenObjectCommand => new RelayCommand(ExecuteOpenItem);
 
-        public ICommand GotoToPreviousContactCommand => new RelayCommand(OnGotoToPreviousContact);
+        public ICommand GotoToPreviousContactCommand => new RelayCommand(ExecuteGoBackContacts);
 
         public ICommand CloseContactsCommand => new RelayCommand(x =>
         {
@@ -325,7 +325,7 @@ namespace TalvaFen.View.ViewModel
         public ICommand ShowMessagesCommand => new RelayCommand(x =>
             CompactApplicationViewModel.Instance.ShowMessages());
 
-        public ICommand ShowContactsCommand => new RelayCommand(OnShowContacts);
+        public ICommand ShowContactsCommand => new RelayCommand(ExecuteShowContacts);
 
         private void AddToContactsViewStack(string heading, ObservableCollection<ContactItem> contactsList)
         {
@@ -374,9 +374,9 @@ namespace TalvaFen.View.ViewModel
         public ICommand ShowConfigureEmailWindowCommand => new RelayCommand(x =>
             CompactApplicationViewModel.Instance.ShowView(TalvaFenViewType.ConfigureEmail));
 
-        public ICommand OpenAttachmentCommand => new RelayCommand(OnOpenAttachment);
+        public ICommand OpenAttachmentCommand => new RelayCommand(OpenAttachment);
 
-        public ICommand OpenMailCommand => new RelayCommand(OnOpenMail);
+        public ICommand OpenMailCommand => new RelayCommand(ExecuteOpenItem);
 
         public ICommand TellUserOfRankCommand => new RelayCommand(OnTellUserOfRank);
 

@@ -9,8 +9,10 @@ using Microsoft.Win32;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Objects;
+using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.Utilities;
+using TalvaFen.View.Components.Filters;
 using TalvaFen.View.Structures;
 
 namespace TalvaFen.View.ViewModel
@@ -23,27 +25,27 @@ public sealed partial class TalvaFenViewModel
 	{
 		if (filterType == "Conversation")
 		{
-			this.ConversationVirtualCollection = FilterManager.Instance.FilterVirtualCollection(filterType, filter, originalConversationVirtualCollection, true);
+			this.ConversationsList = FilterUtility.Instance.FilterConversations(filterType, filter, originalConversationVirtualCollection, true);
 		}
 		else if (filterType == "Attachments")
 		{
-			this.AttachmentList = FilterManager.Instance.FilterAttachments(filter, originalAttachmentList);
+			this.AttachmentList = FilterUtility.Instance.FilterAttachments(filter, originalAttachmentList);
 		}
 		else if (filterType == "Links")
 		{
-			this.LinksList = FilterManager.Instance.FilterLinks(filter, originalLinksList, true);
+			this.LinksList = FilterUtility.Instance.FilterLinks(filter, originalLinksList, true);
 		}
 		else if (filterType == "SearchSubject")
 		{
-			this.SearchSubjectVirtualCollection = FilterManager.Instance.FilterVirtualCollection(filterType, filter, originalSearchSubjectVirtualCollection, true);
+			this.SearchConversationsList = FilterUtility.Instance.FilterConversations(filterType, filter, originalSearchSubjectVirtualCollection, true);
 		}
 		else if (filterType == "SearchAttachments")
 		{
-			this.SearchAttachmentListCollection = FilterManager.Instance.FilterAttachments(filter, originalSearchAttachmentListCollection);
+			this.SearchAttachmentsList = FilterUtility.Instance.FilterAttachments(filter, originalSearchAttachmentListCollection);
 		}
 		else if (filterType == "SearchBody")
 		{
-			this.SearchBodyVirtualCollection = FilterManager.Instance.FilterVirtualCollection(filterType, filter, originalSearchBodyVirtualCollection, true);
+			this.SearchBodyList = FilterUtility.Instance.FilterConversations(filterType, filter, originalSearchBodyVirtualCollection, true);
 		}
 		else
 		{
@@ -72,11 +74,11 @@ public sealed partial class TalvaFenViewModel
 	    if (this.MailBarLength.GridUnitType == GridUnitType.Pixel)
 	      Utility.SetRegistryValue("OutlookBarLength", RegistryValueKind.String, (object) this.MailBarLength.Value);
 	    else
-	      Utility.DeleteRegistryValue("OutlookBarLength");
+	      Utility.RemoveRegistryValue("OutlookBarLength");
 	    if (this.FolderBarLength.GridUnitType == GridUnitType.Pixel)
 	      Utility.SetRegistryValue("OutlookBarContentLength", RegistryValueKind.String, (object) this.FolderBarLength.Value);
 	    else
-	      Utility.DeleteRegistryValue("OutlookBarContentLength");
+	      Utility.RemoveRegistryValue("OutlookBarContentLength");
 	    Utility.SetRegistryValue("OutlookBar", RegistryValueKind.DWord, (object) this.SelectedBar);
 	    Utility.SetRegistryValue("EmailIndexingThreadIndexLevel", RegistryValueKind.DWord, (object) this.SelectedIndexingBackgroundThread);
 	  }
@@ -216,14 +218,14 @@ public List<License> SocialIntegrationPlugins
     {
       try
       {
-        _ = IntegrationApiHandler.Instance;
-        Dictionary<string, License> dictionary = TalvaFen.Utilities.Utility.AllInbuiltPlugins(AssemblyInbuilt);
+        _ = TalvaFen.View.Controller.IntegrationsController.Instance;
+        Dictionary<string, License> dictionary = LivePlugins.Instance.GetLoadedPlugins();
         List<License> availableLicenses = GetAvailableLicenses();
         IEnumerable<License> source = dictionary.Where<KeyValuePair<string, License>>(plugin => plugin.Value.IsInboxIntegration).Select<KeyValuePair<string, License>, License>(plugin => plugin.Value);
         if (source.Count<License>() > 0)
           availableLicenses.AddRange(source);
         this.SocialIntegrationPlugins = availableLicenses;
-        IntegrationApiHandler.Instance.AllPlugins(availableLicenses);
+        TalvaFen.View.Controller.IntegrationsController.Instance.EventLoader(availableLicenses);
       }
       catch (Exception ex)
       {
@@ -373,7 +375,7 @@ public List<License> SocialIntegrationPlugins
 	      string str = string.Empty;
 	      if (licenseVersion == LicenseVersion.V2)
 	      {
-	        this.v2License = TalvaFen.Utilities.Utility.RetrieveV2License(AssemblyInbuilt, licenseContent);
+	        this.v2License = LivePlugins.Instance.LoadLicenseV2(licenseContent);
 	        if (this.v2License != null)
 	        {
 	          str = this.v2License.GetEmailDomain();
@@ -381,7 +383,7 @@ public List<License> SocialIntegrationPlugins
 	      }
 	      else if (licenseVersion == LicenseVersion.V3)
 	      {
-	        this.v3License = TalvaFen.Utilities.Utility.RetrieveV3License(AssemblyInbuilt, licenseContent);
+	        this.v3License = LivePlugins.Instance.LoadLicenseV3(licenseContent);
 	        str = this.v3License.GetMarketplaceId();
 	      }
 	      this.SetLicenseText(str);
@@ -398,7 +400,7 @@ public List<License> SocialIntegrationPlugins
 	    this.licenseText = str2;
 	    try
 	    {
-	      PermissionsV2 permissionsV2 = TalvaFen.Utilities.Utility.ResolvePluginTypeInfoV2(AssemblyInbuilt, productId);
+	      PermissionsV2 permissionsV2 = LivePlugins.Instance.LoadPermissions(productId);
 	      if (permissionsV2 != null)
 	      {
 	        this.licenseText = permissionsV2.TrialLabel + Constants.ExpirationPlaceHolder;
@@ -411,7 +413,7 @@ public List<License> SocialIntegrationPlugins
 	      }
 	      else
 	      {
-	        PermissionsV3 permissions = TalvaFen.Utilities.Utility.ResolvePluginTypeInfoV3(AssemblyInbuilt, productId);
+	        PermissionsV3 permissions = LivePlugins.Instance.LoadPermissionsV3(productId);
 	        if (permissions != null)
 	        {
 	          this.licenseText = permissions.TrialLabel() + Constants.ExpirationPlaceHolder;
