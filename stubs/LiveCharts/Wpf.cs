@@ -1,5 +1,6 @@
 // Stand-in for LiveCharts.Wpf (namespace LiveCharts.Wpf), which no registry serves. Only what 009 names: the column
-// series that SetUiCommon builds, and the tooltip interface and data that LiveChartTooltip implements and shows.
+// series that SetUiCommon builds, the chart control that the Charts view shows them in, and the tooltip interface and
+// data that LiveChartTooltip implements and shows.
 using System;
 using System.Collections;
 using System.Windows.Controls;
@@ -7,6 +8,18 @@ using LiveCharts.Definitions.Series;
 
 namespace LiveCharts.Wpf
 {
+    public class CartesianChart : Control
+    {
+        public static readonly System.Windows.DependencyProperty SeriesProperty =
+            System.Windows.DependencyProperty.Register("Series", typeof(SeriesCollection), typeof(CartesianChart));
+
+        public SeriesCollection Series
+        {
+            get { return (SeriesCollection)GetValue(SeriesProperty); }
+            set { SetValue(SeriesProperty, value); }
+        }
+    }
+
     public class ColumnSeries : Control, ISeriesView
     {
         public IList Values { get; set; }

@@ -97,13 +97,13 @@ namespace TalvaFen.Data.Objects
         Authorized = AuthCompleted,
         AssociatedAcctsExist = 9,
         ClearCache = 10,
-        CustomView = 11,
+        CustomView = AuthRevokedExpired,
         ManualAuth = 12,
         Publish = 13,
-        RegistrationInfo = 14,
+        RegistrationInfo = AuthError,
         Reset = 15,
         Search = 16,
-        StartIndexing = 17,
+        StartIndexing = AuthCompleted,
         Tips = 18,
         Signin = AuthSignin,
         Signup = AuthSignup,
@@ -1582,6 +1582,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class FunctionFactory
 	{
+		internal static AutoCompleteLoadStrategy ToAutocompleteItemsCount(string a) => Enum.TryParse(a, true, out AutoCompleteLoadStrategy b) ? b : AutoCompleteLoadStrategy.OnDemand;
 		#region reservations
 		protected internal static readonly FunctionFactory reasonDisposed;
 		#endregion

@@ -8,5 +8,11 @@ namespace TalvaFen.Data.Objects
         {
             return typeof(object).TypeHandle;
         }
+
+        /// <summary>Keeps whether the indexer takes Exchange's public folders too (the setting's check box value).</summary>
+        internal static void IndexPublicFolders(object value)
+        {
+            TalvaFen.Utilities.Utility.SetPublicFoldersRegistry(Convert.ToBoolean(value));
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
@@ -921,6 +922,223 @@ namespace TalvaFen.View.ViewModel
             {
                 send(recipientName, rank, null, email);
             }
+        }
+
+        #endregion
+
+        #region The main piece's actions
+
+        private FolderListEdit foldersEdit;
+        private FolderListEdit sentFoldersEdit;
+
+        /// <summary>Whether the folder lists show the most recently used folders first.</summary>
+        public bool IsMRU { get; set; }
+
+        public FolderClass SelectedFolder { get; set; }
+
+        public int SelectedIndexOfPanoramaItem { get; set; }
+
+        /// <summary>Why the user removes an address (the removal popup's text).</summary>
+        public string RemovalReasons { get; set; }
+
+        private OutlookAddInDataContainer OutlookAddInDataContainer
+        {
+            get { return TalvaFen.View.OutlookAddInDataContainer.Instance; }
+        }
+
+        private OutlookMailRecord SelectedMail
+        {
+            get { return selectedEmailRecord ?? ConversationsList.FirstOrDefault(); }
+        }
+
+        private void CreateMail()
+        {
+            CreateNewMail(SelectedUserEmail);
+        }
+
+        private void CreateMeeting()
+        {
+            CreateNewMeeting(SelectedUserEmail);
+        }
+
+        private void CreateAppointment()
+        {
+            CreateNewAppointment(SelectedUserEmail);
+        }
+
+        /// <summary>Opens the person's profile to edit, and saves it to Outlook's contacts.</summary>
+        private void CreateContact()
+        {
+            EditProfile(SelectedUserName, SelectedUserEmail);
+        }
+
+        private void EditContact()
+        {
+            CreateContact();
+        }
+
+        private void ViewAllConversations()
+        {
+            SwitchView(MailViewType.Conversations);
+        }
+
+        private void ViewAllAttachments()
+        {
+            SwitchView(MailViewType.Attachments);
+        }
+
+        private void ViewAllLinks()
+        {
+            SwitchView(MailViewType.Links);
+        }
+
+        private void CopyEmail(object parameter)
+        {
+            ContactItem contact = parameter as ContactItem;
+            string email = contact != null ? contact.Email : parameter as string ?? SelectedUserEmail;
+            if (!string.IsNullOrEmpty(email))
+            {
+                Clipboard.SetText(email);
+            }
+        }
+
+        private void CopyVCF(string email)
+        {
+            PersonInfoRecord person = GlobalCache.GetMailContactsRecord(LoggingHelper, email ?? SelectedUserEmail);
+            if (person != null)
+            {
+                Clipboard.SetText(person.ToVCard(null));
+            }
+        }
+
+        private void CopyInboundMessageSubject()
+        {
+            if (SelectedMail != null)
+            {
+                Clipboard.SetText(SelectedMail.Subject ?? string.Empty);
+            }
+        }
+
+        private void CopyInboundMessageTextBody()
+        {
+            if (SelectedMail != null)
+            {
+                Clipboard.SetText(SelectedMail.Body ?? string.Empty);
+            }
+        }
+
+        /// <summary>Adds the address typed in the e-mails' box to the user's own.</summary>
+        private void AddMyEmail()
+        {
+            string email = TempSearchKeywords;
+            if (RegexChecker.ValidEmailAddress(email) && !OutlookAddInDataContainer.CurrentUserEmails.Contains(email))
+            {
+                OutlookAddInDataContainer.CurrentUserEmails.Add(email);
+                TalvaFenFunctions.RefreshEmailAddressesListing(this);
+            }
+        }
+
+        /// <summary>Marks the folders being indexed as cancelled.</summary>
+        private void CancelFolderIndex()
+        {
+            foreach (IndexedItem item in IndexingFolders.Where(i => i.State == IndexingState.Indexing))
+            {
+                item.IsCancelled = true;
+                item.State = IndexingState.Aborting;
+            }
+        }
+
+        private void PluginInvoke(string pluginId)
+        {
+            if (!string.IsNullOrEmpty(pluginId))
+            {
+                LivePlugins.Instance.InvokePlugin(pluginId);
+            }
+        }
+
+        /// <summary>Opens ("Visible") or closes the pane.</summary>
+        private void TalvaFenVisibility(object parameter)
+        {
+            if (string.Equals(parameter as string, "Visible", StringComparison.OrdinalIgnoreCase))
+            {
+                OnExpandView(parameter);
+                return;
+            }
+            ParentViewContainer.CloseTalvaFenWindow();
+        }
+
+        /// <summary>Starts TalvaFen's tools (the Validator) from the installation folder.</summary>
+        private void LaunchTools()
+        {
+            Process.Start(System.IO.Path.Combine(Utility.GetInstallationDir(), "TalvaFen.Tools.exe"));
+        }
+
+        internal void SetWidth(string widthName)
+        {
+            int width;
+            if (widthName != null && talvaFenAvailableWidths.TryGetValue(widthName, out width))
+            {
+                TalvaFenSelectedWidth = widthName;
+                Utility.SetPaneWidthRegistry(width);
+                ResizeTalvaFenDelegate resize = ResizeTalvaFenDelegate;
+                if (resize != null)
+                {
+                    resize();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Invitations
+
+        private IEnumerable<OutlookUser> ChosenUsers
+        {
+            get { return (OriginalContactsUsingOutlook ?? new List<OutlookUser>()).Where(u => u.bChosen); }
+        }
+
+        /// <summary>Writes the invitation to the chosen people (the host opens it as a new mail).</summary>
+        private void InviteContacts(object parameter = null)
+        {
+            string to = string.Join("; ", ChosenUsers.Select(u => u.EmailAddress));
+            OnCreateMailDelegate create = OnCreateMailDelegate;
+            if (create != null && to.Length > 0)
+            {
+                create(to);
+                foreach (OutlookUser user in ChosenUsers)
+                {
+                    user.IsPending = true;
+                }
+            }
+        }
+
+        private void TriggerInviteAll()
+        {
+            foreach (OutlookUser user in OriginalContactsUsingOutlook ?? new List<OutlookUser>())
+            {
+                user.bChosen = true;
+            }
+            InviteContacts();
+        }
+
+        private void InviteSelectedUsersReload()
+        {
+            SetContactsUsingOutlook(OriginalContactsUsingOutlook, backup: false);
+        }
+
+        internal void ClearCheckedUsers()
+        {
+            foreach (OutlookUser user in OriginalContactsUsingOutlook ?? new List<OutlookUser>())
+            {
+                user.bChosen = false;
+            }
+            OnPropertyChanged("ChosenContactsUsingOutlook");
+            OnPropertyChanged("SelectedOutlookUsersCommentary");
+        }
+
+        private void PreviewInviteText()
+        {
+            DialogHelper.ShowMsg(TalvaFenStrings.MAILTOTEXT);
         }
 
         #endregion

@@ -568,7 +568,7 @@ namespace TalvaFen.View.ViewModel
 
             TalvaFenFunctions.RefreshEmailAddressesListing(this);
 
-            MainWindow userFlyout = LibraryFunctions.GetUserFlyout(TalvaFenFunctions.GetUserControl()); 
+            Views.MainWindow userFlyout = LibraryFunctions.GetUserFlyout(TalvaFenFunctions.GetUserControl()); 
             if (userFlyout.remove_Reason_Flyout.IsOpen)
             {
                 var result = TalvaFenFunctions.UpdateUserRemovalRemark(this.RemovalReasons, ParentViewContainer);
@@ -585,7 +585,7 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                return new RelayCommand(AttachmentDraggedDrop);
+                return new RelayCommand(DragAttachment);
 
             }
         }
@@ -594,7 +594,7 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                return new RelayCommand(MailDraggedDrop);
+                return new RelayCommand(DragConversation);
 
             }
         }
@@ -603,7 +603,7 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                return new RelayCommand(VCardDragDrop);
+                return new RelayCommand(DragContact);
 
             }
         }

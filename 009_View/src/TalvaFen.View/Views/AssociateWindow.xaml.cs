@@ -5,6 +5,7 @@ namespace TalvaFen.View.Views
 
 	using TalvaFen.Logging;
 	using TalvaFen.Plugins;
+	using TalvaFen.Data.Objects;
 
 	/// <summary>
 	/// Interaction logic for AssociateWindow.xaml

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 namespace TalvaFen.View.Views
 {
-	using Resources.ViewModels;
 
 	/// <summary>
 	/// Interaction logic for FoldersToIndexChooser.xaml

@@ -7,7 +7,7 @@ namespace TalvaFen.View.Views
 {
 	using TalvaFen.Logging;
 	using TalvaFen.Plugins;
-	using TalvaFen.View.ViewModels;
+	using TalvaFen.Data.Objects;
 	/// <summary>
 	/// Interaction logic for SelectFoldersToIndex.xaml
 	/// </summary>

@@ -3,7 +3,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 
-using TalvaFen.Resources.ViewModels;
 using Action = System.Action;
 
 namespace TalvaFen.View.Views

@@ -341,6 +341,38 @@ namespace TalvaFen.Data.Objects.Objects
             this.ResetFilter();
         }
 
+        /// <summary>Which mails the browse tab's filter works on (the tab's mode).</summary>
+        public string Scope { get; private set; }
+
+        public void BuildDynamicSql(string mode)
+        {
+            this.Scope = mode;
+        }
+
+        /// <summary>The filter as built, for the list view to apply.</summary>
+        public filter BuildDynamicSqlParser()
+        {
+            return this;
+        }
+
+        public bool HasIncomingMailEnabled() { return this.IsIncomingMessageNeeded; }
+
+        public bool HasOutgoingMailEnabled() { return this.IsOutgoingMessageNeeded; }
+
+        public bool HasReferencedMailEnabled() { return this.IsRecognizeReferencedMessages; }
+
+        public void EnableIncomingMail() { this.IsIncomingMessageNeeded = true; }
+
+        public void EnableOutgoingMail() { this.IsOutgoingMessageNeeded = true; }
+
+        public void EnableReferencedMail() { this.IsRecognizeReferencedMessages = true; }
+
+        public void DisableIncomingMail() { this.IsIncomingMessageNeeded = false; }
+
+        public void DisableOutgoingMail() { this.IsOutgoingMessageNeeded = false; }
+
+        public void DisableReferencedMail() { this.IsRecognizeReferencedMessages = false; }
+
         /// <summary>
         /// Takes the saved filter conditions (a JSON object of these properties), when there are any.
         /// </summary>

@@ -109,6 +109,14 @@ namespace TalvaFen.View.Selectors
                             {
                                 return AuthCompletedDataTemplate;
                             }
+                        case TalvaFenAuthSubViewType.AuthSignin:
+                            {
+                                return AuthSigninDataTemplate;
+                            }
+                        case TalvaFenAuthSubViewType.AuthSignup:
+                            {
+                                return AuthSignupDataTemplate;
+                            }
                         case TalvaFenAuthSubViewType.Search:
                         case TalvaFenAuthSubViewType.Publish:
                             {
