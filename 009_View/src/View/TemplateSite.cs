@@ -2,6 +2,7 @@ namespace TalvaFen.View
 {
     internal sealed class TemplateSiteFileLayout
     {
+        internal static string LoadAssistant(TalvaFen.View.Structures.IndexedItem e) => e.FolderName;
         protected internal static readonly TemplateSiteFileLayout rootValues;
     }
 }

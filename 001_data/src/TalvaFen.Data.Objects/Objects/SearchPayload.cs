@@ -25,5 +25,17 @@ namespace TalvaFen.Data.Objects.Objects
         public string SearchText { get; private set; }
 
         public bool Option { get; private set; }
+
+        /// <summary>Whether it asks for the same (the token aside).</summary>
+        public override bool Equals(object obj)
+        {
+            SearchPayload other = obj as SearchPayload;
+            return other != null && other.Folder == Folder && other.Name == Name && other.SearchText == SearchText && other.Option == Option;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Folder ?? string.Empty).GetHashCode() ^ (SearchText ?? string.Empty).GetHashCode();
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace TalvaFen.View
 
     internal sealed class PageTypeFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.Data.Objects.Objects.filter e, string f) => e.EmailAddress = f;
         protected internal static readonly PageTypeFileLayout rootValues;
     }
 
@@ -36,6 +37,7 @@ namespace TalvaFen.View
 
     internal sealed class PaneContextFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, System.Collections.ObjectModel.ObservableCollection<TalvaFen.Data.Objects.Objects.ContactItem> f) => e.SetContacts(f);
         protected internal static readonly PaneContextFileLayout rootValues;
     }
 
@@ -91,6 +93,7 @@ namespace TalvaFen.View
 
     internal sealed class PaneProviderFileLayout
     {
+        internal static string LoadAssistant(object e) => e.ToString();
         protected internal static readonly PaneProviderFileLayout rootValues;
     }
 
@@ -101,17 +104,20 @@ namespace TalvaFen.View
 
     internal sealed class PaneServiceFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.Structures.IndexedItem e, TalvaFen.Utilities.IndexingState f) => e.State = f;
         protected internal static readonly PaneServiceFileLayout rootValues;
         internal static readonly PaneServiceFileLayout versionEnabled;
     }
 
     internal sealed class PaneStackFileLayout
     {
+        internal static System.Type LoadAssistant(System.RuntimeTypeHandle e) => System.Type.GetTypeFromHandle(e);
         internal static readonly PaneStackFileLayout rootValues;
     }
 
     internal sealed class PaneStreamFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, string f) => e.ReloadSocial(f);
         protected internal static readonly PaneStreamFileLayout rootValues;
     }
 
@@ -207,6 +213,7 @@ namespace TalvaFen.View
 
     internal sealed class PartitionTypeFileLayout
     {
+        internal static TalvaFen.Data.Objects.Objects.filter LoadAssistant() => new TalvaFen.Data.Objects.Objects.filter();
         internal static readonly PartitionTypeFileLayout rootValues;
     }
 
@@ -227,6 +234,7 @@ namespace TalvaFen.View
 
     internal sealed class PathEventArgsFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, string f) => e.FullText = f;
         internal static readonly PathEventArgsFileLayout rootValues;
     }
 
@@ -327,6 +335,7 @@ namespace TalvaFen.View
 
     internal sealed class PcitureInvokerFileLayout
     {
+        internal static int LoadAssistant(string e, string f, bool g) => string.Compare(e, f, g);
         internal static readonly PcitureInvokerFileLayout rootValues;
     }
 
@@ -347,6 +356,7 @@ namespace TalvaFen.View
 
     internal sealed class PcitureQueueFileLayout
     {
+        internal static bool LoadAssistant(System.Threading.Thread e, System.Threading.ApartmentState f) => e.TrySetApartmentState(f);
         protected internal static readonly PcitureQueueFileLayout rootValues;
     }
 
@@ -407,6 +417,7 @@ namespace TalvaFen.View
 
     internal sealed class PluginProviderFileLayout
     {
+        internal static void LoadAssistant(System.Threading.Thread e, string f) => e.Name = f;
         protected internal static readonly PluginProviderFileLayout rootValues;
     }
 
@@ -422,6 +433,7 @@ namespace TalvaFen.View
 
     internal sealed class PluginSettingsFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, TalvaFen.Data.Virtuallization.Core.VirtualCollection<TalvaFen.Data.Objects.Objects.AttachmentItem> f) => e.SetOriginalAttachmentsList(f);
         protected internal static readonly PluginSettingsFileLayout rootValues;
         internal static readonly PluginSettingsFileLayout versionEnabled;
     }
@@ -464,6 +476,7 @@ namespace TalvaFen.View
 
     internal sealed class ProcessContextFileLayout
     {
+        internal static int LoadAssistant() => System.Environment.TickCount;
         internal static readonly ProcessContextFileLayout rootValues;
     }
 
@@ -549,11 +562,13 @@ namespace TalvaFen.View
 
     internal sealed class ProjectFactoryFileLayout
     {
+        internal static System.Media.SystemSound LoadAssistant() => System.Media.SystemSounds.Exclamation;
         internal static readonly ProjectFactoryFileLayout rootValues;
     }
 
     internal sealed class ProjectFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, System.Collections.Generic.IEnumerable<TalvaFen.Data.Objects.Objects.ContactItem> f) => e.SetSearchContactResults(f);
         protected internal static readonly ProjectFileLayout rootValues;
     }
 
@@ -575,6 +590,7 @@ namespace TalvaFen.View
 
     internal sealed class ProjectOptionsFileLayout
     {
+        internal static string LoadAssistant(System.Globalization.CultureInfo e, string f, object[] g) => string.Format(e, f, g);
         internal static readonly ProjectOptionsFileLayout rootValues;
     }
 
@@ -625,6 +641,7 @@ namespace TalvaFen.View
 
     internal sealed class QueueConverterFileLayout
     {
+        internal static bool LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e, string f) => e.Matches(f);
         internal static readonly QueueConverterFileLayout rootValues;
     }
 
@@ -700,6 +717,7 @@ namespace TalvaFen.View
 
     internal sealed class ReferenceCollectionFileLayout
     {
+        internal static string LoadAssistant(System.Uri e) => e.Scheme;
         protected internal static readonly ReferenceCollectionFileLayout rootValues;
     }
 
@@ -745,6 +763,7 @@ namespace TalvaFen.View
 
     internal sealed class ReferenceLoaderFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f) => e.Debug((object)f);
         protected internal static readonly ReferenceLoaderFileLayout rootValues;
     }
 
@@ -760,6 +779,7 @@ namespace TalvaFen.View
 
     internal sealed class ReferenceQueueFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, int f) => e.SearchTabIndex = f;
         protected internal static readonly ReferenceQueueFileLayout rootValues;
     }
 
@@ -820,6 +840,7 @@ namespace TalvaFen.View
 
     internal sealed class RegistryEditorFileLayout
     {
+        internal static System.Media.SystemSound LoadAssistant() => System.Media.SystemSounds.Beep;
         internal static readonly RegistryEditorFileLayout rootValues;
     }
 
@@ -845,6 +866,7 @@ namespace TalvaFen.View
 
     internal sealed class RegistryLayoutFileLayout
     {
+        internal static System.Windows.Window LoadAssistant(System.Windows.FrameworkElement e) => System.Windows.Window.GetWindow(e);
         internal static readonly RegistryLayoutFileLayout rootValues;
     }
 
@@ -966,6 +988,7 @@ namespace TalvaFen.View
 
     internal sealed class ResourceSetFileLayout
     {
+        internal static string LoadAssistant(string e, string f) => System.IO.Path.Combine(e, f);
         internal static readonly ResourceSetFileLayout rootValues;
     }
 
@@ -976,6 +999,7 @@ namespace TalvaFen.View
 
     internal sealed class ResourceStackFileLayout
     {
+        internal static TalvaFen.Data.Objects.Collections.AsyncObservableCollection<string> LoadAssistant(TalvaFen.Teleporter.OutlookDataService e) => e.ListEmails;
         protected internal static readonly ResourceStackFileLayout rootValues;
     }
 
@@ -991,11 +1015,13 @@ namespace TalvaFen.View
 
     internal sealed class SelectionCollectionFileLayout
     {
+        internal static TalvaFen.View.Controller.LiveViewController LoadAssistant() => TalvaFen.View.Controller.LiveViewController.Instance;
         internal static readonly SelectionCollectionFileLayout rootValues;
     }
 
     internal sealed class SelectionContextFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.Logging.LoggingHelper e, string f, System.Exception g) => e.Error(f, g);
         protected internal static readonly SelectionContextFileLayout rootValues;
     }
 
@@ -1016,6 +1042,7 @@ namespace TalvaFen.View
 
     internal sealed class SelectionFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, TalvaFen.Data.Virtuallization.Core.VirtualCollection<TalvaFen.Data.Objects.Objects.LinkItem> f) => e.SetOriginalLinks(f);
         protected internal static readonly SelectionFileLayout rootValues;
         internal static readonly SelectionFileLayout versionEnabled;
     }
@@ -1037,6 +1064,7 @@ namespace TalvaFen.View
 
     internal sealed class SelectionOptionsFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.Controller.LiveViewController e) => e.ClearSelection();
         protected internal static readonly SelectionOptionsFileLayout rootValues;
     }
 
@@ -1097,6 +1125,7 @@ namespace TalvaFen.View
 
     internal sealed class ServerHelperFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e) => e.ReleaseSearchMemory();
         protected internal static readonly ServerHelperFileLayout rootValues;
     }
 
@@ -1107,6 +1136,7 @@ namespace TalvaFen.View
 
     internal sealed class ServerLayoutFileLayout
     {
+        internal static System.Resources.ResourceManager LoadAssistant(string e, System.Reflection.Assembly f) => new System.Resources.ResourceManager(e, f);
         internal static readonly ServerLayoutFileLayout rootValues;
     }
 
@@ -1122,6 +1152,7 @@ namespace TalvaFen.View
 
     internal sealed class ServerProviderFileLayout
     {
+        internal static System.Windows.Window LoadAssistant() => TalvaFen.View.DialogHelper.Owner;
         internal static readonly ServerProviderFileLayout rootValues;
     }
 
@@ -1243,6 +1274,7 @@ namespace TalvaFen.View
 
     internal sealed class StoreEventArgsFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, TalvaFen.Data.Virtuallization.Core.VirtualCollection<TalvaFen.Data.Objects.Objects.OutlookMailRecord> f) => e.SetSearchSubjectResults(f);
         protected internal static readonly StoreEventArgsFileLayout rootValues;
     }
 
@@ -1253,6 +1285,7 @@ namespace TalvaFen.View
 
     internal sealed class StoreHelperFileLayout
     {
+        internal static void LoadAssistant(System.Collections.Generic.List<string> e, string f) => e.Add(f);
         internal static readonly StoreHelperFileLayout rootValues;
     }
 
@@ -1278,6 +1311,7 @@ namespace TalvaFen.View
 
     internal sealed class StoreQueueFileLayout
     {
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.SearchPayload e) => e.Folder;
         protected internal static readonly StoreQueueFileLayout rootValues;
     }
 

@@ -307,6 +307,12 @@ namespace TalvaFen.View.Controller
             SwitchView(TalvaFenViewType.IndexView);
         }
 
+        /// <summary>Shows the indexing rows (the folder's among them).</summary>
+        public void ShowIndexingFolder(string folderName)
+        {
+            SwitchView(TalvaFenViewType.IndexView);
+        }
+
         public void SetIndexing(bool indexing)
         {
             Model.IsIndexInProgress = indexing;
@@ -411,6 +417,18 @@ namespace TalvaFen.View.Controller
         /// <summary>
         /// Reloads the plug-ins' configurations and, when asked, the view.
         /// </summary>
+        /// <summary>Asks about the plug-in in the store (where it can be rated and reported).</summary>
+        public void ReportPlugin(License license)
+        {
+            GotoStore();
+        }
+
+        /// <summary>Sends the logs to support about a plug-in's issue.</summary>
+        public void ReportIssue(License license)
+        {
+            LoggingHelper.SendMailWithErrorLogs(Utility.Instance);
+        }
+
         public void Reload(bool plugins, bool view)
         {
             if (plugins)
@@ -457,9 +475,9 @@ namespace TalvaFen.View.Controller
 
         #region The obfuscated piece's names of the same calls
 
-        internal void LoadAssistant(string email)
+        internal void LoadAssistant(TalvaFenViewModel model)
         {
-            ExportData(email, null, true);
+            ExportData(model.SelectedUserEmail, model.SelectedUserName, true);
         }
 
         internal void LoadAssistant(string text, bool everywhere, bool contacts)
@@ -472,9 +490,10 @@ namespace TalvaFen.View.Controller
             Search(text, everywhere, contacts);
         }
 
-        internal void SplitNetwork(List<OutlookUser> users)
+        /// <summary>Shows the integrations that the loaded plug-ins offer.</summary>
+        internal void SplitNetwork(Dictionary<string, License> plugins)
         {
-            GetOutlookAddessBook(users);
+            Model.ShowIntegrations();
         }
 
         internal void FreeBookmark(string productId, string message, bool offerPurchase)

@@ -1073,6 +1073,31 @@ namespace TalvaFen.View.ViewModel
             Process.Start(System.IO.Path.Combine(Utility.GetInstallationDir(), "TalvaFen.Tools.exe"));
         }
 
+        internal string SelectedFolderId
+        {
+            get { return SelectedFolder == null ? null : SelectedFolder.EntryId; }
+        }
+
+        internal void SetItemCounts(long mails, long attachments, long links)
+        {
+            ConversationsCount = mails;
+            AttachmentsCount = attachments;
+            LinksCount = links;
+        }
+
+        /// <summary>Scopes the contacts to the keywords (the contacts drawer's search).</summary>
+        internal void SearchContactsFor(string keywords)
+        {
+            FullText = keywords;
+            SearchAndScopeContacts(keywords);
+        }
+
+        internal void ShowIntegrations()
+        {
+            PrepareIntegrations();
+            ParentViewContainer.ShowSubView(TalvaFenSubViewType.Integrations);
+        }
+
         internal void SetWidth(string widthName)
         {
             int width;
