@@ -480,9 +480,9 @@ namespace TalvaFen.Plugins {
 
 	internal sealed class StreamConverterAddinManager {
 
-		internal static TalvaFen.PluginCore.LiveStore.LiveStore.LiveStoreMain AddView(object seed) {
+		internal static TalvaFen.PluginCore.LiveStore.Popups.MarketPlace AddView(object seed) {
 
-			return (TalvaFen.PluginCore.LiveStore.LiveStore.LiveStoreMain)seed;
+			return (TalvaFen.PluginCore.LiveStore.Popups.MarketPlace)seed;
 		}
 	}
 
@@ -608,10 +608,12 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActionLayoutAddinManager {
         protected internal readonly static ActionLayoutAddinManager reasonDisposed;
+        internal static string AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.Version;
     }
 
     internal sealed class ActionManagerAddinManager {
         internal readonly static ActionManagerAddinManager reasonDisposed;
+        internal static System.Net.ICredentials AddView() => System.Net.CredentialCache.DefaultCredentials;
     }
 
     internal sealed class ActionQueueAddinManager {
@@ -632,6 +634,7 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActionSiteAddinManager {
         protected internal readonly static ActionSiteAddinManager reasonDisposed;
+        internal static System.Security.Cryptography.ICryptoTransform AddView(System.Security.Cryptography.DESCryptoServiceProvider e) => e.CreateDecryptor();
     }
 
     internal sealed class ActionStackAddinManager {
@@ -644,14 +647,17 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActionTableAddinManager {
         protected internal readonly static ActionTableAddinManager reasonDisposed;
+        internal static string AddView(string e, int f, int g) => e.Substring(f, g);
     }
 
     internal sealed class ActivatorAddinManager {
         protected internal readonly static ActivatorAddinManager reasonDisposed;
+        internal static bool AddView(System.Collections.Generic.Dictionary<string, string> e, string f, ref string g) => e.TryGetValue(f, out g);
     }
 
     internal sealed class ActivatorDesignerAddinManager {
         protected internal readonly static ActivatorDesignerAddinManager reasonDisposed;
+        internal static void AddView(System.Security.Cryptography.DESCryptoServiceProvider e, byte[] f) => e.Key = f;
     }
 
     internal sealed class ActivatorEventArgsAddinManager {
@@ -684,6 +690,7 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActivatorStreamAddinManager {
         internal readonly static ActivatorStreamAddinManager reasonDisposed;
+        internal static TalvaFen.PluginCore.LiveStore.Popups.RetrieveLicenseDisplay AddView(string e) => new TalvaFen.PluginCore.LiveStore.Popups.RetrieveLicenseDisplay(e);
     }
 
     internal sealed class ActivityAddinManager {
@@ -696,6 +703,7 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActivityDictionaryAddinManager {
         internal readonly static ActivityDictionaryAddinManager reasonDisposed;
+        internal static TalvaFen.Data.Objects.Interfaces.ILiveController AddView() => TalvaFen.PluginCore.PluginServices.GetInstance.StoreContext;
     }
 
     internal sealed class ActivityEditorAddinManager {
@@ -708,10 +716,12 @@ namespace TalvaFen.Plugins {
 
     internal sealed class ActivityInfoAddinManager {
         protected internal readonly static ActivityInfoAddinManager reasonDisposed;
+        internal static bool AddView(string e, string f, System.StringComparison g) => e.StartsWith(f, g);
     }
 
     internal sealed class ActivityLayoutAddinManager {
         protected internal readonly static ActivityLayoutAddinManager reasonDisposed;
+        internal static void AddView(System.Net.ServicePoint e, bool f) => e.Expect100Continue = f;
     }
 
     internal sealed class ActivityProviderAddinManager {
@@ -748,10 +758,12 @@ namespace TalvaFen.Plugins {
 
     internal sealed class AspectAttributeAddinManager {
         protected internal readonly static AspectAttributeAddinManager reasonDisposed;
+        internal static TalvaFen.PluginCore.Transport.Transport.Callback AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.LicenseChecked;
     }
 
     internal sealed class AspectContextAddinManager {
         internal readonly static AspectContextAddinManager reasonDisposed;
+        internal static byte[] AddView(long e) => System.BitConverter.GetBytes(e);
     }
 
     internal sealed class AspectConverterAddinManager {
@@ -772,6 +784,7 @@ namespace TalvaFen.Plugins {
 
     internal sealed class AspectResolverAddinManager {
         protected internal readonly static AspectResolverAddinManager reasonDisposed;
+        internal static byte[] AddView(System.IO.MemoryStream e) => e.ToArray();
     }
 
     internal sealed class AspectStreamAddinManager {
@@ -788,6 +801,7 @@ namespace TalvaFen.Plugins {
 
     internal sealed class AspectTreeAddinManager {
         protected internal readonly static AspectTreeAddinManager reasonDisposed;
+        internal static TalvaFen.PluginCore.Transport.Transport.Callback AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Callback;
     }
 
     internal sealed class AssemblyCollectionAddinManager {

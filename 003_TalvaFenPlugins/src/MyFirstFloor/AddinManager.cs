@@ -7,8 +7,6 @@ using TalvaFen.PluginCore;
 using FirstFloor.ModernUI.Presentation;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.Data.Objects;
-using TalvaFen.Utilities.Core.Helpers;
-using TalvaFen.data.Objects;
 using TalvaFen.PluginCore.LiveStore.LiveStore;
 
 namespace TalvaFen.PluginCore
@@ -28,7 +26,19 @@ namespace TalvaFen.PluginCore
         Register,
         Signin,
         AuthorizePlugin,
-        DeAuthorizePlugin
+        DeAuthorizePlugin,
+        InstallPlugin,
+        Social,
+        SocialContent,
+        InitSocial,
+        InitSocialView,
+        SocialSignOut,
+        SocialPicture,
+        GetUserPicture,
+        Contacts,
+        FenreRelAPI,
+        ProductRegistration,
+        UpdateWebViewSocial
     }
 }
 namespace TalvaFen.PluginCore

@@ -17,6 +17,7 @@ using TalvaFen.PluginCore.LiveStore.Popups;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.PluginCore.Transport;
 using TalvaFen.Data.Objects;
+using TalvaFen.Resources.Views.Popups;
 using Newtonsoft.Json.Linq;
 
 namespace TalvaFen.PluginCore
@@ -81,7 +82,7 @@ namespace TalvaFen.PluginCore
             {
                 string __assemblyName = Assembly.GetExecutingAssembly().FullName;
 
-                Transport.Transport.Instance.AddDefaultHeader(LanguageHelper.GetSentence(5848), __assemblyName);
+                Transport.Transport.Instance.Register(LanguageHelper.GetSentence(5848), __assemblyName);
             }
             catch
             {
@@ -151,7 +152,7 @@ namespace TalvaFen.PluginCore
                 throw new DirectoryNotFoundException();
             }
 
-            IEnumerable<string> __pluginFilesPaths = Directory.EnumerateFiles(path, "*.dll", SearchOption.TopDirectoryOnly);
+            IEnumerable<string> __pluginFilesPaths = Directory.EnumerateFiles(path, LanguageHelper.GetSentence(291), SearchOption.TopDirectoryOnly);
             if (__pluginFilesPaths == null)
             {
                 LoggingHelper.Instance.Error(LanguageHelper.GetSentence(302), path);
@@ -294,7 +295,7 @@ namespace TalvaFen.PluginCore
                         for (int indexInterface = 0; indexInterface < interfaces.Length; indexInterface++)
                         {
                             //must contains the interface
-                            if (interfaces[indexInterface] == typeof(IPlugin))
+                            if (interfaces[indexInterface] == typeof(ILivePlugin))
                             {
                                 if (license.Activator == null)//Usually there is only one interface
                                 {
@@ -488,7 +489,7 @@ namespace TalvaFen.PluginCore
                     {
                         Uri __uri = new Uri(url);
                         //do http async
-                        Transport.Transport.Instance.DoTransaction(ApplicationOperations.InstallPlugin.ToString(), plugin.Id, Transport.Transport.Method.Get, null, url, payloadObject, callback, downloadCallback);
+                        Transport.Transport.Instance.FetchAsync(ApplicationOperations.InstallPlugin.ToString(), plugin.Id, Transport.Transport.Method.GET, null, url, payloadObject, callback, downloadCallback);
                         return true;
                     }
                 }
@@ -771,7 +772,7 @@ namespace TalvaFen.PluginCore
             }
 
             string fileName = string.Empty;
-            if (LicenseVersion == TalvaFen.Data.Objects.LicenseVersion.Permissions_v2x)
+            if (LicenseVersion == TalvaFen.Data.Objects.LicenseVersion.Permissions_v2x && __permissionsV2 != null)
             {
                 if (string.Equals(__permissionsV2.ProductId, MainSettingsService.GetInstance.PRODUCT_ID, StringComparison.OrdinalIgnoreCase))
                 {
@@ -787,7 +788,7 @@ namespace TalvaFen.PluginCore
                     LoggingHelper.Instance.Info(LanguageHelper.GetSentence(2345), fileName);
                 }
             }
-            else if (LicenseVersion == TalvaFen.Data.Objects.LicenseVersion.Permissions_v3)
+            else if (LicenseVersion == TalvaFen.Data.Objects.LicenseVersion.Permissions_v3 && __permissionsV3 != null)
             {
                 if (string.Equals(__permissionsV3.ProductId, MainSettingsService.GetInstance.PRODUCT_ID, StringComparison.OrdinalIgnoreCase))
                 {
@@ -805,7 +806,7 @@ namespace TalvaFen.PluginCore
 
             }
 
-            PluginServices.GetInstance.StoreContext.SetLicenseInfo(licenseContent, pluginId, purchasePage, LicenseVersion);
+            PluginServices.GetInstance.StoreContext.SetCurrentLicense(licenseContent, pluginId, purchasePage, LicenseVersion);
             AcquireLicense p = new AcquireLicense();
             p.Owner = PluginServices.GetInstance.MainWindow;
 
@@ -826,7 +827,7 @@ namespace TalvaFen.PluginCore
         /// </summary>
         public void ShowAboutBox(int outlookVersion)
         {            
-            PluginServices.GetInstance.StoreContext.SetProductId(MainSettingsService.GetInstance.PRODUCT_ID);
+            PluginServices.GetInstance.StoreContext.SetCurrentLicense(MainSettingsService.GetInstance.PRODUCT_ID);
             About about = new About();
             about.Owner = PluginServices.GetInstance.MainWindow;
 
@@ -1058,10 +1059,8 @@ namespace TalvaFen.PluginCore
         {
             try
             {
-                object[] hostAndCallback = new object[4]
+                object[] hostAndCallback = new object[2]
                 {
-                    null,
-                    null,
                     pluginId,
                     callback
                 };
@@ -1103,10 +1102,8 @@ namespace TalvaFen.PluginCore
         {
             try
             {
-                object[] hostAndCallback = new object[4]
+                object[] hostAndCallback = new object[2]
                 {
-                    null,
-                    null,
                     pluginId,
                     callback
                 };
@@ -1767,7 +1764,7 @@ namespace TalvaFen.PluginCore
                             {
                                 try
                                 {
-                                    UIElement __settings = GetFeatureMethod(LanguageHelper.GetSentence(4729), license.DatabaseType).Invoke(plugin, null) as UIElement;
+                                    object __settings = AsUIElement(GetFeatureMethod(LanguageHelper.GetSentence(4729), license.DatabaseType).Invoke(plugin, null));
                                     license.SettingsControl = __settings;
                                 }
                                 catch (Exception ex)
@@ -1785,7 +1782,7 @@ namespace TalvaFen.PluginCore
                                     license.PanelIcon = GetFeatureMethod(LanguageHelper.GetSentence(4939), license.DatabaseType).Invoke(plugin, null);
                                     try
                                     {
-                                        UIElement __panel = GetFeatureMethod(LanguageHelper.GetSentence(4988), license.DatabaseType).Invoke(plugin, null) as UIElement;
+                                        object __panel = AsUIElement(GetFeatureMethod(LanguageHelper.GetSentence(4988), license.DatabaseType).Invoke(plugin, null));
                                         license.PanelControl = __panel;
                                     }
                                     catch (Exception ex)
@@ -1815,6 +1812,14 @@ namespace TalvaFen.PluginCore
             }
             return null;
         }//LoadPlugin
+
+        /// <summary>
+        /// The object if it is a UIElement (apart so that plug-ins load where WPF does not run).
+        /// </summary>
+        private static object AsUIElement(object element)
+        {
+            return element as UIElement;
+        }
         #endregion
         #region setupandfeatures
         #region -- general properties
@@ -2022,14 +2027,14 @@ namespace TalvaFen.PluginCore
             };
             string __url = string.Format(__urlFormat, __urlArgs);
 
-            var callbackData = new CheckLicenseCallbackData<String, String, String, String, Boolean>(email,
+            var callbackData = new TalvaFen.Plugins.PaneLoaderStreamManager<String, String, String, String, Boolean>(email,
                                                                                                      productId,
                                                                                                      productName,
                                                                                                      version,
                                                                                                      silent);
-            Transport.Transport.Instance.DoTransaction(ApplicationOperations.CheckLicense.ToString(),
+            Transport.Transport.Instance.FetchAsync(ApplicationOperations.CheckLicense.ToString(),
                                                        null,
-                                                       Transport.Transport.Method.Post,
+                                                       Transport.Transport.Method.POST,
                                                        null,
                                                        __url,
                                                        callbackData,
@@ -2069,9 +2074,9 @@ namespace TalvaFen.PluginCore
                     };
                     string url = string.Format(path, args);
 
-                    TransportData __data = Transport.Transport.Instance.DoTransaction(ApplicationOperations.ReportSignout.ToString(),
+                    TransportData __data = Transport.Transport.Instance.FetchSync(ApplicationOperations.ReportSignout.ToString(),
                                                                                       null,
-                                                                                      Transport.Transport.Method.Get,
+                                                                                      Transport.Transport.Method.GET,
                                                                                       null,
                                                                                       url,
                                                                                       null);

@@ -91,26 +91,26 @@ namespace TalvaFen.Plugins
                 }
             }
 
-            return SolutionInfoStreamManager.LoadAssistant(0) != 0;
+            return BuilderTreeAddinManager.AddView(0) != 0;
         }
 
         [System.Diagnostics.DebuggerHidden]
         public override int GetHashCode()
         {
-            return ((((SolutionInfoStreamManager.LoadAssistant(4) * SolutionInfoStreamManager.LoadAssistant(8) + System.Collections.Generic.EqualityComparer<A>.Default.GetHashCode(emailValue)) * SolutionInfoStreamManager.LoadAssistant(12) + System.Collections.Generic.EqualityComparer<T1>.Default.GetHashCode(productIdValue)) * SolutionInfoStreamManager.LoadAssistant(16) + System.Collections.Generic.EqualityComparer<T2>.Default.GetHashCode(productNameValue)) * SolutionInfoStreamManager.LoadAssistant(20) + System.Collections.Generic.EqualityComparer<T3>.Default.GetHashCode(versionValue)) * SolutionInfoStreamManager.LoadAssistant(24) + System.Collections.Generic.EqualityComparer<T4>.Default.GetHashCode(silentValue);
+            return ((((BuilderTreeAddinManager.AddView(4) * BuilderTreeAddinManager.AddView(8) + System.Collections.Generic.EqualityComparer<A>.Default.GetHashCode(emailValue)) * BuilderTreeAddinManager.AddView(12) + System.Collections.Generic.EqualityComparer<T1>.Default.GetHashCode(productIdValue)) * BuilderTreeAddinManager.AddView(16) + System.Collections.Generic.EqualityComparer<T2>.Default.GetHashCode(productNameValue)) * BuilderTreeAddinManager.AddView(20) + System.Collections.Generic.EqualityComparer<T3>.Default.GetHashCode(versionValue)) * BuilderTreeAddinManager.AddView(24) + System.Collections.Generic.EqualityComparer<T4>.Default.GetHashCode(silentValue);
         }
 
         [System.Diagnostics.DebuggerHidden]
         public override string ToString()
         {
             System.IFormatProvider provider = null;
-            string format = LineFactoryStreamManager.LoadAssistant(1);
-            object[] values = BookmarkLayoutStreamManager.LoadAssistant(SolutionInfoStreamManager.LoadAssistant(28));
-            values[SolutionInfoStreamManager.LoadAssistant(32)] = emailValue != null ? emailValue.ToString() : null;
-            values[SolutionInfoStreamManager.LoadAssistant(36)] = productIdValue != null ? productIdValue.ToString() : null;
-            values[SolutionInfoStreamManager.LoadAssistant(40)] = productNameValue != null ? productNameValue.ToString() : null;
-            values[SolutionInfoStreamManager.LoadAssistant(44)] = versionValue != null ? versionValue.ToString() : null;
-            values[SolutionInfoStreamManager.LoadAssistant(48)] = silentValue != null ? silentValue.ToString() : null;
+            string format = ComponentManagerAddinManager.AddView(1);
+            object[] values = BookmarkLayoutStreamManager.LoadAssistant(BuilderTreeAddinManager.AddView(28));
+            values[BuilderTreeAddinManager.AddView(32)] = emailValue != null ? emailValue.ToString() : null;
+            values[BuilderTreeAddinManager.AddView(36)] = productIdValue != null ? productIdValue.ToString() : null;
+            values[BuilderTreeAddinManager.AddView(40)] = productNameValue != null ? productNameValue.ToString() : null;
+            values[BuilderTreeAddinManager.AddView(44)] = versionValue != null ? versionValue.ToString() : null;
+            values[BuilderTreeAddinManager.AddView(48)] = silentValue != null ? silentValue.ToString() : null;
             return BitmapEventArgsStreamManager.LoadAssistant(provider, format, values);
         }
     }

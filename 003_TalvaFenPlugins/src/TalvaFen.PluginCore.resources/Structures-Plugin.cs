@@ -1,7 +1,6 @@
 using TalvaFen.Data;
 using System.Windows.Controls;
 using System.Windows;
-using TalvaFen.DataProviders;
 
 namespace TalvaFen.PluginCore.Structures
 {

@@ -2,9 +2,9 @@ namespace TalvaFen.Plugins
 {
     internal sealed class ReferenceSerializerStreamManager
     {
-        internal static DiskFactoryStreamManager LoadAssistant(object e)
+        internal static PackageContextAddinManager LoadAssistant(object e)
         {
-            return (DiskFactoryStreamManager)e;
+            return (PackageContextAddinManager)e;
         }
     }
 }

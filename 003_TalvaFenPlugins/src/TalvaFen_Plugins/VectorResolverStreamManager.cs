@@ -4,9 +4,9 @@ namespace TalvaFen.Plugins
 {
     internal sealed class VectorResolverStreamManager
     {
-        internal static LiveStoreMain LoadAssistant(object e)
+        internal static TalvaFen.PluginCore.LiveStore.Popups.MarketPlace LoadAssistant(object e)
         {
-            return (LiveStoreMain)e;
+            return (TalvaFen.PluginCore.LiveStore.Popups.MarketPlace)e;
         }
     }
 }

@@ -20,6 +20,7 @@ namespace TalvaFen.Plugins
   sealed class EditorSetAddinManager
   {
     internal static readonly EditorSetAddinManager reasonDisposed = null;
+    internal static bool AddView(ref bool? e) => e.HasValue;
   }
   
   sealed class EditorTableAddinManager
@@ -30,11 +31,13 @@ namespace TalvaFen.Plugins
   sealed class EditorTokenAddinManager
   {
     internal static readonly EditorTokenAddinManager reasonDisposed = null;
+    internal static int AddView(string e, string f) => string.CompareOrdinal(e, f);
   }
 
   sealed class EmulatorDesignerAddinManager
   {
     internal static readonly EmulatorDesignerAddinManager reasonDisposed = null;
+    internal static void AddView(object e, System.Uri f) => System.Windows.Application.LoadComponent(e, f);
   }
   
   sealed class EmulatorDictionaryAddinManager
@@ -45,6 +48,7 @@ namespace TalvaFen.Plugins
   sealed class EmulatorFactoryAddinManager
   {
     protected internal static readonly EmulatorFactoryAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.PluginCore.Transport.OAuth.AuthBrowser e, int f) => e.Height = f;
   }
   
   sealed class EmulatorInvokerAddinManager
@@ -70,11 +74,13 @@ namespace TalvaFen.Plugins
   sealed class EmulatorStreamAddinManager
   {
     protected internal static readonly EmulatorStreamAddinManager reasonDisposed = null;
+    internal static void AddView(System.Net.WebHeaderCollection e, string f, string g) => e.Add(f, g);
   }
   
   sealed class EmulatorTableAddinManager
   {
     internal static readonly EmulatorTableAddinManager reasonDisposed = null;
+    internal static string AddView(string[] e) => string.Concat(e);
   }
   
   sealed class EmulatorTypeAddinManager
@@ -146,6 +152,7 @@ namespace TalvaFen.Plugins
   sealed class FormResolverAddinManager
   {
     internal static readonly FormResolverAddinManager reasonDisposed = null;
+    internal static System.IO.Stream AddView(TalvaFen.PluginCore.Transport.Transport e, string f, System.Collections.Generic.List<TalvaFen.PluginCore.Transport.Transport.QueryParameter> g) => e.WriteMultiPartFormData(f, g);
   }
 
   sealed class FormSettingsAddinManager
@@ -171,6 +178,7 @@ namespace TalvaFen.Plugins
   sealed class FunctionResolverAddinManager
   {
     internal static readonly FunctionResolverAddinManager reasonDisposed = null;
+    internal static System.IO.Compression.DeflateStream AddView(System.IO.Stream e, System.IO.Compression.CompressionMode f) => new System.IO.Compression.DeflateStream(e, f);
   }
 
   sealed class FunctionScopeAddinManager
@@ -191,11 +199,13 @@ namespace TalvaFen.Plugins
   sealed class FunctionTokenAddinManager
   {
     protected internal static readonly FunctionTokenAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.PluginCore.Transport.OAuth.AuthBrowser e, int f) => e.Width = f;
   }
 
   sealed class GroupAttributeAddinManager
   {
     protected internal static readonly GroupAttributeAddinManager reasonDisposed = null;
+    internal static bool AddView(TalvaFen.Data.Objects.Interfaces.ILiveController e, ref string f, ref string g, ref string h) => e.GetMainLicense(out f, out g, out h);
   }
 
   sealed class GroupCollectionAddinManager
@@ -216,6 +226,7 @@ namespace TalvaFen.Plugins
   sealed class GroupEditorAddinManager
   {
     internal static readonly GroupEditorAddinManager reasonDisposed = null;
+    internal static System.Text.Encoding AddView() => System.Text.Encoding.UTF8;
   }
 
   sealed class GroupEventArgsAddinManager
@@ -236,11 +247,13 @@ namespace TalvaFen.Plugins
   sealed class GroupServiceAddinManager
   {
     internal static readonly GroupServiceAddinManager reasonDisposed = null;
+    internal static System.Diagnostics.Process AddView(string e) => System.Diagnostics.Process.Start(e);
   }
 
   sealed class GroupSettingsAddinManager
   {
     internal static readonly GroupSettingsAddinManager reasonDisposed = null;
+    internal static TalvaFen.PluginCore.Transport.TransportData AddView(ref System.Collections.Generic.KeyValuePair<System.IAsyncResult, TalvaFen.PluginCore.Transport.TransportData> e) => e.Value;
   }
 
   sealed class GroupSiteAddinManager
@@ -266,6 +279,7 @@ namespace TalvaFen.Plugins
   sealed class IconInvokerAddinManager
   {
     internal static readonly IconInvokerAddinManager reasonDisposed = null;
+    internal static string AddView(string e, string f) => string.Concat(e, f);
   }
 
   sealed class IconSetAddinManager
@@ -297,11 +311,13 @@ namespace TalvaFen.Plugins
   sealed class ImageDesignerAddinManager
   {
     internal static readonly ImageDesignerAddinManager reasonDisposed = null;
+    internal static void AddView(byte[] e) => System.Array.Reverse(e);
   }
 
   sealed class ImageInfoAddinManager
   {
     protected internal static readonly ImageInfoAddinManager reasonDisposed = null;
+    internal static System.Net.WebRequest AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Request;
   }
 
   sealed class ImageManagerAddinManager
@@ -318,6 +334,7 @@ namespace TalvaFen.Plugins
   sealed class ImageScopeAddinManager
   {
     protected internal static readonly ImageScopeAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.Warn(f, g);
   }
 
   sealed class ImageStreamAddinManager
@@ -343,6 +360,7 @@ namespace TalvaFen.Plugins
   sealed class LineContextAddinManager
   {
     protected internal static readonly LineContextAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.PluginCore.Transport.Transport.DownloadStatusCallback e, string f, long g, long h, object i) => e(f, g, h, i);
   }
   
   sealed class LineConverterAddinManager
@@ -353,6 +371,7 @@ namespace TalvaFen.Plugins
   sealed class LineDictionaryAddinManager
   {
     protected internal static readonly LineDictionaryAddinManager reasonDisposed = null;
+    internal static System.IAsyncResult AddView(System.Net.WebRequest e, System.AsyncCallback f, object g) => e.BeginGetRequestStream(f, g);
   }
   
   sealed class LineEditorAddinManager
@@ -369,6 +388,7 @@ namespace TalvaFen.Plugins
   sealed class LineLayoutAddinManager
   {
     protected internal static readonly LineLayoutAddinManager reasonDisposed = null;
+    internal static string AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.PurchasePage;
   }
   
   sealed class LineProviderAddinManager
@@ -410,11 +430,13 @@ namespace TalvaFen.Plugins
   sealed class MemoryAddinManager
   {
     protected internal static readonly MemoryAddinManager reasonDisposed = null;
+    internal static System.Collections.Generic.Dictionary<string, string> AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Headers;
   }
   
   sealed class MemoryCollectionAddinManager
   {
     protected internal static readonly MemoryCollectionAddinManager reasonDisposed = null;
+    internal static void AddView(System.Net.HttpWebRequest e, int f) => e.Timeout = f;
   }
   
   sealed class MemoryContextAddinManager
@@ -430,6 +452,7 @@ namespace TalvaFen.Plugins
   sealed class MemoryDictionaryAddinManager
   {
     protected internal static readonly MemoryDictionaryAddinManager reasonDisposed = null;
+    internal static TalvaFen.PluginCore.Transport.Transport.Method AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Method;
   }
 
   sealed class MemoryEditorAddinManager
@@ -455,11 +478,13 @@ namespace TalvaFen.Plugins
   sealed class MemoryScopeAddinManager
   {
     internal static readonly MemoryScopeAddinManager reasonDisposed = null;
+    internal static bool AddView(string e, string f) => string.Equals(e, f);
   }
 
   sealed class MemorySerializerAddinManager
   {
     protected internal static readonly MemorySerializerAddinManager reasonDisposed = null;
+    internal static char AddView(string e, int f) => e[f];
   }
 
   sealed class MemoryServiceAddinManager
@@ -470,6 +495,7 @@ namespace TalvaFen.Plugins
   sealed class MemoryTypeAddinManager
   {
     internal static readonly MemoryTypeAddinManager reasonDisposed = null;
+    internal static string AddView() => TalvaFen.PluginCore.MainSettingsService.GetInstance.PRODUCT_BUYNOW_URL;
   }
 
   sealed class MenuAddinManager
@@ -520,6 +546,7 @@ namespace TalvaFen.Plugins
   sealed class MenuItemHelperAddinManager
   {
     protected internal static readonly MenuItemHelperAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f) => e.Debug((object)f);
   }
   
   sealed class MenuItemInfoAddinManager
@@ -570,6 +597,7 @@ namespace TalvaFen.Plugins
   sealed class MenuItemTreeAddinManager
   {
     protected internal static readonly MenuItemTreeAddinManager reasonDisposed = null;
+    internal static string AddView(TalvaFen.PluginCore.Transport.OAuth.OAuth1A e) => e.GenerateTimeStamp();
   }
 
   sealed class MenuLoaderAddinManager
@@ -580,6 +608,7 @@ namespace TalvaFen.Plugins
   sealed class MenuOptionsAddinManager
   {
     protected internal static readonly MenuOptionsAddinManager reasonDisposed = null;
+    internal static void AddView(System.IO.Stream e) => e.Dispose();
   }
   
   sealed class MenuQueueAddinManager
@@ -646,6 +675,7 @@ namespace TalvaFen.Plugins
   sealed class MethodSetAddinManager
   {
     protected internal static readonly MethodSetAddinManager reasonDisposed = null;
+    internal static string AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Id;
   }
 
   sealed class MethodSettingsAddinManager
@@ -732,6 +762,7 @@ namespace TalvaFen.Plugins
   sealed class NetworkStreamAddinManager
   {
     protected internal static readonly NetworkStreamAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.PluginCore.LivePlugins e, bool f, string g, string h, string i, string j, string k, TalvaFen.PluginCore.Transport.Transport.Callback l) => e.CheckLicenseAndUpdates(f, g, h, i, j, k, l);
   }
   
   sealed class NodeAttributeAddinManager
@@ -797,6 +828,7 @@ namespace TalvaFen.Plugins
   sealed class OptionsConverterAddinManager
   {
     protected internal static readonly OptionsConverterAddinManager reasonDisposed = null;
+    internal static object AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.CustomPayload;
   }
 
   sealed class OptionsDesignerAddinManager
@@ -831,10 +863,12 @@ namespace TalvaFen.Plugins
   sealed class OutlineHelperAddinManager
   {
     internal static readonly OutlineHelperAddinManager reasonDisposed = null;
+    internal static bool AddView(string e) => string.IsNullOrEmpty(e);
   }
   sealed class OutlineListAddinManager
   {
     protected internal static readonly OutlineListAddinManager reasonDisposed = null;
+    internal static System.IAsyncResult AddView(System.IO.Stream e, byte[] f, int g, int h, System.AsyncCallback i, object j) => e.BeginWrite(f, g, h, i, j);
   }
   sealed class OutlineLoaderAddinManager
   {
@@ -856,11 +890,13 @@ namespace TalvaFen.Plugins
   sealed class PackageHelperAddinManager
   {
     protected internal static readonly PackageHelperAddinManager reasonDisposed = null;
+    internal static System.IAsyncResult AddView(System.Net.WebRequest e, System.AsyncCallback f, object g) => e.BeginGetResponse(f, g);
   }
 
   sealed class PackageLayoutAddinManager
   {
     protected internal static readonly PackageLayoutAddinManager reasonDisposed = null;
+    internal static string AddView(TalvaFen.PluginCore.LiveStore.Popups.RetrieveLicenseDisplay e) => e.Email;
   }
   sealed class PackageManagerAddinManager
   {
@@ -874,11 +910,13 @@ namespace TalvaFen.Plugins
   sealed class PackageQueueAddinManager
   {
     internal static readonly PackageQueueAddinManager reasonDisposed = null;
+    internal static System.Reflection.Assembly AddView() => System.Reflection.Assembly.GetExecutingAssembly();
   }
 
   sealed class PackageSerializerAddinManager
   {
     protected internal static readonly PackageSerializerAddinManager reasonDisposed = null;
+    internal static void AddView(TalvaFen.PluginCore.Structures.PluginEnableCallback e, bool f, TalvaFen.PluginCore.Structures.PluginDescription g, object h) => e(f, g, h);
   }
 
   sealed class PackageSettingsAddinManager
@@ -908,6 +946,7 @@ namespace TalvaFen.Plugins
   sealed class PageDictionaryAddinManager
   {
     protected internal static readonly PageDictionaryAddinManager reasonDisposed = null;
+    internal static void AddView(System.IO.Stream e, byte[] f, int g, int h) => e.Write(f, g, h);
   }
 
   sealed class PageEditorAddinManager
@@ -918,11 +957,13 @@ namespace TalvaFen.Plugins
   sealed class PageInvokerAddinManager
   {
     protected internal static readonly PageInvokerAddinManager reasonDisposed = null;
+    internal static TalvaFen.PluginCore.Transport.Transport.DownloadStatusCallback AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.DownloadCallback;
   }
 
   sealed class PageQueueAddinManager
   {
     protected internal static readonly PageQueueAddinManager reasonDisposed = null;
+    internal static void AddView(System.Collections.Generic.Dictionary<string, string> e, string f, string g) => e.Add(f, g);
   }
 
   sealed class PageSettingsAddinManager
@@ -933,6 +974,7 @@ namespace TalvaFen.Plugins
   sealed class PageSiteAddinManager
   {
     protected internal static readonly PageSiteAddinManager reasonDisposed = null;
+    internal static bool AddView(TalvaFen.PluginCore.LicenseAppliedCallback e) => e();
   }
 
   sealed class PageStreamAddinManager
@@ -948,6 +990,7 @@ namespace TalvaFen.Plugins
   sealed class PageTreeAddinManager
   {
     protected internal static readonly PageTreeAddinManager reasonDisposed = null;
+    internal static string AddView(System.Reflection.Assembly e) => e.FullName;
   }
 
   sealed class PaneCollectionAddinManager
@@ -1024,6 +1067,7 @@ namespace TalvaFen.Plugins
   sealed class PathEditorAddinManager
   {
     protected internal static readonly PathEditorAddinManager reasonDisposed = null;
+    internal static void AddView(Microsoft.Win32.OpenFileDialog e, string f) => e.Title = f;
   }
   
   sealed class PathProviderAddinManager
@@ -1044,16 +1088,19 @@ namespace TalvaFen.Plugins
   sealed class PathServiceAddinManager
   {
     protected internal static readonly PathServiceAddinManager reasonDisposed = null;
+    internal static bool AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.IsEnabled;
   }
   
   sealed class PathTreeAddinManager
   {
     protected internal static readonly PathTreeAddinManager reasonDisposed = null;
+    internal static byte[] AddView(System.Text.Encoding e, string f) => e.GetBytes(f);
   }
   
   sealed class PcitureAddinManager
   {
     protected internal static readonly PcitureAddinManager reasonDisposed = null;
+    internal static void AddView(System.Net.HttpWebRequest e, bool f) => e.KeepAlive = f;
   }
   
   sealed class PcitureAttributeAddinManager
@@ -1074,6 +1121,7 @@ namespace TalvaFen.Plugins
   sealed class PcitureDictionaryAddinManager
   {
     internal static readonly PcitureDictionaryAddinManager reasonDisposed = null;
+    internal static string AddView(string e) => System.IO.Path.GetFileName(e);
   }
 
   sealed class PcitureEventArgsAddinManager
@@ -1144,6 +1192,7 @@ namespace TalvaFen.Plugins
   sealed class PluginProviderAddinManager
   {
     internal static readonly PluginProviderAddinManager reasonDisposed = null;
+    internal static System.Net.IWebProxy AddView() => System.Net.WebRequest.GetSystemWebProxy();
   }
   
   sealed class PluginResolverAddinManager
@@ -1173,6 +1222,7 @@ namespace TalvaFen.Plugins
   sealed class PluginTokenAddinManager
   {
     protected internal static readonly PluginTokenAddinManager reasonDisposed = null;
+    internal static System.IO.Stream AddView(System.Net.WebRequest e, System.IAsyncResult f) => e.EndGetRequestStream(f);
   }
   
   sealed class PluginTreeAddinManager
@@ -1198,6 +1248,7 @@ namespace TalvaFen.Plugins
   sealed class ProcessEditorAddinManager
   {
     protected internal static readonly ProcessEditorAddinManager reasonDisposed = null;
+    internal static bool AddView(System.Collections.Generic.Dictionary<string, string> e, string f) => e.ContainsKey(f);
   }
 
   sealed class ProcessEventArgsAddinManager
@@ -1218,6 +1269,7 @@ namespace TalvaFen.Plugins
   sealed class ProcessTableAddinManager
   {
     internal static readonly ProcessTableAddinManager reasonDisposed = null;
+    internal static bool? AddView(TalvaFen.PluginCore.LiveStore.Popups.RetrieveLicenseDisplay e) => e.ShowDialog();
   }
 
   sealed class ProcessTokenAddinManager
@@ -1228,6 +1280,7 @@ namespace TalvaFen.Plugins
   sealed class ProcessTreeAddinManager
   {
     protected internal static readonly ProcessTreeAddinManager reasonDisposed = null;
+    internal static long AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.ContentLength;
   }
 
   sealed class ProjectDictionaryAddinManager
@@ -1248,6 +1301,7 @@ namespace TalvaFen.Plugins
   sealed class ProjectProviderAddinManager
   {
     protected internal static readonly ProjectProviderAddinManager reasonDisposed = null;
+    internal static object AddView(System.Windows.FrameworkElement e) => e.DataContext;
   }
   
   sealed class ProjectQueueAddinManager

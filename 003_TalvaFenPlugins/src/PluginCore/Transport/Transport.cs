@@ -32,6 +32,8 @@ namespace TalvaFen.PluginCore.Transport
         {
             FILE = 1,
             TEXT,
+            Text = TEXT,
+            Form = TEXT,
         };
 
         Dictionary<IAsyncResult, TransportData> pendingRequests = new Dictionary<IAsyncResult, TransportData>();

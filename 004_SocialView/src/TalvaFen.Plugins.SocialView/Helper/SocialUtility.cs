@@ -9,7 +9,6 @@ using TalvaFen.Data.Objects;
 using TalvaFen.DataAccessLayer;
 using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Transport;
-using TalvaFen.PluginCore.TransportImpl;
 using TalvaFen.Plugins.Mapi;
 using TalvaFen.Resources.Languages;
 using TalvaFen.Timers;
@@ -84,7 +83,7 @@ namespace SocialView
 
                 Tuple<string, UserPictureType, SocialProvider, Queue<KeyValuePair<SocialProvider, string>>> info =
                     new Tuple<string, UserPictureType, SocialProvider, Queue<KeyValuePair<SocialProvider, string>>>(email, userPictureType, p, n);
-                Transport.Instance.SendRequest(ApplicationOperations.GetUserPicture.ToString(),
+                Transport.Instance.FetchAsync(ApplicationOperations.GetUserPicture.ToString(),
                                      email, Transport.Method.GET, email, id, info,
                                      callback, null);
             }

@@ -15,7 +15,7 @@ namespace TalvaFen.PluginCore.Transport.OAuth
     {
         private string url;
         private string type;
-        private OAuthCallback callback;
+        private Transport.OAuthCallback callback;
         private string redirectUrl;
         private string[] successTokens;
         private string[] errorTokens;
@@ -45,7 +45,7 @@ namespace TalvaFen.PluginCore.Transport.OAuth
         /// <param name="callback">
         /// The callback.
         /// </param>
-        public AuthBrowser(string type, string url, string relative_redirect_url, string[] success_tokens, string[] error_tokens, object customPayload, OAuthCallback callback)
+        public AuthBrowser(string type, string url, string relative_redirect_url, string[] success_tokens, string[] error_tokens, object customPayload, Transport.OAuthCallback callback)
         {
             if (callback == null)
             {

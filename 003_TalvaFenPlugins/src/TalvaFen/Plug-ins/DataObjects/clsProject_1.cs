@@ -5,6 +5,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ProjectStreamAddinManager
 	{
 		protected internal static readonly ProjectStreamAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.PluginCore.Transport.Transport.UploadStatusCallback e, string f, long g, long h, long i, object j) => e(f, g, h, i, j);
 	}
 	internal sealed class ProjectTokenAddinManager
 	{
@@ -13,10 +14,12 @@ namespace TalvaFen.Plugins
 	internal sealed class ProjectTreeAddinManager
 	{
 		protected internal static readonly ProjectTreeAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.PluginCore.Transport.TransportData e, long f) => e.ContentLength = f;
 	}
 	internal sealed class QueueContextAddinManager
 	{
 		protected internal static readonly QueueContextAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.Name;
 	}
 	internal sealed class QueueEditorAddinManager
 	{
@@ -29,6 +32,7 @@ namespace TalvaFen.Plugins
 	internal sealed class QueueListAddinManager
 	{
 		protected internal static readonly QueueListAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.Id;
 	}
 	internal sealed class QueueLoaderAddinManager
 	{
@@ -77,6 +81,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ReferenceSerializerAddinManager
 	{
 		protected internal static readonly ReferenceSerializerAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.Info(f, g);
 	}
 	internal sealed class ReferenceServiceAddinManager
 	{
@@ -85,6 +90,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ReferenceSetAddinManager
 	{
 		protected internal static readonly ReferenceSetAddinManager reasonDisposed;
+		internal static void AddView(System.Net.HttpWebRequest e, bool f) => e.PreAuthenticate = f;
 	}
 	internal sealed class ReferenceStreamAddinManager
 	{
@@ -105,6 +111,7 @@ namespace TalvaFen.Plugins
 	internal sealed class RegistryEditorAddinManager
 	{
 		protected internal static readonly RegistryEditorAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.Data.Objects.Interfaces.ILiveController e) => TalvaFen.Utilities.Utility.Instance.LoadOrCreateInstallationId();
 	}
 	internal sealed class RegistryFactoryAddinManager
 	{
@@ -150,14 +157,17 @@ namespace TalvaFen.Plugins
 	internal sealed class RegistrySiteAddinManager
 	{
 		protected internal static readonly RegistrySiteAddinManager reasonDisposed;
+		internal static bool? AddView(System.Windows.Window e, string f, System.Windows.MessageBoxButton g) => new TalvaFen.Resources.Views.Popups.MessagePopup(f, g) { Owner = e }.ShowDialog();
 	}
 	internal sealed class RegistryStreamAddinManager
 	{
 		protected internal static readonly RegistryStreamAddinManager reasonDisposed;
+		internal static bool AddView(System.Collections.Generic.Dictionary<string, string> e, string f) => e.ContainsValue(f);
 	}
 	internal sealed class ResourceCollectionAddinManager
 	{
 		internal static readonly ResourceCollectionAddinManager reasonDisposed;
+		internal static TalvaFen.Utilities.Utility AddView() => TalvaFen.PluginCore.MainSettingsService.GetInstance;
 	}
 	internal sealed class ResourceConverterAddinManager
 	{
@@ -178,6 +188,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ResourceSerializerAddinManager
 	{
 		internal static readonly ResourceSerializerAddinManager reasonDisposed;
+		internal static TalvaFen.PluginCore.Transport.TransportData AddView(string e, string f, string g, string h, TalvaFen.PluginCore.Transport.Transport.Method i, string j, string k, System.Collections.Generic.List<TalvaFen.PluginCore.Transport.Transport.QueryParameter> l, string m, object n, string o, TalvaFen.PluginCore.Transport.Transport.Callback p, TalvaFen.PluginCore.Transport.Transport.DownloadStatusCallback q, TalvaFen.PluginCore.Transport.Transport.UploadStatusCallback r) => new TalvaFen.PluginCore.Transport.TransportData(e, f, g, h, i, j, k, l, m, n, o, p, q, r);
 	}
 	internal sealed class ResourceSetAddinManager
 	{
@@ -190,6 +201,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ResourceTreeAddinManager
 	{
 		protected internal static readonly ResourceTreeAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.PluginCore.Transport.Transport.Callback e, bool f, TalvaFen.PluginCore.Transport.TransportData g) => e(f, g);
 	}
 	internal sealed class ResourceTypeAddinManager
 	{
@@ -214,6 +226,7 @@ namespace TalvaFen.Plugins
 	internal sealed class SelectionQueueAddinManager
 	{
 		protected internal static readonly SelectionQueueAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.LivePlugins e) => e.Token;
 	}
 	internal sealed class SelectionScopeAddinManager
 	{
@@ -266,6 +279,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ServerLoaderAddinManager
 	{
 		protected internal static readonly ServerLoaderAddinManager reasonDisposed;
+		internal static void AddView(System.Threading.Thread e) => e.Join();
 	}
 	internal sealed class ServerManagerAddinManager
 	{
@@ -274,6 +288,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ServerOptionsAddinManager
 	{
 		protected internal static readonly ServerOptionsAddinManager reasonDisposed;
+		internal static TalvaFen.PluginCore.LicenseAppliedCallback AddView(TalvaFen.PluginCore.Structures.PluginDescription e) => e.LicenseApplied;
 	}
 	internal sealed class ServerProviderAddinManager
 	{
@@ -290,6 +305,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ServerTableAddinManager
 	{
 		protected internal static readonly ServerTableAddinManager reasonDisposed;
+		internal static long AddView(System.IO.Stream e) => e.Length;
 	}
 	internal sealed class SolutionAddinManager
 	{
@@ -354,6 +370,7 @@ namespace TalvaFen.Plugins
 	internal sealed class StoreFactoryAddinManager
 	{
 		protected internal static readonly StoreFactoryAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.Transport.OAuth.OAuth1A e, System.Uri f, string g, string h, string i, string j, string k, string l, string m, string n, string o, out string p, out System.Collections.Generic.List<TalvaFen.PluginCore.Transport.Transport.QueryParameter> q, out string r) => e.GenerateSignature(f, g, h, i, j, k, l, m, n, o, out p, out q, out r);
 	}
 	internal sealed class StoreHelperAddinManager
 	{
@@ -390,6 +407,7 @@ namespace TalvaFen.Plugins
 	internal sealed class StoreTreeAddinManager
 	{
 		protected internal static readonly StoreTreeAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.Debug(f, g);
 	}
 	internal sealed class StreamDesignerAddinManager
 	{
@@ -402,6 +420,7 @@ namespace TalvaFen.Plugins
 	internal sealed class StreamInfoAddinManager
 	{
 		protected internal static readonly StreamInfoAddinManager reasonDisposed;
+		internal static void AddView(System.Net.IWebProxy e, System.Net.ICredentials f) => e.Credentials = f;
 	}
 	internal sealed class StreamLoaderAddinManager
 	{
@@ -462,10 +481,12 @@ namespace TalvaFen.Plugins
 	internal sealed class StubSettingsAddinManager
 	{
 		internal static readonly StubSettingsAddinManager reasonDisposed;
+		internal static string AddView(string e) => e.ToUpperInvariant();
 	}
 	internal sealed class StubStackAddinManager
 	{
 		protected internal static readonly StubStackAddinManager reasonDisposed;
+		internal static void AddView(System.Security.Cryptography.DESCryptoServiceProvider e, byte[] f) => e.IV = f;
 	}
 	internal sealed class StubStreamAddinManager
 	{
@@ -486,10 +507,12 @@ namespace TalvaFen.Plugins
 	internal sealed class SymbolListAddinManager
 	{
 		protected internal static readonly SymbolListAddinManager reasonDisposed;
+		internal static void AddView(Microsoft.Win32.OpenFileDialog e, string f) => e.InitialDirectory = f;
 	}
 	internal sealed class SymbolLoaderAddinManager
 	{
 		protected internal static readonly SymbolLoaderAddinManager reasonDisposed;
+		internal static long AddView(System.IO.Stream e) => e.Position;
 	}
 	internal sealed class SymbolManagerAddinManager
 	{
@@ -507,6 +530,7 @@ namespace TalvaFen.Plugins
 	internal sealed class SymbolTypeAddinManager
 	{
 		protected internal static readonly SymbolTypeAddinManager reasonDisposed;
+		internal static int AddView(System.IO.Stream e, byte[] f, int g, int h) => e.Read(f, g, h);
 	}
 	internal sealed class TemplateContextAddinManager
 	{
@@ -527,6 +551,7 @@ namespace TalvaFen.Plugins
 	internal sealed class TemplateHelperAddinManager
 	{
 		protected internal static readonly TemplateHelperAddinManager reasonDisposed;
+		internal static System.IO.Stream AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.ResponseStream;
 	}
 	internal sealed class TemplateInvokerAddinManager
 	{
@@ -559,6 +584,7 @@ namespace TalvaFen.Plugins
 	internal sealed class TextFileDesignerAddinManager
 	{
 		protected internal static readonly TextFileDesignerAddinManager reasonDisposed;
+		internal static System.Net.ServicePoint AddView(System.Net.HttpWebRequest e) => e.ServicePoint;
 	}
 	internal sealed class TextFileEditorAddinManager
 	{
@@ -575,6 +601,7 @@ namespace TalvaFen.Plugins
 	internal sealed class TextFileOptionsAddinManager
 	{
 		protected internal static readonly TextFileOptionsAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.Authorization;
 	}
 	internal sealed class TextFileProviderAddinManager
 	{
@@ -599,6 +626,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ToolbarEditorAddinManager
 	{
 		protected internal static readonly ToolbarEditorAddinManager reasonDisposed;
+		internal static void AddView(System.Net.HttpWebRequest e, string f) => e.UserAgent = f;
 	}
 	internal sealed class ToolbarHelperAddinManager
 	{
@@ -647,14 +675,17 @@ namespace TalvaFen.Plugins
 	internal sealed class ToolboxInfoAddinManager
 	{
 		internal static readonly ToolboxInfoAddinManager reasonDisposed;
+		internal static Microsoft.Win32.OpenFileDialog AddView() => new Microsoft.Win32.OpenFileDialog();
 	}
 	internal sealed class ToolboxListAddinManager
 	{
 		internal static readonly ToolboxListAddinManager reasonDisposed;
+		internal static int AddView(string e, string f, bool g) => string.Compare(e, f, g);
 	}
 	internal sealed class ToolboxLoaderAddinManager
 	{
 		internal static readonly ToolboxLoaderAddinManager reasonDisposed;
+		internal static System.IO.MemoryStream AddView() => new System.IO.MemoryStream();
 	}
 	internal sealed class ToolboxProviderAddinManager
 	{
@@ -687,6 +718,7 @@ namespace TalvaFen.Plugins
 	internal sealed class TreeNodeQueueAddinManager
 	{
 		protected internal static readonly TreeNodeQueueAddinManager reasonDisposed;
+		internal static bool? AddView(Microsoft.Win32.OpenFileDialog e) => e.ShowDialog();
 	}
 	internal sealed class TreeNodeServiceAddinManager
 	{
@@ -695,6 +727,7 @@ namespace TalvaFen.Plugins
 	internal sealed class TreeNodeTableAddinManager
 	{
 		internal static readonly TreeNodeTableAddinManager reasonDisposed;
+		internal static TalvaFen.Logging.LoggingHelper AddView() => TalvaFen.Logging.LoggingHelper.Instance;
 	}
 	internal sealed class TreeNodeTreeAddinManager
 	{
@@ -707,6 +740,7 @@ namespace TalvaFen.Plugins
 	internal sealed class VectorAddinManager
 	{
 		protected internal static readonly VectorAddinManager reasonDisposed;
+		internal static string AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.AssemblyName;
 	}
 	internal sealed class VectorContextAddinManager
 	{
@@ -715,6 +749,7 @@ namespace TalvaFen.Plugins
 	internal sealed class VectorEditorAddinManager
 	{
 		protected internal static readonly VectorEditorAddinManager reasonDisposed;
+		internal static string AddView(System.Exception e) => e.Message;
 	}
 	internal sealed class VectorListAddinManager
 	{
@@ -723,6 +758,7 @@ namespace TalvaFen.Plugins
 	internal sealed class VectorLoaderAddinManager
 	{
 		internal static readonly VectorLoaderAddinManager reasonDisposed;
+		internal static System.Reflection.Assembly AddView() => System.Reflection.Assembly.GetExecutingAssembly();
 	}
 	internal sealed class VectorOptionsAddinManager
 	{
@@ -732,6 +768,7 @@ namespace TalvaFen.Plugins
 	{
 		internal static readonly VectorProviderAddinManager reasonDisposed;
 		protected internal static readonly VectorProviderAddinManager logInstance;
+		internal static string ShowIcon(TalvaFen.PluginCore.Transport.TransportData e) => e.Url;
 	}
 	internal sealed class VectorScopeAddinManager
 	{
@@ -740,10 +777,12 @@ namespace TalvaFen.Plugins
 	internal sealed class VectorTableAddinManager
 	{
 		protected internal static readonly VectorTableAddinManager reasonDisposed;
+		internal static System.IO.Stream AddView(TalvaFen.PluginCore.Transport.TransportData e) => e.PostData;
 	}
 	internal sealed class VectorTokenAddinManager
 	{
 		protected internal static readonly VectorTokenAddinManager reasonDisposed;
+		internal static void AddView(System.Windows.Controls.Button e, System.Windows.RoutedEventHandler f) => e.Click += f;
 	}
 	internal sealed class ViewDictionaryAddinManager
 	{
@@ -752,6 +791,7 @@ namespace TalvaFen.Plugins
 	internal sealed class ViewEditorAddinManager
 	{
 		internal static readonly ViewEditorAddinManager reasonDisposed;
+		internal static string AddView(string e) => System.IO.File.ReadAllText(e);
 	}
 	internal sealed class ViewFactoryAddinManager
 	{
@@ -768,11 +808,13 @@ namespace TalvaFen.Plugins
 	internal sealed class ViewSiteAddinManager
 	{
 		internal static readonly ViewSiteAddinManager reasonDisposed;
+		internal static System.Uri AddView(string e, System.UriKind f) => new System.Uri(e, f);
 	}
 	internal sealed class ViewTableAddinManager
 	{
 		internal static readonly ViewTableAddinManager reasonDisposed;
 		protected internal static readonly ViewTableAddinManager logInstance;
+		internal static long ShowIcon(TalvaFen.PluginCore.Transport.TransportData e) => e.BytesReceived;
 	}
 	internal sealed class ViewTreeAddinManager
 	{
@@ -789,10 +831,12 @@ namespace TalvaFen.Plugins
 	internal sealed class WindowAttributeAddinManager
 	{
 		protected internal static readonly WindowAttributeAddinManager reasonDisposed;
+		internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f) => e.Warn((object)f);
 	}
 	internal sealed class WindowCollectionAddinManager
 	{
 		protected internal static readonly WindowCollectionAddinManager reasonDisposed;
+		internal static int AddView(System.Security.Cryptography.ICryptoTransform e) => e.OutputBlockSize;
 	}
 	internal sealed class WindowContextAddinManager
 	{
@@ -805,14 +849,17 @@ namespace TalvaFen.Plugins
 	internal sealed class WindowEditorAddinManager
 	{
 		protected internal static readonly WindowEditorAddinManager reasonDisposed;
+		internal static int AddView(System.Security.Cryptography.ICryptoTransform e) => e.InputBlockSize;
 	}
 	internal sealed class WindowEventArgsAddinManager
 	{
 		protected internal static readonly WindowEventArgsAddinManager reasonDisposed;
+		internal static int AddView(string e) => e.Length;
 	}
 	internal sealed class WindowFactoryAddinManager
 	{
 		protected internal static readonly WindowFactoryAddinManager reasonDisposed;
+		internal static System.IAsyncResult AddView(System.IO.Stream e, byte[] f, int g, int h, System.AsyncCallback i, object j) => e.BeginRead(f, g, h, i, j);
 	}
 	internal sealed class WindowInfoAddinManager
 	{
@@ -846,6 +893,7 @@ namespace TalvaFen.Plugins
 	internal sealed class WindowTokenAddinManager
 	{
 		protected internal static readonly WindowTokenAddinManager reasonDisposed;
+		internal static void AddView(System.IO.Stream e) => e.Close();
 	}
 	internal sealed class WindowTreeAddinManager
 	{

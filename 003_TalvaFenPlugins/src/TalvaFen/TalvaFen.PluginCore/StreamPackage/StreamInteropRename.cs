@@ -333,6 +333,7 @@ namespace TalvaFen.Plugins
     internal sealed class BitmapEventArgsStreamManager
     {
         internal static readonly BitmapEventArgsStreamManager rootValues;
+        internal static string LoadAssistant(System.IFormatProvider e, string f, object[] g) => string.Format(e, f, g);
     }
 
     internal sealed class BitmapHelperStreamManager

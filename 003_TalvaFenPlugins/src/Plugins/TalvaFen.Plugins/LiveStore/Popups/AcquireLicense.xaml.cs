@@ -1,7 +1,7 @@
 namespace TalvaFen.PluginCore.LiveStore.Popups
 {
 	using System.Windows;
-	using Resources.Mechanisms;
+	using TalvaFen.Resources.Mechanisms;
 	
 	public sealed partial class AcquireLicense : LiveWindow
 	{

@@ -40,6 +40,16 @@ namespace TalvaFen.PluginCore.Structures
 
         #region methods
 
+        public bool Load(string licenseContent)
+        {
+            return LoadPermissions(licenseContent) && CheckKey();
+        }
+
+        public bool IsValid()
+        {
+            return CanTry() && CheckKey();
+        }
+
         public bool LoadPermissions(string licenseContent)
         {
             try
@@ -65,7 +75,7 @@ namespace TalvaFen.PluginCore.Structures
             {
                 foreach (string line in lines)
                 {
-                    if (line.IndexOf(':') != -1)
+                    if (line.IndexOf('=') != -1)
                     {
                         string[] pair = line.Split(Functions.EqualsToken);
 
