@@ -1,6 +1,6 @@
-// The store's windows, in their plainest form: the marketplace (the catalogue, plugin.xml, with an Install button
-// for each plug-in, which downloads its package, unpacks it in the plug-ins folder and loads it) and the
-// retrieve-licence dialog (the e-mail address the licence is asked for).
+// The store's windows, in their plainest form: the marketplace (the catalogue, plugin.xml, each plug-in shown with
+// PluginPanelStyle's card and an Install button, which downloads its package, unpacks it in the plug-ins folder
+// and loads it) and the retrieve-licence dialog (the e-mail address the licence is asked for).
 using System;
 using System.IO;
 using System.Linq;
@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Linq;
 using Ionic.Zip;
+using TalvaFen.PluginCore.Resources;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.Resources.Mechanisms;
 using TalvaFen.Utilities;
@@ -20,12 +21,14 @@ namespace TalvaFen.PluginCore.LiveStore.Popups
         private readonly LicenseAppliedCallback licenseCallback;
         private readonly Transport.Transport.Callback transportCallback;
         private readonly StackPanel list = new StackPanel { Margin = new Thickness(12) };
+        private readonly PluginPanelStyle card = new PluginPanelStyle();
 
         public MarketPlace(LoadInstalledPluginCallback loadCallback, LicenseAppliedCallback licenseCallback, Transport.Transport.Callback transportCallback)
         {
             this.loadCallback = loadCallback;
             this.licenseCallback = licenseCallback;
             this.transportCallback = transportCallback;
+            card.InitializeComponent();
             Title = "Plug-ins";
             Width = 420;
             SizeToContent = SizeToContent.Height;
@@ -54,12 +57,12 @@ namespace TalvaFen.PluginCore.LiveStore.Popups
                     LicenseApplied = licenseCallback,
                     LicenseChecked = transportCallback,
                 };
-                var install = new Button { Content = "Install", DataContext = plugin, IsEnabled = !LivePlugins.Instance.IsPluginInstalled(plugin.Id) };
+                var install = new Button { Content = "Install", IsEnabled = !LivePlugins.Instance.IsPluginInstalled(plugin.Id) };
                 install.Click += (sender, e) => Install(install, plugin);
                 var row = new DockPanel { Margin = new Thickness(0, 4, 0, 4) };
                 DockPanel.SetDock(install, Dock.Right);
                 row.Children.Add(install);
-                row.Children.Add(new TextBlock { Text = string.Format("{0} {1}", plugin.Name, plugin.Version) });
+                row.Children.Add(new ContentPresenter { Content = plugin, ContentTemplate = (DataTemplate)card["PluginPanelTemplate"] });
                 list.Children.Add(row);
             }
         }
