@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
+using TalvaFen.Logging;
 using TalvaFen.Utilities;
 
 namespace TalvaFen.Data
@@ -16,17 +17,17 @@ namespace TalvaFen.Data
 
         private object reasonEnabled;
 
-        private object parentLine;
+        private DbCommand parentLine;
 
-        private object pathCache;
+        private DbCommand pathCache;
 
         private object parentFont;
 
-        private object childColor;
+        private DbParameter childColor;
 
         private object managerCollection;
 
-        private object nextColor;
+        private DbParameter nextColor;
 
         private object containerID;
 
@@ -76,9 +77,9 @@ namespace TalvaFen.Data
 
         private object captionSet;
 
-        private object sessionInitialized;
+        private DbParameter sessionInitialized;
 
-        private object rootNode;
+        private DbParameter rootNode;
 
         private object optionsMap;
 
@@ -94,11 +95,11 @@ namespace TalvaFen.Data
 
         private string[] sentFolderNames;
 
-        protected object _mainDB;
+        protected DbConnection _mainDB;
 
-        protected object _commonDB;
+        protected DbConnection _commonDB;
 
-        protected object _mailFrequencyDB;
+        protected DbConnection _mailFrequencyDB;
 
         private readonly string backupKeyword;
 
@@ -168,9 +169,9 @@ namespace TalvaFen.Data
 
         private string allContactPhoneQuery;
 
-        private object nameSet;
+        private DbCommand nameSet;
 
-        private object variableInstance;
+        private DbCommand variableInstance;
 
         private string[] maintenanceCommands;
 
@@ -206,10 +207,10 @@ namespace TalvaFen.Data
             try
             {
                 reasonDisposed = DbHelper.Instance.CreateCommand(_mainDB);
-                DbHelper.Instance.SetCommandText(reasonDisposed, "idMessage");
+                DbHelper.Instance.SetCommandText(reasonDisposed, SQLExtensions.CommandText(CultureInfo.InvariantCulture, "idMessage"));
 
                 logInstance = DbHelper.Instance.CreateCommand(_mainDB);
-                DbHelper.Instance.SetCommandText(logInstance, "SizeBytes");
+                DbHelper.Instance.SetCommandText(logInstance, SQLExtensions.CommandText(CultureInfo.InvariantCulture, "SizeBytes"));
 
                 previousKeywords = DbHelper.Instance.CreateCommand(_mainDB);
                 DbHelper.Instance.SetCommandText(previousKeywords, "Email");
@@ -218,10 +219,10 @@ namespace TalvaFen.Data
                 DbHelper.Instance.SetCommandText(reasonEnabled, "KeywordSet");
 
                 parentLine = DbHelper.Instance.CreateCommand(_mainDB);
-                DbHelper.Instance.SetCommandText(parentLine, "MailContent");
+                DbHelper.Instance.SetCommandText(parentLine, SQLExtensions.CommandText(CultureInfo.InvariantCulture, "MailContent"));
 
                 pathCache = DbHelper.Instance.CreateCommand(_mainDB);
-                DbHelper.Instance.SetCommandText(pathCache, "ContactInfo");
+                DbHelper.Instance.SetCommandText(pathCache, SQLExtensions.CommandText(CultureInfo.InvariantCulture, "ContactInfo"));
 
                 childColor = DbHelper.Instance.CreateParameter("idEmail");
                 managerCollection = DbHelper.Instance.CreateParameter("idCategory");

@@ -17,6 +17,14 @@ namespace TalvaFen.Data.Objects
             return items == null || !items.Any();
         }
 
+        /// <summary>
+        /// The items as one text (a text stays as it is).
+        /// </summary>
+        public static string ConvertListToString<T>(this IEnumerable<T> items)
+        {
+            return items as string ?? string.Join(", ", items);
+        }
+
         public static bool IsNullOrWhiteSpace(this string text)
         {
             return string.IsNullOrWhiteSpace(text);

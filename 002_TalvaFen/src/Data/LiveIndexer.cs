@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using IndexType = TalvaFen.Data.IndexerDatabase;
+using Logger = TalvaFen.Logging.LogWriter;
 
 namespace TalvaFen.Data
 {
@@ -35,7 +37,7 @@ namespace TalvaFen.Data
 
             try
             {
-                DirectoryInfo di = new DirectoryInfo(a);
+                DirectoryInfo di = new DirectoryInfo(indexFolder);
                 string actualDataFolderPath = ClientContext.GetDataFolderPath(profileName);
                 DirectoryInfo di2 = new DirectoryInfo(actualDataFolderPath);
 
@@ -112,7 +114,7 @@ namespace TalvaFen.Data
                 {
                     string mainIndexPath = Path.Combine(ClientContext.GetDataFolderPath(profileName), DataIntializationConstants.Default.MAIN_INDEX);
                     string socialIndexPath = Path.Combine(ClientContext.GetDataFolderPath(ClientContext.CommonProfileName), DataIntializationConstants.Default.SOCIAL_INDEX);
-                    string mailFreqIndexPath = Path.Combine(ClientContext.GetDataFolderPath(ClientContext.CommonProfileName), DataIntializationConstants.Default.MAIL_FREQUENCY_INDEX);
+                    string mailFreqIndexPath = Path.Combine(ClientContext.GetDataFolderPath(profileName), DataIntializationConstants.Default.MAIL_FREQUENCY_INDEX);
 
                     if (mainDBExists)
                     {
@@ -186,7 +188,7 @@ namespace TalvaFen.Data
             }
 
             InitializeCaches();
-            CleanQueueTable();
+            CleanWindow();
 
             Logger.Log.LogInformation("ManagedDB initialisation successful.");
 
@@ -195,10 +197,10 @@ namespace TalvaFen.Data
 
         private void ApplyConnectionSettings(object connection)
         {
-            int result = ExecuteStatement(connection, ResourceStrings.Get(5333));
+            int result = ExecuteNonQuery(connection, ResourceStrings.Get(5333));
         }
 
-        private int OpenDatabase(string connectionString, out object connection)
+        private int OpenDatabase(string connectionString, out System.Data.Common.DbConnection connection)
         {
             int result = dbWarnings.SQLITE_OK;
             connection = null;
@@ -249,7 +251,7 @@ namespace TalvaFen.Data
                 ResourceStrings.Get(5506),
                 email.Replace("'", "''"));
 
-            long hasEmail = ExecuteScalarQuery(statementToEvaluate, _commonDB);
+            long hasEmail = CountRows(statementToEvaluate, _commonDB);
 
             try
             {
@@ -262,22 +264,22 @@ namespace TalvaFen.Data
                     ManagedDB.Current.SetCommandType(command, CommandType.Text);
                     ManagedDB.Current.SetCommandText(command, statementToEvaluate);
 
-                    if (!string.IsNullOrEmpty(fb.facebookId))
-                        SetUserPictureType(email, Objects.UserPictureType.Facebook, true);
+                    if (!string.IsNullOrEmpty(fb.Uid))
+                        SetDisplayPictureType(email, Objects.UserPictureType.Facebook, true);
 
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6863), fb.facebookId);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6880), fb.fullName);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6863), fb.Uid);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6880), fb.Name);
                     ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6893), email);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6910), fb.uniqueId);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6923), fb.pictureHistoryId);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6934), fb.firstName);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6947), fb.lastName);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6956), fb.profileUrl);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6987), fb.pictureUrl);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7014), fb.status);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7037), fb.location);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7058), fb.birthday);
-                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7083), fb.lastUpdated);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6910), fb.UniqueId);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6923), fb.PictureHistoryId);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6934), fb.FirstName);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6947), fb.LastName);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6956), fb.Url);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(6987), fb.PicturePath);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7014), fb.Status);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7037), fb.Location);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7058), fb.Birthday);
+                    ManagedDB.Current.AddParameter(command, ResourceStrings.Get(7083), fb.UpdatedDate);
 
                     if (ManagedDB.Current.ExecuteNonQuery(command) == 0)
                     {
@@ -317,7 +319,7 @@ namespace TalvaFen.Data
                      QuoteIdentifiers(email),
                      email.Replace("'", "''"));
 
-                long hasEmail = ExecuteScalarQuery(statementToEvaluate, this._mainDB);
+                long hasEmail = CountRows(statementToEvaluate, this._mainDB);
                 if (hasEmail > 0)
                 {
                     return true;

@@ -6,6 +6,7 @@ namespace TalvaFen.Data
     using TalvaFen.Utilities;
     using System;
     using System.Data;
+    using SelectionStack = TalvaFen.Data.IndexerDatabase;
 
     public partial class LiveIndexer : IDisposable
     {
@@ -60,7 +61,7 @@ namespace TalvaFen.Data
             bool result = false;
             userName = string.Empty;
             emailAddressType = (UserFlags)PluginList.AddView(1264);
-            string strSql = string.Format(BitmapService.AddView(), PcitureLoader.AddView(16588), ShowIcon(csEmail));
+            string strSql = string.Format(BitmapService.AddView(), PcitureLoader.AddView(16588), QuoteSql(csEmail));
             using (DataSet ds = new DataSet())
             {
                 using (IDisposable command = DeviceSerializer.AddView(ToolbarScope.AddView.AddView(strSql, _mainDB)))
@@ -93,7 +94,7 @@ namespace TalvaFen.Data
             int pictureType = PluginList.AddView(1296);
             try
             {
-                string strSql = string.Format(BitmapService.AddView(), PcitureLoader.AddView(16731), ShowIcon(csEmail));
+                string strSql = string.Format(BitmapService.AddView(), PcitureLoader.AddView(16731), QuoteSql(csEmail));
                 using (DataSet ds = new DataSet())
                 {
                     using (IDisposable command = DeviceSerializer.AddView(ToolbarScope.AddView.AddView(strSql, _mainDB)))
@@ -153,7 +154,7 @@ namespace TalvaFen.Data
                             }
                             try
                             {
-                                AddView(_mailFrequencyDB, PcitureLoader.AddView(15945));
+                                ExecuteNonQuery(_mailFrequencyDB, PcitureLoader.AddView(15945));
                             }
                             catch (Exception ex)
                             {
@@ -185,7 +186,7 @@ namespace TalvaFen.Data
                             }
                             try
                             {
-                                AddView(_commonDB, PcitureLoader.AddView(15945));
+                                ExecuteNonQuery(_commonDB, PcitureLoader.AddView(15945));
                             }
                             catch (Exception ex)
                             {
@@ -211,7 +212,7 @@ namespace TalvaFen.Data
                         }
                         try
                         {
-                            AddView(_mainDB, PcitureLoader.AddView(15945));
+                            ExecuteNonQuery(_mainDB, PcitureLoader.AddView(15945));
                         }
                         catch (Exception ex)
                         {

@@ -1,11 +1,12 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Reflection;
 using TalvaFen.Logging;
 
 namespace TalvaFen.Indexer
 {
-    internal sealed class MenuItemSite : IDisposable
+    internal sealed partial class MenuItemSite : IDisposable
     {
         private static MenuItemSite instance;
 
@@ -132,16 +133,16 @@ namespace TalvaFen.Indexer
             return instance;
         }
 
-        internal object LoadAssistant(string connectionString)
+        internal DbConnection AddView(string connectionString)
         {
             object[] ctorArgs = SelectionResolver.LoadAssistant(ConfigManager.LoadAssistant(2324));
 
             ctorArgs[ConfigManager.LoadAssistant(2328)] = connectionString;
 
-            return GroupEventArgs.LoadAssistant(connectionType, ctorArgs);
+            return (DbConnection)GroupEventArgs.LoadAssistant(connectionType, ctorArgs);
         }
 
-        internal object LoadAssistant(object connection)
+        internal object AddView(object connection)
         {
             if (ConditionProvider.LoadAssistant(connectionCreateMethod, StreamInvokerStreamManager.rootValues))
             {
@@ -257,7 +258,7 @@ namespace TalvaFen.Indexer
             return result;
         }
 
-        internal void FreeBookmark(object conn)
+        internal void ShowIcon(object conn)
         {
             if (ConditionProvider.LoadAssistant(closeMethod, StreamInvokerStreamManager.rootValues))
             {
@@ -266,7 +267,7 @@ namespace TalvaFen.Indexer
             object result = TextFileStream.LoadAssistant(closeMethod, conn, emptyTypes);
         }
 
-        internal void LoadAssistant(object conn, string value)
+        internal void AddView(object conn, string value)
         {
             if (ConditionProvider.LoadAssistant(connectionStringMethod, StreamInvokerStreamManager.rootValues))
             {
@@ -291,7 +292,7 @@ namespace TalvaFen.Indexer
             return TextFileStream.LoadAssistant(connectionFetchMethod, conn, emptyTypes);
         }
 
-        internal void LoadAssistant(object command, string name, object value)
+        internal void AddView(object command, string name, object value)
         {
             try
             {
@@ -324,7 +325,7 @@ namespace TalvaFen.Indexer
             }
         }
 
-        internal void LoadAssistant(object command, CommandType commandKind)
+        internal void AddView(object command, CommandType commandKind)
         {
             try
             {
@@ -349,7 +350,7 @@ namespace TalvaFen.Indexer
             }
         }
 
-        internal void FreeBookmark(object command, string commandText)
+        internal void ShowIcon(object command, string commandText)
         {
             try
             {
@@ -392,7 +393,7 @@ namespace TalvaFen.Indexer
             return ProcessLoader.LoadAssistant(StubScope.LoadAssistant(TextFileStream.LoadAssistant(scalarMethod, command, emptyTypes)));
         }
 
-        internal object SplitNetwork(object command)
+        internal object EnableSelection(object command)
         {
             if (ConditionProvider.LoadAssistant(nonQueryMethod, StreamInvokerStreamManager.rootValues))
             {
@@ -429,7 +430,7 @@ namespace TalvaFen.Indexer
             return result;
         }
 
-        internal object LoadAssistant(string commandText, object connection)
+        internal object AddView(string commandText, object connection)
         {
             object[] ctorArgs = SelectionResolver.LoadAssistant(ConfigManager.LoadAssistant(2472));
 
@@ -440,7 +441,7 @@ namespace TalvaFen.Indexer
             return GroupEventArgs.LoadAssistant(dataAdapterType, ctorArgs);
         }
 
-        internal void LoadAssistant(object adapter, DataSet dataSet)
+        internal void AddView(object adapter, DataSet dataSet)
         {
             if (ConditionProvider.LoadAssistant(fillMethod, StreamInvokerStreamManager.rootValues))
             {
@@ -510,7 +511,7 @@ namespace TalvaFen.Indexer
             }
         }
 
-        internal void DisableClient(object parameter, object value)
+        internal void ExtractOptions(object parameter, object value)
         {
             try
             {

@@ -20,14 +20,14 @@ namespace TalvaFen.Data
         {
             if (String.IsNullOrEmpty(email))
             {
-                LoggingHelper.Singleton.LogInfo("LiveIndexer_SetLinkedInRecord: Skipping, no e-mail address given '{0}'", email);
+                LoggingHelper.LogInfo("LiveIndexer_SetLinkedInRecord: Skipping, no e-mail address given '{0}'", email);
                 return false;
             }
 
             try
             {
                 String query = String.Format(CultureInfo.InvariantCulture, "select count(*) from LinkedInAccounts where Email='{0}'", email.Replace("'", "''"));
-                Int64 count = GetRecordCount(query, _commonDB);
+                Int64 count = CountRows(query, _commonDB);
                 using (IDisposable access = DBProvider.Singleton.AccessDB(_commonDB))
                 {
                     DBProvider.Singleton.SetCommandType(access, CommandType.Text);
@@ -42,7 +42,7 @@ namespace TalvaFen.Data
                     DBProvider.Singleton.AddParameter(access, "@PictureUrl", lr.PictureUrl);
                     if (!String.IsNullOrEmpty(lr.PictureUrl))
                     {
-                        QueueUserPicture(email, UserPictureType.LinkedInPicture, false);
+                        SetDisplayPictureType(email, UserPictureType.LinkedInPicture, false);
                     }
                     DBProvider.Singleton.SetCommandText(access, query);
                     DBProvider.Singleton.AddParameter(access, "@Email", email);
@@ -53,7 +53,7 @@ namespace TalvaFen.Data
                     DBProvider.Singleton.AddParameter(access, "@Summary", lr.Summary);
                     DBProvider.Singleton.AddParameter(access, "@Specialties", lr.Specialties);
                     DBProvider.Singleton.AddParameter(access, "@Industry", lr.Industry);
-                    DBProvider.Singleton.AddParameter(access, "@CurrentCompany", lr.CurrentCompany);
+                    DBProvider.Singleton.AddParameter(access, "@CurrentCompany", lr.Company);
                     DBProvider.Singleton.AddParameter(access, "@CurrentTitle", lr.CurrentTitle);
                     DBProvider.Singleton.AddParameter(access, "@Location", lr.Location);
                     DBProvider.Singleton.AddParameter(access, "@PastCompany", lr.PastCompany);
@@ -66,7 +66,7 @@ namespace TalvaFen.Data
                     {
                         return true;
                     }
-                    LoggingHelper.Singleton.LogInfo("LiveIndexer_SetLinkedInRecord: No rows were written");
+                    LoggingHelper.LogInfo("LiveIndexer_SetLinkedInRecord: No rows were written");
                 }
             }
             catch (Exception ex)
@@ -85,11 +85,11 @@ namespace TalvaFen.Data
 
             Int32 ftype = (Int32)type;
 
-            procedure = String.Format(CultureInfo.InvariantCulture, "sp_Index_Add_Folder @Type={0}, @MapiCount={1}, @EntryID='{2}'", ftype, mapiCount, FormatEntryID(entryID));
+            procedure = String.Format(CultureInfo.InvariantCulture, "INSERT OR IGNORE INTO Folders (Type, ItemsCount, EntryID) VALUES ({0}, {1}, '{2}'); SELECT ControlID FROM Folders WHERE EntryID = '{2}'", ftype, mapiCount, FormatEntryID(entryID));
 
             try
             {
-                Int32 newID = ExecuteInsert(procedure);
+                Int32 newID = GetScalarValue(procedure);
 
                 if (newID != 0)
                 {
@@ -101,7 +101,7 @@ namespace TalvaFen.Data
                 LoggingHelper.Singleton.LogException("LiveIndexer_AddFolderToIndex", ex);
             }
 
-            LoggingHelper.Singleton.LogWarning("LiveIndexer_AddFolderToIndex: Folder could not be added '{0}'", entryID);
+            LoggingHelper.LogWarning("LiveIndexer_AddFolderToIndex: Folder could not be added '{0}'", entryID);
 
             return lastID;
         }
@@ -112,7 +112,7 @@ namespace TalvaFen.Data
 
             try
             {
-                String storedProcedure = String.Format(CultureInfo.InvariantCulture, "sp_Index_Get_Folder @Control={0}", index);
+                String storedProcedure = String.Format(CultureInfo.InvariantCulture, "SELECT EntryID FROM Folders WHERE ControlID = {0}", index);
 
                 using (DataSet dsFolders = new DataSet())
                 {
@@ -302,9 +302,9 @@ namespace TalvaFen.Data
                 }
             }
 
-            if (!String.IsNullOrEmpty(record.CurrentCompany))
+            if (!String.IsNullOrEmpty(record.Company))
             {
-                if (record.CurrentCompany.IndexOf(text, StringComparison.OrdinalIgnoreCase) != -1)
+                if (record.Company.IndexOf(text, StringComparison.OrdinalIgnoreCase) != -1)
                 {
                     return true;
                 }
@@ -349,14 +349,14 @@ namespace TalvaFen.Data
         {
             if (String.IsNullOrEmpty(email))
             {
-                LoggingHelper.Singleton.LogInfo("LiveIndexer_SetTwitterRecord: Skipping, no e-mail address given '{0}'", email);
+                LoggingHelper.LogInfo("LiveIndexer_SetTwitterRecord: Skipping, no e-mail address given '{0}'", email);
                 return false;
             }
 
             String query;
             String account = email.ToLower(CultureInfo.InvariantCulture);
             query = String.Format(CultureInfo.InvariantCulture, "select count(*) from TwitterAccounts where Email='{0}'", email.Replace("'", "''"));
-            Int64 count = GetRecordCount(query, _commonDB);
+            Int64 count = CountRows(query, _commonDB);
 
             try
             {
@@ -375,7 +375,7 @@ namespace TalvaFen.Data
                     DBProvider.Singleton.SetCommandText(access, query);
                     if (tw.PictureUrl != null)
                     {
-                        QueueUserPicture(email, UserPictureType.TwitterPicture, false);
+                        SetDisplayPictureType(email, UserPictureType.TwitterPicture, false);
                     }
                     DBProvider.Singleton.AddParameter(access, "@PictureUrl", tw.PictureUrl);
                     DBProvider.Singleton.AddParameter(access, "@Email", account);
@@ -390,7 +390,7 @@ namespace TalvaFen.Data
                     DBProvider.Singleton.AddParameter(access, "@CreatedAt", tw.CreatedAt);
                     if (DBProvider.Singleton.ExecuteNonQuery(access) == 0)
                     {
-                        LoggingHelper.Singleton.LogWarning("LiveIndexer_SetTwitterRecord: No rows were written");
+                        LoggingHelper.LogWarning("LiveIndexer_SetTwitterRecord: No rows were written");
                     }
                 }
             }

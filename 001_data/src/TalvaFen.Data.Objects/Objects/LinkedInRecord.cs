@@ -112,6 +112,20 @@ namespace TalvaFen.Data.Objects.Objects
 
         public string Industry { get; set; }
 
+        public string CurrentTitle { get; set; }
+
+        public string PastCompany { get; set; }
+
+        public string PastTitle { get; set; }
+
+        public string Specialties { get; set; }
+
+        public string Education { get; set; }
+
+        public string Interests { get; set; }
+
+        public string Honors { get; set; }
+
         public string PicturePath { get; set; }
 
         public int Distance { get; set; }

@@ -36,6 +36,7 @@ namespace TalvaFen.Data.Objects.Objects
         public double rank;
         public ContactNameType relation;
         public UserPictureType pictureType;
+        public UserFlags flags;
         public long lastContactedDate;
         public long lastContactRecievedDate;
         public long firstContactedDate;

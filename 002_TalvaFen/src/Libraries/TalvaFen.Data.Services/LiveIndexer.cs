@@ -55,7 +55,7 @@ namespace TalvaFen.Data
 				{
 					str = PartitionAttribute.AddView(str, PcitureLoader.AddView(17572));
 				}
-				str2 = String.Format(CultureInfo.InvariantCulture, PcitureLoader.AddView(17654), new object[] { ay(email) });
+				str2 = String.Format(CultureInfo.InvariantCulture, PcitureLoader.AddView(17654), new object[] { QuoteSql(email) });
 				str = PartitionAttribute.AddView(str, str2);
 			}
 			if (!String.IsNullOrEmpty(str))

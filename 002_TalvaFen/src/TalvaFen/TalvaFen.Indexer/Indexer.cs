@@ -11,6 +11,7 @@ using TalvaFen.Logging;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data;
 using System.Data.SqlTypes;
+using LazyCleanup = TalvaFen.Data.IndexerDatabase;
 
 namespace TalvaFen.Data
 {
@@ -110,7 +111,7 @@ namespace TalvaFen.Data
                 bool returnValue = false;
                 if (!contactQueue.IsNullOrEmpty())
                 {
-                    InsertContactQueue(contactQueue);
+                    SaveContacts(contactQueue);
                     returnValue = true;
                 }
                 if(!contactOfContactsQueue.IsNullOrEmpty())
@@ -159,7 +160,7 @@ namespace TalvaFen.Data
                             !String.IsNullOrWhiteSpace(sortName) &&
                             (contactNameType == ContactNameType.Alias || contactNameType == ContactNameType.Name))
                         {
-                            possibleContactNames.AddName(name, sortName, hash, contactNameType);
+                            possibleContactNames.LoadNameFromIndex(name, sortName, hash, contactNameType);
                         }
 
                         loadedNames++;
@@ -184,16 +185,16 @@ namespace TalvaFen.Data
                 {
                     foreach (var change in changes)
                     {
-                        childColor.Value = change.PossibleNameID;
-                        nextColor.Value = change.ContactID;
-                        rootNode.Value = change.ProfileHash;
+                        childColor.Value = change.PossibleName;
+                        nextColor.Value = change.Email;
+                        rootNode.Value = change.Count;
                         sessionInitialized.Value = change.NameType;
 
                         if (pathCache.ExecuteNonQuery() == 0)
                         {
                             if (parentLine.ExecuteNonQuery() == 0)
                             {
-                                Logger.LogError(DatabaseCommand, "FlushPossibleNames-Failed", change.PossibleNameID);
+                                Logger.LogError(DatabaseCommand, "FlushPossibleNames-Failed", change.PossibleName);
                             }
                         }
                     }

@@ -1,6 +1,5 @@
 using System.Diagnostics.Contracts;
 using TalvaFen.Logging;
-using TalvaFen.ComponentModel;
 using System.Data.Common;
 using TalvaFen.Utilities;
 using TalvaFen.Data.Objects;
@@ -14,9 +13,9 @@ namespace TalvaFen.Data
         void CleanWindow()
         {
             nameSet = _mailFrequencyDB.CreateDbCommand();
-            nameSet.CommandText = "CleanWindowEntries";
+            nameSet.CommandText = SQLExtensions.CommandText(System.Globalization.CultureInfo.InvariantCulture, "CleanWindowEntries");
             variableInstance = _mailFrequencyDB.CreateDbCommand();
-            variableInstance.CommandText = "CleanWindowEntriesByFolder";
+            variableInstance.CommandText = SQLExtensions.CommandText(System.Globalization.CultureInfo.InvariantCulture, "CleanWindowEntriesByFolder");
             nextWindow = SQLExtensions.CreateParameter("Q3");
             pathEnabled = SQLExtensions.CreateParameter("Q4");
             keywordsPosition = SQLExtensions.CreateParameter("Q5");

@@ -7,6 +7,7 @@ using System.Linq;
 using TalvaFen.Data.Objects;
 using TalvaFen.Indexer;
 using TalvaFen.Logging;
+using SelectionStack = TalvaFen.Data.IndexerDatabase;
 
 #endregion
 
@@ -356,8 +357,8 @@ namespace TalvaFen.Data
                             _mainDB = ToolbarScope.AddView.AddView(connString);
                             ToolbarScope.AddView.AddView(_mainDB, BookmarkList.AddView(NetworkInfo.AddView()));
                             ToolbarScope.AddView.bd(_mainDB);
-                            AddView(_mainDB);
-                            bool status = AddView((SelectionStack) PluginList.AddView(1080));
+                            ApplyConnectionSettings(_mainDB);
+                            bool status = CreateIndexTables(connectionString, (SelectionStack) PluginList.AddView(1080));
                         }
                         catch (Exception ex2)
                         {
@@ -398,9 +399,9 @@ namespace TalvaFen.Data
                             _commonDB = ToolbarScope.AddView.AddView(connString);
                             ToolbarScope.AddView.AddView(_commonDB, BookmarkList.AddView(NetworkInfo.AddView()));
                             ToolbarScope.AddView.bd(_commonDB);
-                            AddView(_commonDB);
+                            ApplyConnectionSettings(_commonDB);
 
-                            bool status = AddView((SelectionStack) PluginList.AddView(1116));
+                            bool status = CreateIndexTables(connectionString, (SelectionStack) PluginList.AddView(1116));
                             var newDBName = ToolboxConverter.AddView(strippedConnectionString, PcitureLoader.AddView(16272));
                             if (BitmapInvoker.AddView(newDBName))
                             {
@@ -444,8 +445,8 @@ namespace TalvaFen.Data
                             _mailFrequencyDB = ToolbarScope.AddView.AddView(connString);
                             ToolbarScope.AddView.AddView(_mailFrequencyDB, BookmarkList.AddView(NetworkInfo.AddView()));
                             ToolbarScope.AddView.bd(_mailFrequencyDB);
-                            AddView(_mailFrequencyDB);
-                            bool status = AddView((SelectionStack) PluginList.AddView(1152));
+                            ApplyConnectionSettings(_mailFrequencyDB);
+                            bool status = CreateIndexTables(connectionString, (SelectionStack) PluginList.AddView(1152));
                         }
                         catch (Exception ex2)
                         {

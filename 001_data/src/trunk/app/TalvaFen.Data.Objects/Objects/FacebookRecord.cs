@@ -124,6 +124,20 @@ namespace TalvaFen.Data.Objects.Objects
             set { this.validityDate = value; }
         }
 
+        public string UniqueId { get; set; }
+
+        public string PictureHistoryId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Status { get; set; }
+
+        public string Location { get; set; }
+
+        public string Birthday { get; set; }
+
         /// <summary>
         /// Link to user's profile page
         /// </summary>
