@@ -21,7 +21,7 @@ namespace TalvaFen.Data
         private readonly string e = "Data Source=";
 
         /// <summary>The tables of the social (common) file, null-terminated as ClearTables and RunTableCommands read them.</summary>
-        private readonly string[] c = { "LinkedInAccounts", "TwitterAccounts", "FacebookAccounts", null };
+        private readonly string[] c = { "LinkedInAccounts", "TwitterAccounts", "FacebookProfile", null };
 
         /// <summary>The tables of the main file.</summary>
         private readonly string[] d = { "Contacts", "Contact_Sent_Map", "Contact_Name_Map", "Phone_Contact_Map", "Folders", "PossibleNames", null };
@@ -74,12 +74,13 @@ namespace TalvaFen.Data
         }
 
         /// <summary>
-        /// Makes a file's tables (the schema in Indexer.sql, "Create" and the file's name).
+        /// Makes a file's tables (its schema in Indexer.sql: Main, Social or MailFrequency).
         /// </summary>
         private bool CreateIndexTables(string profileName, IndexerDatabase database)
         {
-            string schema = SQLExtensions.CommandText(CultureInfo.InvariantCulture, "Create" + database);
-            bool created = ExecuteNonQuery(Connection(database), schema) >= 0 && IndexTablesExist(database);
+            string name = database == IndexerDatabase.Common ? "Social" : database == IndexerDatabase.MailFrequency ? "MailFrequency" : "Main";
+            ExecuteNonQuery(Connection(database), SQLExtensions.CommandText(CultureInfo.InvariantCulture, name));
+            bool created = IndexTablesExist(database);
             LoggingHelper.LogInfo("CreateIndexTables {0} {1}: {2}", profileName, database, created);
             return created;
         }

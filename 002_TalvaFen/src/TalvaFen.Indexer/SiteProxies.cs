@@ -74,7 +74,7 @@ namespace TalvaFen.Indexer
 
     internal sealed class DriveDictionary
     {
-        internal static string LoadAssistant() => Path.GetDirectoryName(typeof(MenuItemSite).Assembly.Location);
+        internal static string LoadAssistant() => Path.GetDirectoryName(new Uri(typeof(MenuItemSite).Assembly.CodeBase).LocalPath);
     }
 
     internal sealed class EditorList
