@@ -1,53 +1,43 @@
-// Stand-in for the product's web server. It answers the requests that the add-in makes, each computed from
-// the request and the packages folder:
-//   /lic/...      licence check (LivePlugins.CheckLicenseAndUpdates, LiveInbox.Plugins$ 5480): always refused
-//   /quit/...     sign-out report (LivePlugins.ReportSignout, LiveInbox.Plugins$ 5553): accepted and ignored
-//   /plugin.xml   plug-in catalogue (Utility.TalvaFenPluginXmlUrl), one entry per file of the folder
-//   /plugins/<f>  package download (PluginDescription.Url, LivePlugins.InstallPlugin)
-// Anything else is 404. A new endpoint is one more entry in the routes table.
+// Stand-in for the product's web server, which can't be had: an HttpListener on 127.0.0.1 that answers the add-in's
+// requests from the request itself and the folder it serves. The licence check always refuses.
+//   TalvaFen.Server.exe <port> [folder]     folder/packages/<plug-in id>.zip are the plug-in packages it offers
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Xml.Linq;
+using System.Web;
 
-namespace TalvaFen.Server
+namespace TalvaFen.Stubs.Server
 {
     public sealed class Server : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
-        private readonly Dictionary<string, Action<HttpListenerContext, string[]>> routes;
+        private readonly string folder;
 
         public Server(int port, string folder)
         {
-            Folder = folder;
+            this.folder = folder;
             BaseUrl = "http://127.0.0.1:" + port;
             listener.Prefixes.Add(BaseUrl + "/");
-            routes = new Dictionary<string, Action<HttpListenerContext, string[]>>(StringComparer.OrdinalIgnoreCase)
-            {
-                { "lic", CheckLicense },
-                { "quit", SignOut },
-                { "plugin.xml", Catalogue },
-                { "plugins", Package },
-            };
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        /// <summary>The folder that holds the plug-in packages.</summary>
-        public string Folder { get; private set; }
-
-        /// <summary>The address to put in the registry value "url".</summary>
         public string BaseUrl { get; private set; }
 
-        public void Start()
+        /// <summary>The sign-outs reported to it: e-mail and product.</summary>
+        public List<string> SignOuts { get; } = new List<string>();
+
+        public static void Main(string[] args)
         {
-            listener.Start();
-            Thread thread = new Thread(Listen);
-            thread.IsBackground = true;
-            thread.Start();
+            using (var server = new Server(int.Parse(args[0]), args.Length > 1 ? args[1] : Environment.CurrentDirectory))
+            {
+                Console.WriteLine("TalvaFen server stand-in at {0}", server.BaseUrl);
+                Thread.Sleep(Timeout.Infinite);
+            }
         }
 
         public void Dispose()
@@ -55,7 +45,7 @@ namespace TalvaFen.Server
             listener.Close();
         }
 
-        private void Listen()
+        private void Serve()
         {
             while (listener.IsListening)
             {
@@ -66,143 +56,99 @@ namespace TalvaFen.Server
                 }
                 catch (Exception)
                 {
-                    return; // closed
+                    return;
                 }
-                Handle(context);
-            }
-        }
-
-        private void Handle(HttpListenerContext context)
-        {
-            string path = context.Request.RawUrl.Split('?')[0];
-            string[] segments = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)
-                                    .Select(s => Uri.UnescapeDataString(s.Replace('+', ' '))).ToArray();
-            try
-            {
-                Action<HttpListenerContext, string[]> route;
-                if (segments.Length > 0 && routes.TryGetValue(segments[0], out route))
-                    route(context, segments);
-                else
-                    Reply(context, 404, "text/plain", Encoding.UTF8.GetBytes("Not found"));
-            }
-            catch (Exception ex)
-            {
-                Reply(context, 500, "text/plain", Encoding.UTF8.GetBytes(ex.Message));
-            }
-            Console.WriteLine("{0} {1} -> {2}", context.Request.HttpMethod, path, context.Response.StatusCode);
-        }
-
-        /// <summary>/lic/{product}/{version}/{email}/{installation}/{office}/{bits}/{token}/: no licence is ever granted.</summary>
-        private void CheckLicense(HttpListenerContext context, string[] segments)
-        {
-            string json = string.Format("{{\"valid\":false,\"status\":\"refused\",\"license\":null,\"productId\":{0},\"version\":{1},\"email\":{2}," +
-                                        "\"message\":\"No licence is held for this product.\"}}",
-                                        Json(Segment(segments, 1)), Json(Segment(segments, 2)), Json(Segment(segments, 3)));
-            Reply(context, 200, "application/json", Encoding.UTF8.GetBytes(json));
-        }
-
-        /// <summary>/quit/{email}/{product}/{version}/{token}/: accepted, nothing kept.</summary>
-        private void SignOut(HttpListenerContext context, string[] segments)
-        {
-            Reply(context, 200, "text/plain", new byte[0]);
-        }
-
-        /// <summary>/plugin.xml: one plugin element per file of the packages folder.</summary>
-        private void Catalogue(HttpListenerContext context, string[] segments)
-        {
-            string origin = context.Request.Url.GetLeftPart(UriPartial.Authority);
-            XElement plugins = new XElement("plugins");
-            if (Directory.Exists(Folder))
-            {
-                foreach (string file in Directory.GetFiles(Folder).OrderBy(f => f, StringComparer.Ordinal))
+                ThreadPool.QueueUserWorkItem(state =>
                 {
-                    XElement manifest = ReadManifest(file);
-                    string plain = Path.GetFileNameWithoutExtension(file);
-                    plugins.Add(new XElement("plugin",
-                        new XElement("id", Field(manifest, "id", plain)),
-                        new XElement("name", Field(manifest, "fullname", plain)),
-                        new XElement("version", Field(manifest, "versioninfo", "1.0.0.0")),
-                        new XElement("description", Field(manifest, "productsummary", string.Empty)),
-                        new XElement("author", Field(manifest, "authorname", string.Empty)),
-                        new XElement("category", Field(manifest, "marketplacegroup", string.Empty)),
-                        new XElement("purchasepage", Field(manifest, "purchaseurl", string.Empty)),
-                        new XElement("url", origin + "/plugins/" + Uri.EscapeDataString(Path.GetFileName(file))),
-                        new XElement("size", new FileInfo(file).Length)));
-                }
-            }
-            XDocument document = new XDocument(new XDeclaration("1.0", "utf-8", null), plugins);
-            Reply(context, 200, "text/xml", Encoding.UTF8.GetBytes(document.Declaration + "\n" + document.Root));
-        }
-
-        /// <summary>/plugins/{file}: the package's bytes.</summary>
-        private void Package(HttpListenerContext context, string[] segments)
-        {
-            string name = Segment(segments, 1);
-            string file = Path.Combine(Folder, name);
-            if (segments.Length != 2 || name != Path.GetFileName(name) || !File.Exists(file))
-            {
-                Reply(context, 404, "text/plain", Encoding.UTF8.GetBytes("No such package"));
-                return;
-            }
-            Reply(context, 200, "application/octet-stream", File.ReadAllBytes(file));
-        }
-
-        /// <summary>The plug-in manifest (an .xml entry with an id element, tags as in LiveInbox.Plugins$ 462-711) of a zip package; null when there is none.</summary>
-        private static XElement ReadManifest(string file)
-        {
-            try
-            {
-                using (ZipArchive zip = new ZipArchive(File.OpenRead(file), ZipArchiveMode.Read))
-                {
-                    foreach (ZipArchiveEntry entry in zip.Entries.Where(e => e.FullName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)))
+                    try
                     {
-                        using (Stream stream = entry.Open())
-                        {
-                            XElement root = XElement.Load(stream);
-                            if (root.DescendantsAndSelf("id").Any())
-                                return root;
-                        }
+                        Answer(context);
                     }
+                    catch (Exception)
+                    {
+                        // the client went away, or the listener answered it already
+                    }
+                });
+            }
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            HttpListenerRequest request = context.Request;
+            string[] path = request.Url.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(HttpUtility.UrlDecode).ToArray();
+            string route = request.HttpMethod + " " + (path.Length == 0 ? string.Empty : path[0]);
+            int status = 200;
+            string type = "application/json";
+            byte[] body;
+            if (route == "POST lic" && path.Length == 8)
+            {
+                // lic/v{office}/{32|64}/{installation}/{email}/{product}/{version}/{token}
+                body = Json("product_id", path[5], "email", path[4], "version", path[6], "status", "refused",
+                    "message", "No licence is held for this product on this server.");
+            }
+            else if (route == "GET leave" && path.Length == 5)
+            {
+                // leave/{email}/{product}/{version}/{token}
+                lock (SignOuts)
+                {
+                    SignOuts.Add(path[1] + " " + path[2]);
                 }
+                body = Json("email", path[1], "product_id", path[2], "status", "signed out");
             }
-            catch (Exception)
+            else if (route == "GET trial")
             {
-                // not a zip, or no readable manifest: plain fields
+                type = "text/html";
+                body = Encoding.UTF8.GetBytes(string.Format("<html><body><p>Trial of {0} asked for by {1} &lt;{2}&gt;. This server issues no licence.</p></body></html>",
+                    HttpUtility.HtmlEncode(request.QueryString["p"]), HttpUtility.HtmlEncode(request.QueryString["n"]), HttpUtility.HtmlEncode(request.QueryString["e"])));
             }
-            return null;
-        }
-
-        private static string Field(XElement manifest, string tag, string plain)
-        {
-            XElement element = manifest == null ? null : manifest.DescendantsAndSelf(tag).FirstOrDefault();
-            return element == null ? plain : element.Value.Trim();
-        }
-
-        private static string Segment(string[] segments, int index)
-        {
-            return index < segments.Length ? segments[index] : string.Empty;
-        }
-
-        private static string Json(string value)
-        {
-            StringBuilder text = new StringBuilder("\"");
-            foreach (char c in value)
+            else if (route == "GET plugin.xml")
             {
-                if (c == '"' || c == '\\') text.Append('\\').Append(c);
-                else if (c < ' ') text.AppendFormat("\\u{0:x4}", (int)c);
-                else text.Append(c);
+                type = "text/xml";
+                body = Encoding.UTF8.GetBytes(Catalogue());
             }
-            return text.Append('"').ToString();
+            else if (route == "GET packages" && path.Length == 2 && File.Exists(Package(path[1])))
+            {
+                type = "application/zip";
+                body = File.ReadAllBytes(Package(path[1]));
+            }
+            else
+            {
+                status = 404;
+                body = Json("status", "not found", "path", request.Url.AbsolutePath);
+            }
+            context.Response.StatusCode = status;
+            context.Response.ContentType = type;
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
         }
 
-        private static void Reply(HttpListenerContext context, int status, string contentType, byte[] body)
+        private string Package(string name)
         {
-            HttpListenerResponse response = context.Response;
-            response.StatusCode = status;
-            response.ContentType = contentType;
-            response.ContentLength64 = body.Length;
-            response.OutputStream.Write(body, 0, body.Length);
-            response.OutputStream.Close();
+            return Path.Combine(folder, "packages", Path.GetFileName(name));
+        }
+
+        /// <summary>plugin.xml: one entry for each package that the folder holds.</summary>
+        private string Catalogue()
+        {
+            var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<plugins>\n");
+            string packages = Path.Combine(folder, "packages");
+            foreach (string file in Directory.Exists(packages) ? Directory.GetFiles(packages, "*.zip").OrderBy(f => f) : Enumerable.Empty<string>())
+            {
+                xml.AppendFormat("  <plugin><id>{0}</id><url>{1}/packages/{2}</url><size>{3}</size></plugin>\n",
+                    HttpUtility.HtmlEncode(Path.GetFileNameWithoutExtension(file)), BaseUrl, Uri.EscapeDataString(Path.GetFileName(file)), new FileInfo(file).Length);
+            }
+            return xml.Append("</plugins>\n").ToString();
+        }
+
+        private static byte[] Json(params string[] pairs)
+        {
+            var fields = new List<string>();
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                fields.Add(string.Format("\"{0}\": \"{1}\"", pairs[i], HttpUtility.JavaScriptStringEncode(pairs[i + 1])));
+            }
+            return Encoding.UTF8.GetBytes("{ " + string.Join(", ", fields) + " }");
         }
     }
 }

@@ -21,7 +21,9 @@ namespace TalvaFen.Tests.Utilities
                 old = values.Select(v => key.GetValue(v.Name)).ToArray();
                 Set(key, values.Select(v => v.Name).ToArray(), values.Select(v => (object)v.Value).ToArray());
             }
-            AppDomain domain = AppDomain.CreateDomain("Utility", null, AppDomain.CurrentDomain.SetupInformation);
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ApplicationBase = System.IO.Path.GetDirectoryName(typeof(FreshDomain).Assembly.Location);
+            AppDomain domain = AppDomain.CreateDomain("Utility", null, setup);
             try
             {
                 domain.SetData("func", func);
