@@ -1,12 +1,15 @@
 // The Outlook data the ILiveOutlook class gathers for the rest of the program: the profile's stores and folders, the
 // folder indexes and the sent folders. Its callers name it only through MethodTokenStoreService; person records come
 // from the data layer (InboxObjects' ILiveData) when one is set.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Data.Virtuallization.Core;
+using TalvaFen.Teleporter.Virtualization;
 
 namespace TalvaFen.Teleporter
 {
@@ -76,6 +79,141 @@ namespace TalvaFen.Teleporter
             {
                 TalvaFen.Utilities.Utility.Instance.SetPicture(email, "user", new System.IO.MemoryStream(picture));
             }
+        }
+
+        /// <summary>Forgets the folder indexes and the sent folders (the View's "clear all").</summary>
+        internal void Clear()
+        {
+            lock (folderIndexes)
+            {
+                folderIndexes.Clear();
+            }
+            SentFolders.Clear();
+        }
+
+        internal string GetProfileUrl(string email, bool preferKnown) => GetPersonInfoRecord(email)?.website;
+
+        // The View's mail, as Outlook's search folders give it (all of each store's mail, filtered here).
+        private static List<OutlookMailRecord> Mails(Func<OutlookMailRecord, bool> keep)
+        {
+            var outlook = InboxObjects.Instance.OutlookEngine as PartitionSerializerStoreService;
+            if (outlook == null)
+            {
+                return new List<OutlookMailRecord>();
+            }
+            return outlook.SearchAllMail()
+                .SelectMany(folder => new OutlookItemsVirtualCollection<OutlookMailRecord>(new OutlookItemsVirtualCollectionProvider<OutlookMailRecord>(folder)))
+                .Where(mail => mail != null && keep(mail)).OrderByDescending(mail => mail.ReceivedTime).ToList();
+        }
+
+        private static bool Involves(OutlookMailRecord mail, string email) =>
+            string.Equals(mail.FromEmail, email, StringComparison.OrdinalIgnoreCase) || mail.ToAddresses.ContainsKey(email) || mail.CcAddresses.ContainsKey(email);
+
+        private static bool Holds(string text, string keyword) => !string.IsNullOrEmpty(text) && text.IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0;
+
+        private static IEnumerable<AttachmentItem> AttachmentsOf(IEnumerable<OutlookMailRecord> mails) =>
+            mails.SelectMany(mail => (mail.Attachments ?? new List<OutlookAttachmentRecord>()).Select(a => new AttachmentItem(a.FileName, a.Size, a.Position, mail)));
+
+        private static IEnumerable<LinkItem> LinksOf(IEnumerable<OutlookMailRecord> mails) =>
+            mails.SelectMany(mail => (mail.Links ?? new List<string>()).Select(url => new LinkItem(mail.FolderIndex, mail.EntryId, mail.ConversationId, mail.StoreId, mail.Importance,
+                url, new KeyValuePair<string, string>(mail.FromEmail, mail.FromName), mail.Subject, mail.ToAddresses, mail.CcAddresses, mail.BccAddresses, mail.ReceivedTime)));
+
+        private static VirtualCollection<T> Collection<T>(IEnumerable<T> items) => new VirtualCollection<T>(new ListProvider<T>(items.ToList()));
+
+        /// <summary>The person's mails (from, to or copied to the address), their attachments and links.</summary>
+        internal void GetPersonItems(string email, filter filter, ref VirtualCollection<OutlookMailRecord> mails, ref VirtualCollection<AttachmentItem> attachments,
+            ref VirtualCollection<LinkItem> links, System.Threading.CancellationToken token, int pageSize)
+        {
+            List<OutlookMailRecord> found = Mails(mail => Involves(mail, email));
+            mails = Collection(found);
+            attachments = Collection(AttachmentsOf(found));
+            links = Collection(LinksOf(found));
+        }
+
+        internal void GetItemCounts(string email, bool all, ref long mails, ref long attachments, ref long links)
+        {
+            List<OutlookMailRecord> found = Mails(mail => Involves(mail, email));
+            mails = found.Count;
+            attachments = AttachmentsOf(found).Count();
+            links = LinksOf(found).Count();
+        }
+
+        internal void GetMails(string email, ref List<OutlookMailRecord> mails)
+        {
+            mails = Mails(mail => Involves(mail, email));
+        }
+
+        /// <summary>The mails whose subject (first) or body (second) holds the filter's keyword, and the attachments so named.</summary>
+        internal void SearchMails(filter filter, ref VirtualCollection<OutlookMailRecord> subjectMails, ref VirtualCollection<OutlookMailRecord> bodyMails,
+            ref VirtualCollection<AttachmentItem> attachments)
+        {
+            SearchPersonMails(filter, null, filter.Keyword, ref subjectMails, ref bodyMails, ref attachments);
+        }
+
+        /// <summary>The same within the person's mails (all mails for no person).</summary>
+        internal void SearchPersonMails(filter filter, string email, string keyword, ref VirtualCollection<OutlookMailRecord> subjectMails,
+            ref VirtualCollection<OutlookMailRecord> bodyMails, ref VirtualCollection<AttachmentItem> attachments)
+        {
+            List<OutlookMailRecord> found = Mails(mail => string.IsNullOrEmpty(email) || Involves(mail, email));
+            subjectMails = Collection(found.Where(mail => Holds(mail.Subject, keyword)));
+            bodyMails = Collection(found.Where(mail => !Holds(mail.Subject, keyword) && Holds(mail.Body, keyword)));
+            attachments = Collection(AttachmentsOf(found).Where(a => Holds(a.FileName, keyword)));
+        }
+
+        internal void SearchPersonAttachments(filter filter, string email, string keyword, ref VirtualCollection<AttachmentItem> attachments)
+        {
+            attachments = Collection(AttachmentsOf(Mails(mail => string.IsNullOrEmpty(email) || Involves(mail, email))).Where(a => Holds(a.FileName, keyword)));
+        }
+
+        /// <summary>The addresses of the mails that hold the text: their senders, their recipients, and the people the index suggests for it.</summary>
+        internal void SearchPeople(string text, ref List<string> senders, ref List<string> recipients, ref List<string> others)
+        {
+            List<OutlookMailRecord> found = Mails(mail => Holds(mail.Subject, text) || Holds(mail.Body, text) || Holds(mail.FromName, text) || Holds(mail.FromEmail, text));
+            senders = found.Select(mail => mail.FromEmail).Where(a => !string.IsNullOrEmpty(a)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            List<string> known = senders;
+            recipients = found.SelectMany(mail => mail.ToAddresses.Concat(mail.CcAddresses)).Select(r => r.Key).Where(a => !string.IsNullOrEmpty(a))
+                .Distinct(StringComparer.OrdinalIgnoreCase).Where(a => !known.Contains(a, StringComparer.OrdinalIgnoreCase)).ToList();
+            List<string> seen = senders.Concat(recipients).ToList();
+            IEnumerable<PersonInfoRecord> suggested = InboxObjects.Instance.LiveData?.GetPeopleAutoSuggestions(text) ?? new PersonInfoRecord[0];
+            others = suggested.Select(p => p.email).Where(a => !string.IsNullOrEmpty(a) && !seen.Contains(a, StringComparer.OrdinalIgnoreCase)).ToList();
+        }
+
+        /// <summary>
+        /// The people of the person's mails (direct: who shares the mails) or of the person's domain (the others the index knows there).
+        /// </summary>
+        internal List<PersonInfoRecord> GetRelatedPeople(string email, bool direct)
+        {
+            var data = InboxObjects.Instance.LiveData;
+            List<string> shared = Mails(mail => Involves(mail, email))
+                .SelectMany(mail => mail.ToAddresses.Concat(mail.CcAddresses).Select(r => r.Key).Concat(new[] { mail.FromEmail }))
+                .Where(a => !string.IsNullOrEmpty(a) && !string.Equals(a, email, StringComparison.OrdinalIgnoreCase) && (data == null || !data.IsThisMe(a)))
+                .Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            IEnumerable<string> addresses = shared;
+            if (!direct)
+            {
+                string domain = email.Contains("@") ? email.Substring(email.IndexOf('@') + 1) : email;
+                IEnumerable<PersonInfoRecord> sameDomain = data?.GetPeopleAutoSuggestions(domain) ?? new PersonInfoRecord[0];
+                addresses = sameDomain.Select(p => p.email).Where(a => !string.IsNullOrEmpty(a) && !string.Equals(a, email, StringComparison.OrdinalIgnoreCase)
+                    && !shared.Contains(a, StringComparer.OrdinalIgnoreCase));
+            }
+            return addresses.Select(a => GetPersonInfoRecord(a) ?? new PersonInfoRecord { Email = a }).ToList();
+        }
+
+        /// <summary>Hands a VirtualCollection the items of a list.</summary>
+        private sealed class ListProvider<T> : ILiveDataProvider<T>
+        {
+            private readonly List<T> items;
+
+            internal ListProvider(List<T> items)
+            {
+                this.items = items;
+            }
+
+            public int PageSize(object state) => 50;
+
+            public int Count(object state) => items.Count;
+
+            public IList<T> Fetch(int position, int count, object state) => items.Skip(position).Take(count).ToList();
         }
 
         /// <summary>Saves the person's details as their contact in Outlook.</summary>

@@ -172,6 +172,26 @@ namespace TalvaFen.Teleporter
             }
         }
 
+        /// <summary>
+        /// A search folder in each open store over all its mail (the View's data service filters what it shows).
+        /// </summary>
+        internal List<RDOSearchFolder> SearchAllMail()
+        {
+            var folders = new List<RDOSearchFolder>();
+            lock (versionEnabled)
+            {
+                foreach (RDOStore store in cg.Values)
+                {
+                    RDOSearchFolder folder = store.Searches.AddCustom("TalvaFen mail " + ++sequenceNumber);
+                    folder.SearchContainers.Add(store.IPMRootFolder);
+                    folder.IsSearchSubfolders = true;
+                    folder.Start();
+                    folders.Add(folder);
+                }
+            }
+            return folders;
+        }
+
         private void fm()
         {
             lock (versionEnabled)

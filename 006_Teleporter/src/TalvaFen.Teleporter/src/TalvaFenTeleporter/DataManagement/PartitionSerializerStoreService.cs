@@ -12,8 +12,6 @@ using TalvaFen.Logging;
 using TalvaFen.Utilities;
 using System.Windows.Forms;
 using TalvaFen.View.ViewModel;
-using TalvaFen.View.ViewModel.Management;
-using TalvaFen.View.ViewModel.Management.MergeMethods;
 using MailAccount = TalvaFen.Data.Objects.Objects.OutlookEmailAccounts;
 using TalvaFen.Teleporter.Virtualization;
 
