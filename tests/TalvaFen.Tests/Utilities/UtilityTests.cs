@@ -88,14 +88,17 @@ namespace TalvaFen.Tests.Utilities
         [Fact]
         public void UpdateIsNewerOnlyThanTheBuiltVersion()
         {
-            var json = JObject.Parse("{ build: '2.8', linkUrl: 'http://talvafen.test/get', msg: 'Faster search', supportMail: 'help@talvafen.test', type: 'stable' }");
-            var update = Data.Objects.Objects.TalvaFenVersion.ProcessVersion(json);
+            // In a domain of its own, where the test and the add-in bind the same Newtonsoft.Json (the test host holds another).
+            object[] answers = FreshDomain.Run(() =>
+            {
+                var json = JObject.Parse("{ build: '2.8', linkUrl: 'http://talvafen.test/get', msg: 'Faster search', supportMail: 'help@talvafen.test', type: 'stable' }");
+                var update = Data.Objects.Objects.TalvaFenVersion.ProcessVersion(json);
+                Exception missing = Record.Exception(() => Data.Objects.Objects.TalvaFenVersion.ProcessVersion(new JObject { ["build"] = "2.8" }));
+                return new object[] { Utility.Instance.IsVersionNewer(update.Version), update.ReleaseDate, missing != null,
+                    Utility.Instance.IsVersionNewer("2.7.1"), Utility.Instance.IsVersionNewer("next") };
+            });
 
-            Assert.True(Utility.Instance.IsVersionNewer(update.Version));
-            Assert.Equal("Release date not given", update.ReleaseDate);
-            Assert.ThrowsAny<Exception>(() => Data.Objects.Objects.TalvaFenVersion.ProcessVersion(new JObject { ["build"] = "2.8" }));
-            Assert.False(Utility.Instance.IsVersionNewer("2.7.1"));
-            Assert.False(Utility.Instance.IsVersionNewer("next"));
+            Assert.Equal(new object[] { true, "Release date not given", true, false, false }, answers);
         }
 
         [Fact]
