@@ -1,12 +1,15 @@
 // The add-in's start: Outlook's native shim creates this class and calls it through TeleporterInterface. It hands
-// the Outlook application to the Outlook data service (the ILiveOutlook class) and to InboxObjects, hooks the
-// Redemption events through the class's GetEvents, and releases it all on Terminate. The side pane and the
-// indexer thread join here with their own issues, the ribbon, about, store, inspector and plug-in members with
-// PluginCore (LivePlugins).
+// the Outlook application to the Outlook data service (the ILiveOutlook class), to InboxObjects and to PluginCore,
+// hooks the Redemption events through the class's GetEvents, loads the plug-ins, forwards the ribbon, about, store
+// and inspector calls to LivePlugins, and releases it all on Terminate. The side pane (selection, inspector panes,
+// ItemSend) and the indexer thread join here with their own issues.
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using TalvaFen.Data.Objects;
 using TalvaFen.Logging;
+using TalvaFen.PluginCore;
+using TalvaFen.PluginCore.Structures;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Teleporter
@@ -20,8 +23,11 @@ namespace TalvaFen.Teleporter
         public void SetApplication(object _application, object _explorer)
         {
             Outlook.Application application = (Outlook.Application)_application;
+            int version = int.Parse(application.Version.Split('.')[0]);
             PartitionSerializerStoreService.Instance.OutlookApplication = application;
-            InboxObjects.Instance.SetOutlookInterface(int.Parse(application.Version.Split('.')[0]), PartitionSerializerStoreService.Instance);
+            InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
+            PluginServices.GetInstance.ApplicationObject = PartitionSerializerStoreService.Instance;
+            PluginServices.GetInstance.OfficeVersion = version;
         }
 
         public void Initiallize(int version, object ctp)
@@ -30,6 +36,11 @@ namespace TalvaFen.Teleporter
             {
                 InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
                 PartitionSerializerStoreService.Instance.LoadAssistant(null, null, null, null, null, null, null, null, null, null, null, null);
+                string plugins = PluginServices.GetPluginsFolder();
+                if (Directory.Exists(plugins))
+                {
+                    LivePlugins.Instance.LoadPlugins(plugins);
+                }
                 initialized = true;
             }
             catch (Exception ex)
@@ -49,6 +60,9 @@ namespace TalvaFen.Teleporter
             {
                 PartitionSerializerStoreService.Instance.FreeBookmark(null, null, null, null, null, null, null, null, null, null, null, null);
                 PartitionSerializerStoreService.Instance.Dispose();
+                LivePlugins.Instance.Destroy();
+                LivePlugins.Instance.Dispose();
+                PluginServices.GetInstance.ApplicationObject = null;
             }
             catch (Exception ex)
             {
@@ -63,6 +77,7 @@ namespace TalvaFen.Teleporter
 
         public void OnNewInspector(object ctp)
         {
+            LivePlugins.Instance.OnNewInspector(ctp);
         }
 
         public void OnCloseInspector(object ctp)
@@ -71,53 +86,63 @@ namespace TalvaFen.Teleporter
 
         public void ShowAboutBox(int outlookVersion)
         {
+            LivePlugins.Instance.ShowAboutBox(outlookVersion);
         }
 
         public void ShowAppStore()
         {
+            LivePlugins.Instance.ShowMarketPlace(PluginInstalled, null, null);
+        }
+
+        private static bool PluginInstalled(License license)
+        {
+            LoggingHelper.Instance.InfoFormat("Plug-in {0} installed from the store", license.Name);
+            return license.Activator != null;
         }
 
         public string OnGetCustomUI(string ribbonID)
         {
-            return null;
+            return LivePlugins.Instance.GetCustomUI(ribbonID);
         }
 
         public void OnRibbonLoad(object pObjRibbinUI)
         {
+            LivePlugins.Instance.OnGetRibbonUI(pObjRibbinUI);
         }
 
         public void OnGetAction(object pObjRibbonCtrl)
         {
+            LivePlugins.Instance.OnGetAction(pObjRibbonCtrl);
         }
 
         public string GetRibbonImage(object pObjRibbonCtrl)
         {
-            return null;
+            return LivePlugins.Instance.OnGetRibbonImage(pObjRibbonCtrl) as string;
         }
 
         public bool GetVisible(object pObjRibbonCtrl)
         {
-            return false;
+            return LivePlugins.Instance.OnGetVisible(pObjRibbonCtrl);
         }
 
         public string GetScreenTip(object pObjRibbonCtrl)
         {
-            return null;
+            return LivePlugins.Instance.OnGetScreenTip(pObjRibbonCtrl);
         }
 
         public string GetDescription(object pObjRibbonCtrl)
         {
-            return null;
+            return LivePlugins.Instance.OnGetDescription(pObjRibbonCtrl);
         }
 
         public string GetContent(object pObjRibbonCtrl)
         {
-            return null;
+            return LivePlugins.Instance.OnGetContent(pObjRibbonCtrl);
         }
 
         public string GetTitle(object pObjRibbonCtrl)
         {
-            return null;
+            return LivePlugins.Instance.OnGetTitle(pObjRibbonCtrl);
         }
     }
 }

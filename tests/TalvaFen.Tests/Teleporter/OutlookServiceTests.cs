@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Microsoft.Win32;
 using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Stubs.Outlook;
 using TalvaFen.Teleporter.Virtualization;
+using TalvaFen.Tests.Plugins;
 using Xunit;
 
 namespace TalvaFen.Tests.Teleporter
@@ -27,6 +31,33 @@ namespace TalvaFen.Tests.Teleporter
             Assert.False(host.Outlook.IsInitialized());
             host.Begin();
             Assert.True(host.Start.IsTalvaFenInitiallized());
+        }
+
+        [Fact]
+        public void PluginsOfTheFolderAreLoadedAndServeTheRibbonThroughTheStart()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(host.Folder, "plugins")).FullName, id = Guid.NewGuid().ToString();
+            File.WriteAllText(Path.Combine(folder, id + ".xml"), string.Format(
+                "<plugin><id>{0}</id><app_name>Test plug-in</app_name><file_name>{1}</file_name><is_enabled>true</is_enabled><has_tab>false</has_tab></plugin>",
+                id, typeof(TestPlugin).Assembly.Location));
+            host.Start.Terminate();
+            TestPlugin.Calls.Clear();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\TalvaFen"))
+            {
+                key.SetValue("PluginDirectory", folder);
+                host.Begin();
+                key.DeleteValue("PluginDirectory");
+            }
+
+            string ui = host.Start.OnGetCustomUI("Microsoft.Outlook.Explorer");
+            host.Start.OnGetAction(new RibbonControl("TestButton"));
+            bool visible = host.Start.GetVisible(new RibbonControl("TestGroup"));
+            host.Start.Terminate();
+            host.Begin();
+
+            Assert.Contains("<button id=\"TestButton\" onAction=\"OnAction\" />", ui);
+            Assert.True(visible);
+            Assert.Equal(new[] { "Init 16", "OnGetAction TestButton", "Destroy" }, TestPlugin.Calls);
         }
 
         [Fact]
