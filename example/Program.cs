@@ -56,7 +56,8 @@ namespace TalvaFen.Example
 
         private static void Print(string member, object result)
         {
-            Console.WriteLine(member + ": " + (result ?? "(none)"));
+            string text = Convert.ToString(result);
+            Console.WriteLine(member + ": " + (text.Length > 0 ? text : "(none)"));
         }
     }
 }
