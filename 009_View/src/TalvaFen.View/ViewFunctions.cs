@@ -110,7 +110,7 @@ namespace TalvaFen.View
     {
         internal static LicenseValidationResult ToValidationResult(PermissionsV2 permissions)
         {
-            return permissions.IsValid ? LicenseValidationResult.VALID : LicenseValidationResult.INVALID;
+            return permissions.IsValid() ? LicenseValidationResult.VALID : LicenseValidationResult.INVALID;
         }
 
         /// <summary>Whether the licence limits the product (it is not active, as a trial's may be).</summary>

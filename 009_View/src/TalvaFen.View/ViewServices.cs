@@ -857,3 +857,23 @@ namespace TalvaFen.View
         }
     }
 }
+
+namespace TalvaFen.PluginCore.Structures
+{
+    /// <summary>
+    /// The View's names for a loaded plug-in: its id and name, its type and instance, the panel it hands the host
+    /// (shown full screen, or as a tab when it is a tab item) and whether it declares an integration type.
+    /// </summary>
+    public partial class License
+    {
+        public string PluginId => Id;
+        public string PluginName => Name;
+        public string PluginContract => Id;
+        public Type PluginType => DatabaseType;
+        public object PluginInstance => Activator;
+        public System.Windows.UIElement PluginMainView => PanelControl as System.Windows.UIElement;
+        public System.Windows.Controls.TabItem PluginTabbedView => PanelControl as System.Windows.Controls.TabItem;
+        public bool IsTabbedPluginUIAvailable => PanelControl is System.Windows.Controls.TabItem;
+        public bool IsInboxIntegration => !string.IsNullOrEmpty(Category);
+    }
+}

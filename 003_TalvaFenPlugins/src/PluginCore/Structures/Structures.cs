@@ -16,7 +16,7 @@ namespace TalvaFen.PluginCore.Structures
     /// <summary>
     /// A plug-in as its manifest describes it, and, once loaded, its instance and the parts it hands the host.
     /// </summary>
-    public class License : ICloneable
+    public partial class License : ICloneable
     {
         public string PluginFilePath { get; set; }
         public string Id { get; set; }
@@ -105,6 +105,16 @@ namespace TalvaFen.PluginCore.Structures
         public string Company { get; set; }
         public string Expires { get; set; }
         public string Key { get; set; }
+        public int AllowedCopies { get; set; }
+        public int AllowedDays { get; set; } = -1;
+        public string PluginType { get; set; }
+
+        /// <summary>The View's names for the licence type, end date, days to run and product.</summary>
+        public string TrialLabel => LicenseType;
+        public string AllowedExpirationDate => Expires;
+        public int TrialDays => AllowedDays;
+        public string GetProductId() => ProductId;
+        public string GetEmailDomain() => ProductId;
 
         public PermissionsV2()
         {
@@ -143,6 +153,9 @@ namespace TalvaFen.PluginCore.Structures
                 Company = read.Company;
                 Expires = read.Expires;
                 Key = read.Key;
+                AllowedCopies = read.AllowedCopies;
+                AllowedDays = read.AllowedDays;
+                PluginType = read.PluginType;
             }
             catch (Exception e)
             {
@@ -176,9 +189,32 @@ namespace TalvaFen.PluginCore.Structures
         public string Status { get; set; }
         public string Expires { get; set; }
         public string Signature { get; set; }
+        public string Name { get; set; }
+        public string Edition { get; set; }
+        public int Copies { get; set; }
+        public int Days { get; set; } = -1;
+        public List<string> linkedInIds { get; set; } = new List<string>();
+        public List<string> socialNetworkAccessOrder { get; set; } = new List<string>();
+        public List<string> accountsOrder { get; set; } = new List<string>();
+        public List<string> emailAddresses { get; set; } = new List<string>();
+        public List<string> mailAccesses { get; set; } = new List<string>();
+
+        /// <summary>The View's names for the accounts' count, licence type, copies, days, edition, end date and product.</summary>
+        public int GetFolderClasses() => accountsOrder.Count;
+        public string TrialLabel() => LicenseType;
+        public int AllowedCopies() => Copies;
+        public int AllowedDays() => Days;
+        public int TrialDays() => Days;
+        public string EditionType() => Edition;
+        public string ExpirationDate() => Expires;
+        public string ProductIdentifier() => ProductId;
+        public string GetMarketplaceId() => ProductId;
+        public bool IsRenewable() => string.Equals(Status, "revoked", StringComparison.OrdinalIgnoreCase);
 
         public bool Load(JObject license)
         {
+            // the keys named as the members (name, edition, copies, days, linkedInIds, ...) fill them
+            Newtonsoft.Json.JsonConvert.PopulateObject(license.ToString(), this);
             ProductId = (string)license["product_id"];
             ProductName = (string)license["product_name"];
             LicenseType = (string)license["license_type"];

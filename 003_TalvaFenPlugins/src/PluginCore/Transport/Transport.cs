@@ -34,6 +34,7 @@ namespace TalvaFen.PluginCore.Transport
             TEXT,
             Text = TEXT,
             Form = TEXT,
+            Param = TEXT,
         };
 
         Dictionary<IAsyncResult, TransportData> pendingRequests = new Dictionary<IAsyncResult, TransportData>();
