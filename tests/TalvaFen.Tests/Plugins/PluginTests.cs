@@ -8,6 +8,7 @@ using Xunit;
 
 namespace TalvaFen.Tests.Plugins
 {
+    [Collection("Registry")] // the start's tests drive the same LivePlugins singleton, TestPlugin and HKCU
     public class PluginTests : IDisposable
     {
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;

@@ -67,8 +67,9 @@ namespace TalvaFen.Tests.Teleporter
         }
     }
 
-    [CollectionDefinition("Outlook")]
-    public sealed class OutlookCollection : ICollectionFixture<OutlookHost>
+    // The tests that write HKCU or drive the add-in's singletons (the start, LivePlugins) run one after another, beside this host.
+    [CollectionDefinition("Registry")]
+    public sealed class RegistryCollection : ICollectionFixture<OutlookHost>
     {
     }
 }

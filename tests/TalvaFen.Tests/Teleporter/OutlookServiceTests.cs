@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TalvaFen.Tests.Teleporter
 {
-    [Collection("Outlook")]
+    [Collection("Registry")]
     public class OutlookServiceTests
     {
         private readonly OutlookHost host;
