@@ -15,6 +15,7 @@ using TalvaFen.Data.Objects;
 // to COM components.  If you need to access a type in this assembly from 
 // COM, set the ComVisible attribute to true on that type.
 [assembly: ComVisible(false)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TalvaFen.Tests")]
 
 // Version information for an assembly consists of the following four values:
 //
