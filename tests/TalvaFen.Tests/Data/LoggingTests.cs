@@ -1,10 +1,14 @@
 using System;
 using System.IO;
 using TalvaFen.Logging;
+using TalvaFen.Tests.Utilities;
 using Xunit;
 
 namespace TalvaFen.Tests.DataObjects
 {
+    /// <summary>
+    /// In a domain whose base is the add-in's folder, as the add-in's own domain in Outlook (the test runner's is the test host's).
+    /// </summary>
     public class LoggingTests
     {
         private static string Log()
@@ -19,31 +23,31 @@ namespace TalvaFen.Tests.DataObjects
         [Fact]
         public void MessagesGoToTheLogFileInLogsBesideTheAddin()
         {
-            LoggingHelper.Instance.InfoFormat("indexed {0} mails", 42);
+            string[] answer = FreshDomain.Run(() =>
+            {
+                LoggingHelper.Instance.InfoFormat("indexed {0} mails", 42);
+                return new[] { Path.GetDirectoryName(LoggingHelper.Instance.LogFilePath), Path.GetFileName(LoggingHelper.Instance.LogFilePath), Log() };
+            });
 
-            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"), Path.GetDirectoryName(LoggingHelper.Instance.LogFilePath));
-            Assert.StartsWith("Log_", Path.GetFileName(LoggingHelper.Instance.LogFilePath));
-            Assert.Contains("[INFO]  LoggingHelper - indexed 42 mails", Log());
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(LoggingHelper).Assembly.Location), "Logs"), answer[0]);
+            Assert.StartsWith("Log_", answer[1]);
+            Assert.Contains("[INFO]  LoggingHelper - indexed 42 mails", answer[2]);
         }
 
         [Fact]
         public void DebugMessagesAreWrittenOnlyOnceDebugLogsAreEnabled()
         {
-            bool was = LoggingHelper.Instance.IsDebugEnabled;
-            try
+            string log = FreshDomain.Run(() =>
             {
                 LoggingHelper.Instance.EnableDebugLogs(false);
                 LoggingHelper.Instance.DebugFormat("debug while off");
                 LoggingHelper.Instance.EnableDebugLogs(true);
                 LoggingHelper.Instance.DebugFormat("debug while on");
-            }
-            finally
-            {
-                LoggingHelper.Instance.EnableDebugLogs(was);
-            }
+                return Log();
+            });
 
-            Assert.DoesNotContain("debug while off", Log());
-            Assert.Contains("debug while on", Log());
+            Assert.DoesNotContain("debug while off", log);
+            Assert.Contains("debug while on", log);
         }
     }
 }
