@@ -762,6 +762,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class DiskContext
 	{
+		internal static string AddView(string a, string b, string c, string d) => string.Concat(a, b, c, d);
 		#region reservations
 		internal static readonly DiskContext reasonDisposed;
 		#endregion
@@ -932,6 +933,7 @@ namespace TalvaFen.Data.Objects
 	
 	internal sealed class DockingPaneSite
 	{
+		internal static string LoadAssistant(System.IFormatProvider a, string b, object[] c) => string.Format(a, b, c);
 		#region reservations
 		internal static readonly DockingPaneSite reasonDisposed;
 		#endregion
@@ -1005,6 +1007,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class DomainService
 	{
+		internal static string AddView(string a, int b) => a.Substring(b);
 		#region reservations
 		protected internal static readonly DomainService reasonDisposed;
 		#endregion
@@ -1413,6 +1416,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class FileQueue
 	{
+		internal static string AddView(string a, object b) => string.Format(a, b);
 		#region reservations
 		internal static readonly FileQueue reasonDisposed;
 		#endregion
@@ -1749,6 +1753,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class IconFactory
 	{
+		internal static string AddView(string a) => a.Trim();
 		#region reservations
 		protected internal static readonly IconFactory reasonDisposed;
 		#endregion

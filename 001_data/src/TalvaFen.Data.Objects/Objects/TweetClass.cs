@@ -94,7 +94,7 @@ namespace TalvaFen.Data.Objects.Objects
         public string NotificationMessage
         {
             get { return _notificationMessage; }
-            private set
+            internal set
             {
                 _notificationMessage = value;
                 OnPropertyChanged(OutlineOptions.AddView(10733));

@@ -19,4 +19,24 @@ namespace TalvaFen.Data.Objects
     {
         internal static bool AddView(object a, object b) => ReferenceEquals(a, b);
     }
+
+    internal sealed class AddinQueue
+    {
+        internal static int AddView(string a, string b, System.StringComparison c) => a.IndexOf(b, c);
+    }
+
+    internal sealed class AssemblyToken
+    {
+        internal static int AddView(ref System.DateTime a) => a.Hour;
+    }
+
+    internal sealed class ControlOptions
+    {
+        internal static void AddView(Objects.Tweet a, string b) => a.NotificationMessage = b;
+    }
+
+    internal sealed class ClientEventArgs
+    {
+        internal static object[] LoadAssistant(int a) => new object[a];
+    }
 }

@@ -7,6 +7,7 @@
       internal static readonly StoreManager logInstance;
     }
     internal sealed class StoreOptions{
+      internal static System.DateTime AddView(ref System.DateTime a) => a.ToLocalTime();
       internal static readonly StoreOptions reasonDisposed;
     }
     internal sealed class StoreResolver{
@@ -222,6 +223,7 @@
       internal static readonly TextFileQueue reasonDisposed;
     }
     internal sealed class TextFileScope{
+      internal static string AddView(ref System.DateTime a, string b) => a.ToString(b);
       internal static readonly TextFileScope reasonDisposed;
     }
     internal sealed class TextFileSerializer{
@@ -325,6 +327,7 @@
       protected internal static readonly TreeNodeSet reasonDisposed;
     }
     internal sealed class TreeNodeSettings{
+      internal static string AddView(Objects.Tweet a) => a.Id;
       internal static readonly TreeNodeSettings reasonDisposed;
     }
     internal sealed class TreeNodeStack{
