@@ -27,7 +27,7 @@ namespace TalvaFen.Data.Objects
 
     internal sealed class AssemblyToken
     {
-        internal static int AddView(ref System.DateTime a) => a.Hour;
+        internal static int AddView(ref System.DateTime a) => a.Day;
     }
 
     internal sealed class ControlOptions
