@@ -185,6 +185,7 @@ namespace TalvaFen.Teleporter {
         {
           this.application = value;
           defaultProfileStamp = ServerDesignerStoreService.LoadAssistant();
+          currentProfileName = this.LoadAssistant().ProfileName;
         }
         else
         {

@@ -18,6 +18,9 @@ namespace Interop.TalvaFenHelper
         internal event IRDOStoresEvents_StoreAddEventHandler StoreAdded;
         private int sequence;
 
+        /// <summary>The Outlook profile that the mailbox is opened under.</summary>
+        public string ProfileName { get; set; } = "Outlook";
+
         public IList<RDOStore> Stores { get { lock (Sync) return StoreList.ToList(); } }
 
         public RDOStore DefaultStore { get { lock (Sync) return StoreList.FirstOrDefault(); } }

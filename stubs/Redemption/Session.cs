@@ -26,6 +26,8 @@ namespace Interop.TalvaFenHelper
 
         public bool LoggedOn => box != null;
 
+        public string ProfileName => Mailbox.ProfileName;
+
         public RDOStores Stores => stores ?? (stores = new RDOStores(Mailbox));
 
         public RDOAddressBook AddressBook => new RDOAddressBook(Mailbox);

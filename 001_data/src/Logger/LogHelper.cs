@@ -489,11 +489,6 @@ namespace TalvaFen.Logging
             this.InfoFormat(format, args);
         }
 
-        public void Debug(string format, params object[] args)
-        {
-            this.DebugFormat(format, args);
-        }
-
         public void Trace(string format, params object[] args)
         {
             this.TraceFormat(format, args);
@@ -607,6 +602,18 @@ namespace TalvaFen.Logging
                     writer.WriteLine(sb.ToString());
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// The View's face of DebugFormat. An extension, so that a call with the message alone (such as the
+    /// this.Debug(format) of the *Format methods' catch blocks) still reaches Debug(object), as written.
+    /// </summary>
+    public static class LoggingHelperExtensions
+    {
+        public static void Debug(this LoggingHelper log, string format, params object[] args)
+        {
+            log.DebugFormat(format, args);
         }
     }
 }

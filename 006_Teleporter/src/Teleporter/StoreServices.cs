@@ -1310,7 +1310,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class NetworkStreamStoreService
     {
-        internal static string LoadAssistant(RDOFolder e) => e.StoreID;
+        internal static string LoadAssistant(RDOFolder e) => e.Name;
     }
 
     internal sealed class NodeAttributeStoreService
@@ -1445,7 +1445,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class PageAttributeStoreService
     {
-        internal static string LoadAssistant(RDOFolder e) => e.StoreID;
+        internal static string LoadAssistant(RDOFolder e) => e.Name;
     }
 
     internal sealed class PageHelperStoreService

@@ -49,5 +49,20 @@ namespace TalvaFen.Tests.DataObjects
             Assert.DoesNotContain("debug while off", log);
             Assert.Contains("debug while on", log);
         }
+
+        [Fact]
+        public void ABadFormatIsLoggedAsWrittenAndLoggingGoesOn()
+        {
+            string log = FreshDomain.Run(() =>
+            {
+                LoggingHelper.Instance.EnableDebugLogs(true);
+                LoggingHelper.Instance.DebugFormat("bad format {1}", "one");
+                LoggingHelper.Instance.DebugFormat("after {0}", "it");
+                return Log();
+            });
+
+            Assert.Contains("bad format {1}", log);
+            Assert.Contains("after it", log);
+        }
     }
 }

@@ -80,6 +80,36 @@ namespace TalvaFen.Tests.Teleporter
         }
 
         [Fact]
+        public void EachProfileKeepsItsOwnAccounts()
+        {
+            var other = new Interop.TalvaFenHelper.Mailbox { ProfileName = "Second" };
+            other.AddStore("Work", "dave@example.org");
+            host.Outlook.GetAssociatedEmailAddresses();
+            host.Start.Terminate();
+            var outlook = new Application(other);
+            host.Start.SetApplication(outlook, outlook.ActiveExplorer());
+            host.Start.Initiallize(16, null);
+            List<OutlookEmailAccounts> second = host.Outlook.GetAssociatedEmailAddresses();
+            string profile = host.Outlook.CurrentProfileName;
+            host.Start.Terminate();
+            host.Begin();
+
+            Assert.Equal("Second", profile);
+            Assert.Equal("dave@example.org", Assert.Single(second).EmailAddress);
+            Assert.Equal("alice@example.com", Assert.Single(host.Outlook.GetAssociatedEmailAddresses()).EmailAddress);
+        }
+
+        [Fact]
+        public void FolderTreeNamesEachFolder()
+        {
+            ((TalvaFen.Teleporter.PartitionSerializerStoreService)host.Outlook).LoadAssistant(null, null, null, null, null, null, null, null, null, null, null, null);
+
+            StoreClass store = Assert.Single(TalvaFen.Teleporter.OutlookDataService.Instance.Stores);
+            Assert.Contains("Inbox", store.Flatten().Select(f => f.FolderName));
+            Assert.Contains("Sent Items", store.Flatten().Select(f => f.FolderName));
+        }
+
+        [Fact]
         public void AttachmentIsSavedToDisk()
         {
             string path = Path.Combine(host.Folder, "plan.bin");

@@ -407,7 +407,7 @@ namespace TalvaFen.Plugins
 	internal sealed class StoreTreeAddinManager
 	{
 		protected internal static readonly StoreTreeAddinManager reasonDisposed;
-		internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.Debug(f, g);
+		internal static void AddView(TalvaFen.Logging.LoggingHelper e, string f, object[] g) => e.DebugFormat(f, g);
 	}
 	internal sealed class StreamDesignerAddinManager
 	{
