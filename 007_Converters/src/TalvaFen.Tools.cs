@@ -10,7 +10,7 @@ namespace EvneZa.InstallHelpers {
                 LoggingHelper.Instance.Log("Registering Toolbox Controls");
 
                 bool needsRegistration = false;
-                foreach (Tuple<string, string> control in d)
+                foreach (Tuple<string, string> control in extensionAssociations)
                 {
                     string controlName = control.Item1;
                     string controlType = control.Item2;
@@ -80,7 +80,7 @@ namespace EvneZa.InstallHelpers {
                     }
                 }
 
-                foreach (Tuple<string, string, string, string, string> extension in f)
+                foreach (Tuple<string, string, string, string, string> extension in openWithExtensionPairs)
                 {
                     string extensionName = extension.Item1;
                     string extensionValue = extension.Item2;
@@ -177,7 +177,7 @@ namespace EvneZa.InstallHelpers {
                     }
                 }
 
-                foreach (Tuple<string, string> entry in g)
+                foreach (Tuple<string, string> entry in reversedExtensionAssociations)
                 {
                     string entryName = entry.Item1;
                     string entryValue = entry.Item2;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using TalvaFen.Utilities;
 using TalvaFen.Logging;
 
 namespace TalvaFen.Tools

@@ -1,9 +1,5 @@
 using ControlzEx.Theming;
 using ICSharpCode.AvalonEdit;
-using TalvaFen.Tools.Controls;
-using TalvaFen.Tools.Helpers;
-using TalvaFen.Tools.Messaging;
-using TalvaFen.Tools.Messaging.Messages;
 using TalvaFen.Tools.Models;
 using TalvaFen.Tools.ValidatorViewModel;
 using MahApps.Metro.Controls.Dialogs;

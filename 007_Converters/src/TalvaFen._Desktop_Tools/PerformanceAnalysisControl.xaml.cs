@@ -1,9 +1,5 @@
 using IniParser;
 using IniParser.Model;
-using TalvaFen.Tools.Controls;
-using TalvaFen.Tools.FluentWizard.Objects;
-using TalvaFen.Tools.Messaging;
-using TalvaFen.Tools.Messaging.Messages;
 using TalvaFen.Tools.Models.PerfmonParser;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;

@@ -5,6 +5,14 @@ using System.Windows.Controls.Primitives;
 
 namespace TalvaFen.Tools
 {
+    public partial class CustomProgressDialog : UserControl
+    {
+        public CustomProgressDialog()
+        {
+            InitializeComponent();
+        }
+    }
+
     internal sealed class ActivatorAttributeSymbolLayout
     {
         internal static object[] AddView(int length)

@@ -6,7 +6,6 @@ using System.Windows.Controls.Primitives;
 using TalvaFen.Tools;
 using System.Security.Cryptography;
 using TalvaFen.Logging;
-using TalvaFen.Utilities;
 using Newtonsoft.Json.Linq;
 
 namespace TalvaFen.Tools

@@ -121,6 +121,22 @@ namespace TalvaFen.Logging
             }
         }
 
+        /// <summary>
+        /// Put a message to the log file; the message is a format only when arguments follow it.
+        /// </summary>
+        public void Log(string format, params object[] args)
+        {
+            this.WriteToLogFile(args.Length == 0 ? format.Replace("{", "{{").Replace("}", "}}") : format, args);
+        }
+
+        /// <summary>
+        /// Put a message and the exception that ended an operation to the log file.
+        /// </summary>
+        public void LogException(string message, Exception ex)
+        {
+            this.Dump(message, ex);
+        }
+
         private void WriteToLogFile(string format, object[] args)
         {
             lock (locker)

@@ -16,11 +16,9 @@ using EvneZa.InstallHelpers;
 using TalvaFen.Logging;
 using TalvaFen.Tools.Components;
 using TalvaFen.Tools.Objects;
-using TalvaFen.Utilities;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using FirstFloor.ModernUI.Windows.Controls;
-using TalvaFen.Tools.Forms;
 
 namespace TalvaFen.Tools.ValidatorViewModel
 {

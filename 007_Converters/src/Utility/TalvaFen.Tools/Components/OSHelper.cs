@@ -114,6 +114,12 @@ namespace TalvaFen.Tools.Components
             }
         }
 
+        public static bool IsWin7OrHigher()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            return os.Platform == PlatformID.Win32NT && os.Version >= new Version(6, 1);
+        }
+
         public static bool IsAdministrator()
         {
             return new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
