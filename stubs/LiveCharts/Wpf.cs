@@ -1,6 +1,6 @@
 // Stand-in for LiveCharts.Wpf (namespace LiveCharts.Wpf), which no registry serves. Only what 009 names: the column
-// series that SetUiCommon builds, the chart control that the Charts view shows them in, and the tooltip interface and
-// data that LiveChartTooltip implements and shows.
+// series that SetUiCommon builds, the chart control that the Charts view shows them in (with its tooltip), and the
+// tooltip interface and data that LiveChartTooltip implements and shows.
 using System;
 using System.Collections;
 using System.Windows.Controls;
@@ -18,6 +18,8 @@ namespace LiveCharts.Wpf
             get { return (SeriesCollection)GetValue(SeriesProperty); }
             set { SetValue(SeriesProperty, value); }
         }
+
+        public UserControl DataTooltip { get; set; }
     }
 
     public class ColumnSeries : Control, ISeriesView
