@@ -69,6 +69,22 @@ namespace TalvaFen.View
             return found ?? new List<ContactItem>();
         }
 
+        /// <summary>
+        /// Forgets the people looked up and the social records read (the sign-in screens' clear cache); they are read
+        /// again as the View asks for them. The progress callback hears when it is done.
+        /// </summary>
+        internal void ClearCache(TalvaFenViewModel model, Action<string> progress)
+        {
+            lock (byKeyword)
+            {
+                byKeyword.Clear();
+            }
+            GlobalCache.LinkedInRecords.Clear();
+            GlobalCache.TwitterRecords.Clear();
+            GlobalCache.FacebookRecords.Clear();
+            progress("The cache is cleared.");
+        }
+
         internal ObservableCollection<ContactItem> GetAllContacts()
         {
             ObservableCollection<ContactItem> contacts = TalvaFenViewModel.Instance.Contacts;
@@ -238,6 +254,12 @@ namespace TalvaFen.View
         internal static void WithDataSource(this System.Windows.Controls.ItemsControl list, IEnumerable items)
         {
             list.ItemsSource = items;
+        }
+
+        /// <summary>The other version's name of an information line with its arguments.</summary>
+        internal static void LogPath(this LoggingHelper logger, string format, params object[] args)
+        {
+            logger.InfoFormat(format, args);
         }
     }
 
@@ -670,6 +692,26 @@ namespace TalvaFen.View
     /// <summary>The selected person and the theme's resources, as the chart code reads them.</summary>
     internal static class Utils
     {
+        internal static string GetString(object value)
+        {
+            return value == null ? null : value.ToString();
+        }
+
+        internal static TalvaFenViewModel GetTalvaFenConnectorViewModel()
+        {
+            return TalvaFenViewModel.Instance;
+        }
+
+        internal static ContactCache GetLiveCacheService()
+        {
+            return AppContext.Instance.CacheService;
+        }
+
+        internal static LoggingHelper GetLoggingHelper()
+        {
+            return LoggingHelper.Instance;
+        }
+
         internal static PersonInfoRecord GetCurrentPersonInfo()
         {
             return GlobalCache.GetMailContactsRecord(LoggingHelper.Instance, TalvaFenViewModel.Instance.SelectedUserEmail);

@@ -113,6 +113,20 @@ namespace TalvaFen.View
     /// <summary>
     /// The sign-in request's constants: the server path, the device pass code and the fingerprint format.
     /// </summary>
+    /// <summary>The sign-in's pages on the product's web site (the sign-in screens' reset password and manual sign-in).</summary>
+    internal static class TalvaFenGraphApi
+    {
+        internal static string ResetPasswordUrl
+        {
+            get { return TalvaFen.Utilities.Utility.Instance.TalvaFenServerUrl + "/reset"; }
+        }
+
+        internal static string AuthorizationManualUrl
+        {
+            get { return TalvaFen.Utilities.Utility.Instance.TalvaFenServerUrl + Signin_Constants.AuthServerUrl; }
+        }
+    }
+
     internal static class Signin_Constants
     {
         internal const string AuthServerUrl = "/signin";

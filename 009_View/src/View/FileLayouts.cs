@@ -142,6 +142,16 @@ namespace TalvaFen.View
         internal static void LoadAssistant(TalvaFen.Teleporter.OutlookDataService e) => e.Clear();
     }
 
+    internal sealed class BitmapAttributeFileLayout
+    {
+        internal static void LoadAssistant(TalvaFen.View.Commanding.IndexerController e, string f) => e.NotifyPropertyChanged(f);
+    }
+
+    internal sealed class BitmapOptionsFileLayout
+    {
+        internal static void LoadAssistant(TalvaFen.View.Commanding.IndexerController e, string f) => e.FolderToCancel = f;
+    }
+
     internal sealed class BookmarkAttributeFileLayout
     {
         internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.SystemMessages e) => e.Url;
@@ -230,6 +240,11 @@ namespace TalvaFen.View
     internal sealed class ConfigProviderFileLayout
     {
         internal static void LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e, TalvaFen.Data.Virtuallization.Core.VirtualCollection<TalvaFen.Data.Objects.Objects.OutlookMailRecord> f) => e.SetConversationList(f);
+    }
+
+    internal sealed class ConnectionTypeFileLayout
+    {
+        internal static TalvaFen.View.Commanding.IndexerController LoadAssistant() => new TalvaFen.View.Commanding.IndexerController();
     }
 
     internal sealed class ContextCollectionFileLayout

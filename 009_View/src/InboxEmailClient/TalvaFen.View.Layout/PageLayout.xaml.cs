@@ -492,6 +492,7 @@ namespace TalvaFen.View
 
     internal sealed class ProcessEventArgsFileLayout
     {
+        internal static void LoadAssistant(TalvaFen.View.Commanding.IndexerController e, bool f) => e.ShowStatusWindow = f;
         internal static readonly ProcessEventArgsFileLayout rootValues;
     }
 

@@ -125,6 +125,7 @@ namespace TalvaFen.View.Controller
 
         public void Shutdown()
         {
+            Commanding.IndexerController.Instance.UnloadPlugin();
             PageInfoFileLayout.Instance.Stop();
             Model.Dispose();
         }
@@ -310,7 +311,7 @@ namespace TalvaFen.View.Controller
         /// <summary>Shows the indexing rows (the folder's among them).</summary>
         public void ShowIndexingFolder(string folderName)
         {
-            SwitchView(TalvaFenViewType.IndexView);
+            Commanding.IndexerController.Instance.ShowUI();
         }
 
         public void SetIndexing(bool indexing)

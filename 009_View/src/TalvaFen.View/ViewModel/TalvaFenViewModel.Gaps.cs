@@ -17,6 +17,7 @@ using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.PluginCore.Transport;
 using TalvaFen.Utilities;
+using TalvaFen.View.Commanding;
 using TalvaFen.View.Controller;
 using TalvaFen.View.Structures;
 using License = TalvaFen.PluginCore.Structures.License;
@@ -53,7 +54,38 @@ namespace TalvaFen.View.ViewModel
         {
             InboxObjects.Instance.SetTalvaFenViewModel(_self);
             InboxObjects.Instance.SetController(_self);
+            IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             logger.Info("View model set up");
+        }
+
+        /// <summary>
+        /// What the indexing status (IndexerController) announces: index now (the host starts indexing), its status
+        /// window shown (the indexing view), a folder's indexing cancelled (its row).
+        /// </summary>
+        private void OnIndexerRequest(object sender, PropertyChangedEventArgs e)
+        {
+            IndexerController indexer = IndexerController.Instance;
+            switch (e.PropertyName)
+            {
+                case "IndexNow":
+                    StartIndexingCallback start = StartIndexingCallback;
+                    if (indexer.IndexNow && start != null)
+                    {
+                        start();
+                    }
+                    indexer.ShowUI();
+                    break;
+                case "StatusWindowShown":
+                    ParentViewContainer.SwitchView(TalvaFenViewType.IndexView);
+                    break;
+                case "FolderIndexCanceled":
+                    foreach (IndexedItem item in IndexingFolders.Where(i => i.FolderPath == indexer.FolderToCancel))
+                    {
+                        item.IsCancelled = true;
+                        item.State = IndexingState.Aborting;
+                    }
+                    break;
+            }
         }
 
         private LiveViewController ParentViewContainer
@@ -827,6 +859,8 @@ namespace TalvaFen.View.ViewModel
             AuthSubViewType = authSubViewType;
         }
 
+        internal void SwitchAuthSubView(TalvaFenAuthSubViewType authSubViewType) => ShowInAuthSubView(authSubViewType);
+
         /// <summary>The operation the answer is for (the request's payload).</summary>
         private static RegistrationOperations VerifyFenreRelLicense(RegistrationOperations operation)
         {
@@ -864,12 +898,7 @@ namespace TalvaFen.View.ViewModel
 
         private void OnStartIndexing(object parameter)
         {
-            StartIndexingCallback start = StartIndexingCallback;
-            if (start != null)
-            {
-                start();
-            }
-            ParentViewContainer.SwitchView(TalvaFenViewType.IndexView);
+            IndexerController.Instance.IndexNow = true;
         }
 
         private void OnSkipToMainWindow(object parameter)
@@ -1038,13 +1067,12 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
-        /// <summary>Marks the folders being indexed as cancelled.</summary>
+        /// <summary>Cancels the indexing of the folders being indexed (through the indexing status).</summary>
         private void CancelFolderIndex()
         {
-            foreach (IndexedItem item in IndexingFolders.Where(i => i.State == IndexingState.Indexing))
+            foreach (IndexedItem item in IndexingFolders.Where(i => i.State == IndexingState.Indexing).ToList())
             {
-                item.IsCancelled = true;
-                item.State = IndexingState.Aborting;
+                IndexerController.Instance.CancelFolderIndexing(item.FolderPath);
             }
         }
 

@@ -119,6 +119,7 @@ namespace TalvaFen.View.Selectors
                             }
                         case TalvaFenAuthSubViewType.Search:
                         case TalvaFenAuthSubViewType.Publish:
+                        case TalvaFenAuthSubViewType.Tips:
                             {
                                 return AuthStartDataTemplate;
                             }

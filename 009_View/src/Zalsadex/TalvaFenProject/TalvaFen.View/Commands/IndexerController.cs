@@ -8,7 +8,7 @@ namespace TalvaFen.View.Commanding
         private string folderToCancel;
         private bool indexNow;
 
-        private IndexerController()
+        internal IndexerController()
         {
         }
 
@@ -48,7 +48,7 @@ namespace TalvaFen.View.Commanding
                 return this.folderToCancel;
             }
 
-            private set
+            internal set
             {
                 this.folderToCancel = value;
             }
