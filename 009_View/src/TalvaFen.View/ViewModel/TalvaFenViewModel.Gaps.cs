@@ -376,9 +376,11 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
+        /// <summary>Asks the user to sign in: the sign-in screens (MainAuth) at the given one.</summary>
         private void ShowSignInMessage(TalvaFenAuthSubViewType authSubViewType)
         {
             AuthSubViewType = authSubViewType;
+            viewType = TalvaFenViewType.MainAuth;
         }
 
         /// <summary>
@@ -464,8 +466,17 @@ namespace TalvaFen.View.ViewModel
             ExecuteWebSignin(email, hash, enableSocialView);
         }
 
+        /// <summary>
+        /// Next, after the auth completed: a signed-in user goes on to the starting page (indexing), a new registration
+        /// to the sign-in with the message.
+        /// </summary>
         private void SetViewAfterRegistration(string message)
         {
+            if (CurrentOperation == RegistrationOperations.Login)
+            {
+                SaveAndSwitchView(TalvaFenViewType.StartingPage);
+                return;
+            }
             AuthCompletedMessage = message;
             AuthSubViewType = TalvaFenAuthSubViewType.Signin;
         }
@@ -854,8 +865,13 @@ namespace TalvaFen.View.ViewModel
             set { AuthRevokedExpiredMessage = value; }
         }
 
+        /// <summary>Shows the auth screen; the completed one (StartIndexing) says what the progress said.</summary>
         private void ShowInAuthSubView(TalvaFenAuthSubViewType authSubViewType)
         {
+            if (authSubViewType == TalvaFenAuthSubViewType.StartIndexing)
+            {
+                AuthCompletedMessage = ProgressMessage;
+            }
             AuthSubViewType = authSubViewType;
         }
 

@@ -100,13 +100,12 @@ namespace TalvaFen.View.ViewModel
                                     MethodBase.GetCurrentMethod(), p.GetFolderClasses(), p.emailAddresses.Count, p.mailAccesses.Count);
 
                                 RibbonDriver.GetID().SetDriverPerson(FluidConverters.PermissionsOfUserToPersonInformation(p));
+                                viewType = TalvaFenViewType.MAIN_SCREEN;
                             }
                             else
                             {
                                 ShowSignInMessage(TalvaFenAuthSubViewType.NEW_SIGNIN);
                             }
-
-                            viewType = TalvaFenViewType.MAIN_SCREEN;
                         }
                         else
                         {

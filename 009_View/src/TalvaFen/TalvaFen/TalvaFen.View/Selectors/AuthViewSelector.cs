@@ -86,6 +86,7 @@ namespace TalvaFen.View.Selectors
                     switch (type)
                     {
                         case TalvaFenAuthSubViewType.AssociatedAcctsExist:
+                        case TalvaFenAuthSubViewType.CustomView:
                             {
                                 return AuthRevokedExpiredDataTemplate;
                             }
@@ -101,6 +102,7 @@ namespace TalvaFen.View.Selectors
                             }
 
                         case TalvaFenAuthSubViewType.StartingAuthorization:
+                        case TalvaFenAuthSubViewType.None:
                             {
                                 return AuthStartDataTemplate;
                             }
