@@ -172,20 +172,27 @@ namespace TalvaFen.Teleporter
             }
         }
 
+        private readonly Dictionary<string, RDOSearchFolder> allMail = new Dictionary<string, RDOSearchFolder>();
+
         /// <summary>
-        /// A search folder in each open store over all its mail (the View's data service filters what it shows).
+        /// A search folder in each open store over all its mail (the View's data service filters what it shows), made
+        /// once a store and read again on each call.
         /// </summary>
         internal List<RDOSearchFolder> SearchAllMail()
         {
             var folders = new List<RDOSearchFolder>();
             lock (versionEnabled)
             {
-                foreach (RDOStore store in cg.Values)
+                foreach (KeyValuePair<string, RDOStore> pair in cg)
                 {
-                    RDOSearchFolder folder = store.Searches.AddCustom("TalvaFen mail " + ++sequenceNumber);
-                    folder.SearchContainers.Add(store.IPMRootFolder);
-                    folder.IsSearchSubfolders = true;
-                    folder.Start();
+                    RDOSearchFolder folder;
+                    if (!allMail.TryGetValue(pair.Key, out folder))
+                    {
+                        folder = allMail[pair.Key] = pair.Value.Searches.AddCustom("TalvaFen mail " + ++sequenceNumber);
+                        folder.SearchContainers.Add(pair.Value.IPMRootFolder);
+                        folder.IsSearchSubfolders = true;
+                        folder.Start();
+                    }
                     folders.Add(folder);
                 }
             }

@@ -92,6 +92,11 @@ namespace TalvaFen.View.Controller
         /// </summary>
         public void SelectContact(string email, string name, bool force)
         {
+            if (Model.SubViewType == TalvaFenSubViewType.Search)
+            {
+                CloseInnerSlideView();
+                Model.SubViewType = TalvaFenSubViewType.None;
+            }
             Model.ShowUser(email, name);
             PageInfoFileLayout.Instance.QueueFolder(email, name, force);
         }
@@ -102,11 +107,12 @@ namespace TalvaFen.View.Controller
         }
 
         /// <summary>
-        /// Nothing (or nothing known) is selected.
+        /// Nothing (or nothing known) is selected: the splash shows (the sub view selector's default for None), and
+        /// the next person browsed brings the main sub view back.
         /// </summary>
         public void ClearSelection()
         {
-            Model.SubViewType = TalvaFenSubViewType.Splash;
+            Model.SubViewType = TalvaFenSubViewType.None;
         }
 
         /// <summary>

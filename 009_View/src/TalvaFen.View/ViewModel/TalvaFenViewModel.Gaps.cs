@@ -55,6 +55,7 @@ namespace TalvaFen.View.ViewModel
             InboxObjects.Instance.SetTalvaFenViewModel(_self);
             InboxObjects.Instance.SetController(_self);
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
+            PageInfoFileLayout.Instance.Start();
             logger.Info("View model set up");
         }
 

@@ -111,6 +111,9 @@ namespace TalvaFen.View.Selectors
 
 
                         case TalvaFenSubViewType.Search:
+                        case TalvaFenSubViewType.Common:
+                        case TalvaFenSubViewType.Contact:
+                        case TalvaFenSubViewType.ContactDetails:
                             {
                                 return SearchViewDataTemplate;
                             }
