@@ -1,6 +1,6 @@
 // Stand-in for LiveCharts 0.9 (namespaces LiveCharts, LiveCharts.Configurations, LiveCharts.Definitions.Series),
 // which no registry serves. Only what 009's chart code names: the mail-frequency points (MailPoint), the series
-// collection and a point's value, the point mapper that SetUiCommon registers, and the tooltip's selection mode.
+// collection, the chart values a series takes and a point's value, the point mapper that SetUiCommon registers, and the tooltip's selection mode.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,6 +15,10 @@ namespace LiveCharts
     }
 
     public class SeriesCollection : ObservableCollection<ISeriesView> { }
+
+    public interface IChartValues : System.Collections.IList { }
+
+    public class ChartValues<T> : ObservableCollection<T>, IChartValues { }
 
     public class ChartPoint
     {

@@ -24,7 +24,7 @@ namespace LiveCharts.Wpf
 
     public class ColumnSeries : Control, ISeriesView
     {
-        public IList Values { get; set; }
+        public IChartValues Values { get; set; }
 
         public bool DataLabels { get; set; }
 

@@ -98,6 +98,7 @@ namespace TalvaFen.View.Controller
                 Model.SubViewType = TalvaFenSubViewType.None;
             }
             Model.ShowUser(email, name);
+            Model.ShowChart(email);
             PageInfoFileLayout.Instance.QueueFolder(email, name, force);
         }
 

@@ -19,6 +19,8 @@ namespace TalvaFen.View.ViewModel
         private void SetUiCommon()
         {
             var values = MailFrequencyRecords;
+            values.Clear();
+            labels.Clear();
             var haveBusinessHours = IsNeedRefreshBusinessHours;
             var businessHours = BusinessHours;
             var highestFrequency = 5;

@@ -777,13 +777,20 @@ namespace TalvaFen.View.ViewModel
 
         private readonly List<string> labels = new List<string>();
 
-        public List<MailPoint> MailFrequencyRecords { get; } = new List<MailPoint>();
+        /// <summary>The selected person's mails per weekday, the chart's column values (SetUiCommon fills them anew).</summary>
+        public LiveCharts.ChartValues<MailPoint> MailFrequencyRecords { get; } = new LiveCharts.ChartValues<MailPoint>();
 
         public bool IsNeedRefreshBusinessHours { get; set; }
 
         public string BusinessHours { get; set; }
 
-        public LiveCharts.SeriesCollection Series { get; set; }
+        private LiveCharts.SeriesCollection series;
+
+        public LiveCharts.SeriesCollection Series
+        {
+            get { return series; }
+            set { series = value; OnPropertyChanged("Series"); }
+        }
 
         public Func<double, string> YFormatter { get; set; }
 
