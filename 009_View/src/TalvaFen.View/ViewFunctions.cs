@@ -175,6 +175,16 @@ namespace TalvaFen.View
 
     internal static class TalvaFenFunctions
     {
+        /// <summary>The language the user chose last (kept in the registry), for the View's thread.</summary>
+        internal static void RestoreLanguage()
+        {
+            CultureInfo info = Utility.GetCultureInfoRegistry();
+            if (info != null)
+            {
+                Thread.CurrentThread.CurrentUICulture = info;
+            }
+        }
+
         internal static void SetLanguage(string culture)
         {
             if (string.IsNullOrEmpty(culture))

@@ -375,7 +375,32 @@ namespace TalvaFen.View
     {
         public IEnumerable GetSuggestions(string filter)
         {
-            return TalvaFenViewModel.Instance.GetAutoSuggestions(filter);
+            return Suggest(TalvaFenViewModel.Instance.AutoCompleteStrategy, filter, TalvaFenViewModel.Instance.GetAutoSuggestions);
+        }
+
+        /// <summary>
+        /// The suggestions the strategy allows: none when disabled or manual, none before its number of letters is
+        /// typed (every letter, two, four, six, eight), only the first when it loads the first.
+        /// </summary>
+        internal static IEnumerable Suggest(AutoCompleteLoadStrategy strategy, string filter, Func<string, IEnumerable> find)
+        {
+            int letters;
+            switch (strategy)
+            {
+                case AutoCompleteLoadStrategy.Disabled:
+                case AutoCompleteLoadStrategy.Manual: return new object[0];
+                case AutoCompleteLoadStrategy.Option: letters = 2; break;
+                case AutoCompleteLoadStrategy.OptionIIStringPlus: letters = 4; break;
+                case AutoCompleteLoadStrategy.OptionIIString: letters = 6; break;
+                case AutoCompleteLoadStrategy.OptionIIIStringPlus: letters = 8; break;
+                default: letters = 1; break;
+            }
+            if ((filter ?? string.Empty).Length < letters)
+            {
+                return new object[0];
+            }
+            IEnumerable found = find(filter);
+            return strategy == AutoCompleteLoadStrategy.LoadFirstSuggestion ? found.Cast<object>().Take(1).ToList() : found;
         }
     }
 

@@ -1586,7 +1586,7 @@ namespace TalvaFen.Data.Objects
 
 	internal sealed class FunctionFactory
 	{
-		internal static AutoCompleteLoadStrategy ToAutocompleteItemsCount(string a) => Enum.TryParse(a, true, out AutoCompleteLoadStrategy b) ? b : AutoCompleteLoadStrategy.OnDemand;
+		internal static AutoCompleteLoadStrategy ToAutocompleteItemsCount(string a) => TalvaFen.View.ViewModel.TalvaFenViewModel.Instance.ParseAutoCompleteLoadType(a);
 		#region reservations
 		protected internal static readonly FunctionFactory reasonDisposed;
 		#endregion

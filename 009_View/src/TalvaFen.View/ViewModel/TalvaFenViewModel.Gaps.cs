@@ -56,6 +56,7 @@ namespace TalvaFen.View.ViewModel
             InboxObjects.Instance.SetController(_self);
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             PageInfoFileLayout.Instance.Start();
+            _self.RestoreSettings();
             logger.Info("View model set up");
         }
 
@@ -87,6 +88,17 @@ namespace TalvaFen.View.ViewModel
                     }
                     break;
             }
+        }
+
+        /// <summary>
+        /// What the settings kept in the registry: the bars' positions, the language, the suggestions' strategy.
+        /// </summary>
+        private void RestoreSettings()
+        {
+            LoadSavedPositions();
+            TalvaFenFunctions.RestoreLanguage();
+            AutoCompleteStrategy = (AutoCompleteLoadStrategy)Utility.GetRegistryValue<int>("AutoCompleteDownload");
+            CurrentTalvaFenAvailableAutoCompleteStrategy = talvaFenAvailableAutoCompleteStrategies.FirstOrDefault(s => s.Value == AutoCompleteStrategy).Key;
         }
 
         private LiveViewController ParentViewContainer
