@@ -3007,8 +3007,8 @@ namespace TalvaFen.Utilities
                 if (OnSendLog != null)
                 {
 					LoggingHelper.LogMessage("Sending Logs");
-					var logFolder = Path.Combine(GetInstallationDir(), "Files");
-                    var outputFileList = Directory.GetFiles(logFolder, "*.log", SearchOption.AllDirectories);
+					var logFolder = Path.GetDirectoryName(LoggingHelper.Instance.LogFilePath);
+                    var outputFileList = Directory.GetFiles(logFolder, "*.txt", SearchOption.AllDirectories);
                     String zipLogFilePath;
 
                     using (ZipFile zip = new ZipFile())

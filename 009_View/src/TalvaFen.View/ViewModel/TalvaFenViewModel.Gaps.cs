@@ -57,6 +57,7 @@ namespace TalvaFen.View.ViewModel
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             PageInfoFileLayout.Instance.Start();
             _self.RestoreSettings();
+            Utility.Instance.OnSendLog = _self.SendLogArchive;
             logger.Info("View model set up");
         }
 
@@ -99,6 +100,22 @@ namespace TalvaFen.View.ViewModel
             TalvaFenFunctions.RestoreLanguage();
             AutoCompleteStrategy = (AutoCompleteLoadStrategy)Utility.GetRegistryValue<int>("AutoCompleteDownload");
             CurrentTalvaFenAvailableAutoCompleteStrategy = talvaFenAvailableAutoCompleteStrategies.FirstOrDefault(s => s.Value == AutoCompleteStrategy).Key;
+        }
+
+        /// <summary>
+        /// Sends the logs' archive (Utility.SendLogs deletes it afterwards): a copy is kept in the temporary folder and put
+        /// on the clipboard, and the host opens a new mail to paste it in.
+        /// </summary>
+        private void SendLogArchive(string archive)
+        {
+            string kept = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(archive));
+            System.IO.File.Copy(archive, kept, true);
+            Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { kept });
+            OnCreateMailDelegate create = OnCreateMailDelegate;
+            if (create != null)
+            {
+                create(string.Empty);
+            }
         }
 
         private LiveViewController ParentViewContainer
