@@ -309,10 +309,15 @@ namespace TalvaFen.View.Controller
             SwitchView(TalvaFenViewType.SelectFolders);
         }
 
+        /// <summary>
+        /// Marks the index to be built again (the flag the host's StartIndexing takes as rebuild), has the host start
+        /// indexing (the indexing view shows) and shows the re-indexing's progress window.
+        /// </summary>
         public void ReIndexMails()
         {
             Utility.SetTalvaFenForReindex();
-            SwitchView(TalvaFenViewType.IndexView);
+            Commanding.IndexerController.Instance.IndexNow = true;
+            new Views.ReIndexingUpdate { DataContext = Model }.Show();
         }
 
         /// <summary>Shows the indexing rows (the folder's among them).</summary>
@@ -335,6 +340,7 @@ namespace TalvaFen.View.Controller
             if (visibility != Visibility.Visible)
             {
                 Model.ClearIndexingFolders();
+                SwitchView(TalvaFenViewType.MainWindow);
             }
         }
 

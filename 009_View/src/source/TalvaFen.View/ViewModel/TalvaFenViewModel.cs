@@ -443,6 +443,7 @@ namespace TalvaFen.View.ViewModel
             NotifyPropertyChanged("FolderPaths");
             NotifyPropertyChanged("AutocompleteFolders");
             NotifyPropertyChanged("FilteredFolders");
+            NotifyPropertyChanged("OutlookRootFolders");
         }
 
         internal void NotifyLoadPlugins()
