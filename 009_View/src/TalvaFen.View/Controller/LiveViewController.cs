@@ -203,8 +203,14 @@ namespace TalvaFen.View.Controller
             SwitchView(subViewType);
         }
 
+        /// <summary>Shows the sub view; the integrations' list is filled as they show.</summary>
         public void ShowSubView(TalvaFenSubViewType subViewType)
         {
+            if (subViewType == TalvaFenSubViewType.Integrations)
+            {
+                Model.ShowIntegrations();
+                return;
+            }
             SwitchView(subViewType);
         }
 

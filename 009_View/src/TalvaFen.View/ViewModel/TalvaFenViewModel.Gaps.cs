@@ -1176,7 +1176,7 @@ namespace TalvaFen.View.ViewModel
         internal void ShowIntegrations()
         {
             PrepareIntegrations();
-            ParentViewContainer.ShowSubView(TalvaFenSubViewType.Integrations);
+            ParentViewContainer.SwitchView(TalvaFenSubViewType.Integrations);
         }
 
         internal void SetWidth(string widthName)
@@ -1227,9 +1227,35 @@ namespace TalvaFen.View.ViewModel
             InviteContacts();
         }
 
+        /// <summary>The people to invite, read again from Outlook's address book (through the host).</summary>
         private void InviteSelectedUsersReload()
         {
-            SetContactsUsingOutlook(OriginalContactsUsingOutlook, backup: false);
+            GetOutlookAddressBook book = OnGetOutlookAddressBookDelegate;
+            List<OutlookContact> contacts = (book == null ? null : book()) ?? new List<OutlookContact>();
+            SetContactsUsingOutlook(contacts.Where(c => !string.IsNullOrEmpty(c.Email))
+                .Select(c => new OutlookUser { EmailAddress = c.Email, DisplayName = c.DisplayName }).ToList());
+        }
+
+        public System.Windows.Input.ICommand SynchronizeContactsCommand => new RelayCommand(x => SynchronizeContacts());
+
+        /// <summary>
+        /// Compares the View's contacts with Outlook's address book (SynchronizeContacts); Apply saves the chosen contact
+        /// to the address book through the host.
+        /// </summary>
+        private void SynchronizeContacts()
+        {
+            GetOutlookAddressBook book = OnGetOutlookAddressBookDelegate;
+            var window = new Views.Popup.SynchronizeContacts(book == null ? null : book());
+            if (window.ShowDialog() == true)
+            {
+                OutlookAddressItem chosen = window.lvContact.SelectedItem as OutlookAddressItem;
+                ContactItem contact = chosen == null ? null : Contacts.FirstOrDefault(c => string.Equals(c.Email, chosen.Email, StringComparison.OrdinalIgnoreCase));
+                UpdateOutlookAddressBookHandler update = OnUpdateOutlookAddressBookDelegate;
+                if (contact != null && update != null)
+                {
+                    update(contact);
+                }
+            }
         }
 
         internal void ClearCheckedUsers()

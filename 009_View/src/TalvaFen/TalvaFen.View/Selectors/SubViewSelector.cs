@@ -112,7 +112,6 @@ namespace TalvaFen.View.Selectors
 
                         case TalvaFenSubViewType.Search:
                         case TalvaFenSubViewType.Common:
-                        case TalvaFenSubViewType.Contact:
                         case TalvaFenSubViewType.ContactDetails:
                             {
                                 return SearchViewDataTemplate;
@@ -134,6 +133,7 @@ namespace TalvaFen.View.Selectors
                             }
 
                         case TalvaFenSubViewType.AdvancedSearchAssociate:
+                        case TalvaFenSubViewType.Integrations:
                             {
                                 return AssociateViewDataTemplate;
                             }
@@ -147,6 +147,7 @@ namespace TalvaFen.View.Selectors
                                 return SettingsViewDataTemplate;
                             }
                         case TalvaFenSubViewType.Contacts:
+                        case TalvaFenSubViewType.Contact:
                             {
                                 return ContactsViewDataTemplate;
                             }
