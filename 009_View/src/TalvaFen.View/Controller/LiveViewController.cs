@@ -92,7 +92,13 @@ namespace TalvaFen.View.Controller
         /// </summary>
         public void SelectContact(string email, string name, bool force)
         {
+            if (Model.SubViewType == TalvaFenSubViewType.Search)
+            {
+                CloseInnerSlideView();
+                Model.SubViewType = TalvaFenSubViewType.None;
+            }
             Model.ShowUser(email, name);
+            Model.ShowChart(email);
             PageInfoFileLayout.Instance.QueueFolder(email, name, force);
         }
 
@@ -102,11 +108,12 @@ namespace TalvaFen.View.Controller
         }
 
         /// <summary>
-        /// Nothing (or nothing known) is selected.
+        /// Nothing (or nothing known) is selected: the splash shows (the sub view selector's default for None), and
+        /// the next person browsed brings the main sub view back.
         /// </summary>
         public void ClearSelection()
         {
-            Model.SubViewType = TalvaFenSubViewType.Splash;
+            Model.SubViewType = TalvaFenSubViewType.None;
         }
 
         /// <summary>
@@ -125,6 +132,7 @@ namespace TalvaFen.View.Controller
 
         public void Shutdown()
         {
+            Commanding.IndexerController.Instance.UnloadPlugin();
             PageInfoFileLayout.Instance.Stop();
             Model.Dispose();
         }
@@ -195,8 +203,14 @@ namespace TalvaFen.View.Controller
             SwitchView(subViewType);
         }
 
+        /// <summary>Shows the sub view; the integrations' list is filled as they show.</summary>
         public void ShowSubView(TalvaFenSubViewType subViewType)
         {
+            if (subViewType == TalvaFenSubViewType.Integrations)
+            {
+                Model.ShowIntegrations();
+                return;
+            }
             SwitchView(subViewType);
         }
 
@@ -301,16 +315,21 @@ namespace TalvaFen.View.Controller
             SwitchView(TalvaFenViewType.SelectFolders);
         }
 
+        /// <summary>
+        /// Marks the index to be built again (the flag the host's StartIndexing takes as rebuild), has the host start
+        /// indexing (the indexing view shows) and shows the re-indexing's progress window.
+        /// </summary>
         public void ReIndexMails()
         {
             Utility.SetTalvaFenForReindex();
-            SwitchView(TalvaFenViewType.IndexView);
+            Commanding.IndexerController.Instance.IndexNow = true;
+            new Views.ReIndexingUpdate { DataContext = Model }.Show();
         }
 
         /// <summary>Shows the indexing rows (the folder's among them).</summary>
         public void ShowIndexingFolder(string folderName)
         {
-            SwitchView(TalvaFenViewType.IndexView);
+            Commanding.IndexerController.Instance.ShowUI();
         }
 
         public void SetIndexing(bool indexing)
@@ -327,6 +346,7 @@ namespace TalvaFen.View.Controller
             if (visibility != Visibility.Visible)
             {
                 Model.ClearIndexingFolders();
+                SwitchView(TalvaFenViewType.MainWindow);
             }
         }
 
