@@ -24,7 +24,7 @@ namespace TalvaFen.Data
         private readonly string[] c = { "LinkedInAccounts", "TwitterAccounts", "FacebookProfile", null };
 
         /// <summary>The tables of the main file.</summary>
-        private readonly string[] d = { "Contacts", "Contact_Sent_Map", "Contact_Name_Map", "Phone_Contact_Map", "Folders", "PossibleNames", null };
+        private readonly string[] d = { "Contacts", "Contact_Sent_Map", "Contact_Name_Map", "Phone_Contact_Map", "Folders", "PossibleNames", "Mails", null };
 
         /// <summary>The tables of the mail frequency file.</summary>
         private readonly string[] o = { "MAILFREQUENCY", "SENDERRANK", null };

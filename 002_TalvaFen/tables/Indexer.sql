@@ -25,6 +25,14 @@ CREATE TABLE IF NOT EXISTS Folders (
 CREATE TABLE IF NOT EXISTS PossibleNames (
     Name TEXT NOT NULL, SortName TEXT NOT NULL COLLATE NOCASE, Hash INTEGER NOT NULL DEFAULT 0,
     Type INTEGER NOT NULL DEFAULT 0, PRIMARY KEY (Name, SortName));
+-- The mails that the indexer thread hands over: sender, recipient lists (one "address<TAB>name" line each),
+-- subject, attachments (one "name<TAB>size<TAB>position" line each), flag, importance and times (DateTime ticks).
+-- Temporary marks a mail of which only the headers were downloaded; Sent one of a sent folder.
+CREATE TABLE IF NOT EXISTS Mails (
+    EntryID TEXT NOT NULL PRIMARY KEY, FolderID INTEGER NOT NULL, StoreID TEXT, ConversationID TEXT,
+    Temporary INTEGER NOT NULL DEFAULT 0, Sent INTEGER NOT NULL DEFAULT 0, SenderEmail TEXT, SenderName TEXT,
+    ToList TEXT, CcList TEXT, BccList TEXT, Subject TEXT, Attachments TEXT, Flag INTEGER NOT NULL DEFAULT 0,
+    Importance INTEGER NOT NULL DEFAULT 1, ReceivedTime INTEGER NOT NULL DEFAULT 0, SentTime INTEGER NOT NULL DEFAULT 0);
 -- EmailExists looks addresses up here (with the function CachedIdentifierExists, bound as the file opens).
 CREATE VIEW IF NOT EXISTS PeopleIdentifiers AS SELECT Email AS Identifier FROM Contacts;
 PRAGMA user_version = 1;

@@ -154,6 +154,23 @@ namespace Interop.TalvaFenHelper
             return text.ToString();
         }
 
+        /// <summary>
+        /// PR_CONVERSATION_INDEX as a hex string: a 22-byte header shared by the mails of one topic (the subject without
+        /// its RE: / FW: prefixes), then a 5-byte block for each such prefix (a reply or forward of the thread).
+        /// </summary>
+        private string ConversationIndex()
+        {
+            string topic = Subject;
+            int replies = 0;
+            while (topic.Length > 3 && topic[2] == ':' && new[] { "RE", "FW" }.Contains(topic.Substring(0, 2).ToUpperInvariant()))
+            {
+                topic = topic.Substring(3).TrimStart();
+                replies++;
+            }
+            byte[] guid = System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(topic.ToUpperInvariant()));
+            return "010000000000" + BitConverter.ToString(guid).Replace("-", string.Empty) + string.Concat(Enumerable.Repeat("0000000000", replies));
+        }
+
         internal override object Compute(int id)
         {
             switch (id)
@@ -168,6 +185,7 @@ namespace Interop.TalvaFenHelper
                 case Tag.DisplayCc: return Display(2);
                 case Tag.DisplayBcc: return Display(3);
                 case Tag.HasAttach: return Attach().Count > 0;
+                case Tag.ConversationIndex: return ConversationIndex();
                 case Tag.MessageSize: return Size;
                 case Tag.MessageFlags:
                     return (read ? Tag.MsgFlagRead : 0) | (Sent ? 0 : Tag.MsgFlagUnsent) | (Attach().Count > 0 ? Tag.MsgFlagHasAttach : 0);

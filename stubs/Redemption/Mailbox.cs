@@ -176,7 +176,7 @@ namespace Interop.TalvaFenHelper
     /// <summary>The MAPI property ids (the upper 16 bits of a tag) that the stand-in computes or maps to members.</summary>
     internal static class Tag
     {
-        internal const int MessageClass = 0x001A, Subject = 0x0037, SubmitTime = 0x0039, RepresentingName = 0x0042,
+        internal const int MessageClass = 0x001A, Subject = 0x0037, ConversationIndex = 0x0071, SubmitTime = 0x0039, RepresentingName = 0x0042,
             RepresentingAddress = 0x0065, Headers = 0x007D, RecipientType = 0x0C15, SenderName = 0x0C1A, SenderAddrType = 0x0C1E,
             SenderAddress = 0x0C1F, DisplayBcc = 0x0E02, DisplayCc = 0x0E03, DisplayTo = 0x0E04, DeliveryTime = 0x0E06,
             MessageFlags = 0x0E07, MessageSize = 0x0E08, ParentEntryId = 0x0E09, HasAttach = 0x0E1B, AttachSize = 0x0E20,

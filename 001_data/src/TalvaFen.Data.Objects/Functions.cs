@@ -32,6 +32,12 @@ namespace TalvaFen.Data.Objects
             return items == null ? string.Empty : string.Join(separator, items);
         }
 
+        /// <summary>The items joined by the separator character (given by its code).</summary>
+        public static string ConvertEnumerationToString<T>(IEnumerable<T> items, int separator)
+        {
+            return ConvertEnumerationToString(items, ((char)separator).ToString());
+        }
+
         public static string Truncate(string text, int length)
         {
             if (string.IsNullOrEmpty(text))

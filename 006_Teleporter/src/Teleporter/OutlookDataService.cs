@@ -13,7 +13,7 @@ using TalvaFen.Teleporter.Virtualization;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed class OutlookDataService
+    internal sealed partial class OutlookDataService
     {
         internal static readonly OutlookDataService Instance = new OutlookDataService();
 
@@ -27,6 +27,10 @@ namespace TalvaFen.Teleporter
 
         internal int GetMailBoxDetails(string entryId, FolderType folderType, string storeId)
         {
+            if (index != null)
+            {
+                return GetMailBoxDetails(entryId, folderType, 0);
+            }
             lock (folderIndexes)
             {
                 if (!folderIndexes.TryGetValue(entryId, out int index))
@@ -41,9 +45,19 @@ namespace TalvaFen.Teleporter
 
         internal FolderClass GetFolder(string entryId) => Folders.FirstOrDefault(f => f.EntryId == entryId);
 
-        internal bool IsSentFolder(string entryId) => SentFolders.Contains(entryId);
+        internal bool IsSentFolder(string entryId) => GetFolder(entryId)?.FolderType == FolderType.SentItems;
 
-        internal PersonInfoRecord GetPersonInfoRecord(string email) => InboxObjects.Instance.LiveData?.GetPersonInfoRecord(email);
+        internal PersonInfoRecord GetPersonInfoRecord(string email)
+        {
+            lock (indexLock)
+            {
+                if (index != null)
+                {
+                    return people.TryGetValue(email ?? string.Empty, out PersonInfoRecord person) ? person : null;
+                }
+            }
+            return InboxObjects.Instance.LiveData?.GetPersonInfoRecord(email);
+        }
 
         // What the View (009's view model) reads and writes through the data service.
 
@@ -216,9 +230,10 @@ namespace TalvaFen.Teleporter
             public IList<T> Fetch(int position, int count, object state) => items.Skip(position).Take(count).ToList();
         }
 
-        /// <summary>Saves the person's details as their contact in Outlook.</summary>
+        /// <summary>Keeps the person's details in the index and, when asked, saves them as their contact in Outlook.</summary>
         internal bool UpdatePersonInfo(PersonInfoRecord person, bool saveToOutlook, bool overwrite)
         {
+            UpdatePerson(person);
             return saveToOutlook && InboxObjects.Instance.OutlookEngine != null
                 && InboxObjects.Instance.OutlookEngine.SaveTalvaFenContactToOutlookPAB(new OutlookContact(person));
         }

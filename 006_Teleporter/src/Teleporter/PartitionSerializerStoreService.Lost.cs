@@ -148,9 +148,58 @@ namespace TalvaFen.Teleporter
                     cg.Add(store.StoreID, this.LoadAssistant(store));
                 }
                 RDOFolder root = store.IPMRootFolder;
-                this.LoadAssistant(storeClass, storeClass.Folders, store.StoreID, folderId(rdoDefaultFolders.olFolderDeletedItems),
-                    folderId(rdoDefaultFolders.olFolderInbox), folderId(rdoDefaultFolders.olFolderJunk), root.EntryID, root);
+                this.LoadAssistant(storeClass, storeClass.Folders, store.StoreID, folderId(rdoDefaultFolders.olFolderInbox),
+                    folderId(rdoDefaultFolders.olFolderSentMail), folderId(rdoDefaultFolders.olFolderDrafts), root.EntryID, root);
                 stores.Add(storeClass);
+            }
+        }
+
+        /// <summary>The folder of a store, as the indexer thread opens it (the same as LoadAssistant(entryId, storeId, flags)).</summary>
+        internal RDOFolder FreeBookmark(string entryId, string storeId, object flags) => this.LoadAssistant(entryId, storeId, flags);
+
+        /// <summary>
+        /// The entry ids of the folder's items, newest first (the long-term entry id where the table gives one), at most
+        /// maxCount (all for 0); lost in T, written from the S twin (ShowIcon, 5828-5888).
+        /// </summary>
+        internal void FreeBookmark(RDOFolder folder, int maxCount, out List<string> entryIds)
+        {
+            int start = Environment.TickCount;
+            string folderName = string.Empty;
+            entryIds = new List<string>();
+            try
+            {
+                folderName = folder.Name;
+                RDOItems items = folder.Items;
+                var table = new MAPITable { Item = items };
+                int[] columns = new int[ServerLayoutStoreService.LoadAssistant(5828)];
+                columns[ServerLayoutStoreService.LoadAssistant(5832)] = ServerLayoutStoreService.LoadAssistant(5836);
+                columns[ServerLayoutStoreService.LoadAssistant(5840)] = ServerLayoutStoreService.LoadAssistant(5844);
+                table.Columns = columns;
+                table.Sort((MAPITags)ServerLayoutStoreService.LoadAssistant(5848), ServerLayoutStoreService.LoadAssistant(5852) != 0);
+                table.GoToFirst();
+                for (var row = (IEnumerable<object>)table.GetRow(); row != null; row = (IEnumerable<object>)table.GetRow())
+                {
+                    if (row.Count() > ServerLayoutStoreService.LoadAssistant(5860))
+                    {
+                        string longTerm = Convert.ToString(row.ElementAt(ServerLayoutStoreService.LoadAssistant(5868)));
+                        entryIds.Add(string.IsNullOrEmpty(longTerm) ? Convert.ToString(row.ElementAt(ServerLayoutStoreService.LoadAssistant(5864))) : longTerm);
+                    }
+                    if (maxCount != ServerLayoutStoreService.LoadAssistant(5872) && entryIds.Count >= maxCount)
+                    {
+                        break;
+                    }
+                }
+                AddinTokenStoreService.LoadAssistant(table);
+                AddinTokenStoreService.LoadAssistant(items);
+            }
+            catch (Exception ex)
+            {
+                LoggingHelper.Instance.WarnFormat(ProcessEventArgsStoreService.LoadAssistant(39753), folderName);
+                LoggingHelper.Instance.Error(ProcessEventArgsStoreService.LoadAssistant(39798), ex);
+            }
+            finally
+            {
+                LoggingHelper.Instance.LogPerformance(start, Environment.TickCount, ProcessEventArgsStoreService.LoadAssistant(39823), new object[] { folderName });
             }
         }
 

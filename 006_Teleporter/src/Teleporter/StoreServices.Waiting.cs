@@ -73,7 +73,11 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ComponentAttributeStoreService
     {
-        internal static TalvaFen.View.ViewModel.TalvaFenViewModel LoadAssistant() => TalvaFen.View.ViewModel.TalvaFenViewModel.Instance;
+        // The View's model once the View is up (it registers itself); none before, or where WPF does not run (Mono: the
+        // model's type cannot even be loaded there, so it is named only in the method that runs when the model exists).
+        internal static TalvaFen.View.ViewModel.TalvaFenViewModel LoadAssistant() => InboxObjects.Instance.TalvaFenViewModel == null ? null : Model();
+
+        private static TalvaFen.View.ViewModel.TalvaFenViewModel Model() => TalvaFen.View.ViewModel.TalvaFenViewModel.Instance;
     }
 
     internal sealed class ComponentSetStoreService
@@ -98,7 +102,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ControlTreeStoreService
     {
-        internal static bool LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e) => e.CanIndexPublicFolders;
+        internal static bool LoadAssistant(TalvaFen.View.ViewModel.TalvaFenViewModel e) => e != null && e.CanIndexPublicFolders;
     }
 
     internal sealed class DatabaseSetStoreService
@@ -108,7 +112,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class DatabaseTableStoreService
     {
-        internal static bool LoadAssistant(OutlookDataService e, string f) => e.IsSentFolder(f);
+        internal static bool LoadAssistant(OutlookDataService e, string f) => e.IsSkippedFolder(f);
     }
 
     internal sealed class DeviceLoaderStoreService
@@ -124,6 +128,8 @@ namespace TalvaFen.Teleporter
     internal sealed class EditorContextStoreService
     {
         internal static int LoadAssistant(OutlookDataService e, string f, FolderType g, string h) => e.GetMailBoxDetails(f, g, h);
+
+        internal static int LoadAssistant(OutlookDataService e, string f, FolderType g, int h) => e.GetMailBoxDetails(f, g, h);
     }
 
     internal sealed class EmulatorOptionsStoreService

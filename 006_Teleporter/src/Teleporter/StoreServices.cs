@@ -450,7 +450,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class CommandManagerStoreService
     {
-        internal static RDORecipient LoadAssistant(RDORecipients e, int f) => e[f];
+        internal static RDORecipient LoadAssistant(RDORecipients e, object f) => e[f];
     }
 
     internal sealed class CommandServiceStoreService
@@ -1310,7 +1310,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class NetworkStreamStoreService
     {
-        internal static string LoadAssistant(RDOFolder e) => e.StoreID;
+        internal static string LoadAssistant(RDOFolder e) => e.Name;
     }
 
     internal sealed class NodeAttributeStoreService
@@ -1550,7 +1550,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class TemplateScopeStoreService
     {
-        internal static System.UIntPtr LoadAssistant(string[] e) => (System.UIntPtr)(uint)e.Length;
+        internal static long LoadAssistant(string[] e) => e.LongLength;
     }
 
     internal sealed class ToolbarOptionsStoreService

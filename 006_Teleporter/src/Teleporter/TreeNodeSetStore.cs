@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeSetStoreService
 	{
 		protected internal static readonly TreeNodeSetStoreService rootValues;
+		internal static int LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, string f) => e.GetFolderIndex(f);
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ViewScopeStoreService
 	{
 		protected internal static readonly ViewScopeStoreService rootValues;
+		internal static bool LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, string f) => e.IsSentFolder(f);
 	}
 }

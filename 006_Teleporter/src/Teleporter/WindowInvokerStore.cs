@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class WindowInvokerStoreService
 	{
 		internal static readonly WindowInvokerStoreService rootValues;
+		internal static TalvaFen.Utilities.Components.Ranking.Ranking LoadAssistant() => new TalvaFen.Utilities.Components.Ranking.Ranking();
 	}
 }

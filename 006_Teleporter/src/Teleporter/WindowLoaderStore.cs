@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class WindowLoaderStoreService
 	{
 		protected internal static readonly WindowLoaderStoreService rootValues;
-		internal static int LoadAssistant(string e, string f, System.StringComparison g) => string.Compare(e, f, g);
+		internal static int LoadAssistant(string e, string f, System.StringComparison g) => e.IndexOf(f, g);
 	}
 }

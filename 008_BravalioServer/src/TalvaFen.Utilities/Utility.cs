@@ -1284,7 +1284,7 @@ namespace TalvaFen.Utilities
 
             foreach (String pattern in patterns)
             {
-                string key = String.Format(@".*?{0}(?<addresses>.*)", pattern);
+                string key = String.Format(@".*?{0}:?(?<addresses>.*)", pattern);
                 List<KeyValuePair<String, String>> lItemsFromDelimitedStringWithKeys = ExtractAddressesFromPattern(addressString, key, pattern);
                 if (lItemsFromDelimitedStringWithKeys.Count > 0)
                 {

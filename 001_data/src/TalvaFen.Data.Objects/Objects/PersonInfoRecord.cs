@@ -157,6 +157,18 @@ namespace TalvaFen.Data.Objects.Objects
             return card.AppendLine("END:VCARD").ToString();
         }
 
+        /// <summary>Takes what the person's Outlook contact holds (its values that are not empty) over the person's own.</summary>
+        public void UpdateFromContact(PersonInfoRecord contact)
+        {
+            fullName = Pick(contact.fullName, fullName); firstName = Pick(contact.firstName, firstName); lastName = Pick(contact.lastName, lastName);
+            nickName = Pick(contact.nickName, nickName); jobTitle = Pick(contact.jobTitle, jobTitle); company = Pick(contact.company, company);
+            department = Pick(contact.department, department); workPhone = Pick(contact.workPhone, workPhone); mobilePhone = Pick(contact.mobilePhone, mobilePhone);
+            address = Pick(contact.address, address); city = Pick(contact.city, city); state = Pick(contact.state, state); country = Pick(contact.country, country);
+            website = Pick(contact.website, website);
+        }
+
+        private static string Pick(string theirs, string mine) => string.IsNullOrEmpty(theirs) ? mine : theirs;
+
         private void Set(ref string field, string value, string propertyName)
         {
             field = value;

@@ -24,7 +24,7 @@ namespace TalvaFen.View.Controller
     {
         private static readonly LiveViewController instance = new LiveViewController();
         private readonly Stack<TalvaFenSubViewType> history = new Stack<TalvaFenSubViewType>();
-        private Views.MainWindow mainView;
+        private object mainView; // the MainWindow, held as object so that the controller loads where WPF does not (Mono)
 
         private LiveViewController()
         {
@@ -45,7 +45,7 @@ namespace TalvaFen.View.Controller
         /// </summary>
         public UIElement MainView
         {
-            get { return mainView ?? (mainView = new Views.MainWindow { DataContext = Model }); }
+            get { return (UIElement)(mainView ?? (mainView = new Views.MainWindow { DataContext = Model })); }
         }
 
         /// <summary>What the View's storage is kept in.</summary>
@@ -145,7 +145,7 @@ namespace TalvaFen.View.Controller
         {
             if (mainView != null)
             {
-                Model.SearchContextWindowWidth = mainView.ActualWidth;
+                Model.SearchContextWindowWidth = ((FrameworkElement)mainView).ActualWidth;
             }
         }
 

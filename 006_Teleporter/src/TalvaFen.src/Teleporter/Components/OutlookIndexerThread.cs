@@ -61,7 +61,7 @@ namespace TalvaFen.Teleporter.Components
 			{
 				return m_OApp;
 			}
-			private set
+			internal set
 			{
 				m_OApp = value;
 			}
@@ -116,7 +116,7 @@ namespace TalvaFen.Teleporter.Components
 			logArgs[ServerLayoutStoreService.LoadAssistant(2648)] = ServerDesignerStoreService.LoadAssistant();
 			logArgs[ServerLayoutStoreService.LoadAssistant(2652)] = text;
 			DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(22328), logArgs);
-			PartitionSerializerStoreService.LoadAssistant.SplitNetwork();
+			PartitionSerializerStoreService.Instance.SplitNetwork();
 			m_nLastPause = RegistryFactoryStoreService.LoadAssistant();
 			while (!m_bExit)
 			{
@@ -242,7 +242,7 @@ namespace TalvaFen.Teleporter.Components
 					{
 						try
 						{
-							rootValues = PartitionSerializerStoreService.LoadAssistant.FreeBookmark(folderPath, storeId, Type.Missing);
+							rootValues = PartitionSerializerStoreService.Instance.FreeBookmark(folderPath, storeId, Type.Missing);
 							if (rootValues != null)
 							{
 								int num = ServerLayoutStoreService.LoadAssistant(2784);
@@ -257,7 +257,7 @@ namespace TalvaFen.Teleporter.Components
 									best = ServerTypeStoreService.LoadAssistant();
 									lowest = ServerTypeStoreService.LoadAssistant();
 								}
-								int num3 = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(rootValues);
+								int num3 = PartitionSerializerStoreService.Instance.LoadAssistant(rootValues);
 								string sectionType = string.Empty;
 								if (DatabaseStoreService.LoadAssistant(folderClass))
 								{
@@ -391,7 +391,7 @@ namespace TalvaFen.Teleporter.Components
 							DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24572), logArgs);
 							continue;
 						}
-						RDOFolder rDOFolder = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(text3, Type.Missing);
+						RDOFolder rDOFolder = PartitionSerializerStoreService.Instance.LoadAssistant(text3, Type.Missing);
 						if (rDOFolder != null)
 						{
 							string key = PageAttributeStoreService.LoadAssistant(rDOFolder);
@@ -405,7 +405,7 @@ namespace TalvaFen.Teleporter.Components
 								logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(2968));
 								logArgs[ServerLayoutStoreService.LoadAssistant(2972)] = text3;
 								DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24708), logArgs);
-								RDOMail rDOMail = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(entryID, key);
+								RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(entryID, key);
 								if (rDOMail != null)
 								{
 									text = ToolbarInvokerStoreService.LoadAssistant(rDOMail);
@@ -469,9 +469,9 @@ namespace TalvaFen.Teleporter.Components
 			string text = string.Empty;
 			try
 			{
-				text = PartitionSerializerStoreService.LoadAssistant.fl(folder);
+				text = PartitionSerializerStoreService.Instance.fl(folder);
 				NetworkStreamStoreService.LoadAssistant(folder);
-				int num2 = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(folder);
+				int num2 = PartitionSerializerStoreService.Instance.LoadAssistant(folder);
 				StreamOptionsStoreService.LoadAssistant(folder);
 				int num3 = ServerLayoutStoreService.LoadAssistant(3036);
 				try
@@ -519,8 +519,8 @@ namespace TalvaFen.Teleporter.Components
 		{
 			try
 			{
-				int num = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(folder);
-				string text = PartitionSerializerStoreService.LoadAssistant.fl(folder);
+				int num = PartitionSerializerStoreService.Instance.LoadAssistant(folder);
+				string text = PartitionSerializerStoreService.Instance.fl(folder);
 				NetworkStreamStoreService.LoadAssistant(folder);
 				int num2 = ServerLayoutStoreService.LoadAssistant(3088);
 				object[] logArgs;
@@ -535,7 +535,7 @@ namespace TalvaFen.Teleporter.Components
 					logArgs[ServerLayoutStoreService.LoadAssistant(3116)] = text;
 					DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(25440), logArgs);
 					List<string> entryIDList;
-					PartitionSerializerStoreService.LoadAssistant.FreeBookmark(folder, limit, out entryIDList);
+					PartitionSerializerStoreService.Instance.FreeBookmark(folder, limit, out entryIDList);
 					int num3 = ServerLayoutStoreService.LoadAssistant(3120);
 					foreach (string item in entryIDList)
 					{
@@ -543,10 +543,10 @@ namespace TalvaFen.Teleporter.Components
 						{
 							break;
 						}
-						RDOMail rDOMail = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(item, (object)storeId, Type.Missing);
+						RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(item, (object)storeId, Type.Missing);
 						if (rDOMail != null)
 						{
-							string dKey = PartitionSerializerStoreService.LoadAssistant.FreeBookmark(rDOMail);
+							string dKey = PartitionSerializerStoreService.Instance.FreeBookmark(rDOMail);
 							DiskEditorStoreService.LoadAssistant(MethodTokenStoreService.LoadAssistant(), text, dKey);
 							IndexMailItem(ServerLayoutStoreService.LoadAssistant(3128) != 0, folderId, text, storeId, rDOMail, folderType, ServerLayoutStoreService.LoadAssistant(3132) != 0);
 							AddinTokenStoreService.LoadAssistant(rDOMail);
@@ -581,13 +581,13 @@ namespace TalvaFen.Teleporter.Components
 		{
 			try
 			{
-				string text = PartitionSerializerStoreService.LoadAssistant.fl(folder);
+				string text = PartitionSerializerStoreService.Instance.fl(folder);
 				object[] logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(3156));
 				logArgs[ServerLayoutStoreService.LoadAssistant(3160)] = text;
 				DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(25724), logArgs);
 				ClientQueueStoreService.LoadAssistant(IconTreeStoreService.LoadAssistant(), text, string.Empty, null, ProcessEventArgsStoreService.LoadAssistant(25773), ServerLayoutStoreService.LoadAssistant(3164), string.Empty);
 				List<string> entryIDList;
-				PartitionSerializerStoreService.LoadAssistant.FreeBookmark(folder, ServerLayoutStoreService.LoadAssistant(3168), out entryIDList);
+				PartitionSerializerStoreService.Instance.FreeBookmark(folder, ServerLayoutStoreService.LoadAssistant(3168), out entryIDList);
 				if (m_bExit || ReferenceTypeStoreService.LoadAssistant(m_CheckedFolders, text) || m_eIndexingState != (CurrentIndexingState)ServerLayoutStoreService.LoadAssistant(3172))
 				{
 					return;
@@ -616,7 +616,7 @@ namespace TalvaFen.Teleporter.Components
 					{
 						break;
 					}
-					RDOMail rDOMail = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(item2, (object)storeId, Type.Missing);
+					RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(item2, (object)storeId, Type.Missing);
 					if (rDOMail != null)
 					{
 						bool alreadyIndexed = CommandLoaderStoreService.LoadAssistant(partialItems, item2);
@@ -713,14 +713,14 @@ namespace TalvaFen.Teleporter.Components
 				List<KeyValuePair<string, string>> toTable;
 				List<KeyValuePair<string, string>> ccTable;
 				List<KeyValuePair<string, string>> bccTable;
-				if (flag || !PartitionSerializerStoreService.LoadAssistant.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text6))
+				if (flag || !PartitionSerializerStoreService.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text6))
 				{
 					text5 = ProjectSettingsStoreService.LoadAssistant(array[ServerLayoutStoreService.LoadAssistant(3288)]);
 					try
 					{
-						string value = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(ref mail);
+						string value = PartitionSerializerStoreService.Instance.LoadAssistant(ref mail);
 						RDOAddressEntry addressEntry = MethodSetStoreService.LoadAssistant(mail);
-						PartitionSerializerStoreService.LoadAssistant.LoadAssistant(addressEntry, value, ref text5, ref text4);
+						PartitionSerializerStoreService.Instance.LoadAssistant(addressEntry, value, ref text5, ref text4);
 					}
 					catch (Exception x2)
 					{
@@ -784,7 +784,7 @@ namespace TalvaFen.Teleporter.Components
 					string displayTo = ProjectSettingsStoreService.LoadAssistant(array[ServerLayoutStoreService.LoadAssistant(3344)]);
 					string displayCc = ProjectSettingsStoreService.LoadAssistant(array[ServerLayoutStoreService.LoadAssistant(3348)]);
 					string displayBcc = ProjectSettingsStoreService.LoadAssistant(array[ServerLayoutStoreService.LoadAssistant(3352)]);
-					if (!DirectoryConverterStoreService.LoadAssistant.LoadAssistant(text7, text8, displayTo, displayCc, displayBcc, out toTable, out ccTable, out bccTable))
+					if (!DirectoryConverterStoreService.get_LoadAssistant().LoadAssistant(text7, text8, displayTo, displayCc, displayBcc, out toTable, out ccTable, out bccTable))
 					{
 						logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(3356));
 						logArgs[ServerLayoutStoreService.LoadAssistant(3360)] = text3;
@@ -1101,7 +1101,7 @@ namespace TalvaFen.Teleporter.Components
 
 		private void RankContacts()
 		{
-			Dictionary<string, RDOItems> dictionary = PartitionSerializerStoreService.LoadAssistant.ew();
+			Dictionary<string, RDOItems> dictionary = PartitionSerializerStoreService.Instance.ew();
 			Dictionary<int, string> dictionary2 = VectorSiteStoreService.LoadAssistant();
 			long num = ServerLayoutStoreService.LoadAssistant(3660);
 			long activeTimeSpan = 0L;
@@ -1142,7 +1142,7 @@ namespace TalvaFen.Teleporter.Components
 		private void IndexContacts()
 		{
 			List<OutlookContact> list = DriveDesignerStoreService.rootValues;
-			int num = PartitionSerializerStoreService.LoadAssistant.ex();
+			int num = PartitionSerializerStoreService.Instance.ex();
 			string text = ProcessEventArgsStoreService.LoadAssistant(27798);
 			int num2 = ServerLayoutStoreService.LoadAssistant(3684);
 			int num3 = ((num == 0) ? ServerLayoutStoreService.LoadAssistant(3688) : num);
@@ -1152,7 +1152,7 @@ namespace TalvaFen.Teleporter.Components
 			try
 			{
 				list = TextFileProviderStoreService.LoadAssistant();
-				IEnumerator<OutlookContact> enumerator = OptionsStreamStoreService.LoadAssistant(PartitionSerializerStoreService.LoadAssistant);
+				IEnumerator<OutlookContact> enumerator = OptionsStreamStoreService.LoadAssistant(PartitionSerializerStoreService.Instance);
 				int progressStart = RegistryFactoryStoreService.LoadAssistant();
 				while (true)
 				{
@@ -1347,16 +1347,16 @@ namespace TalvaFen.Teleporter.Components
 			string senderAddress = string.Empty;
 			string senderName = string.Empty;
 			string text4;
-			string text3 = PartitionSerializerStoreService.LoadAssistant.FreeBookmark(mail);
+			string text3 = PartitionSerializerStoreService.Instance.FreeBookmark(mail);
 			object[] logArgs;
-			if (!PartitionSerializerStoreService.LoadAssistant.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text4))
+			if (!PartitionSerializerStoreService.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text4))
 			{
 				senderName = (dynamic)DomainTokenStoreService.LoadAssistant(mail, (object)(MAPITags)ServerLayoutStoreService.LoadAssistant(3884));
 				try
 				{
-					string value = PartitionSerializerStoreService.LoadAssistant.LoadAssistant(ref mail);
+					string value = PartitionSerializerStoreService.Instance.LoadAssistant(ref mail);
 					RDOAddressEntry addressEntry = MethodSetStoreService.LoadAssistant(mail);
-					PartitionSerializerStoreService.LoadAssistant.LoadAssistant(addressEntry, value, ref senderName, ref senderAddress);
+					PartitionSerializerStoreService.Instance.LoadAssistant(addressEntry, value, ref senderName, ref senderAddress);
 				}
 				catch (Exception x)
 				{
@@ -1418,7 +1418,7 @@ namespace TalvaFen.Teleporter.Components
 				string displayTo = MenuItemStackStoreService.LoadAssistant(mail);
 				string displayBcc = PluginTokenStoreService.LoadAssistant(mail);
 				string text10 = ToolbarInvokerStoreService.LoadAssistant(mail);
-				if (!DirectoryConverterStoreService.LoadAssistant.LoadAssistant(text5, text6, displayTo, displayCc, displayBcc, out toTable, out ccTable, out bccTable))
+				if (!DirectoryConverterStoreService.get_LoadAssistant().LoadAssistant(text5, text6, displayTo, displayCc, displayBcc, out toTable, out ccTable, out bccTable))
 				{
 					logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(3944));
 					logArgs[ServerLayoutStoreService.LoadAssistant(3948)] = text10;

@@ -119,6 +119,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly RegistrySettingsStoreService rootValues = default(RegistrySettingsStoreService);
 
+        internal static System.Collections.Generic.List<TalvaFen.Data.Objects.Objects.OutlookMailRecord> LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, int f, int g, int h) => e.GetMails(f, g, (TalvaFen.Data.Objects.FolderType)h);
+
     #pragma warning restore 1591
     }
 
@@ -203,6 +205,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionEventArgsStoreService rootValues = default(PartitionEventArgsStoreService);
+
+        internal static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookMailRecord e) => e.ToAddresses;
 
     #pragma warning restore 1591
     }
@@ -661,6 +665,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly PluginTokenStoreService rootValues = default(PluginTokenStoreService);
 
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.BCC;
+
     #pragma warning restore 1591
     }
 
@@ -752,6 +758,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessSettingsStoreService rootValues = default(ProcessSettingsStoreService);
+
+        internal static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> LoadAssistant(TalvaFen.Data.Objects.Objects.OutlookMailRecord e) => e.BccAddresses;
 
     #pragma warning restore 1591
     }
@@ -853,7 +861,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProjectResolverStoreService rootValues = default(ProjectResolverStoreService);
-        internal static object LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOItems> e) => e.Key;
+        internal static string LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOItems> e) => e.Key;
 
     #pragma warning restore 1591
     }
@@ -988,6 +996,8 @@ namespace TalvaFen.Teleporter {
 
         internal static readonly QueueSetStoreService rootValues = default(QueueSetStoreService);
 
+        internal static void LoadAssistant(TalvaFen.Teleporter.Components.OutlookIndexerThread e, Microsoft.Office.Interop.Outlook.Application f) => e.OApp = f;
+
     #pragma warning restore 1591
     }
 
@@ -1036,6 +1046,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly ReferenceContextStoreService rootValues = default(ReferenceContextStoreService);
 
+        internal static void LoadAssistant(TalvaFen.Teleporter.Components.OutlookIndexerThread.DelegateIndexingComplete e) => e();
+
     #pragma warning restore 1591
     }
 
@@ -1060,7 +1072,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceEditorStoreService rootValues = default(ReferenceEditorStoreService);
-        internal static object LoadAssistant(TalvaFen.Data.Objects.Objects.FolderClass e) => e.FolderPath;
+        internal static string LoadAssistant(TalvaFen.Data.Objects.Objects.FolderClass e) => e.FolderPath;
 
     #pragma warning restore 1591
     }
@@ -1146,6 +1158,8 @@ namespace TalvaFen.Teleporter {
 
         internal static readonly ReferenceSerializerStoreService rootValues = default(ReferenceSerializerStoreService);
 
+        internal static string LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, double> e) => e.Key;
+
     #pragma warning restore 1591
     }
 
@@ -1203,6 +1217,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly ReferenceTypeStoreService rootValues = default(ReferenceTypeStoreService);
 
+        internal static bool LoadAssistant(System.Collections.Generic.HashSet<string> e, string f) => e.Contains(f);
+
     #pragma warning restore 1591
     }
 
@@ -1252,6 +1268,8 @@ namespace TalvaFen.Teleporter {
 
         internal static readonly ResourceInvokerStoreService rootValues = default(ResourceInvokerStoreService);
 
+        internal static string LoadAssistant(string e, string f) => string.Concat(e, f);
+
     #pragma warning restore 1591
     }
 
@@ -1292,6 +1310,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceQueueStoreService rootValues = default(ResourceQueueStoreService);
+
+        internal static bool LoadAssistant(TalvaFen.Data.Objects.Objects.PersonInfoRecord e) => !string.IsNullOrEmpty(e.email);
 
     #pragma warning restore 1591
     }
@@ -1343,7 +1363,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceStreamStoreService rootValues = default(ResourceStreamStoreService);
-        internal static void LoadAssistant(System.Text.StringBuilder e, string f) => e.AppendLine(f);
+        internal static void LoadAssistant(System.Text.StringBuilder e, string f) => e.Append(f);
 
     #pragma warning restore 1591
     }
@@ -1378,6 +1398,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionDesignerStoreService rootValues = default(SelectionDesignerStoreService);
+
+        internal static void LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, string f, TalvaFen.Data.Objects.UserPictureType g, System.IO.MemoryStream h, bool i) => e.SavePicture(f, g, h, i);
 
     #pragma warning restore 1591
     }
@@ -1607,6 +1629,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly ServerSerializerStoreService rootValues = default(ServerSerializerStoreService);
 
+        internal static System.Collections.Generic.IList<TalvaFen.Data.Objects.Objects.FolderClass> LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, bool f) => e.GetFolderClasses(f);
+
     #pragma warning restore 1591
     }
 
@@ -1700,6 +1724,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SolutionProviderStoreService rootValues = default(SolutionProviderStoreService);
+
+        internal static string LoadAssistant(System.Exception e) => e.Message;
 
     #pragma warning restore 1591
     }
@@ -1823,7 +1849,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreOptionsStoreService rootValues = default(StoreOptionsStoreService);
-        internal static Interop.TalvaFenHelper.RDOAttachment LoadAssistant(Interop.TalvaFenHelper.RDOAttachments e, int f) => e[f];
+        internal static Interop.TalvaFenHelper.RDOAttachment LoadAssistant(Interop.TalvaFenHelper.RDOAttachments e, object f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -1923,6 +1949,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StreamOptionsStoreService rootValues = default(StreamOptionsStoreService);
+
+        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOFolder e) => e.FolderPath;
 
     #pragma warning restore 1591
     }
@@ -2030,6 +2058,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly StubFactoryStoreService rootValues = default(StubFactoryStoreService);
 
+        internal static void LoadAssistant(TalvaFen.Teleporter.OutlookDataService e, bool f) => e.CompletePass(f);
+
     #pragma warning restore 1591
     }
 
@@ -2072,6 +2102,8 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly StubLoaderStoreService rootValues = default(StubLoaderStoreService);
 
+        internal static string LoadAssistant(TalvaFen.Utilities.MailAlgorithm e, string f) => e.ExtractBody(f);
+
     #pragma warning restore 1591
     }
 
@@ -2104,6 +2136,8 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubSetStoreService rootValues = default(StubSetStoreService);
+
+        internal static void LoadAssistant(TalvaFen.Utilities.Components.Ranking.Ranking e, int f, long g) => e.SetPeriod(f, g);
 
     #pragma warning restore 1591
     }

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Interop.TalvaFenHelper;
+using TalvaFen.Data;
+using TalvaFen.Data.Objects;
+using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Teleporter;
+using TalvaFen.Teleporter.Components;
+using TalvaFen.Tests.Utilities;
+using Xunit;
+using Application = TalvaFen.Stubs.Outlook.Application;
+
+namespace TalvaFen.Tests.Teleporter
+{
+    /// <summary>
+    /// The indexer thread driven as the pane form drives it, over a mailbox the test fills, in a data folder of its own;
+    /// the index is read back through LiveIndexer.
+    /// </summary>
+    [Collection("Registry")]
+    public class IndexerThreadTests : IDisposable
+    {
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        public void Dispose() => Directory.Delete(folder, true);
+
+        /// <summary>The mailbox: Bob's contact; in the Inbox a mail of Bob's to Alice and Carol with an attachment and one of Dave's;
+        /// in Sent Items Alice's answer to Bob and Carol; in Deleted Items a mail of Eve's.</summary>
+        private static Mailbox Fill()
+        {
+            var mailbox = new Mailbox();
+            RDOStore store = mailbox.AddStore("Personal", "alice@example.com");
+            RDOContactItem bob = (RDOContactItem)store.GetDefaultFolder(rdoDefaultFolders.olFolderContacts).Items.Add("IPM.Contact");
+            bob.FirstName = "Bob";
+            bob.LastName = "Builder";
+            bob.Email1Address = "bob@example.com";
+            bob.Save();
+            RDOMail plans = Mail(store, rdoDefaultFolders.olFolderInbox, "Plans", "Bob Builder", "bob@example.com", "alice@example.com", "carol@example.com");
+            plans.Attachments.Add(new byte[] { 1, 2, 3 }, null, null, "plan.bin");
+            plans.Save();
+            Mail(store, rdoDefaultFolders.olFolderInbox, "Hello", "Dave", "dave@example.com", "alice@example.com").Save();
+            Mail(store, rdoDefaultFolders.olFolderSentMail, "Re: Plans", "Alice", "alice@example.com", "bob@example.com", "carol@example.com").Save();
+            Mail(store, rdoDefaultFolders.olFolderDeletedItems, "Offer", "Eve", "eve@example.com", "alice@example.com").Save();
+            return mailbox;
+        }
+
+        private static RDOMail Mail(RDOStore store, rdoDefaultFolders folder, string subject, string name, string from, string to, string cc = null)
+        {
+            RDOMail mail = store.GetDefaultFolder(folder).Items.Add("IPM.Note");
+            mail.Subject = subject;
+            mail.SenderName = name;
+            mail.SenderEmailAddress = from;
+            mail.Recipients.Add(to);
+            if (cc != null)
+            {
+                mail.Recipients.Add(cc).Type = 2;
+            }
+            mail.SentOn = new DateTime(2024, 5, 6, 9, 30, 0);
+            if (folder != rdoDefaultFolders.olFolderSentMail)
+            {
+                mail.ReceivedTime = mail.SentOn.AddMinutes(1);
+            }
+            return mail;
+        }
+
+        /// <summary>Starts the add-in over the mailbox and the indexer thread as StartIndexerThread does; runs a pass as StartIndexing does.</summary>
+        private static OutlookIndexerThread Start(Mailbox mailbox, out Thread thread)
+        {
+            var outlook = new Application(mailbox);
+            var start = new TeleporterAddin();
+            start.SetApplication(outlook, outlook.ActiveExplorer());
+            start.Initiallize(16, null);
+            var indexer = new OutlookIndexerThread(outlook, InboxObjects.Instance.OutlookEngine.CurrentProfileName);
+            indexer.LoadAssistant(CurrentIndexingState.Idle, false, false);
+            thread = new Thread(indexer.Loop) { IsBackground = true };
+            thread.Start();
+            return indexer;
+        }
+
+        private static bool Pass(OutlookIndexerThread indexer, bool rebuild)
+        {
+            var done = new ManualResetEventSlim();
+            indexer.IndexingComplete = () => done.Set();
+            indexer.LoadAssistant(CurrentIndexingState.Indexing, rebuild, true);
+            return done.Wait(60000);
+        }
+
+        private static bool Stop(OutlookIndexerThread indexer, Thread thread)
+        {
+            indexer.SignalThreadExit(true);
+            return thread.Join(TimeSpan.FromSeconds(30));
+        }
+
+        private static LiveIndexer Read()
+        {
+            var index = new LiveIndexer();
+            index.Initialize(InboxObjects.Instance.OutlookEngine.CurrentProfileName);
+            return index;
+        }
+
+        /// <summary>Hands a mail in as the pane form's IndexMail does: with its folder and store as the ILiveOutlook class names them.</summary>
+        private static bool QueueMail(OutlookIndexerThread indexer, RDOMail mail)
+        {
+            string folderPath = PartitionSerializerStoreService.Instance.fl((RDOFolder)mail.Parent);
+            string storeName = PartitionSerializerStoreService.Instance.FreeBookmark(mail.Store);
+            bool indexed = indexer.LoadAssistant(ref mail, folderPath, storeName);
+            indexer.FreeBookmark(ref mail);
+            return indexed;
+        }
+
+        private static string Join(IEnumerable<string> values) => string.Join(",", values.OrderBy(v => v));
+
+        [Fact]
+        public void AFullPassIndexesTheMailboxButTheSkippedFolders()
+        {
+            string[] result = FreshDomain.Run(() =>
+            {
+                OutlookIndexerThread indexer = Start(Fill(), out Thread thread);
+                bool passed = Pass(indexer, true);
+                bool stopped = Stop(indexer, thread);
+                LiveIndexer index = Read();
+                List<OutlookMailRecord> mails = index.LoadMails(0, 100, false);
+                List<PersonInfoRecord> people = index.LoadContacts();
+                PersonInfoRecord bob = people.Single(p => p.email == "bob@example.com");
+                OutlookMailRecord plans = mails.Single(m => m.Subject == "Plans");
+                string[] found = { Join(mails.Select(m => m.Subject)), Join(plans.Attachments.Select(a => a.FileName + " " + a.Size)), plans.FromName,
+                    Join(plans.ToAddresses.Select(a => a.Key)), Join(people.Select(p => p.email)), bob.fullName, bob.inMailCount + " in " + bob.outMailCount + " out",
+                    index.LoadMailFrequency().Single(p => p.AllEmailAddresses == "bob@example.com").MailFrequency[9].ToString(),
+                    Join(index.LoadRanks().Where(r => r.Value > 0).Select(r => r.Key)), Join(index.LoadFolders().Select(f => ((int)f.FolderType).ToString())) };
+                index.Terminate();
+                return new[] { passed.ToString(), stopped.ToString() }.Concat(found).ToArray();
+            }, ("DataFolder", folder));
+
+            Assert.Equal(new[] { "True", "True", "Hello,Plans,Re: Plans", "plan.bin 3", "bob@example.com", "alice@example.com",
+                "alice@example.com,bob@example.com,carol@example.com,dave@example.com", "Bob Builder", "1 in 1 out", "1",
+                "bob@example.com,carol@example.com", "0,1,3,4" }, result);
+        }
+
+        [Fact]
+        public void AMailHandedInLaterIsIndexedOnceAndAnotherPassAddsNoDuplicates()
+        {
+            string[] result = FreshDomain.Run(() =>
+            {
+                Mailbox mailbox = Fill();
+                OutlookIndexerThread indexer = Start(mailbox, out Thread thread);
+                Pass(indexer, true);
+                RDOStore store = mailbox.DefaultStore;
+                RDOMail reply = Mail(store, rdoDefaultFolders.olFolderSentMail, "Re: Hello", "Alice", "alice@example.com", "dave@example.com");
+                reply.Save();
+                RDOMail junk = Mail(store, rdoDefaultFolders.olFolderDeletedItems, "Re: Offer", "Eve", "eve@example.com", "alice@example.com");
+                junk.Save();
+                bool[] handedIn = { QueueMail(indexer, reply), QueueMail(indexer, junk) };
+                Mail(store, rdoDefaultFolders.olFolderInbox, "News", "Frank", "frank@example.com", "alice@example.com").Save();
+                bool passed = Pass(indexer, false) && Pass(indexer, true);
+                Stop(indexer, thread);
+                LiveIndexer index = Read();
+                List<PersonInfoRecord> people = index.LoadContacts();
+                Func<string, string> counts = email => people.Where(p => p.email == email).Select(p => p.inMailCount + " in " + p.outMailCount + " out").Single();
+                string[] found = { Join(index.LoadMails(0, 100, false).Select(m => m.Subject)), counts("dave@example.com"), counts("bob@example.com"),
+                    counts("frank@example.com"), Join(index.LoadMails(0, 100, true).Select(m => m.Subject)) };
+                index.Terminate();
+                return handedIn.Select(b => b.ToString()).Concat(new[] { passed.ToString() }).Concat(found).ToArray();
+            }, ("DataFolder", folder));
+
+            Assert.Equal(new[] { "True", "False", "True", "Hello,News,Plans,Re: Hello,Re: Plans", "1 in 1 out", "1 in 1 out", "1 in 0 out", "Re: Hello,Re: Plans" }, result);
+        }
+    }
+}
