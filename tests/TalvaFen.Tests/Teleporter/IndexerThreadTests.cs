@@ -26,7 +26,7 @@ namespace TalvaFen.Tests.Teleporter
 
         public void Dispose() => Directory.Delete(folder, true);
 
-        /// <summary>The mailbox: Bob's contact; in the Inbox a mail of Bob's to Alice and Carol with an attachment and one of Dave's;
+        /// <summary>The mailbox: Bob's and Zoe's contacts; in the Inbox a mail of Bob's to Alice and Carol with an attachment and one of Dave's;
         /// in Sent Items Alice's answer to Bob and Carol; in Deleted Items a mail of Eve's.</summary>
         private static Mailbox Fill()
         {
@@ -37,6 +37,11 @@ namespace TalvaFen.Tests.Teleporter
             bob.LastName = "Builder";
             bob.Email1Address = "bob@example.com";
             bob.Save();
+            RDOContactItem zoe = (RDOContactItem)store.GetDefaultFolder(rdoDefaultFolders.olFolderContacts).Items.Add("IPM.Contact");
+            zoe.FirstName = "Zoe";
+            zoe.JobTitle = "Engineer";
+            zoe.Email1Address = "zoe@example.com";
+            zoe.Save();
             RDOMail plans = Mail(store, rdoDefaultFolders.olFolderInbox, "Plans", "Bob Builder", "bob@example.com", "alice@example.com", "carol@example.com");
             plans.Attachments.Add(new byte[] { 1, 2, 3 }, null, null, "plan.bin");
             plans.Save();
@@ -126,7 +131,7 @@ namespace TalvaFen.Tests.Teleporter
                 PersonInfoRecord bob = people.Single(p => p.email == "bob@example.com");
                 OutlookMailRecord plans = mails.Single(m => m.Subject == "Plans");
                 string[] found = { Join(mails.Select(m => m.Subject)), Join(plans.Attachments.Select(a => a.FileName + " " + a.Size)), plans.FromName,
-                    Join(plans.ToAddresses.Select(a => a.Key)), Join(people.Select(p => p.email)), bob.fullName, bob.inMailCount + " in " + bob.outMailCount + " out",
+                    Join(plans.ToAddresses.Select(a => a.Key)), Join(people.Select(p => p.email)), bob.fullName, bob.inMailCount + " in " + bob.outMailCount + " out", people.Single(p => p.email == "zoe@example.com").jobTitle,
                     index.LoadMailFrequency().Single(p => p.AllEmailAddresses == "bob@example.com").MailFrequency[9].ToString(),
                     Join(index.LoadRanks().Where(r => r.Value > 0).Select(r => r.Key)), Join(index.LoadFolders().Select(f => ((int)f.FolderType).ToString())) };
                 index.Terminate();
@@ -134,8 +139,8 @@ namespace TalvaFen.Tests.Teleporter
             }, ("DataFolder", folder));
 
             Assert.Equal(new[] { "True", "True", "Hello,Plans,Re: Plans", "plan.bin 3", "bob@example.com", "alice@example.com",
-                "alice@example.com,bob@example.com,carol@example.com,dave@example.com", "Bob Builder", "1 in 1 out", "1",
-                "bob@example.com,carol@example.com", "0,1,3,4" }, result);
+                "alice@example.com,bob@example.com,carol@example.com,dave@example.com,zoe@example.com", "Bob Builder", "1 in 1 out", "Engineer", "1",
+                "bob@example.com,carol@example.com,zoe@example.com", "0,1,3,4" }, result);
         }
 
         [Fact]
@@ -165,6 +170,37 @@ namespace TalvaFen.Tests.Teleporter
             }, ("DataFolder", folder));
 
             Assert.Equal(new[] { "True", "False", "True", "Hello,News,Plans,Re: Hello,Re: Plans", "1 in 1 out", "1 in 1 out", "1 in 0 out", "Re: Hello,Re: Plans" }, result);
+        }
+
+        [Fact]
+        public void TheSplitterPairsTheAddressesWithTheirListsOrRefusesAMismatch()
+        {
+            bool split = DirectoryConverterStoreService.get_LoadAssistant().LoadAssistant("a@x.test;b@x.test;c@x.test;", "A;B;C;", "A", "B; C", null,
+                out List<KeyValuePair<string, string>> to, out List<KeyValuePair<string, string>> cc, out List<KeyValuePair<string, string>> bcc);
+            bool mismatch = DirectoryConverterStoreService.get_LoadAssistant().LoadAssistant("a@x.test;", "A;", "A; B", null, null,
+                out List<KeyValuePair<string, string>> none, out List<KeyValuePair<string, string>> _, out List<KeyValuePair<string, string>> _);
+
+            Assert.True(split);
+            Assert.Equal(new[] { "a@x.test=A" }, to.Select(p => p.Key + "=" + p.Value));
+            Assert.Equal(new[] { "b@x.test=B", "c@x.test=C" }, cc.Select(p => p.Key + "=" + p.Value));
+            Assert.Empty(bcc);
+            Assert.False(mismatch);
+            Assert.Empty(none);
+        }
+
+        [Fact]
+        public void RecentMailWeighsMoreInTheRanking()
+        {
+            var ranking = new TalvaFen.Utilities.Components.Ranking.Ranking();
+            long first = new DateTime(2023, 1, 1).Ticks, now = new DateTime(2024, 6, 1).Ticks;
+            ranking.SetPeriod(0, TalvaFen.Utilities.Components.Ranking.Ranking.GetPeriodStart(30, first, now));
+            ranking.SetPeriod(1, TalvaFen.Utilities.Components.Ranking.Ranking.GetPeriodStart(365, first, now));
+            var scores = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase);
+            ranking.RankRecipients("old@x.test", new DateTime(2023, 2, 1).Ticks, scores);
+            ranking.RankRecipients("year@x.test;\r\nRecent@x.test", new DateTime(2024, 1, 1).Ticks, scores);
+            ranking.RankRecipients("recent@x.test", new DateTime(2024, 5, 20).Ticks, scores);
+
+            Assert.Equal(new[] { "old@x.test=1", "year@x.test=2", "Recent@x.test=5" }, scores.Select(p => p.Key + "=" + p.Value));
         }
     }
 }
