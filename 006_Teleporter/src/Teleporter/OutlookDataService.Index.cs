@@ -67,10 +67,10 @@ namespace TalvaFen.Teleporter
             }
         }
 
-        /// <summary>The people changed and not yet written.</summary>
+        /// <summary>What waits to be written or indexed again: the people changed, the mails of which only the headers were there.</summary>
         internal int PendingRecords
         {
-            get { lock (indexLock) return changedPeople.Count; }
+            get { lock (indexLock) return changedPeople.Count + pendingMails.Count; }
         }
 
         /// <summary>The mails of which only the headers were there when they were indexed (entry id, folder entry id).</summary>
@@ -181,6 +181,7 @@ namespace TalvaFen.Teleporter
             }
             lock (indexLock)
             {
+                pendingMails.Remove(mail.EntryId);
                 if (mail.IsTemporary && opened.GetFolderFromIndex(mail.FolderIndex, out string folderEntryId))
                 {
                     pendingMails[mail.EntryId] = folderEntryId;

@@ -89,7 +89,14 @@ namespace TalvaFen.Tests.Teleporter
             var done = new ManualResetEventSlim();
             indexer.IndexingComplete = () => done.Set();
             indexer.LoadAssistant(CurrentIndexingState.Indexing, rebuild, true);
-            return done.Wait(60000);
+            bool passed = done.Wait(60000);
+            // The loop lets go of the pass (it drops the handler and goes idle) before another pass is asked for.
+            while (indexer.IndexingComplete != null)
+            {
+                Thread.Sleep(10);
+            }
+            Thread.Sleep(200);
+            return passed;
         }
 
         private static bool Stop(OutlookIndexerThread indexer, Thread thread)
@@ -170,6 +177,39 @@ namespace TalvaFen.Tests.Teleporter
             }, ("DataFolder", folder));
 
             Assert.Equal(new[] { "True", "False", "True", "Hello,News,Plans,Re: Hello,Re: Plans", "1 in 1 out", "1 in 1 out", "1 in 0 out", "Re: Hello,Re: Plans" }, result);
+        }
+
+        [Fact]
+        public void AMailOfWhichOnlyTheHeadersWereThereIsIndexedWholeWhileTheIndexerIdles()
+        {
+            string[] result = FreshDomain.Run(() =>
+            {
+                const string HeaderItem = "http://schemas.microsoft.com/mapi/id/{00062008-0000-0000-C000-000000000046}/85780003";
+                Mailbox mailbox = Fill();
+                RDOMail agenda = Mail(mailbox.DefaultStore, rdoDefaultFolders.olFolderInbox, "Agenda", "Gina", "gina@example.com", "alice@example.com");
+                agenda.Fields[HeaderItem] = 1;
+                agenda.Save();
+                OutlookIndexerThread indexer = Start(mailbox, out Thread thread);
+                Pass(indexer, true);
+                LiveIndexer index = Read();
+                int inbox = index.LoadFolders().Single(f => f.FolderEntryID == ((RDOFolder)agenda.Parent).EntryID).FolderID;
+                index.GetFolderMails(inbox, out List<string> whole, out List<string> headersOnly);
+                string before = whole.Count + " whole, " + Join(headersOnly);
+                agenda.Fields[HeaderItem] = 0;
+                DateTime until = DateTime.Now.AddSeconds(40);
+                do
+                {
+                    Thread.Sleep(500);
+                    index.GetFolderMails(inbox, out whole, out headersOnly);
+                }
+                while (headersOnly.Count > 0 && DateTime.Now < until);
+                Stop(indexer, thread);
+                PersonInfoRecord gina = index.LoadContacts().Single(p => p.email == "gina@example.com");
+                index.Terminate();
+                return new[] { before == "2 whole, " + agenda.EntryID ? "headers only" : before, whole.Count + " whole", gina.inMailCount + " in" };
+            }, ("DataFolder", folder));
+
+            Assert.Equal(new[] { "headers only", "3 whole", "1 in" }, result);
         }
 
         [Fact]
