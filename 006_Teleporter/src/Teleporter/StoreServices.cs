@@ -1445,7 +1445,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class PageAttributeStoreService
     {
-        internal static string LoadAssistant(RDOFolder e) => e.Name;
+        internal static string LoadAssistant(RDOFolder e) => e.StoreID;
     }
 
     internal sealed class PageHelperStoreService
