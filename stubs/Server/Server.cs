@@ -1,6 +1,7 @@
 // Stand-in for the product's web server, which can't be had: an HttpListener on 127.0.0.1 that answers the add-in's
 // requests from the request itself and the folder it serves. The licence check always refuses.
 //   TalvaFen.Server.exe <port> [folder]     folder/packages/<plug-in id>.zip are the plug-in packages it offers
+//                                           folder/profiles/<address>.json and .png the people SocialView finds (Social.cs)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +13,7 @@ using System.Web;
 
 namespace TalvaFen.Stubs.Server
 {
-    public sealed class Server : IDisposable
+    public sealed partial class Server : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly string folder;
@@ -110,6 +111,9 @@ namespace TalvaFen.Stubs.Server
             {
                 type = "application/zip";
                 body = File.ReadAllBytes(Package(path[1]));
+            }
+            else if (route == "POST social" && path.Length == 2 && Social(path[1], request, out type, out body))
+            {
             }
             else
             {

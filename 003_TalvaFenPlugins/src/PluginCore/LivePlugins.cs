@@ -279,7 +279,7 @@ namespace TalvaFen.PluginCore
             try
             {
                 //get plugin classes and instantiate the plugin
-                Type[] types = Assembly.LoadFrom(pluginFilePath).GetTypes();//from assembly
+                Type[] types = LoadableTypes(Assembly.LoadFrom(pluginFilePath));//from assembly
                 if (types == null)
                 {
                     throw new Exception(string.Concat(LanguageHelper.GetSentence(863), pluginFilePath));
@@ -1812,6 +1812,25 @@ namespace TalvaFen.PluginCore
             }
             return null;
         }//LoadPlugin
+
+        /// <summary>
+        /// The plug-in's types; where some can't load (its WPF views where WPF does not run), the others.
+        /// </summary>
+        private static Type[] LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                foreach (Exception loaderException in ex.LoaderExceptions)
+                {
+                    LoggingHelper.Instance.Error(LanguageHelper.GetSentence(1105), loaderException);
+                }
+                return ex.Types.Where(type => type != null).ToArray();
+            }
+        }
 
         /// <summary>
         /// The object if it is a UIElement (apart so that plug-ins load where WPF does not run).

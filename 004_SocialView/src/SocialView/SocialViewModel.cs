@@ -8,7 +8,7 @@ namespace SocialView {
 
   using TalvaFen.Data.Objects;
   using TalvaFen.Logging;
-  using TalvaFen.PluginCore.LivePlugins;
+  using static TalvaFen.PluginCore.LivePlugins;
   using TalvaFen.Resources.Mechanisms;
   using TalvaFen.Resources.Providers;
 
@@ -24,19 +24,18 @@ namespace SocialView {
     private string state;
     private LivePictureCallback callbackPicture;
     private LivePersonInfoCallback callbackPersonInfo;
-    private Visibility searchByNameVisibility;
+    private dynamic searchByNameVisibility; // dynamic, not Visibility, and first set by AddView(bool): so that the view model loads where WPF is missing (Mono); its getter answers Hidden
 
     private string previousKeywords;
     private string previousEmail;
 
     private string imagePath;
-    private ImageSource imageCache;
+    private dynamic imageCache; // dynamic, not ImageSource: so that the view model loads where WPF is missing (Mono)
     private string path;
 
     private SocialViewModel() {
       this.openInBrowserCommand = new TalvaFenCommandManager((r) => SocialUtility.cg(r as string));
       this.authToken = string.Empty;
-      this.searchByNameVisibility = Visibility.Hidden;
       this.path = string.Empty;
     }
 
@@ -70,15 +69,15 @@ namespace SocialView {
 
       if (!arguments.IsNullOrEmpty()) {
         foreach (JObject obj in arguments) {
-          this.socialPerson.AddView(email, name, obj);
+          this.socialPerson.Load(email, name, obj);
         }
       }
 
-      if (!this.socialPerson.cn().IsNullOrEmpty()) {
-        this.socialPerson.co();
+      if (!this.socialPerson.GetSortedProfiles().IsNullOrEmpty()) {
+        this.socialPerson.RemoveDuplicateProfiles();
       }
 
-      if (this.socialPerson.IsValid) {
+      if (this.socialPerson.IsValid()) {
         this.NotifyReload();
         this.ViewType = SocialViewType.NewContent;
       }
@@ -227,7 +226,7 @@ namespace SocialView {
     public string PersonName {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.CleanWindow();
+          return this.socialPerson.GetName();
         }
         return string.Empty;
       }
@@ -235,7 +234,7 @@ namespace SocialView {
     public string PersonEmail {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.OnipChanged();
+          return this.socialPerson.Email;
         }
         return string.Empty;
       }
@@ -266,7 +265,7 @@ namespace SocialView {
     public string PersonLocation {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.ShowIcon();
+          return this.socialPerson.GetLocation();
         }
         return string.Empty;
       }
@@ -274,7 +273,7 @@ namespace SocialView {
     public string PersonWebpage {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.EnableSelection();
+          return this.socialPerson.GetWebPage();
         }
         return string.Empty;
       }
@@ -282,7 +281,7 @@ namespace SocialView {
     public string PersonWebpageUrl {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.ExtractOptions();
+          return this.socialPerson.GetOccupation();
         }
         return string.Empty;
       }
@@ -290,7 +289,7 @@ namespace SocialView {
     public IEnumerable<SocialOccupationsModel> PersonTitles {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.cm();
+          return this.socialPerson.GetOccupations();
         }
         return null;
       }
@@ -298,7 +297,7 @@ namespace SocialView {
     public IEnumerable<SocialProfileModel> SocialNetworks {
       get {
         if (this.socialPerson != null) {
-          return this.socialPerson.cn();
+          return this.socialPerson.GetSortedProfiles();
         }
         return null;
       }
@@ -324,5 +323,32 @@ namespace SocialView {
     private void AddView(object parameter) {
       SocialViewPlugin.Instance.AddView(this.RequestedPersonName, this.RequestedPersonEmail, true);
     }
+
+    #region The controller's names (another version): the account authorized, its settings, the picture while searching
+    private string account = string.Empty;
+
+    public string Account {
+      get {
+        return this.account;
+      }
+    }
+
+    internal void SetAccount(string name) {
+      this.account = name ?? string.Empty;
+      this.AddView("Account");
+    }
+
+    /// <summary>The settings sent with an authorization, as JSON: the account to authorize.</summary>
+    internal string GetSettings() {
+      return Newtonsoft.Json.JsonConvert.SerializeObject(new { account = this.account });
+    }
+
+    /// <summary>Drops the picture of the person shown while another person is searched.</summary>
+    internal void TalvaFenImageVisibility(bool visible) {
+      if (!visible) {
+        this.PersonImagePath = string.Empty;
+      }
+    }
+    #endregion
   }
 }

@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace TalvaFen.Plugins.SocialView
 {
-    internal sealed class PcitureManagerStreamManager<A, T1>
+    internal sealed class OutlineConverterAddinManager<A, T1>
     {
         [DebuggerBrowsable (DebuggerBrowsableState.Never)]
         readonly A url;
@@ -12,7 +12,7 @@ namespace TalvaFen.Plugins.SocialView
         readonly T1 count;
 
         [DebuggerHidden]
-        public PcitureManagerStreamManager (A a, T1 b)
+        public OutlineConverterAddinManager (A a, T1 b)
 		{
 			this.url = a;
 			this.count = b;
@@ -37,7 +37,7 @@ namespace TalvaFen.Plugins.SocialView
         [DebuggerHidden]
         public override bool Equals (object value)
 		{
-            PcitureManagerStreamManager<A, T1> other = value as PcitureManagerStreamManager<A, T1>;
+            OutlineConverterAddinManager<A, T1> other = value as OutlineConverterAddinManager<A, T1>;
             if (other != null && EqualityComparer<A>.Default.Equals(this.url,    other.url))
             {
                 return EqualityComparer<T1>.Default.Equals(this.count,    other.count);

@@ -102,7 +102,7 @@ namespace SocialView
                 return this.email;
             }
 
-            private set
+            internal set
             {
                 this.email = value;
             }
@@ -184,9 +184,20 @@ namespace SocialView
                 return this.companyDescription;
             }
 
-            private set
+            internal set
             {
                 this.companyDescription = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets whether the data could belong to more than one person (its profiles give different names).
+        /// </summary>
+        public bool CouldBeFaulty
+        {
+            get
+            {
+                return this.socialNames.Select(x => x.FullName).Distinct(StringComparer.OrdinalIgnoreCase).Count() > 1;
             }
         }
 

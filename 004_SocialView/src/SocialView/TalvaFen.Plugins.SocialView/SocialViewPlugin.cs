@@ -8,13 +8,13 @@ namespace SocialView {
     using TalvaFen.Data.Objects;
     using TalvaFen.Data.Objects.Interfaces;
     using TalvaFen.PluginCore;
-    using TalvaFen.PluginCore.LivePlugins;
+    using static TalvaFen.PluginCore.LivePlugins;
     using TalvaFen.PluginCore.Structures;
     
     
     public class SocialViewPlugin : ILivePlugin {
         
-        private SocialViewPlaceholder ui;
+        private dynamic ui; // the SocialViewControl placeholder: dynamic, not the WPF type, so that the plug-in loads where WPF is missing (Mono)
         
         public SocialViewPlugin() {
             TalvaFen.Plugins.SocialView.MenuItemEditorAddinManager.AddView(TalvaFen.Plugins.SocialView.ContextInvokerAddinManager.AddView(), TalvaFen.Plugins.SocialView.ConnectionOptionsAddinManager.AddView(4256));
@@ -22,6 +22,13 @@ namespace SocialView {
             TalvaFen.Plugins.SocialView.OptionsResolverAddinManager.AddView(TalvaFen.Plugins.SocialView.RegistryTypeAddinManager.AddView(), TalvaFen.Plugins.SocialView.ConnectionOptionsAddinManager.AddView(4313), name);
         }
         
+        /// <summary>
+        /// The controller that the view model's commands reach (the plug-in's, as PaneScopeAddinManager gives it).
+        /// </summary>
+        internal static SocialController Instance {
+            get { return SocialController.Instance; }
+        }
+
         /// <summary>
         /// Gets or sets the current outlook version.
         /// </summary>

@@ -2,16 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Threading;
-using TalvaFen.Cache;
-using TalvaFen.Data.Encryption;
-using TalvaFen.Data.Exceptions;
 using TalvaFen.Data.Objects;
-using TalvaFen.DataAccessLayer;
 using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Transport;
-using TalvaFen.Plugins.Mapi;
-using TalvaFen.Resources.Languages;
-using TalvaFen.Timers;
 using TalvaFen.Utilities;
 using Newtonsoft.Json;
 
@@ -71,7 +64,7 @@ namespace SocialView
             string id = kvp.Value;
             UserPictureType userPictureType = ConvertToUserPictureType(provider);
 
-            imagePath = DbStoreCore.Instance.GetSocialPicturePath(email, userPictureType.ToString());
+            imagePath = TalvaFen.Utilities.Utility.Instance.GetUserPicture(email, userPictureType.ToString());
             if (!String.IsNullOrWhiteSpace(imagePath))
             {
                 return true;//done, no further actions needed
@@ -109,6 +102,25 @@ namespace SocialView
             }
 
             return type;
+        }
+
+        /// <summary>
+        /// Opens the address in the browser (the view model's open-in-browser command).
+        /// </summary>
+        internal static void cg(string url)
+        {
+            if (!String.IsNullOrWhiteSpace(url))
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+        }
+
+        /// <summary>
+        /// The person's company, as the view model shows it.
+        /// </summary>
+        internal static SocialCompanyModel ShowIcon(SocialPersonModel person)
+        {
+            return person.CompanyDescription;
         }
         #endregion
     }

@@ -115,7 +115,7 @@ namespace TalvaFen.Plugins.SocialView
 
    }
 
-    internal sealed class GroupStackStreamManager
+    internal sealed class ViewStreamAddinManager
     <
        T0,   
        T1,   
@@ -156,7 +156,7 @@ namespace TalvaFen.Plugins.SocialView
        }
 
        [DebuggerHidden]
-       public GroupStackStreamManager
+       public ViewStreamAddinManager
        (
            T0 formattedTitle
          , T1 image
@@ -176,7 +176,7 @@ namespace TalvaFen.Plugins.SocialView
        [DebuggerHidden]
        public override bool Equals(object obj)
        {
-           var other = obj as GroupStackStreamManager<T0, T1, T2, T3>;
+           var other = obj as ViewStreamAddinManager<T0, T1, T2, T3>;
            return other != null &&
 
        EqualityComparer<T0>.Default.Equals(this.formattedTitle, other.formattedTitle) &&
@@ -226,7 +226,7 @@ namespace TalvaFen.Plugins.SocialView
 
    }
 
-    internal sealed class MemoryQueueStreamManager
+    internal sealed class ActivityCollectionAddinManager
     <
        T0
      >
@@ -240,7 +240,7 @@ namespace TalvaFen.Plugins.SocialView
        }
 
        [DebuggerHidden]
-       public MemoryQueueStreamManager
+       public ActivityCollectionAddinManager
        (
            T0 visibility
        )
@@ -252,7 +252,7 @@ namespace TalvaFen.Plugins.SocialView
        [DebuggerHidden]
        public override bool Equals(object obj)
        {
-           var other = obj as MemoryQueueStreamManager<T0>;
+           var other = obj as ActivityCollectionAddinManager<T0>;
            return other != null &&
 
        EqualityComparer<T0>.Default.Equals(this.visibility, other.visibility);
@@ -284,7 +284,7 @@ namespace TalvaFen.Plugins.SocialView
 
    }
 
-    internal sealed class ToolbarStreamStreamManager
+    internal sealed class LineStackAddinManager
     <
        T0,   
        T1  
@@ -307,7 +307,7 @@ namespace TalvaFen.Plugins.SocialView
        }
 
        [DebuggerHidden]
-       public ToolbarStreamStreamManager
+       public LineStackAddinManager
        (
            T0 provider
          , T1 image
@@ -322,7 +322,7 @@ namespace TalvaFen.Plugins.SocialView
        [DebuggerHidden]
        public override bool Equals(object obj)
        {
-           var other = obj as ToolbarStreamStreamManager<T0, T1>;
+           var other = obj as LineStackAddinManager<T0, T1>;
            return other != null &&
 
        EqualityComparer<T0>.Default.Equals(this.provider, other.provider) &&
@@ -360,7 +360,7 @@ namespace TalvaFen.Plugins.SocialView
 
    }
 
-    internal sealed class AddinEventArgsStreamManager
+    internal sealed class NodeDictionaryAddinManager
     <
        T0,   
        T1  
@@ -383,7 +383,7 @@ namespace TalvaFen.Plugins.SocialView
        }
 
        [DebuggerHidden]
-       public AddinEventArgsStreamManager
+       public NodeDictionaryAddinManager
        (
            T0 name
          , T1 count
@@ -398,7 +398,7 @@ namespace TalvaFen.Plugins.SocialView
        [DebuggerHidden]
        public override bool Equals(object obj)
        {
-           var other = obj as AddinEventArgsStreamManager<T0, T1>;
+           var other = obj as NodeDictionaryAddinManager<T0, T1>;
            return other != null &&
 
        EqualityComparer<T0>.Default.Equals(this.name, other.name) &&

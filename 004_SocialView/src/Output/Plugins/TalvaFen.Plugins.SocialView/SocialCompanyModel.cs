@@ -75,5 +75,8 @@ namespace SocialView
                 return result;
             return null;
         }
+
+        // the name the person model calls it by
+        internal static SocialCompanyModel AddView(JArray descriptions, JArray links) => Parse(descriptions, links);
     }
 }

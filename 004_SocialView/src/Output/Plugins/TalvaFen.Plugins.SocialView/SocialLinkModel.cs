@@ -110,5 +110,8 @@ namespace SocialView
             }
             return result;
         }
+
+        // the name the person model calls it by
+        internal static HashSet<SocialLinkModel> AddView(JArray array) => Parse(array);
     }
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Media;
-using DataObjects;
 using TalvaFen.Data;
-using TalvaFen.Data.Model;
 using TalvaFen.Data.Objects;
 using TalvaFen.Resources;
 

@@ -175,6 +175,11 @@ namespace SocialView
 			return set;
 		}
 
+		// the name the person model calls them by
+		internal static HashSet<SocialPhotoModel> AddView(JArray array) => Parse(array);
+
+		internal static HashSet<SocialPhotoModel> AddView(JArray array, string providerName) => Parse(array, providerName);
+
 		#endregion
 	}
 }

@@ -2,13 +2,10 @@ namespace SocialView
 {
     #region Namespaces
 
-    using ApplicationServices;
-    using Customer;
     using TalvaFen.PluginCore;
-    using TalvaFen.PluginCore.LivePlugins;
+    using static TalvaFen.PluginCore.LivePlugins;
     using TalvaFen.Plugins.SocialView;
     using Newtonsoft.Json.Linq;
-    using PluginCore;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -69,6 +66,14 @@ namespace SocialView
             reasonDisposed = null;
         }
         #endregion
+
+        #region The names the plug-in and the view model call
+        internal bool AddView(string a, CustomPluginOperationCallback b) => InitiateSocialConnect(a, b);
+
+        internal bool ch(string emailAddress) => UpdateBioSocialView(emailAddress);
+
+        internal void AddView(string email, string name, bool force) => InitiateSocialSearch(email, name, force);
+        #endregion
         /// <summary>
         /// Displays the social view.
         /// </summary>
@@ -95,7 +100,7 @@ namespace SocialView
                         try
                         {
                             {
-                                TwitterRecord t = social.GetTwitter();
+                                TwitterRecord t = social.GetTwitterRecord();
                                 if (t != null)
                                 {
                                     Utility.Log.LogInfo("Saving or updating Twitter record for email {0}, twitter name {1}", email,
@@ -105,7 +110,7 @@ namespace SocialView
                             }
 
                             {
-                                FacebookRecord f = social.GetFacebook();
+                                FacebookRecord f = social.GetFacebookRecord();
                                 if (f != null)
                                 {
                                     Utility.Log.LogInfo("Saving or updating Facebook record for email {0}, facebook name {1}",
@@ -115,33 +120,33 @@ namespace SocialView
                             }
 
                             {
-                                LinkedInRecord l = social.GetLinkedIn();
+                                LinkedInRecord l = social.GetLinkedInRecord();
                                 if (l != null)
                                 {
                                     Utility.Log.LogInfo("Saving or updating LinkedIn record for email {0}, linkedIn name {1}", email,
-                                        l.Name);
+                                        l.FullName);
                                     TalvaFenApplicationServices.SaveUpdateSocialView(Utility.DataProvider, email, l, false);
                                 }
                             }
 
                             {
-                                //save to react viewer
-                                if (socialViewModel.EmailHtmlViewer != null)
+                                //save to react viewer (this version's person-info callback: name, designation, company, url)
+                                if (socialViewModel.PersonInfoCallback != null)
                                 {
-                                    SocialOccupationsModel socialOccupation = social.GetSocialOccupations().FirstOrDefault();
-                                    string bio = social.GetBio();
+                                    SocialOccupationsModel socialOccupation = social.SocialOccupations.FirstOrDefault();
+                                    string bio = social.GetName();
 
                                     string occType = string.Empty;
                                     string occSite = string.Empty;
-                                    string allOcc = social.GetAllOccupations();
+                                    string allOcc = social.GetOccupation();
 
                                     if (socialOccupation != null)
                                     {
-                                        occType = socialOccupation.GetCategory();
-                                        occSite = socialOccupation.GetSite();
+                                        occType = socialOccupation.Company;
+                                        occSite = socialOccupation.Title;
                                     }
 
-                                    bool result = socialViewModel.EmailHtmlViewer.LoadProfilePersonalizeAttr(Constants.SOCIALVIEW, email,
+                                    bool result = socialViewModel.PersonInfoCallback(Constants.SOCIALVIEW, email,
                                         bio, occSite, occType, allOcc);
                                 }
                             }
@@ -149,11 +154,11 @@ namespace SocialView
                         catch
                         {
                         }
-                        List<SocialPhotoModel> allPictues = social.GetSocialPhoto().ToList();
+                        List<SocialPhotoModel> allPictues = social.SocialPhotos.ToList();
                         allPictues.Sort((a, b) =>
                         {
-                            int ra = (int)a.GetProvider();
-                            int rb = (int)b.GetProvider();
+                            int ra = (int)a.Provider;
+                            int rb = (int)b.Provider;
                             if (ra == rb)
                                 return 0;
                             if (ra <= rb)
@@ -166,7 +171,7 @@ namespace SocialView
                             Queue<KeyValuePair<SocialProvider, string>> pictures = new Queue<KeyValuePair<SocialProvider, string>>();
                             foreach (var photo in allPictues)
                             {
-                                pictures.Enqueue(new KeyValuePair<SocialProvider, string>(photo.GetProvider(), photo.GetPictureUrl()));
+                                pictures.Enqueue(new KeyValuePair<SocialProvider, string>(photo.Provider, photo.Url));
                             }
 
                             string profileImage;
@@ -211,9 +216,9 @@ namespace SocialView
                 Utility.GetPluginInstance<PluginContext>().SocialViewModel.TalvaFenImageVisibility(false);
                 Show(Messages.RETRIEVING_SOCIAL_DETAILS);
 
-                if (!Utility.GetPluginInstance<PluginContext>().SocialViewModel.UpdateSocialViewVisibility())
+                if (!Utility.GetPluginInstance<PluginContext>().SocialViewModel.IsAuthorized)
                 {
-                    Utility.GetPluginInstance<PluginContext>().SocialViewModel.UpdateSocialView(SocialViewType.Social);
+                    Utility.GetPluginInstance<PluginContext>().SocialViewModel.ViewType = SocialViewType.Social;
                     return;
                 }
 
@@ -269,8 +274,8 @@ namespace SocialView
         /// <param name="msg">The message.</param>
         private void Show(string msg)
         {
-            Utility.GetPluginInstance<PluginContext>().SocialViewModel.UpdateSocialView(SocialViewType.Message);
-            Utility.GetPluginInstance<PluginContext>().SocialViewModel.ShowMessage(msg);
+            Utility.GetPluginInstance<PluginContext>().SocialViewModel.ViewType = SocialViewType.Message;
+            Utility.GetPluginInstance<PluginContext>().SocialViewModel.NoDetailsText = msg;
         }
 
         /// <summary>
@@ -365,13 +370,13 @@ namespace SocialView
                 using (MemoryStream stream = new MemoryStream(Utility.GetRawData(a)))
                 {
                     string picturePath = TalvaFenApplicationServices.SaveSocialPicture(Utility.DataProvider, Utility.GetResponse(a), pictureType, stream, false);
-                    string pictureUrl = Utility.GetTalvaFenSettings().GetPictureUrl(Utility.GetResponse(a), pictureType.ToString());
+                    string pictureUrl = Utility.GetTalvaFenSettings().GetUserPicture(Utility.GetResponse(a), pictureType.ToString());
                     Utility.GetPluginInstance<PluginContext>().SocialViewModel.ShowIcon(pictureUrl);
                     try
                     {
-                        if (Utility.GetPluginInstance<PluginContext>().SocialViewModel.PictureViewer != null)
+                        if (Utility.GetPluginInstance<PluginContext>().SocialViewModel.PictureCallback != null)
                         {
-                            bool loaded = Utility.GetPluginInstance<PluginContext>().SocialViewModel.PictureViewer.LoadProfilePicture(Constants.SOCIALVIEW, Utility.GetResponse(a), pictureType.ToString(), pictureUrl);
+                            bool loaded = Utility.GetPluginInstance<PluginContext>().SocialViewModel.PictureCallback(Constants.SOCIALVIEW, Utility.GetResponse(a), pictureType.ToString(), pictureUrl);
                         }
                     }
                     catch (Exception exc)
@@ -591,8 +596,7 @@ namespace SocialView
                 }
                 else
                 {
-                    MessageBoxResult r = Utility.PopupMessage(Utility.GetPluginInstance<BackgroundEvents>(), Messages.UPDATE_NOT_APPROVED,
-                                                              MessageBoxButton.OK);
+                    NotApproved();
                 }
                 return true;
             }
@@ -600,6 +604,15 @@ namespace SocialView
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Tells the user that no account can be authorized (apart, so that the connect loads where WPF does not run).
+        /// </summary>
+        private void NotApproved()
+        {
+                    MessageBoxResult r = Utility.PopupMessage(Utility.GetPluginInstance<BackgroundEvents>(), Messages.UPDATE_NOT_APPROVED,
+                                                              MessageBoxButton.OK);
         }
 
         /// <summary>
@@ -637,8 +650,8 @@ namespace SocialView
                     File.Delete(tokenFile);
                 }
                 Utility.GetPluginInstance<PluginContext>().SocialViewModel.SetAccount(string.Empty);
-                Utility.GetPluginInstance<PluginContext>().SocialViewModel.SetToken(string.Empty);
-                Utility.GetPluginInstance<PluginContext>().SocialViewModel.UpdateSocialView(SocialViewType.Settings);
+                Utility.GetPluginInstance<PluginContext>().SocialViewModel.AuthToken = string.Empty;
+                Utility.GetPluginInstance<PluginContext>().SocialViewModel.ViewType = SocialViewType.Settings;
 
                 string userName = Utility.GetUserEmail(Utility.GetCurrentAccount());
                 if (!userName.IsNullOrBlank())
@@ -712,7 +725,7 @@ namespace SocialView
                         string token = cachedJsonResult.GetValue<string>(Constants.TOKEN);
                         if (!token.IsNullOrBlank())
                         {
-                            Utility.GetPluginInstance<PluginContext>().SocialViewModel.SetToken(token);
+                            Utility.GetPluginInstance<PluginContext>().SocialViewModel.AuthToken = token;
                             Utility.SaveCache(Utility.GetHashFolderPath(Utility.GetUserFolder(null), Constants.TOKENFILE), cachedJsonResult, default(TimeSpan));
                         }
                     }
@@ -726,7 +739,7 @@ namespace SocialView
 
         private void ClearToken()
         {
-            Utility.GetPluginInstance<PluginContext>().SocialViewModel.SetToken(string.Empty);
+            Utility.GetPluginInstance<PluginContext>().SocialViewModel.AuthToken = string.Empty;
             File.Delete(Utility.GetHashFolderPath(Utility.GetUserFolder(null), Constants.TOKENFILE));
         }
 
@@ -770,13 +783,13 @@ namespace SocialView
             Utility.Log.LogInfo(Constants.TOKENRECEIVED, valid);
             if (valid)
             {
-                Utility.GetPluginInstance<PluginContext>().SocialViewModel.SetToken(token);
+                Utility.GetPluginInstance<PluginContext>().SocialViewModel.AuthToken = token;
                 Utility.SaveCache(Utility.GetHashFolderPath(Utility.GetUserFolder(null), Constants.TOKENFILE), result, default(TimeSpan));
                 try
                 {
                     if (callback != null)
                     {
-                        bool handled = callback(true, inputEmail, PluginOperations.SocialView);
+                        bool handled = callback(true, inputEmail, PluginOperations.ASSOCIATED);
                     }
                     else
                     {
@@ -786,7 +799,7 @@ namespace SocialView
                 catch
                 {
                 }
-                RequestProfilePicture(Utility.GetPluginInstance<PluginContext>().SocialViewModel.CurrentEmail, Utility.GetPluginInstance<PluginContext>().SocialViewModel.CurrentCustomerId, false);
+                RequestProfilePicture(Utility.GetPluginInstance<PluginContext>().SocialViewModel.RequestedPersonEmail, Utility.GetPluginInstance<PluginContext>().SocialViewModel.RequestedPersonName, false);
             }
         }
 

@@ -17,5 +17,9 @@ namespace SocialView
 		Gravatar,
 		Hi5,
 		Unknown,
+		// SocialUtility's names (another version)
+		MICROSOFT_EXCHANGE,
+		FACEBOOK = Facebook,
+		GOOGLE = GooglePlus,
 	}
 }
