@@ -152,18 +152,25 @@ namespace TalvaFen.Tests.SocialView
         }
 
         [Fact]
-        public void ReloadingTheConfigurationSearchesAgainWithTheSavedToken()
+        public void ReloadingTheConfigurationRestoresTheSavedTokenAndSearchesAgain()
         {
-            string[] result = WithAddin((plugin, model) =>
+            string token = WithAddin((plugin, model) =>
             {
                 Associate(plugin, model);
-                Look(model, "bob@example.com", "Bob");
-                LivePlugins.Instance.ReloadAllPluginConfigurations();
-                Until(() => (int)Get(model, "ViewType") != 3);
                 return new[] { (string)Get(model, "AuthToken") };
+            })[0];
+
+            string[] result = WithAddin((plugin, model) =>
+            {
+                LivePlugins.Instance.OnContextChanged("bob@example.com", "Bob");
+                string before = (string)Get(model, "AuthToken");
+                LivePlugins.Instance.ReloadAllPluginConfigurations();
+                Until(() => (string)Get(model, "PersonEmail") == "bob@example.com" && (int)Get(model, "ViewType") != 3);
+                return new[] { before, (string)Get(model, "AuthToken"), (string)Get(model, "PersonName") };
             });
 
-            Assert.Equal(new[] { "view bob@example.com " + result[0], "view bob@example.com " + result[0] }, server.SocialRequests.Where(r => r.StartsWith("view")));
+            Assert.Equal(new[] { "", token, "Bob Builder" }, result);
+            Assert.Equal(new[] { "view bob@example.com " + token }, server.SocialRequests.Where(r => r.StartsWith("view")));
         }
 
         [Fact]
