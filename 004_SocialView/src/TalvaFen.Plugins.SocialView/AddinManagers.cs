@@ -39,11 +39,6 @@ namespace TalvaFen.Plugins.SocialView
         internal static void AddView(HashSet<Profile> e, HashSet<Profile> f) => e.UnionWith(f);
     }
 
-    internal sealed class ActivatorSerializerStreamManager
-    {
-        internal static string LoadAssistant(IFormatProvider e, string f, object[] g) => string.Format(e, f, g);
-    }
-
     internal sealed class ActivityQueueAddinManager
     {
         internal static bool AddView(Model e) => e.IsAuthorized;
@@ -452,11 +447,6 @@ namespace TalvaFen.Plugins.SocialView
     internal sealed class PluginSerializerAddinManager
     {
         internal static string ShowIcon(global::SocialView.SocialNameModel e) => e.FullName;
-    }
-
-    internal sealed class PluginTokenStreamManager
-    {
-        internal static byte[] LoadAssistant(long e, Stream f) => BitmapStreamAddinManager.AddView(e, f);
     }
 
     internal sealed class ProcessDictionaryAddinManager

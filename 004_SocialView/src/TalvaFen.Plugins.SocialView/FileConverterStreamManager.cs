@@ -22,7 +22,7 @@ namespace TalvaFen.Plugins.SocialView
             {
                 if (rootValues == null)
                 {
-                    rootValues = new ResourceManager (MenuItemStackStreamManager.LoadAssistant (562), typeof (FileConverterStreamManager).Assembly);
+                    rootValues = new ResourceManager (ConnectionOptionsAddinManager.AddView(562), typeof (FileConverterStreamManager).Assembly);
                 }
                 return rootValues;
             }

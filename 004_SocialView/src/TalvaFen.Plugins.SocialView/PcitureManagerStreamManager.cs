@@ -48,7 +48,7 @@ namespace TalvaFen.Plugins.SocialView
         [DebuggerHidden]
         public override int GetHashCode ()
 		{
-            return ((AddinServiceStreamManager.LoadAssistant(168) * AddinServiceStreamManager.LoadAssistant(172) + EqualityComparer<A>.Default.GetHashCode(this.url)) * AddinServiceStreamManager.LoadAssistant(176) + 
+            return ((PathTypeAddinManager.AddView(168) * PathTypeAddinManager.AddView(172) + EqualityComparer<A>.Default.GetHashCode(this.url)) * PathTypeAddinManager.AddView(176) + 
                 EqualityComparer<T1>.Default.GetHashCode(this.count));
 		}
 
@@ -56,7 +56,7 @@ namespace TalvaFen.Plugins.SocialView
         public override string ToString ()
 		{
             IFormatProvider iformatProvider =   null;
-            string text = MenuItemStackStreamManager.LoadAssistant(474);
+            string text = ConnectionOptionsAddinManager.AddView(474);
             object[] array = new  object[2];
             A a = this.url;
             array[0] = a == null ? null : a.ToString();

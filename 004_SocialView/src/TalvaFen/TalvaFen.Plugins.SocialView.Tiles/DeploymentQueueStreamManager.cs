@@ -82,15 +82,15 @@ namespace TalvaFen.Plugins.SocialView
        {
            unchecked
            {
-               var hash = AddinServiceStreamManager.LoadAssistant(4);
+               var hash = PathTypeAddinManager.AddView(4);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(8) + EqualityComparer<T0>.Default.GetHashCode(this.email);
+           hash = hash * PathTypeAddinManager.AddView(8) + EqualityComparer<T0>.Default.GetHashCode(this.email);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(12) + EqualityComparer<T1>.Default.GetHashCode(this.userPictureType);
+           hash = hash * PathTypeAddinManager.AddView(12) + EqualityComparer<T1>.Default.GetHashCode(this.userPictureType);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(16) + EqualityComparer<T2>.Default.GetHashCode(this.provider);
+           hash = hash * PathTypeAddinManager.AddView(16) + EqualityComparer<T2>.Default.GetHashCode(this.provider);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(20) + EqualityComparer<T3>.Default.GetHashCode(this.queue);
+           hash = hash * PathTypeAddinManager.AddView(20) + EqualityComparer<T3>.Default.GetHashCode(this.queue);
 
                return hash;
            }
@@ -100,17 +100,17 @@ namespace TalvaFen.Plugins.SocialView
        public override string ToString()
        {
            IFormatProvider formatProvider = null;
-           var values = new object[AddinServiceStreamManager.LoadAssistant(24)];
+           var values = new object[PathTypeAddinManager.AddView(24)];
 
-           values[AddinServiceStreamManager.LoadAssistant(28)] = this.email == null ? null : this.email.ToString();
+           values[PathTypeAddinManager.AddView(28)] = this.email == null ? null : this.email.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(32)] = this.userPictureType == null ? null : this.userPictureType.ToString();
+           values[PathTypeAddinManager.AddView(32)] = this.userPictureType == null ? null : this.userPictureType.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(36)] = this.provider == null ? null : this.provider.ToString();
+           values[PathTypeAddinManager.AddView(36)] = this.provider == null ? null : this.provider.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(40)] = this.queue == null ? null : this.queue.ToString();
+           values[PathTypeAddinManager.AddView(40)] = this.queue == null ? null : this.queue.ToString();
 
-           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, MenuItemStackStreamManager.LoadAssistant(1), values);
+           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, ConnectionOptionsAddinManager.AddView(1), values);
        }
 
    }
@@ -193,15 +193,15 @@ namespace TalvaFen.Plugins.SocialView
        {
            unchecked
            {
-               var hash = AddinServiceStreamManager.LoadAssistant(48);
+               var hash = PathTypeAddinManager.AddView(48);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(52) + EqualityComparer<T0>.Default.GetHashCode(this.formattedTitle);
+           hash = hash * PathTypeAddinManager.AddView(52) + EqualityComparer<T0>.Default.GetHashCode(this.formattedTitle);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(56) + EqualityComparer<T1>.Default.GetHashCode(this.socialNetworkIcon);
+           hash = hash * PathTypeAddinManager.AddView(56) + EqualityComparer<T1>.Default.GetHashCode(this.socialNetworkIcon);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(60) + EqualityComparer<T2>.Default.GetHashCode(this.visibility);
+           hash = hash * PathTypeAddinManager.AddView(60) + EqualityComparer<T2>.Default.GetHashCode(this.visibility);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(64) + EqualityComparer<T3>.Default.GetHashCode(this.url);
+           hash = hash * PathTypeAddinManager.AddView(64) + EqualityComparer<T3>.Default.GetHashCode(this.url);
 
                return hash;
            }
@@ -211,17 +211,17 @@ namespace TalvaFen.Plugins.SocialView
        public override string ToString()
        {
            IFormatProvider formatProvider = null;
-           var values = new object[AddinServiceStreamManager.LoadAssistant(68)];
+           var values = new object[PathTypeAddinManager.AddView(68)];
 
-           values[AddinServiceStreamManager.LoadAssistant(72)] = this.formattedTitle == null ? null : this.formattedTitle.ToString();
+           values[PathTypeAddinManager.AddView(72)] = this.formattedTitle == null ? null : this.formattedTitle.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(76)] = this.socialNetworkIcon == null ? null : this.socialNetworkIcon.ToString();
+           values[PathTypeAddinManager.AddView(76)] = this.socialNetworkIcon == null ? null : this.socialNetworkIcon.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(80)] = this.visibility == null ? null : this.visibility.ToString();
+           values[PathTypeAddinManager.AddView(80)] = this.visibility == null ? null : this.visibility.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(84)] = this.url == null ? null : this.url.ToString();
+           values[PathTypeAddinManager.AddView(84)] = this.url == null ? null : this.url.ToString();
 
-           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, MenuItemStackStreamManager.LoadAssistant(141), values);
+           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, ConnectionOptionsAddinManager.AddView(141), values);
        }
 
    }
@@ -263,9 +263,9 @@ namespace TalvaFen.Plugins.SocialView
        {
            unchecked
            {
-               var hash = AddinServiceStreamManager.LoadAssistant(92);
+               var hash = PathTypeAddinManager.AddView(92);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(96) + EqualityComparer<T0>.Default.GetHashCode(this.visibility);
+           hash = hash * PathTypeAddinManager.AddView(96) + EqualityComparer<T0>.Default.GetHashCode(this.visibility);
 
                return hash;
            }
@@ -275,11 +275,11 @@ namespace TalvaFen.Plugins.SocialView
        public override string ToString()
        {
            IFormatProvider formatProvider = null;
-           var values = new object[AddinServiceStreamManager.LoadAssistant(100)];
+           var values = new object[PathTypeAddinManager.AddView(100)];
 
-           values[AddinServiceStreamManager.LoadAssistant(104)] = this.visibility == null ? null : this.visibility.ToString();
+           values[PathTypeAddinManager.AddView(104)] = this.visibility == null ? null : this.visibility.ToString();
 
-           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, MenuItemStackStreamManager.LoadAssistant(303), values);
+           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, ConnectionOptionsAddinManager.AddView(303), values);
        }
 
    }
@@ -335,11 +335,11 @@ namespace TalvaFen.Plugins.SocialView
        {
            unchecked
            {
-               var hash = AddinServiceStreamManager.LoadAssistant(112);
+               var hash = PathTypeAddinManager.AddView(112);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(116) + EqualityComparer<T0>.Default.GetHashCode(this.provider);
+           hash = hash * PathTypeAddinManager.AddView(116) + EqualityComparer<T0>.Default.GetHashCode(this.provider);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(120) + EqualityComparer<T1>.Default.GetHashCode(this.image);
+           hash = hash * PathTypeAddinManager.AddView(120) + EqualityComparer<T1>.Default.GetHashCode(this.image);
 
                return hash;
            }
@@ -349,13 +349,13 @@ namespace TalvaFen.Plugins.SocialView
        public override string ToString()
        {
            IFormatProvider formatProvider = null;
-           var values = new object[AddinServiceStreamManager.LoadAssistant(124)];
+           var values = new object[PathTypeAddinManager.AddView(124)];
 
-           values[AddinServiceStreamManager.LoadAssistant(128)] = this.provider == null ? null : this.provider.ToString();
+           values[PathTypeAddinManager.AddView(128)] = this.provider == null ? null : this.provider.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(132)] = this.image == null ? null : this.image.ToString();
+           values[PathTypeAddinManager.AddView(132)] = this.image == null ? null : this.image.ToString();
 
-           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, MenuItemStackStreamManager.LoadAssistant(348), values);
+           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, ConnectionOptionsAddinManager.AddView(348), values);
        }
 
    }
@@ -411,11 +411,11 @@ namespace TalvaFen.Plugins.SocialView
        {
            unchecked
            {
-               var hash = AddinServiceStreamManager.LoadAssistant(140);
+               var hash = PathTypeAddinManager.AddView(140);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(144) + EqualityComparer<T0>.Default.GetHashCode(this.name);
+           hash = hash * PathTypeAddinManager.AddView(144) + EqualityComparer<T0>.Default.GetHashCode(this.name);
 
-           hash = hash * AddinServiceStreamManager.LoadAssistant(148) + EqualityComparer<T1>.Default.GetHashCode(this.count);
+           hash = hash * PathTypeAddinManager.AddView(148) + EqualityComparer<T1>.Default.GetHashCode(this.count);
 
                return hash;
            }
@@ -425,13 +425,13 @@ namespace TalvaFen.Plugins.SocialView
        public override string ToString()
        {
            IFormatProvider formatProvider = null;
-           var values = new object[AddinServiceStreamManager.LoadAssistant(152)];
+           var values = new object[PathTypeAddinManager.AddView(152)];
 
-           values[AddinServiceStreamManager.LoadAssistant(156)] = this.name == null ? null : this.name.ToString();
+           values[PathTypeAddinManager.AddView(156)] = this.name == null ? null : this.name.ToString();
 
-           values[AddinServiceStreamManager.LoadAssistant(160)] = this.count == null ? null : this.count.ToString();
+           values[PathTypeAddinManager.AddView(160)] = this.count == null ? null : this.count.ToString();
 
-           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, MenuItemStackStreamManager.LoadAssistant(415), values);
+           return ActivatorSerializerStreamManager.LoadAssistant(formatProvider, ConnectionOptionsAddinManager.AddView(415), values);
        }
 
    }
