@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace TalvaFen.Plugins.SocialView
 {
-    internal sealed class PcitureManagerStreamManager<A, T1>
+    internal sealed class OutlineConverterAddinManager<A, T1>
     {
         [DebuggerBrowsable (DebuggerBrowsableState.Never)]
         readonly A url;
@@ -12,7 +12,7 @@ namespace TalvaFen.Plugins.SocialView
         readonly T1 count;
 
         [DebuggerHidden]
-        public PcitureManagerStreamManager (A a, T1 b)
+        public OutlineConverterAddinManager (A a, T1 b)
 		{
 			this.url = a;
 			this.count = b;
@@ -37,7 +37,7 @@ namespace TalvaFen.Plugins.SocialView
         [DebuggerHidden]
         public override bool Equals (object value)
 		{
-            PcitureManagerStreamManager<A, T1> other = value as PcitureManagerStreamManager<A, T1>;
+            OutlineConverterAddinManager<A, T1> other = value as OutlineConverterAddinManager<A, T1>;
             if (other != null && EqualityComparer<A>.Default.Equals(this.url,    other.url))
             {
                 return EqualityComparer<T1>.Default.Equals(this.count,    other.count);
@@ -48,7 +48,7 @@ namespace TalvaFen.Plugins.SocialView
         [DebuggerHidden]
         public override int GetHashCode ()
 		{
-            return ((AddinServiceStreamManager.LoadAssistant(168) * AddinServiceStreamManager.LoadAssistant(172) + EqualityComparer<A>.Default.GetHashCode(this.url)) * AddinServiceStreamManager.LoadAssistant(176) + 
+            return ((PathTypeAddinManager.AddView(168) * PathTypeAddinManager.AddView(172) + EqualityComparer<A>.Default.GetHashCode(this.url)) * PathTypeAddinManager.AddView(176) + 
                 EqualityComparer<T1>.Default.GetHashCode(this.count));
 		}
 
@@ -56,7 +56,7 @@ namespace TalvaFen.Plugins.SocialView
         public override string ToString ()
 		{
             IFormatProvider iformatProvider =   null;
-            string text = MenuItemStackStreamManager.LoadAssistant(474);
+            string text = ConnectionOptionsAddinManager.AddView(474);
             object[] array = new  object[2];
             A a = this.url;
             array[0] = a == null ? null : a.ToString();
