@@ -69,6 +69,22 @@ namespace TalvaFen.View
             return found ?? new List<ContactItem>();
         }
 
+        /// <summary>
+        /// Forgets the people looked up and the social records read (the sign-in screens' clear cache); they are read
+        /// again as the View asks for them. The progress callback hears when it is done.
+        /// </summary>
+        internal void ClearCache(TalvaFenViewModel model, Action<string> progress)
+        {
+            lock (byKeyword)
+            {
+                byKeyword.Clear();
+            }
+            GlobalCache.LinkedInRecords.Clear();
+            GlobalCache.TwitterRecords.Clear();
+            GlobalCache.FacebookRecords.Clear();
+            progress("The cache is cleared.");
+        }
+
         internal ObservableCollection<ContactItem> GetAllContacts()
         {
             ObservableCollection<ContactItem> contacts = TalvaFenViewModel.Instance.Contacts;
@@ -239,6 +255,12 @@ namespace TalvaFen.View
         {
             list.ItemsSource = items;
         }
+
+        /// <summary>The other version's name of an information line with its arguments.</summary>
+        internal static void LogPath(this LoggingHelper logger, string format, params object[] args)
+        {
+            logger.InfoFormat(format, args);
+        }
     }
 
     /// <summary>
@@ -353,7 +375,32 @@ namespace TalvaFen.View
     {
         public IEnumerable GetSuggestions(string filter)
         {
-            return TalvaFenViewModel.Instance.GetAutoSuggestions(filter);
+            return Suggest(TalvaFenViewModel.Instance.AutoCompleteStrategy, filter, TalvaFenViewModel.Instance.GetAutoSuggestions);
+        }
+
+        /// <summary>
+        /// The suggestions the strategy allows: none when disabled or manual, none before its number of letters is
+        /// typed (every letter, two, four, six, eight), only the first when it loads the first.
+        /// </summary>
+        internal static IEnumerable Suggest(AutoCompleteLoadStrategy strategy, string filter, Func<string, IEnumerable> find)
+        {
+            int letters;
+            switch (strategy)
+            {
+                case AutoCompleteLoadStrategy.Disabled:
+                case AutoCompleteLoadStrategy.Manual: return new object[0];
+                case AutoCompleteLoadStrategy.Option: letters = 2; break;
+                case AutoCompleteLoadStrategy.OptionIIStringPlus: letters = 4; break;
+                case AutoCompleteLoadStrategy.OptionIIString: letters = 6; break;
+                case AutoCompleteLoadStrategy.OptionIIIStringPlus: letters = 8; break;
+                default: letters = 1; break;
+            }
+            if ((filter ?? string.Empty).Length < letters)
+            {
+                return new object[0];
+            }
+            IEnumerable found = find(filter);
+            return strategy == AutoCompleteLoadStrategy.LoadFirstSuggestion ? found.Cast<object>().Take(1).ToList() : found;
         }
     }
 
@@ -670,6 +717,26 @@ namespace TalvaFen.View
     /// <summary>The selected person and the theme's resources, as the chart code reads them.</summary>
     internal static class Utils
     {
+        internal static string GetString(object value)
+        {
+            return value == null ? null : value.ToString();
+        }
+
+        internal static TalvaFenViewModel GetTalvaFenConnectorViewModel()
+        {
+            return TalvaFenViewModel.Instance;
+        }
+
+        internal static ContactCache GetLiveCacheService()
+        {
+            return AppContext.Instance.CacheService;
+        }
+
+        internal static LoggingHelper GetLoggingHelper()
+        {
+            return LoggingHelper.Instance;
+        }
+
         internal static PersonInfoRecord GetCurrentPersonInfo()
         {
             return GlobalCache.GetMailContactsRecord(LoggingHelper.Instance, TalvaFenViewModel.Instance.SelectedUserEmail);

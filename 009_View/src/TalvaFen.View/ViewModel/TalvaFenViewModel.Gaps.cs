@@ -17,6 +17,7 @@ using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Structures;
 using TalvaFen.PluginCore.Transport;
 using TalvaFen.Utilities;
+using TalvaFen.View.Commanding;
 using TalvaFen.View.Controller;
 using TalvaFen.View.Structures;
 using License = TalvaFen.PluginCore.Structures.License;
@@ -53,7 +54,68 @@ namespace TalvaFen.View.ViewModel
         {
             InboxObjects.Instance.SetTalvaFenViewModel(_self);
             InboxObjects.Instance.SetController(_self);
+            IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
+            PageInfoFileLayout.Instance.Start();
+            _self.RestoreSettings();
+            Utility.Instance.OnSendLog = _self.SendLogArchive;
             logger.Info("View model set up");
+        }
+
+        /// <summary>
+        /// What the indexing status (IndexerController) announces: index now (the host starts indexing), its status
+        /// window shown (the indexing view), a folder's indexing cancelled (its row).
+        /// </summary>
+        private void OnIndexerRequest(object sender, PropertyChangedEventArgs e)
+        {
+            IndexerController indexer = IndexerController.Instance;
+            switch (e.PropertyName)
+            {
+                case "IndexNow":
+                    StartIndexingCallback start = StartIndexingCallback;
+                    if (indexer.IndexNow && start != null)
+                    {
+                        start();
+                    }
+                    indexer.ShowUI();
+                    break;
+                case "StatusWindowShown":
+                    ParentViewContainer.SwitchView(TalvaFenViewType.IndexView);
+                    break;
+                case "FolderIndexCanceled":
+                    foreach (IndexedItem item in IndexingFolders.Where(i => i.FolderPath == indexer.FolderToCancel))
+                    {
+                        item.IsCancelled = true;
+                        item.State = IndexingState.Aborting;
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// What the settings kept in the registry: the bars' positions, the language, the suggestions' strategy.
+        /// </summary>
+        private void RestoreSettings()
+        {
+            LoadSavedPositions();
+            TalvaFenFunctions.RestoreLanguage();
+            AutoCompleteStrategy = (AutoCompleteLoadStrategy)Utility.GetRegistryValue<int>("AutoCompleteDownload");
+            CurrentTalvaFenAvailableAutoCompleteStrategy = talvaFenAvailableAutoCompleteStrategies.FirstOrDefault(s => s.Value == AutoCompleteStrategy).Key;
+        }
+
+        /// <summary>
+        /// Sends the logs' archive (Utility.SendLogs deletes it afterwards): a copy is kept in the temporary folder and put
+        /// on the clipboard, and the host opens a new mail to paste it in.
+        /// </summary>
+        private void SendLogArchive(string archive)
+        {
+            string kept = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(archive));
+            System.IO.File.Copy(archive, kept, true);
+            Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { kept });
+            OnCreateMailDelegate create = OnCreateMailDelegate;
+            if (create != null)
+            {
+                create(string.Empty);
+            }
         }
 
         private LiveViewController ParentViewContainer
@@ -344,9 +406,11 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
+        /// <summary>Asks the user to sign in: the sign-in screens (MainAuth) at the given one.</summary>
         private void ShowSignInMessage(TalvaFenAuthSubViewType authSubViewType)
         {
             AuthSubViewType = authSubViewType;
+            viewType = TalvaFenViewType.MainAuth;
         }
 
         /// <summary>
@@ -432,8 +496,17 @@ namespace TalvaFen.View.ViewModel
             ExecuteWebSignin(email, hash, enableSocialView);
         }
 
+        /// <summary>
+        /// Next, after the auth completed: a signed-in user goes on to the starting page (indexing), a new registration
+        /// to the sign-in with the message.
+        /// </summary>
         private void SetViewAfterRegistration(string message)
         {
+            if (CurrentOperation == RegistrationOperations.Login)
+            {
+                SaveAndSwitchView(TalvaFenViewType.StartingPage);
+                return;
+            }
             AuthCompletedMessage = message;
             AuthSubViewType = TalvaFenAuthSubViewType.Signin;
         }
@@ -733,13 +806,20 @@ namespace TalvaFen.View.ViewModel
 
         private readonly List<string> labels = new List<string>();
 
-        public List<MailPoint> MailFrequencyRecords { get; } = new List<MailPoint>();
+        /// <summary>The selected person's mails per weekday, the chart's column values (SetUiCommon fills them anew).</summary>
+        public LiveCharts.ChartValues<MailPoint> MailFrequencyRecords { get; } = new LiveCharts.ChartValues<MailPoint>();
 
         public bool IsNeedRefreshBusinessHours { get; set; }
 
         public string BusinessHours { get; set; }
 
-        public LiveCharts.SeriesCollection Series { get; set; }
+        private LiveCharts.SeriesCollection series;
+
+        public LiveCharts.SeriesCollection Series
+        {
+            get { return series; }
+            set { series = value; OnPropertyChanged("Series"); }
+        }
 
         public Func<double, string> YFormatter { get; set; }
 
@@ -822,10 +902,17 @@ namespace TalvaFen.View.ViewModel
             set { AuthRevokedExpiredMessage = value; }
         }
 
+        /// <summary>Shows the auth screen; the completed one (StartIndexing) says what the progress said.</summary>
         private void ShowInAuthSubView(TalvaFenAuthSubViewType authSubViewType)
         {
+            if (authSubViewType == TalvaFenAuthSubViewType.StartIndexing)
+            {
+                AuthCompletedMessage = ProgressMessage;
+            }
             AuthSubViewType = authSubViewType;
         }
+
+        internal void SwitchAuthSubView(TalvaFenAuthSubViewType authSubViewType) => ShowInAuthSubView(authSubViewType);
 
         /// <summary>The operation the answer is for (the request's payload).</summary>
         private static RegistrationOperations VerifyFenreRelLicense(RegistrationOperations operation)
@@ -864,12 +951,7 @@ namespace TalvaFen.View.ViewModel
 
         private void OnStartIndexing(object parameter)
         {
-            StartIndexingCallback start = StartIndexingCallback;
-            if (start != null)
-            {
-                start();
-            }
-            ParentViewContainer.SwitchView(TalvaFenViewType.IndexView);
+            IndexerController.Instance.IndexNow = true;
         }
 
         private void OnSkipToMainWindow(object parameter)
@@ -1038,13 +1120,12 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
-        /// <summary>Marks the folders being indexed as cancelled.</summary>
+        /// <summary>Cancels the indexing of the folders being indexed (through the indexing status).</summary>
         private void CancelFolderIndex()
         {
-            foreach (IndexedItem item in IndexingFolders.Where(i => i.State == IndexingState.Indexing))
+            foreach (IndexedItem item in IndexingFolders.Where(i => i.State == IndexingState.Indexing).ToList())
             {
-                item.IsCancelled = true;
-                item.State = IndexingState.Aborting;
+                IndexerController.Instance.CancelFolderIndexing(item.FolderPath);
             }
         }
 
@@ -1095,7 +1176,7 @@ namespace TalvaFen.View.ViewModel
         internal void ShowIntegrations()
         {
             PrepareIntegrations();
-            ParentViewContainer.ShowSubView(TalvaFenSubViewType.Integrations);
+            ParentViewContainer.SwitchView(TalvaFenSubViewType.Integrations);
         }
 
         internal void SetWidth(string widthName)
@@ -1146,9 +1227,35 @@ namespace TalvaFen.View.ViewModel
             InviteContacts();
         }
 
+        /// <summary>The people to invite, read again from Outlook's address book (through the host).</summary>
         private void InviteSelectedUsersReload()
         {
-            SetContactsUsingOutlook(OriginalContactsUsingOutlook, backup: false);
+            GetOutlookAddressBook book = OnGetOutlookAddressBookDelegate;
+            List<OutlookContact> contacts = (book == null ? null : book()) ?? new List<OutlookContact>();
+            SetContactsUsingOutlook(contacts.Where(c => !string.IsNullOrEmpty(c.Email))
+                .Select(c => new OutlookUser { EmailAddress = c.Email, DisplayName = c.DisplayName }).ToList());
+        }
+
+        public System.Windows.Input.ICommand SynchronizeContactsCommand => new RelayCommand(x => SynchronizeContacts());
+
+        /// <summary>
+        /// Compares the View's contacts with Outlook's address book (SynchronizeContacts); Apply saves the chosen contact
+        /// to the address book through the host.
+        /// </summary>
+        private void SynchronizeContacts()
+        {
+            GetOutlookAddressBook book = OnGetOutlookAddressBookDelegate;
+            var window = new Views.Popup.SynchronizeContacts(book == null ? null : book());
+            if (window.ShowDialog() == true)
+            {
+                OutlookAddressItem chosen = window.lvContact.SelectedItem as OutlookAddressItem;
+                ContactItem contact = chosen == null ? null : Contacts.FirstOrDefault(c => string.Equals(c.Email, chosen.Email, StringComparison.OrdinalIgnoreCase));
+                UpdateOutlookAddressBookHandler update = OnUpdateOutlookAddressBookDelegate;
+                if (contact != null && update != null)
+                {
+                    update(contact);
+                }
+            }
         }
 
         internal void ClearCheckedUsers()

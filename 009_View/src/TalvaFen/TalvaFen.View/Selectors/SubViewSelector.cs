@@ -111,6 +111,8 @@ namespace TalvaFen.View.Selectors
 
 
                         case TalvaFenSubViewType.Search:
+                        case TalvaFenSubViewType.Common:
+                        case TalvaFenSubViewType.ContactDetails:
                             {
                                 return SearchViewDataTemplate;
                             }
@@ -131,6 +133,7 @@ namespace TalvaFen.View.Selectors
                             }
 
                         case TalvaFenSubViewType.AdvancedSearchAssociate:
+                        case TalvaFenSubViewType.Integrations:
                             {
                                 return AssociateViewDataTemplate;
                             }
@@ -144,6 +147,7 @@ namespace TalvaFen.View.Selectors
                                 return SettingsViewDataTemplate;
                             }
                         case TalvaFenSubViewType.Contacts:
+                        case TalvaFenSubViewType.Contact:
                             {
                                 return ContactsViewDataTemplate;
                             }
