@@ -30,11 +30,16 @@ namespace TalvaFen.Example
             var outlook = new Application(mailbox);
             var start = (TeleporterInterface)Activator.CreateInstance(Type.GetType("TalvaFen.Teleporter.TeleporterAddin, TalvaFen", true));
             Call("SetApplication", () => start.SetApplication(outlook, outlook.ActiveExplorer()));
-            Call("Initiallize(16)", () => start.Initiallize(16, null));
+            Call("Initiallize(16)", () => start.Initiallize(16, new TaskPaneFactory()));
             Print("IsTalvaFenInitiallized", start.IsTalvaFenInitiallized());
             Print("OnGetCustomUI(Microsoft.Outlook.Explorer)", start.OnGetCustomUI("Microsoft.Outlook.Explorer"));
             Call("OnSelectionChange(Plans)", () => start.OnSelectionChange(outlook.Explorer.Select(plans)));
-            Call("OnNewInspector(Plans)", () => start.OnNewInspector(outlook.Wrap(plans).GetInspector));
+            object inspector = outlook.Wrap(plans).GetInspector;
+            Call("OnNewInspector(Plans)", () => start.OnNewInspector(inspector));
+            Call("OnCloseInspector(Plans)", () => start.OnCloseInspector(inspector));
+            var hello = (MailItem)outlook.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
+            hello.To = "bob@example.com";
+            Print("ItemSend(Hello)", hello.Send() ? "sent" : "cancelled");
             Call("Terminate", start.Terminate);
             Print("IsTalvaFenInitiallized", start.IsTalvaFenInitiallized());
         }

@@ -4,6 +4,12 @@ using System.Runtime.InteropServices;
 namespace TalvaFen.Utilities
 {
     // A class, as 006 calls it (Win32Api.RECT, Win32Api.GetWindowRect); files that import its types write "using static".
+    /// <summary>The window messages that 006's panes name.</summary>
+    public enum WinMsg
+    {
+        WM_EXITSIZEMOVE = 0x0232,
+    }
+
     public static class Win32Api
     {
     public delegate Boolean EnumChildProc(IntPtr hwnd, ref IntPtr lParam);
@@ -92,5 +98,41 @@ namespace TalvaFen.Utilities
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetWindowLong(IntPtr hWnd, int index);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetWindowLong(IntPtr hWnd, int index, IntPtr value);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetWindowLong(IntPtr hWnd, int index, Win32WndProc value);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr CallWindowProc(IntPtr previousProc, IntPtr hWnd, IntPtr msg, IntPtr wParam, IntPtr lParam);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetParent(IntPtr child, IntPtr newParent);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetParent(IntPtr hWnd);
+
+        [DllImport("user32.dll")]
+        public static extern bool IsWindowVisible(IntPtr hWnd);
+
+        [DllImport("user32.dll")]
+        public static extern int MapWindowPoints(IntPtr from, IntPtr to, ref POINT points, int count);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern int GetClassName(IntPtr hWnd, System.Text.StringBuilder className, int maxCount);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder text, int maxCount);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern int GetWindowTextLength(IntPtr hWnd);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern int RegisterWindowMessage(string name);
     }
 }

@@ -244,6 +244,10 @@ namespace TalvaFen.Stubs.Outlook
         public string ProgId { get; }
 
         public string Title { get; }
+
+        public int Width { get; set; }
+
+        public bool Visible { get; set; }
     }
 
     /// <summary>A ribbon control, as Office hands it to the ribbon callbacks.</summary>

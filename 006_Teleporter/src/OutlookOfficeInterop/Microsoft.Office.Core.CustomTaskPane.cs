@@ -7,5 +7,7 @@ namespace Microsoft.Office.Core
     [ComImport]
     public interface CustomTaskPane
     {
+        int Width { get; set; }
+        bool Visible { get; set; }
     }
 }

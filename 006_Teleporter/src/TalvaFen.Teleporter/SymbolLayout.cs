@@ -317,7 +317,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class PartitionDesignerSymbolLayout
     {
-        internal static UIntPtr AddView(string[] e) => (System.UIntPtr) (uint) e.Length;
+        internal static nuint AddView(string[] e) => (nuint) e.Length;
     }
 
     internal sealed class PartitionInvokerSymbolLayout

@@ -172,7 +172,7 @@ public sealed class TalvaFenInspectorPane : UserControl
         /// </summary>
         private void CalculateAllPanelSizes()
         {
-            PanelHandles handles = PanelRegistry.Instance.FindHandles(this.Handle);
+            PanelHandles handles = BookmarkCollectionStoreService.get_LoadAssistant().eq(this.Handle);
             if (handles == null)
                 return;
 
@@ -193,11 +193,11 @@ public sealed class TalvaFenInspectorPane : UserControl
             Win32Api.RECT rightRect = new Win32Api.RECT();
 
             Win32Api.GetWindowRect(handles.OutlookViewPanel, ref viewRect);
-            viewRect = PanelRegistry.ToParentCoordinates(viewRect, handles.parent);
+            viewRect = BookmarkCollectionStoreService.FreeBookmark(viewRect, handles.parent);
             Win32Api.GetWindowRect(handles.dockTop, ref topRect);
-            topRect = PanelRegistry.ToParentCoordinates(topRect, handles.parent);
+            topRect = BookmarkCollectionStoreService.FreeBookmark(topRect, handles.parent);
             Win32Api.GetWindowRect(handles.dockRight, ref rightRect);
-            rightRect = PanelRegistry.ToParentCoordinates(rightRect, handles.parent);
+            rightRect = BookmarkCollectionStoreService.FreeBookmark(rightRect, handles.parent);
 
             Win32Api.MoveWindow(handles.OutlookViewPanel, viewRect.Left, viewRect.Top, topRect.Width - panelWidth, viewRect.Height, true);
             Win32Api.MoveWindow(this.Handle, topRect.Width - panelWidth, rightRect.Top, panelWidth, rightRect.Height, true);
@@ -209,7 +209,7 @@ public sealed class TalvaFenInspectorPane : UserControl
         /// </summary>
         private void OnPanePopulationTimerTick(object sender, EventArgs e)
         {
-            PanelHandles handles = PanelRegistry.Instance.FindHandles(this.Handle);
+            PanelHandles handles = BookmarkCollectionStoreService.get_LoadAssistant().eq(this.Handle);
             if (handles == null)
                 return;
 
@@ -217,7 +217,7 @@ public sealed class TalvaFenInspectorPane : UserControl
             {
                 handles.OutlookViewPanel = Win32Api.FindWindowEx(handles.parent, IntPtr.Zero, ViewPanelClassName, string.Empty);
                 if (handles.OutlookViewPanel != IntPtr.Zero)
-                    PanelRegistry.Instance.SetViewPanel(handles.OutlookViewPanel, this.Handle);
+                    BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(handles.OutlookViewPanel, this.Handle);
             }
 
             if (handles.dockTop == IntPtr.Zero)

@@ -283,11 +283,12 @@ namespace TalvaFen.Teleporter
             days = Index != null && index.GetMailTimeSpan(folderIndex, out long first, out long last) ? TimeSpan.FromTicks(last - first).Days : 0;
         }
 
-        /// <summary>Keeps the person's picture (from an Outlook contact) and shows it unless another one was chosen.</summary>
-        internal void SavePicture(string email, UserPictureType type, MemoryStream picture, bool byForce)
+        /// <summary>Keeps the person's picture (from an Outlook contact or the picture service) and shows it unless another one was chosen; its file.</summary>
+        internal string SavePicture(string email, UserPictureType type, MemoryStream picture, bool byForce)
         {
-            Utility.Instance.SetPicture(email, type.ToString(), picture);
+            string path = Utility.Instance.SetPicture(email, type.ToString(), picture);
             Index?.SetDisplayPictureType(email, type, byForce);
+            return path;
         }
 
         private void LoadPeople()

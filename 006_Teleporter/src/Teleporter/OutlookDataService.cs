@@ -237,5 +237,23 @@ namespace TalvaFen.Teleporter
             return saveToOutlook && InboxObjects.Instance.OutlookEngine != null
                 && InboxObjects.Instance.OutlookEngine.SaveTalvaFenContactToOutlookPAB(new OutlookContact(person));
         }
+
+        // What the side pane form (ToolbarProviderSymbolLayout) reads through the data service.
+
+        /// <summary>The mail records with the entry id (a mail that Outlook could not open).</summary>
+        internal void GetMailRecords(string entryId, ref List<OutlookMailRecord> records)
+        {
+            records = Mails(mail => mail.EntryId == entryId);
+        }
+
+        /// <summary>The user's name, address and company as the View's licence holds them (the rank mail's sender).</summary>
+        internal void GetUserDetails(ref string name, ref string email, ref string company)
+        {
+            TalvaFen.Data.Objects.Interfaces.ILiveController controller = InboxObjects.Instance.LiveController;
+            if (controller != null)
+            {
+                controller.GetMainLicense(out name, out email, out company);
+            }
+        }
     }
 }

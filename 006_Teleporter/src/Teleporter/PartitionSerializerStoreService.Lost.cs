@@ -1,6 +1,6 @@
 // Members of the ILiveOutlook class (PartitionSerializerStoreService) that no T piece holds.
-// - accounts, IsInitialized and the release of the sessions (5752-5904; the T copy starts
-//   at 5908) are written from the S twin (Teleporter/RegistryContextSymbolLayout.2.cs), with its table offsets;
+// - accounts, IsInitialized, the ItemSend hook, the explorer (ez) and the release of the sessions (5752-5904; the T
+//   copy starts at 5908) are written from the S twin (Teleporter/RegistryContextSymbolLayout.2.cs), with its table offsets;
 // - the store list (ff), opening a store and hooking its events, and the unread-mail searches are lost in every
 //   copy (no offset of theirs is read); they are written from their callers (GetEvents, InitEvents, the unread-mail
 //   worker, CompleteSearchFolder) and the release code beside them.
@@ -91,6 +91,43 @@ namespace TalvaFen.Teleporter
                 return ServerLayoutStoreService.LoadAssistant(5820) != 0;
             }
             return ServerLayoutStoreService.LoadAssistant(5824) != 0;
+        }
+
+        /// <summary>Hooks Outlook's ItemSend event (the S twin's AddView(handler)).</summary>
+        internal void LoadAssistant(Microsoft.Office.Interop.Outlook.ApplicationEvents_11_ItemSendEventHandler handler)
+        {
+            if (handler != null)
+            {
+                typeof(Microsoft.Office.Interop.Outlook.ApplicationEvents_11_Event).GetEvent(ProcessEventArgsStoreService.LoadAssistant(39624)).AddEventHandler(application, handler);
+            }
+        }
+
+        /// <summary>Unhooks it (the S twin's ShowIcon(handler)).</summary>
+        internal void FreeBookmark(Microsoft.Office.Interop.Outlook.ApplicationEvents_11_ItemSendEventHandler handler)
+        {
+            if (handler != null)
+            {
+                typeof(Microsoft.Office.Interop.Outlook.ApplicationEvents_11_Event).GetEvent(ProcessEventArgsStoreService.LoadAssistant(39624)).RemoveEventHandler(application, handler);
+            }
+        }
+
+        /// <summary>Outlook's active explorer, kept once found.</summary>
+        internal Microsoft.Office.Interop.Outlook.Explorer ez()
+        {
+            if (explorer == null)
+            {
+                Microsoft.Office.Interop.Outlook.Explorer active = application.ActiveExplorer();
+                if (active != null)
+                {
+                    explorer = active;
+                    LoggingHelper.Instance.Info(ProcessEventArgsStoreService.LoadAssistant(39641));
+                }
+                else
+                {
+                    LoggingHelper.Instance.Warn(ProcessEventArgsStoreService.LoadAssistant(39690));
+                }
+            }
+            return explorer;
         }
 
         private void DisableClient()

@@ -23,6 +23,201 @@ namespace TalvaFen.Teleporter
         internal static byte[] rootValues;
     }
 
+    internal sealed class ActionAttributeStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, IntPtr f, string g, string h) => TalvaFen.Utilities.Win32Api.FindWindowEx(e, f, g, h);
+    }
+
+    internal sealed class ActivatorScopeStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, TalvaFen.Utilities.Win32Api.Win32WndProc> e, IntPtr f) => e.ContainsKey(f);
+    }
+
+    internal sealed class ActivatorTreeStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, TalvaFen.Teleporter.Wrappers.PanelHandles> e, IntPtr f) => e.Remove(f);
+    }
+
+    internal sealed class ActivityProviderStoreService
+    {
+        internal static int LoadAssistant(TalvaFen.Utilities.Win32Api.RECT e) => e.Top;
+    }
+
+    internal sealed class ActivitySetStoreService
+    {
+        internal static void LoadAssistant(Dictionary<IntPtr, TalvaFen.Teleporter.Wrappers.PanelHandles> e, IntPtr f, TalvaFen.Teleporter.Wrappers.PanelHandles g) => e.Add(f, g);
+    }
+
+    internal sealed class ActivityTreeStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, int f) => TalvaFen.Utilities.Win32Api.GetWindowLong(e, f);
+    }
+
+    internal sealed class AspectEventArgsStoreService
+    {
+        internal static IntPtr LoadAssistant(ref KeyValuePair<IntPtr, IntPtr> e) => e.Key;
+    }
+
+    internal sealed class AssemblyStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, IntPtr f, IntPtr g, IntPtr h, IntPtr i) => TalvaFen.Utilities.Win32Api.CallWindowProc(e, f, g, h, i);
+    }
+
+    internal sealed class AssistantLayoutStoreService
+    {
+        internal static int LoadAssistant(IntPtr e) => TalvaFen.Utilities.Win32Api.GetWindowTextLength(e);
+    }
+
+    internal sealed class BookmarkHelperStoreService
+    {
+        internal static IntPtr LoadAssistant(ref KeyValuePair<IntPtr, IntPtr> e) => e.Value;
+    }
+
+    internal sealed class BuilderEditorStoreService
+    {
+        internal static bool LoadAssistant(IntPtr e, int f, int g, int h, int i, bool j) => TalvaFen.Utilities.Win32Api.MoveWindow(e, f, g, h, i, j);
+    }
+
+    internal sealed class CommandLayoutStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, int f, TalvaFen.Utilities.Win32Api.Win32WndProc g) => TalvaFen.Utilities.Win32Api.SetWindowLong(e, f, g);
+    }
+
+    internal sealed class ConditionListStoreService
+    {
+        internal static bool LoadAssistant(IntPtr e, ref TalvaFen.Utilities.Win32Api.RECT f) => TalvaFen.Utilities.Win32Api.GetWindowRect(e, ref f);
+    }
+
+    internal sealed class ConfigProviderStoreService
+    {
+        internal static void LoadAssistant(Dictionary<IntPtr, IntPtr> e, IntPtr f, IntPtr g) => e.Add(f, g);
+    }
+
+    internal sealed class ControlDesignerStoreService
+    {
+        internal static void LoadAssistant(Dictionary<IntPtr, BookmarkCollectionStoreService.DirectoryScopeStoreService> e, IntPtr f, BookmarkCollectionStoreService.DirectoryScopeStoreService g) => e.Add(f, g);
+    }
+
+    internal sealed class DeploymentEditorStoreService
+    {
+        internal static int LoadAssistant(TalvaFen.Utilities.Win32Api.RECT e) => e.Height;
+    }
+
+    internal sealed class DeviceFactoryStoreService
+    {
+        internal static void LoadAssistant(ref TalvaFen.Utilities.Win32Api.POINT e) => e = default(TalvaFen.Utilities.Win32Api.POINT);
+    }
+
+    internal sealed class DeviceProviderStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, IntPtr> e, IntPtr f) => e.ContainsKey(f);
+    }
+
+    internal sealed class DeviceTableStoreService
+    {
+        internal static int LoadAssistant(IntPtr e, System.Text.StringBuilder f, int g) => TalvaFen.Utilities.Win32Api.GetClassName(e, f, g);
+    }
+
+    internal sealed class DialogProviderStoreService
+    {
+        internal static void LoadAssistant(ref TalvaFen.Utilities.Win32Api.RECT e) => e = default(TalvaFen.Utilities.Win32Api.RECT);
+    }
+
+    internal sealed class DirectoryServiceStoreService
+    {
+        internal static System.Text.StringBuilder LoadAssistant(int e) => new System.Text.StringBuilder(e);
+    }
+
+    internal sealed class DockingPaneDesignerStoreService
+    {
+        internal static int LoadAssistant(ref IntPtr e) => e.ToInt32();
+    }
+
+    internal sealed class DomainManagerStoreService
+    {
+        internal static int LoadAssistant(IntPtr e, int f, IntPtr g) => TalvaFen.Utilities.Win32Api.SetWindowLong(e, f, g).ToInt32();
+    }
+
+    internal sealed class EmulatorStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, BookmarkCollectionStoreService.DirectoryScopeStoreService> e, IntPtr f) => e.Remove(f);
+    }
+
+    internal sealed class FunctionManagerStoreService
+    {
+        internal static int LoadAssistant(IntPtr e, IntPtr f, ref TalvaFen.Utilities.Win32Api.POINT g, int h) => TalvaFen.Utilities.Win32Api.MapWindowPoints(e, f, ref g, h);
+    }
+
+    internal sealed class GroupManagerStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, int f, IntPtr g) => TalvaFen.Utilities.Win32Api.SetWindowLong(e, f, g);
+    }
+
+    internal sealed class LineQueueStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, TalvaFen.Teleporter.Wrappers.PanelHandles> e, IntPtr f, ref TalvaFen.Teleporter.Wrappers.PanelHandles g) => e.TryGetValue(f, out g);
+    }
+
+    internal sealed class MemoryStoreService
+    {
+        internal static void LoadAssistant(BookmarkCollectionStoreService.DirectoryScopeStoreService e, IntPtr f, IntPtr g, IntPtr h) => e(f, g, h);
+    }
+
+    internal sealed class MemoryTreeStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, IntPtr> e, IntPtr f) => e.Remove(f);
+    }
+
+    internal sealed class MenuOptionsStoreService
+    {
+        internal static bool LoadAssistant(IntPtr e, IntPtr f) => e == f;
+    }
+
+    internal sealed class NetworkAttributeStoreService
+    {
+        internal static IEnumerator<IntPtr> LoadAssistant(IEnumerable<IntPtr> e) => e.GetEnumerator();
+    }
+
+    internal sealed class OptionsAttributeStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, TalvaFen.Teleporter.Wrappers.PanelHandles> e, IntPtr f) => e.ContainsKey(f);
+    }
+
+    internal sealed class OptionsManagerStoreService
+    {
+        internal static TalvaFen.Utilities.Win32Api.POINT[] LoadAssistant(int e) => new TalvaFen.Utilities.Win32Api.POINT[e];
+    }
+
+    internal sealed class OptionsTableStoreService
+    {
+        internal static int get_EditBitmap() => ToolbarProviderSymbolLayout.PaneWidth;
+    }
+
+    internal sealed class OutlineListStoreService
+    {
+        internal static IntPtr LoadAssistant(IntPtr e, IntPtr f) => TalvaFen.Utilities.Win32Api.SetParent(e, f);
+    }
+
+    internal sealed class OutlineSettingsStoreService
+    {
+        internal static bool LoadAssistant(IntPtr e, IntPtr f) => e != f;
+    }
+
+    internal sealed class PaneContextStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, BookmarkCollectionStoreService.DirectoryScopeStoreService> e, IntPtr f, ref BookmarkCollectionStoreService.DirectoryScopeStoreService g) => e.TryGetValue(f, out g);
+    }
+
+    internal sealed class PaneStoreService
+    {
+        internal static void FreeBookmark(BookmarkCollectionStoreService e, TalvaFenPaneLocation f) => e.CurrentTalvaFenPaneLocation = f;
+    }
+
+    internal sealed class PaneStreamStoreService
+    {
+        internal static bool LoadAssistant(Dictionary<IntPtr, IntPtr> e, IntPtr f, ref IntPtr g) => e.TryGetValue(f, out g);
+    }
+
     internal sealed class AddinTreeStoreService
     {
         internal static MemoryStream LoadAssistant(int e) => new MemoryStream(e);

@@ -1,11 +1,15 @@
 // The add-in's start: Outlook's native shim creates this class and calls it through TeleporterInterface. It hands
 // the Outlook application to the Outlook data service (the ILiveOutlook class), to InboxObjects and to PluginCore,
-// hooks the Redemption events through the class's GetEvents, loads the plug-ins, forwards the ribbon, about, store
-// and inspector calls to LivePlugins, and releases it all on Terminate. The side pane (selection, inspector panes,
-// ItemSend) and the indexer thread join here with their own issues.
+// hooks the Redemption store events through the class's GetEvents (new mail goes to the pane's IndexMail) and
+// Outlook's ItemSend, loads the plug-ins, creates the side pane form (which starts the indexer thread and hosts the
+// View) and forwards selection and inspectors to it, the ribbon, about and store calls to LivePlugins, and releases
+// it all on Terminate. Where the pane's type cannot load (Mono has no WindowsFormsIntegration), the start goes on
+// without it.
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Interop.TalvaFenHelper;
 using TalvaFen.Data.Objects;
 using TalvaFen.Logging;
 using TalvaFen.PluginCore;
@@ -18,12 +22,20 @@ namespace TalvaFen.Teleporter
     [ClassInterface(ClassInterfaceType.None)]
     public class TeleporterAddin : TeleporterInterface
     {
+        // Blank ActiveX content of the custom task pane: the window manager finds the pane's window by its title
+        // and places the side pane form over it.
+        private const string TaskPaneControl = "Shell.Explorer.2";
+
         private bool initialized;
+        private Outlook.Application application;
+        private ToolbarProviderSymbolLayout pane;
+        private Microsoft.Office.Core.CustomTaskPane taskPane;
 
         public void SetApplication(object _application, object _explorer)
         {
             Outlook.Application application = (Outlook.Application)_application;
             int version = int.Parse(application.Version.Split('.')[0]);
+            this.application = application;
             PartitionSerializerStoreService.Instance.OutlookApplication = application;
             InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
             PluginServices.GetInstance.ApplicationObject = PartitionSerializerStoreService.Instance;
@@ -35,12 +47,17 @@ namespace TalvaFen.Teleporter
             try
             {
                 InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
-                PartitionSerializerStoreService.Instance.LoadAssistant(null, null, null, null, null, null, null, null, null, null, null, null);
-                string plugins = PluginServices.GetPluginsFolder();
-                if (Directory.Exists(plugins))
+                PartitionSerializerStoreService.Instance.LoadAssistant(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
+                LoadPlugins();
+                try
                 {
-                    LivePlugins.Instance.LoadPlugins(plugins);
+                    CreatePane(version, ctp as Microsoft.Office.Core.ICTPFactory);
                 }
+                catch (TypeLoadException ex)
+                {
+                    LoggingHelper.Instance.Error("The side pane cannot be shown here", ex);
+                }
+                PartitionSerializerStoreService.Instance.LoadAssistant(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
                 initialized = true;
             }
             catch (Exception ex)
@@ -48,6 +65,62 @@ namespace TalvaFen.Teleporter
                 LoggingHelper.Instance.Error("Initiallize", ex);
             }
         }
+
+        /// <summary>
+        /// The side pane form: docked in Outlook's window by the window manager (host mode 1) or, where Outlook hands in
+        /// its task-pane factory (Outlook 2010 and later), over a custom task pane whose width the form sets (host mode 2).
+        /// The View it creates is the licence controller and its window the owner that PluginCore's dialogs take.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreatePane(int version, Microsoft.Office.Core.ICTPFactory factory)
+        {
+            int mode = factory != null && version >= 14 ? 2 : 1;
+            ShowPanelDelegate showPanel = null;
+            if (mode == 2)
+            {
+                taskPane = factory.CreateCTP(TaskPaneControl, TalvaFen.Utilities.Utility.Instance.PRODUCT_NAME, Type.Missing);
+                showPanel = () => taskPane.Visible = true;
+            }
+            pane = new ToolbarProviderSymbolLayout(application, mode, showPanel, LoadPlugins);
+            if (mode == 2)
+            {
+                pane.setParentWidth = width => (taskPane.Width = width);
+            }
+            PluginServices.GetInstance.StoreContext = InboxObjects.Instance.LiveController;
+            PluginServices.GetInstance.MainWindow = System.Windows.Application.Current?.MainWindow;
+        }
+
+        /// <summary>The plug-in loader that the pane runs again when the View asks for it.</summary>
+        private void LoadPlugins()
+        {
+            string plugins = PluginServices.GetPluginsFolder();
+            if (Directory.Exists(plugins))
+            {
+                LivePlugins.Instance.LoadPlugins(plugins);
+            }
+        }
+
+        private void OnItemAdd(RDOMail item)
+        {
+            if (pane != null)
+            {
+                PaneIndexMail(item);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PaneIndexMail(RDOMail item) => pane.IndexMail(item);
+
+        private void OnItemSend(object item, ref bool cancel)
+        {
+            if (pane != null)
+            {
+                PaneItemSend(item, ref cancel);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PaneItemSend(object item, ref bool cancel) => pane.HandleItemSend(item, ref cancel);
 
         public bool IsTalvaFenInitiallized()
         {
@@ -58,11 +131,17 @@ namespace TalvaFen.Teleporter
         {
             try
             {
-                PartitionSerializerStoreService.Instance.FreeBookmark(null, null, null, null, null, null, null, null, null, null, null, null);
+                if (pane != null)
+                {
+                    PaneShutdown();
+                }
+                PartitionSerializerStoreService.Instance.FreeBookmark(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
+                PartitionSerializerStoreService.Instance.FreeBookmark(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
                 PartitionSerializerStoreService.Instance.Dispose();
                 LivePlugins.Instance.Destroy();
                 LivePlugins.Instance.Dispose();
                 PluginServices.GetInstance.ApplicationObject = null;
+                PluginServices.GetInstance.StoreContext = null;
             }
             catch (Exception ex)
             {
@@ -71,17 +150,53 @@ namespace TalvaFen.Teleporter
             initialized = false;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PaneShutdown()
+        {
+            pane.Shutdown();
+            pane = null;
+        }
+
         public void OnSelectionChange(object selectedItems)
         {
+            if (pane != null)
+            {
+                PaneSelection(selectedItems);
+            }
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PaneSelection(object selectedItems) => pane.ProcessSelection((Outlook.Selection)selectedItems);
 
         public void OnNewInspector(object ctp)
         {
+            if (pane != null)
+            {
+                PaneInspector(ctp, true);
+                return;
+            }
             LivePlugins.Instance.OnNewInspector(ctp);
         }
 
         public void OnCloseInspector(object ctp)
         {
+            if (pane != null)
+            {
+                PaneInspector(ctp, false);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PaneInspector(object inspector, bool opened)
+        {
+            if (opened)
+            {
+                pane.AttachInspectorPane(inspector);
+            }
+            else
+            {
+                pane.DetachInspectorPane(inspector);
+            }
         }
 
         public void ShowAboutBox(int outlookVersion)

@@ -5,5 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TextFileOptionsStoreService
 	{
 		internal static readonly TextFileOptionsStoreService rootValues;
+		internal static TalvaFen.Teleporter.Wrappers.PanelHandles LoadAssistant() => new TalvaFen.Teleporter.Wrappers.PanelHandles();
 	}
 }

@@ -6,5 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorTreeStoreService
 	{
 		internal static readonly VectorTreeStoreService rootValues;
+		internal static int LoadAssistant(TalvaFen.Utilities.Win32Api.RECT e) => e.Left;
 	}
 }

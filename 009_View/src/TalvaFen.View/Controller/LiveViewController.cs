@@ -157,6 +157,14 @@ namespace TalvaFen.View.Controller
             }
         }
 
+        /// <summary>
+        /// The side of Outlook's window that the host docked the pane on.
+        /// </summary>
+        public void SetPaneLocation(TalvaFenPaneLocation location)
+        {
+            Model.PaneLocation = location;
+        }
+
         #endregion
 
         #region Views
@@ -418,7 +426,14 @@ namespace TalvaFen.View.Controller
 
         public void GotoStore()
         {
-            LivePlugins.Instance.ShowMarketPlace(null, null, null);
+            LivePlugins.Instance.ShowMarketPlace(OnPluginInstalled, null, null);
+        }
+
+        /// <summary>A plug-in installed from the store joins the View's plug-in tabs and menu.</summary>
+        private static bool OnPluginInstalled(License license)
+        {
+            Model.AddInstalledPlugin(license);
+            return license.Activator != null;
         }
 
         /// <summary>

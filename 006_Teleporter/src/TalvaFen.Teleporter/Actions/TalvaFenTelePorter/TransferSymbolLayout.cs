@@ -1,4 +1,19 @@
 using System.Collections.Generic;
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms.Integration;
+using Interop.TalvaFenHelper;
+using Microsoft.CSharp.RuntimeBinder;
+using TalvaFen.Data.Objects;
+using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Logging;
+using TalvaFen.PluginCore.Transport;
+using TalvaFen.Utilities;
+using TalvaFen.View.Controller;
+using Forms = System.Windows.Forms;
+using Ol = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Teleporter
 {
@@ -29,6 +44,7 @@ namespace TalvaFen.Teleporter
     internal sealed class DomainConverterSymbolLayout
     {
         internal static readonly DomainConverterSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Form e, bool f) => e.MinimizeBox = f;
     }
     internal sealed class DomainDesignerSymbolLayout
     {
@@ -41,10 +57,12 @@ namespace TalvaFen.Teleporter
     internal sealed class DomainEventArgsSymbolLayout
     {
         internal static readonly DomainEventArgsSymbolLayout reasonDisposed;
+        internal static Dictionary<string, int> AddView() => new Dictionary<string, int>();
     }
     internal sealed class DomainInvokerSymbolLayout
     {
         protected internal static readonly DomainInvokerSymbolLayout reasonDisposed;
+        internal static void AddView(InboxObjects e, IntPtr f) => e.SetTalvaFenHandle(f);
     }
     internal sealed class DomainLayoutSymbolLayout
     {
@@ -53,6 +71,7 @@ namespace TalvaFen.Teleporter
     internal sealed class DomainResolverSymbolLayout
     {
         internal static readonly DomainResolverSymbolLayout reasonDisposed;
+        internal static bool AddView(ref List<KeyValuePair<string, string>>.Enumerator e) => e.MoveNext();
     }
     internal sealed class DomainServiceSymbolLayout
     {
@@ -77,6 +96,7 @@ namespace TalvaFen.Teleporter
     internal sealed class DriveDictionarySymbolLayout
     {
         protected internal static readonly DriveDictionarySymbolLayout reasonDisposed;
+        internal static string AddView(OutlookMailRecord e) => e.FromEmail;
     }
     internal sealed class DriveEventArgsSymbolLayout
     {
@@ -105,10 +125,12 @@ namespace TalvaFen.Teleporter
     internal sealed class DriveQueueSymbolLayout
     {
         protected internal static readonly DriveQueueSymbolLayout reasonDisposed;
+        internal static Ol.NameSpace AddView(Ol.Application e) => e.Session;
     }
     internal sealed class DriveResolverSymbolLayout
     {
         protected internal static readonly DriveResolverSymbolLayout reasonDisposed;
+        internal static List<KeyValuePair<string, string>> AddView(OutlookMailRecord e) => e.CcAddresses;
     }
     internal sealed class DriveScopeSymbolLayout
     {
@@ -121,10 +143,12 @@ namespace TalvaFen.Teleporter
     internal sealed class DriveStackSymbolLayout
     {
         protected internal static readonly DriveStackSymbolLayout reasonDisposed;
+        internal static Ol.Recipients AddView(Ol._AppointmentItem e) => e.Recipients;
     }
     internal sealed class DriveStreamSymbolLayout
     {
         internal static readonly DriveStreamSymbolLayout reasonDisposed;
+        internal static string AddView(string e, string f) => string.Concat(e, f);
     }
     internal sealed class DriveSymbolLayout
     {
@@ -157,6 +181,7 @@ namespace TalvaFen.Teleporter
     internal sealed class EditorInfoSymbolLayout
     {
         protected internal static readonly EditorInfoSymbolLayout reasonDisposed;
+        internal static int AddView(Ol.Selection e) => e.Count;
     }
     internal sealed class EditorInvokerSymbolLayout
     {
@@ -165,6 +190,7 @@ namespace TalvaFen.Teleporter
     internal sealed class EditorLoaderSymbolLayout
     {
         protected internal static readonly EditorLoaderSymbolLayout reasonDisposed;
+        internal static TalvaFenPaneLocation AddView(BookmarkCollectionStoreService e) => e.CurrentTalvaFenPaneLocation;
     }
     internal sealed class EditorManagerSymbolLayout
     {
@@ -177,6 +203,7 @@ namespace TalvaFen.Teleporter
     internal sealed class EditorSerializerSymbolLayout
     {
         protected internal static readonly EditorSerializerSymbolLayout reasonDisposed;
+        internal static void AddView(LoggingHelper e, string f, object[] g) => e.InfoFormat(f, g);
     }
     internal sealed class EditorSettingsSymbolLayout
     {
@@ -185,10 +212,12 @@ namespace TalvaFen.Teleporter
     internal sealed class EditorTableSymbolLayout
     {
         internal static readonly EditorTableSymbolLayout reasonDisposed;
+        internal static object AddView() => new object();
     }
     internal sealed class EditorTokenSymbolLayout
     {
         protected internal static readonly EditorTokenSymbolLayout reasonDisposed;
+        internal static int AddView<T>(Queue<T> e) => e.Count;
     }
     internal sealed class EditorTypeSymbolLayout
     {
@@ -209,18 +238,22 @@ namespace TalvaFen.Teleporter
     internal sealed class EmulatorDesignerSymbolLayout
     {
         protected internal static readonly EmulatorDesignerSymbolLayout reasonDisposed;
+        internal static object AddView(Func<CallSite, object, object> e, CallSite<Func<CallSite, object, object>> f, object g) => e(f, g);
     }
     internal sealed class EmulatorDictionarySymbolLayout
     {
         internal static readonly EmulatorDictionarySymbolLayout reasonDisposed;
+        internal static void AddView(int e) => Thread.Sleep(e);
     }
     internal sealed class EmulatorFactorySymbolLayout
     {
         protected internal static readonly EmulatorFactorySymbolLayout reasonDisposed;
+        internal static Exception AddView(System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e) => e.Exception;
     }
     internal sealed class EmulatorInvokerSymbolLayout
     {
         internal static readonly EmulatorInvokerSymbolLayout reasonDisposed;
+        internal static string AddView(ref int e) => e.ToString();
     }
     internal sealed class EmulatorLayoutSymbolLayout
     {
@@ -245,10 +278,12 @@ namespace TalvaFen.Teleporter
     internal sealed class EmulatorStreamSymbolLayout
     {
         protected internal static readonly EmulatorStreamSymbolLayout reasonDisposed;
+        internal static void AddView(Ol.MailItem e, string f) => e.Subject = f;
     }
     internal sealed class EmulatorTableSymbolLayout
     {
         internal static readonly EmulatorTableSymbolLayout reasonDisposed;
+        internal static object AddView(Forms.Control e, Action f) => e.Invoke(f);
     }
     internal sealed class EmulatorTokenSymbolLayout
     {
@@ -269,6 +304,7 @@ namespace TalvaFen.Teleporter
     internal sealed class FileListSymbolLayout
     {
         internal static readonly FileListSymbolLayout reasonDisposed;
+        internal static CallSite<Action<CallSite, object, bool>> AddView(CallSiteBinder e) => CallSite<Action<CallSite, object, bool>>.Create(e);
     }
     internal sealed class FileOptionsSymbolLayout
     {
@@ -326,6 +362,8 @@ namespace TalvaFen.Teleporter
     {
         internal static readonly FormProviderSymbolLayout reasonDisposed;
         protected internal static readonly FormProviderSymbolLayout logInstance;
+        internal static void AddView(Forms.Form e, string f) => e.Name = f;
+        internal static void ShowIcon(ElementHost e, string f) => e.Name = f;
     }
     internal sealed class FormQueueSymbolLayout
     {
@@ -334,6 +372,7 @@ namespace TalvaFen.Teleporter
     internal sealed class FormResolverSymbolLayout
     {
         internal static readonly FormResolverSymbolLayout reasonDisposed;
+        internal static Type AddView(RuntimeTypeHandle e) => Type.GetTypeFromHandle(e);
     }
     internal sealed class FormScopeSymbolLayout
     {
@@ -370,6 +409,7 @@ namespace TalvaFen.Teleporter
     internal sealed class FunctionContextSymbolLayout
     {
         internal static readonly FunctionContextSymbolLayout reasonDisposed;
+        internal static bool AddView(IntPtr e, ref Win32Api.RECT f) => Win32Api.GetWindowRect(e, ref f);
     }
     internal sealed class FunctionConverterSymbolLayout
     {
@@ -426,6 +466,7 @@ namespace TalvaFen.Teleporter
     internal sealed class FunctionTokenSymbolLayout
     {
         protected internal static readonly FunctionTokenSymbolLayout reasonDisposed;
+        internal static void AddView(System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e, bool f) => e.Handled = f;
     }
     internal sealed class FunctionTreeSymbolLayout
     {
@@ -434,6 +475,7 @@ namespace TalvaFen.Teleporter
     internal sealed class GroupAttributeSymbolLayout
     {
         protected internal static readonly GroupAttributeSymbolLayout reasonDisposed;
+        internal static string AddView(IEnumerator<string> e) => e.Current;
     }
     internal sealed class GroupCollectionSymbolLayout
     {
@@ -478,10 +520,12 @@ namespace TalvaFen.Teleporter
     internal sealed class GroupSettingsSymbolLayout
     {
         protected internal static readonly GroupSettingsSymbolLayout reasonDisposed;
+        internal static void AddView(OutlookDataService e) => e.LoadAssistant();
     }
     internal sealed class GroupSiteSymbolLayout
     {
         internal static readonly GroupSiteSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Form e, EventHandler f) => e.Load -= f;
     }
     internal sealed class IconEditorSymbolLayout
     {
@@ -498,6 +542,7 @@ namespace TalvaFen.Teleporter
     internal sealed class IconInfoSymbolLayout
     {
         internal static readonly IconInfoSymbolLayout reasonDisposed;
+        internal static bool AddView() => Utility.IsCompactModeEnabled();
     }
     internal sealed class IconLayoutSymbolLayout
     {
@@ -526,6 +571,7 @@ namespace TalvaFen.Teleporter
     internal sealed class IconSetSymbolLayout
     {
         protected internal static readonly IconSetSymbolLayout reasonDisposed;
+        internal static Ol.Inspector AddView(Ol._MailItem e) => e.GetInspector;
     }
     internal sealed class IconSiteSymbolLayout
     {
@@ -534,6 +580,7 @@ namespace TalvaFen.Teleporter
     internal sealed class IconStreamSymbolLayout
     {
         internal static readonly IconStreamSymbolLayout reasonDisposed;
+        internal static int AddView(Win32Api.RECT e) => e.Height;
     }
     internal sealed class IconSymbolLayout
     {
@@ -542,6 +589,7 @@ namespace TalvaFen.Teleporter
     internal sealed class IconTableSymbolLayout
     {
         protected internal static readonly IconTableSymbolLayout reasonDisposed;
+        internal static List<KeyValuePair<string, string>> AddView(OutlookMailRecord e) => e.ToAddresses;
     }
     internal sealed class IconTypeSymbolLayout
     {
@@ -574,6 +622,7 @@ namespace TalvaFen.Teleporter
     internal sealed class ImageInfoSymbolLayout
     {
         protected internal static readonly ImageInfoSymbolLayout reasonDisposed;
+        internal static void AddView(LiveViewController e, string f, string g) => e.ShowRelatedItems(f, g);
     }
     internal sealed class ImageListSymbolLayout
     {
@@ -590,6 +639,7 @@ namespace TalvaFen.Teleporter
     internal sealed class ImageQueueSymbolLayout
     {
         protected internal static readonly ImageQueueSymbolLayout reasonDisposed;
+        internal static string AddView(RDOFolder e) => e.EntryID;
     }
     internal sealed class ImageServiceSymbolLayout
     {
@@ -606,6 +656,7 @@ namespace TalvaFen.Teleporter
     internal sealed class ImageTokenSymbolLayout
     {
         internal static readonly ImageTokenSymbolLayout reasonDisposed;
+        internal static Forms.Cursor AddView() => Forms.Cursors.Default;
     }
     internal sealed class LineCollectionSymbolLayout
     {
@@ -614,14 +665,17 @@ namespace TalvaFen.Teleporter
     internal sealed class LineContextSymbolLayout
     {
         protected internal static readonly LineContextSymbolLayout reasonDisposed;
+        internal static bool AddView(Thread e, TimeSpan f) => e.Join(f);
     }
     internal sealed class LineConverterSymbolLayout
     {
         internal static readonly LineConverterSymbolLayout reasonDisposed;
+        internal static CallSiteBinder AddView(CSharpBinderFlags e, string f, IEnumerable<Type> g, Type h, IEnumerable<CSharpArgumentInfo> i) => Binder.InvokeMember(e, f, g, h, i);
     }
     internal sealed class LineDictionarySymbolLayout
     {
         protected internal static readonly LineDictionarySymbolLayout reasonDisposed;
+        internal static Ol._AppointmentItem AddView(Func<CallSite, object, Ol._AppointmentItem> e, CallSite<Func<CallSite, object, Ol._AppointmentItem>> f, object g) => e(f, g);
     }
     internal sealed class LineEventArgsSymbolLayout
     {
@@ -638,6 +692,7 @@ namespace TalvaFen.Teleporter
     internal sealed class LineLayoutSymbolLayout
     {
         internal static readonly LineLayoutSymbolLayout reasonDisposed;
+        internal static bool AddView(IntPtr e) => Win32Api.IsWindowVisible(e);
     }
     internal sealed class LineListSymbolLayout
     {
@@ -658,6 +713,7 @@ namespace TalvaFen.Teleporter
     internal sealed class LineQueueSymbolLayout
     {
         internal static readonly LineQueueSymbolLayout reasonDisposed;
+        internal static bool AddView(ref CancellationToken e) => e.IsCancellationRequested;
     }
     internal sealed class LineScopeSymbolLayout
     {
@@ -682,6 +738,7 @@ namespace TalvaFen.Teleporter
     internal sealed class LineSymbolLayout
     {
         protected internal static readonly LineSymbolLayout reasonDisposed;
+        internal static Ol.Selection AddView(Ol.Explorer e) => e.Selection;
     }
     internal sealed class LineTableSymbolLayout
     {
@@ -702,10 +759,12 @@ namespace TalvaFen.Teleporter
     internal sealed class MemoryConverterSymbolLayout
     {
         protected internal static readonly MemoryConverterSymbolLayout reasonDisposed;
+        internal static Forms.Cursor AddView(Forms.Control e) => e.Cursor;
     }
     internal sealed class MemoryDictionarySymbolLayout
     {
         protected internal static readonly MemoryDictionarySymbolLayout reasonDisposed;
+        internal static void AddView(Ol._MailItem e, bool f) => e.Display(f);
     }
     internal sealed class MemoryInfoSymbolLayout
     {
@@ -714,10 +773,12 @@ namespace TalvaFen.Teleporter
     internal sealed class MemoryInvokerSymbolLayout
     {
         protected internal static readonly MemoryInvokerSymbolLayout reasonDisposed;
+        internal static object AddView(Ol.NameSpace e, string f, string g) => e.GetItemFromID(f, g);
     }
     internal sealed class MemoryLayoutSymbolLayout
     {
         protected internal static readonly MemoryLayoutSymbolLayout reasonDisposed;
+        internal static void AddView(LoggingHelper e, int f, int g, string h, object[] i) => e.LogPerformance(f, g, h, i);
     }
     internal sealed class MemoryListSymbolLayout
     {
@@ -734,10 +795,12 @@ namespace TalvaFen.Teleporter
     internal sealed class MemorySerializerSymbolLayout
     {
         internal static readonly MemorySerializerSymbolLayout reasonDisposed;
+        internal static int AddView() => Thread.CurrentThread.ManagedThreadId;
     }
     internal sealed class MemoryServiceSymbolLayout
     {
         internal static readonly MemoryServiceSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Form e, bool f) => e.ShowIcon = f;
     }
     internal sealed class MemorySettingsSymbolLayout
     {
@@ -754,6 +817,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MemorySymbolLayout
     {
         internal static readonly MemorySymbolLayout reasonDisposed;
+        internal static OutlookDataService AddView() => OutlookDataService.Instance;
     }
     internal sealed class MemoryTokenSymbolLayout
     {
@@ -762,6 +826,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MemoryTypeSymbolLayout
     {
         protected internal static readonly MemoryTypeSymbolLayout reasonDisposed;
+        internal static System.Windows.UIElement AddView(LiveViewController e) => e.MainView;
     }
     internal sealed class MenuContextSymbolLayout
     {
@@ -806,10 +871,12 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemDesignerSymbolLayout
     {
         protected internal static readonly MenuItemDesignerSymbolLayout reasonDisposed;
+        internal static void AddView(LoggingHelper e, string f, object[] g) => e.WarnFormat(f, g);
     }
     internal sealed class MenuItemDictionarySymbolLayout
     {
         internal static readonly MenuItemDictionarySymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Form e, Forms.FormBorderStyle f) => e.FormBorderStyle = f;
     }
     internal sealed class MenuItemEditorSymbolLayout
     {
@@ -818,6 +885,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemEventArgsSymbolLayout
     {
         internal static readonly MenuItemEventArgsSymbolLayout reasonDisposed;
+        internal static bool AddView(string e) => System.IO.File.Exists(e);
     }
     internal sealed class MenuItemInvokerSymbolLayout
     {
@@ -834,6 +902,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemManagerSymbolLayout
     {
         protected internal static readonly MenuItemManagerSymbolLayout reasonDisposed;
+        internal static System.Windows.UIElement AddView(TalvaFenInspectorPane e) => e.GetChild();
     }
     internal sealed class MenuItemScopeSymbolLayout
     {
@@ -842,6 +911,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemServiceSymbolLayout
     {
         protected internal static readonly MenuItemServiceSymbolLayout reasonDisposed;
+        internal static Dictionary<string, int>.Enumerator AddView(Dictionary<string, int> e) => e.GetEnumerator();
     }
     internal sealed class MenuItemSiteSymbolLayout
     {
@@ -854,6 +924,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemSymbolLayout
     {
         protected internal static readonly MenuItemSymbolLayout reasonDisposed;
+        internal static System.Windows.UIElement AddView(ElementHost e) => e.Child;
     }
     internal sealed class MenuItemTokenSymbolLayout
     {
@@ -862,10 +933,12 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuItemTreeSymbolLayout
     {
         internal static readonly MenuItemTreeSymbolLayout reasonDisposed;
+        internal static TimeSpan AddView(ref DateTime e, DateTime f) => e.Subtract(f);
     }
     internal sealed class MenuLoaderSymbolLayout
     {
         protected internal static readonly MenuLoaderSymbolLayout reasonDisposed;
+        internal static byte[] AddView(TransportData e) => e.RawData;
     }
     internal sealed class MenuManagerSymbolLayout
     {
@@ -874,6 +947,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MenuOptionsSymbolLayout
     {
         internal static readonly MenuOptionsSymbolLayout reasonDisposed;
+        internal static DateTime AddView() => DateTime.Now;
     }
     internal sealed class MenuProviderSymbolLayout
     {
@@ -922,6 +996,7 @@ namespace TalvaFen.Teleporter
     internal sealed class MethodContextSymbolLayout
     {
         internal static readonly MethodContextSymbolLayout reasonDisposed;
+        internal static Transport AddView() => Transport.Instance;
     }
     internal sealed class MethodConverterSymbolLayout
     {

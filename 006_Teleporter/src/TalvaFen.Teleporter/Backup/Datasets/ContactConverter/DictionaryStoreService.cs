@@ -319,6 +319,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly PathDictionaryStoreService rootValues = default(PathDictionaryStoreService);
 
     #pragma warning restore 1591
+        internal static void LoadAssistant(TalvaFen.View.Controller.LiveViewController e, TalvaFen.Data.Objects.TalvaFenPaneLocation f) => e.SetPaneLocation(f);
     }
 
     internal sealed class PathEventArgsStoreService {
@@ -477,6 +478,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly PcitureInvokerStoreService rootValues = default(PcitureInvokerStoreService);
 
     #pragma warning restore 1591
+        internal static bool LoadAssistant(System.Collections.Generic.Dictionary<System.IntPtr, BookmarkCollectionStoreService.DirectoryScopeStoreService> e, System.IntPtr f) => e.ContainsKey(f);
     }
 
     internal sealed class PcitureListStoreService {
@@ -511,6 +513,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly PcitureQueueStoreService rootValues = default(PcitureQueueStoreService);
 
     #pragma warning restore 1591
+        internal static string LoadAssistant(TalvaFen.Utilities.Utility e) => e.PRODUCT_NAME;
     }
 
     internal sealed class PcitureSerializerStoreService {
@@ -634,6 +637,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly PluginSettingsStoreService rootValues = default(PluginSettingsStoreService);
 
     #pragma warning restore 1591
+        internal static bool LoadAssistant(System.Collections.Generic.Dictionary<System.IntPtr, TalvaFen.Utilities.Win32Api.Win32WndProc> e, System.IntPtr f) => e.Remove(f);
     }
 
     internal sealed class PluginStackStoreService {
@@ -735,6 +739,7 @@ namespace TalvaFen.Teleporter {
         internal static readonly ProcessManagerStoreService rootValues = default(ProcessManagerStoreService);
 
     #pragma warning restore 1591
+        internal static int LoadAssistant(System.IntPtr e, System.Text.StringBuilder f, int g) => TalvaFen.Utilities.Win32Api.GetWindowText(e, f, g);
     }
 
     internal sealed class ProcessScopeStoreService {
@@ -847,6 +852,7 @@ namespace TalvaFen.Teleporter {
         internal static readonly ProjectProviderStoreService rootValues = default(ProjectProviderStoreService);
 
     #pragma warning restore 1591
+        internal static System.IntPtr LoadAssistant(System.IntPtr e) => TalvaFen.Utilities.Win32Api.GetParent(e);
     }
 
     internal sealed class ProjectQueueStoreService {
@@ -937,6 +943,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly QueueDesignerStoreService rootValues = default(QueueDesignerStoreService);
 
     #pragma warning restore 1591
+        internal static int LoadAssistant(System.Text.StringBuilder e) => e.Capacity;
     }
 
     internal sealed class QueueEventArgsStoreService {
@@ -1503,6 +1510,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly SelectionStoreService rootValues = default(SelectionStoreService);
 
     #pragma warning restore 1591
+        internal static void LoadAssistant(System.Collections.Generic.Dictionary<System.IntPtr, TalvaFen.Utilities.Win32Api.Win32WndProc> e, System.IntPtr f, TalvaFen.Utilities.Win32Api.Win32WndProc g) => e.Add(f, g);
     }
 
     internal sealed class SelectionStreamStoreService {
@@ -1604,6 +1612,7 @@ namespace TalvaFen.Teleporter {
         internal static readonly ServerProviderStoreService rootValues = default(ServerProviderStoreService);
 
     #pragma warning restore 1591
+        internal static bool LoadAssistant(string e, string f) => string.Equals(e, f);
     }
 
     internal sealed class ServerResolverStoreService {
@@ -1860,6 +1869,7 @@ namespace TalvaFen.Teleporter {
         protected internal static readonly StoreQueueStoreService rootValues = default(StoreQueueStoreService);
 
     #pragma warning restore 1591
+        internal static void LoadAssistant(TalvaFen.Data.Objects.InboxObjects e, System.IntPtr f) => e.SetOutlookMainWindowHandle(f);
     }
 
     internal sealed partial class StoreResolverStoreService {
@@ -2310,5 +2320,6 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
     public delegate int SetParentWidthCallback (int width);
     public delegate void ShowPanelDelegate ();
+    public delegate void LoadLivePlugins ();
     #pragma warning restore 1591
 }

@@ -101,7 +101,7 @@ namespace TalvaFen.Teleporter
 		private int GetHostWindowWidth()
 		{
 			int width = IconSettingsSymbolLayout.AddView(136);
-			string windowName = SymbolSerializerSymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView().ez());
+			string windowName = SymbolSerializerSymbolLayout.AddView(PartitionSerializerStoreService.Instance.ez());
 			nint windowHandle = ActivityEventArgsSymbolLayout.AddView(System.IntPtr.Zero, System.IntPtr.Zero, OptionsSetSymbolLayout.AddView(250), windowName);
 
 			Win32Api.RECT rc = default(Win32Api.RECT);
@@ -251,7 +251,7 @@ namespace TalvaFen.Teleporter
 		{
 			if (!resizing)
 			{
-				if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(188))
+				if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(188))
 				{
 					if (DeviceStackSymbolLayout.AddView(e) <= IconSettingsSymbolLayout.AddView(192))
 					{
@@ -259,7 +259,7 @@ namespace TalvaFen.Teleporter
 						resizing = (IconSettingsSymbolLayout.AddView(196) != 0);
 					}
 				}
-				else if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(200))
+				else if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(200))
 				{
 					LoggingHelper logger = SymbolAttributeSymbolLayout.AddView();
 					string format = OptionsSetSymbolLayout.AddView(569);
@@ -280,7 +280,7 @@ namespace TalvaFen.Teleporter
 				LoggingHelper stateLogger = SymbolAttributeSymbolLayout.AddView();
 				string stateFormat = OptionsSetSymbolLayout.AddView(662);
 				object[] stateValues = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(232));
-				stateValues[IconSettingsSymbolLayout.AddView(236)] = EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()).ToString();
+				stateValues[IconSettingsSymbolLayout.AddView(236)] = EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()).ToString();
 				stateValues[IconSettingsSymbolLayout.AddView(240)] = resizing;
 				ContextSerializerSymbolLayout.AddView(stateLogger, stateFormat, stateValues);
 			}
@@ -295,7 +295,7 @@ namespace TalvaFen.Teleporter
 				if (position != 0)
 				{
 					int newWidth;
-					if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(248))
+					if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(248))
 					{
 						newWidth = position;
 					}
@@ -376,7 +376,7 @@ namespace TalvaFen.Teleporter
 				ComponentHelperSymbolLayout.AddView(this, ResourceTreeSymbolLayout.AddView());
 				return;
 			}
-			if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(324))
+			if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(324))
 			{
 				if (DeviceStackSymbolLayout.AddView(e) > IconSettingsSymbolLayout.AddView(328) && DeviceStackSymbolLayout.AddView(e) <= IconSettingsSymbolLayout.AddView(332))
 				{
@@ -384,7 +384,7 @@ namespace TalvaFen.Teleporter
 					return;
 				}
 			}
-			else if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(336))
+			else if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(336))
 			{
 				LoggingHelper logger = SymbolAttributeSymbolLayout.AddView();
 				string format = OptionsSetSymbolLayout.AddView(860);
@@ -410,7 +410,7 @@ namespace TalvaFen.Teleporter
 				SwitchView((TalvaFen.Data.Objects.TalvaFenViewType)IconSettingsSymbolLayout.AddView(364));
 				PageInvokerSymbolLayout.AddView(OptionsSetSymbolLayout.AddView(784), OptionsSetSymbolLayout.AddView(188));
 			}
-			if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(368))
+			if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(368))
 			{
 				ComponentLoaderSymbolLayout.AddView(host, new System.Drawing.Point(IconSettingsSymbolLayout.AddView(372), IconSettingsSymbolLayout.AddView(376)));
 			}
@@ -429,7 +429,7 @@ namespace TalvaFen.Teleporter
 			pendingViewUpdate = (IconSettingsSymbolLayout.AddView(396) != 0);
 			if (hostMode == IconSettingsSymbolLayout.AddView(400))
 			{
-				TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = NetworkEditorSymbolLayout.get_AddView().eq(ActivatorProviderSymbolLayout.AddView(this));
+				TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = BookmarkCollectionStoreService.get_LoadAssistant().eq(ActivatorProviderSymbolLayout.AddView(this));
 				if (panelHandles != null)
 				{
 					Win32Api.RECT rc = default(Win32Api.RECT);
@@ -437,9 +437,9 @@ namespace TalvaFen.Teleporter
 					Win32Api.RECT rc2 = default(Win32Api.RECT);
 					StoreManagerSymbolLayout.AddView(ref rc2);
 					FunctionContextSymbolLayout.AddView(panelHandles.OutlookViewPanel, ref rc);
-					rc = NetworkEditorSymbolLayout.ShowIcon(rc, panelHandles.parent);
+					rc = BookmarkCollectionStoreService.FreeBookmark(rc, panelHandles.parent);
 					FunctionContextSymbolLayout.AddView(panelHandles.dockTop, ref rc2);
-					rc2 = NetworkEditorSymbolLayout.ShowIcon(rc2, panelHandles.parent);
+					rc2 = BookmarkCollectionStoreService.FreeBookmark(rc2, panelHandles.parent);
 					ToolbarTokenSymbolLayout.AddView(panelHandles.OutlookViewPanel, DialogStreamSymbolLayout.AddView(rc), OptionsConverterSymbolLayout.AddView(rc), PaneWidth - IconSettingsSymbolLayout.AddView(404), IconStreamSymbolLayout.AddView(rc), IconSettingsSymbolLayout.AddView(408) != 0);
 					return;
 				}
@@ -463,7 +463,7 @@ namespace TalvaFen.Teleporter
 			pendingViewUpdate = (IconSettingsSymbolLayout.AddView(428) != 0);
 			if (hostMode == IconSettingsSymbolLayout.AddView(432))
 			{
-				TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = NetworkEditorSymbolLayout.get_AddView().eq(ActivatorProviderSymbolLayout.AddView(this));
+				TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = BookmarkCollectionStoreService.get_LoadAssistant().eq(ActivatorProviderSymbolLayout.AddView(this));
 				if (panelHandles != null)
 				{
 					Win32Api.RECT rc = default(Win32Api.RECT);
@@ -471,9 +471,9 @@ namespace TalvaFen.Teleporter
 					Win32Api.RECT rc2 = default(Win32Api.RECT);
 					StoreManagerSymbolLayout.AddView(ref rc2);
 					FunctionContextSymbolLayout.AddView(panelHandles.OutlookViewPanel, ref rc);
-					rc = NetworkEditorSymbolLayout.ShowIcon(rc, panelHandles.parent);
+					rc = BookmarkCollectionStoreService.FreeBookmark(rc, panelHandles.parent);
 					FunctionContextSymbolLayout.AddView(panelHandles.dockTop, ref rc2);
-					rc2 = NetworkEditorSymbolLayout.ShowIcon(rc2, panelHandles.parent);
+					rc2 = BookmarkCollectionStoreService.FreeBookmark(rc2, panelHandles.parent);
 					ToolbarTokenSymbolLayout.AddView(panelHandles.OutlookViewPanel, DialogStreamSymbolLayout.AddView(rc), OptionsConverterSymbolLayout.AddView(rc), PaneWidth - IconSettingsSymbolLayout.AddView(436), IconStreamSymbolLayout.AddView(rc), IconSettingsSymbolLayout.AddView(440) != 0);
 					return;
 				}
@@ -704,7 +704,7 @@ namespace TalvaFen.Teleporter
 			{
 				if (!rebuild)
 				{
-					CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView()), ref indexState, ref indexDetail);
+					CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance), ref indexState, ref indexDetail);
 				}
 			}
 			catch
@@ -734,7 +734,7 @@ namespace TalvaFen.Teleporter
 						indexer.IndexingComplete = new OutlookIndexerThread.DelegateIndexingComplete(OnIndexingComplete);
 					}
 					bool restart = IconSettingsSymbolLayout.AddView(672) != 0;
-					indexer.AddView((CurrentIndexingState)IconSettingsSymbolLayout.AddView(676), rebuild, restart);
+					indexer.LoadAssistant((CurrentIndexingState)IconSettingsSymbolLayout.AddView(676), rebuild, restart);
 				}
 				else
 				{
@@ -801,14 +801,14 @@ namespace TalvaFen.Teleporter
 					string folderId = string.Empty;
 
 					MailItem mailItem = ViewManagerSymbolLayout.AddView(item);
-					Interop.TalvaFenHelper.RDOMail rdoMail = RegistryContextSymbolLayout.get_AddView().AddView(mailItem);
+					Interop.TalvaFenHelper.RDOMail rdoMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailItem);
 					SymbolDesignerSymbolLayout.AddView(mailItem);
 
 					if (rdoMail != null)
 					{
 						string mailEntryId = ComponentEditorSymbolLayout.AddView(rdoMail);
 						entryId = mailEntryId;
-						storeId = RegistryContextSymbolLayout.ExtractOptions(rdoMail);
+						storeId = PartitionSerializerStoreService.DisableClient(rdoMail);
 						if (SelectionFolderSite.Convert == null)
 						{
 							SelectionFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(700), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
@@ -826,7 +826,7 @@ namespace TalvaFen.Teleporter
 							SymbolDesignerSymbolLayout.AddView(folder);
 						}
 						SymbolDesignerSymbolLayout.AddView(rdoMail);
-						bool isKnownFolder = ContextContextSymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView(), folderName);
+						bool isKnownFolder = ContextContextSymbolLayout.AddView(PartitionSerializerStoreService.Instance, folderName);
 						LoggingHelper folderLogger = SymbolAttributeSymbolLayout.AddView();
 						string folderFormat = OptionsSetSymbolLayout.AddView(5755);
 						object[] folderValues = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(708));
@@ -837,8 +837,8 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = RegistryContextSymbolLayout.get_AddView().AddView(mailEntryId, folderId);
-								RegistryContextSymbolLayout.get_AddView().AddView(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(720) != 0);
+								Interop.TalvaFenHelper.RDOMail folderMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailEntryId, folderId);
+								PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(720) != 0);
 								SymbolDesignerSymbolLayout.AddView(folderMail);
 							}
 							catch (Exception exception)
@@ -850,7 +850,7 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = RegistryContextSymbolLayout.get_AddView().AddView(mailEntryId, folderId);
+								Interop.TalvaFenHelper.RDOMail folderMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailEntryId, folderId);
 								if (folderMail != null)
 								{
 									bool readAttributes = IconSettingsSymbolLayout.AddView(724) != 0;
@@ -864,7 +864,7 @@ namespace TalvaFen.Teleporter
 									readValues[IconSettingsSymbolLayout.AddView(736)] = folderName;
 									readValues[IconSettingsSymbolLayout.AddView(740)] = ((readAttributes) ? OptionsSetSymbolLayout.AddView(6012) : OptionsSetSymbolLayout.AddView(5993));
 									EditorSerializerSymbolLayout.AddView(readLogger, readFormat, readValues);
-									RegistryContextSymbolLayout.get_AddView().AddView(folderMail, out displayText, out displayKey, readAttributes);
+									PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, readAttributes);
 									if (ProjectStreamSymbolLayout.AddView(displayKey) & readAttributes)
 									{
 										LoggingHelper retryLogger = SymbolAttributeSymbolLayout.AddView();
@@ -872,7 +872,7 @@ namespace TalvaFen.Teleporter
 										object[] retryValues = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(744));
 										retryValues[IconSettingsSymbolLayout.AddView(748)] = folderName;
 										EditorSerializerSymbolLayout.AddView(retryLogger, retryFormat, retryValues);
-										RegistryContextSymbolLayout.get_AddView().AddView(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(752) != 0);
+										PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(752) != 0);
 									}
 									SymbolDesignerSymbolLayout.AddView(folderMail);
 								}
@@ -895,25 +895,25 @@ namespace TalvaFen.Teleporter
 				else if (StoreConverterSymbolLayout.AddView(item) != null)
 				{
 					ReportItem reportItem = DomainProviderSymbolLayout.AddView(item);
-					RegistryContextSymbolLayout.get_AddView().AddView(reportItem, out displayKey, out displayText);
+					PartitionSerializerStoreService.Instance.LoadAssistant(reportItem, out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(reportItem);
 				}
 				else if (ProcessServiceSymbolLayout.AddView(item) != null)
 				{
 					Microsoft.Office.Interop.Outlook.ContactItem contactItem = StreamQueueSymbolLayout.AddView(item);
-					RegistryContextSymbolLayout.get_AddView().AddView(contactItem, out displayKey, out displayText);
+					PartitionSerializerStoreService.Instance.LoadAssistant(contactItem, out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(contactItem);
 				}
 				else if (PaneInvokerSymbolLayout.AddView(item) != null)
 				{
 					MeetingItem meetingItem = PaneSiteSymbolLayout.AddView(item);
-					RegistryContextSymbolLayout.get_AddView().ShowIcon(NetworkScopeSymbolLayout.AddView(meetingItem), out displayKey, out displayText);
+					PartitionSerializerStoreService.Instance.FreeBookmark(NetworkScopeSymbolLayout.AddView(meetingItem), out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(meetingItem);
 				}
 				else if (ClientStackSymbolLayout.AddView(item) != null)
 				{
 					AppointmentItem appointmentItem = EmulatorOptionsSymbolLayout.AddView(item);
-					RegistryContextSymbolLayout.get_AddView().ShowIcon(BookmarkSetSymbolLayout.AddView(appointmentItem), out displayKey, out displayText);
+					PartitionSerializerStoreService.Instance.FreeBookmark(BookmarkSetSymbolLayout.AddView(appointmentItem), out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(appointmentItem);
 				}
 			}
@@ -1016,7 +1016,7 @@ namespace TalvaFen.Teleporter
 					}
 					else
 					{
-						StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView(), itemId, fileName, attachmentIndex));
+						StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(PartitionSerializerStoreService.Instance, itemId, fileName, attachmentIndex));
 						return;
 					}
 				}
@@ -1044,7 +1044,7 @@ namespace TalvaFen.Teleporter
 			{
 				return;
 			}
-			RegistryContextSymbolLayout.get_AddView().AddView(contact);
+			PartitionSerializerStoreService.Instance.LoadAssistant(contact);
 		}
 
 		private List<TalvaFen.Data.Objects.Objects.OutlookContact> GetContacts()
@@ -1054,7 +1054,7 @@ namespace TalvaFen.Teleporter
 
 		private TalvaFen.Data.Objects.Objects.PersonInfoRecord GetAddressRecord(string address)
 		{
-			return ControlResolverSymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView(), address);
+			return ControlResolverSymbolLayout.AddView(PartitionSerializerStoreService.Instance, address);
 		}
 
 		internal void UpdateStatus(string status)
@@ -1069,7 +1069,7 @@ namespace TalvaFen.Teleporter
 			string detail = null;
 			try
 			{
-				CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView()), ref state, ref detail);
+				CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance), ref state, ref detail);
 			}
 			catch (Exception)
 			{
@@ -1100,7 +1100,7 @@ namespace TalvaFen.Teleporter
 		{
 			bool collapse = IconInfoSymbolLayout.AddView();
 			SwitchView((TalvaFen.Data.Objects.TalvaFenViewType)IconSettingsSymbolLayout.AddView(892));
-			if ((int)EditorLoaderSymbolLayout.AddView(NetworkEditorSymbolLayout.get_AddView()) == IconSettingsSymbolLayout.AddView(896))
+			if ((int)EditorLoaderSymbolLayout.AddView(BookmarkCollectionStoreService.get_LoadAssistant()) == IconSettingsSymbolLayout.AddView(896))
 			{
 				ComponentLoaderSymbolLayout.AddView(host, new System.Drawing.Point(IconSettingsSymbolLayout.AddView(900), IconSettingsSymbolLayout.AddView(904)));
 			}
@@ -1206,7 +1206,7 @@ namespace TalvaFen.Teleporter
 			ProjectProviderSymbolLayout.AddView(talvaFenInspectorPane, TalvaFenInspectorPane.MIN_PANE_WIDTH);
 			BuilderProviderSymbolLayout.AddView(talvaFenInspectorPane);
 			QueueOptionsSymbolLayout.AddView(talvaFenInspectorPane, AspectServiceSymbolLayout.AddView(plugin));
-			NetworkEditorSymbolLayout.get_AddView().AddView(QueueManagerSymbolLayout.AddView(inspector), ActivatorProviderSymbolLayout.ShowIcon(talvaFenInspectorPane), new NetworkEditorSymbolLayout.FunctionSerializerSymbolLayout(talvaFenInspectorPane.MovePanel));
+			BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(QueueManagerSymbolLayout.AddView(inspector), ActivatorProviderSymbolLayout.ShowIcon(talvaFenInspectorPane), new BookmarkCollectionStoreService.DirectoryScopeStoreService(talvaFenInspectorPane.MovePanel));
 		}
 
 		internal void DetachInspectorPane(object inspectorObject)
@@ -1221,7 +1221,7 @@ namespace TalvaFen.Teleporter
 			System.Windows.UIElement paneContent = ConfigEditorSymbolLayout.AddView(talvaFenInspectorPane);
 			ViewEditorSymbolLayout.AddView(PluginScopeSymbolLayout.AddView(), paneContent);
 			paneContent = ConditionTypeSymbolLayout.reasonDisposed;
-			NetworkEditorSymbolLayout.get_AddView().EnableSelection(ActivatorProviderSymbolLayout.ShowIcon(talvaFenInspectorPane));
+			BookmarkCollectionStoreService.get_LoadAssistant().SplitNetwork(ActivatorProviderSymbolLayout.ShowIcon(talvaFenInspectorPane));
 			talvaFenInspectorPane = DriveCollectionSymbolLayout.reasonDisposed;
 		}
 
@@ -1249,9 +1249,9 @@ namespace TalvaFen.Teleporter
 				if (HostMode == IconSettingsSymbolLayout.AddView(952))
 				{
 					BookmarkSiteSymbolLayout.AddView(this, IconSettingsSymbolLayout.AddView(956) != 0);
-					NetworkEditorSymbolLayout.get_AddView().AddView(SymbolSerializerSymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView().ez()), ActivatorProviderSymbolLayout.AddView(this));
-					NetworkEditorSymbolLayout.get_AddView().ExtractOptions(ActivatorProviderSymbolLayout.AddView(this));
-					NetworkEditorSymbolLayout.get_AddView().AddView(ActivatorProviderSymbolLayout.AddView(this), new NetworkEditorSymbolLayout.FunctionSerializerSymbolLayout(ArrangePanels));
+					BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(SymbolSerializerSymbolLayout.AddView(PartitionSerializerStoreService.Instance.ez()), ActivatorProviderSymbolLayout.AddView(this));
+					BookmarkCollectionStoreService.get_LoadAssistant().DisableClient(ActivatorProviderSymbolLayout.AddView(this));
+					BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(ActivatorProviderSymbolLayout.AddView(this), new BookmarkCollectionStoreService.DirectoryScopeStoreService(ArrangePanels));
 				}
 
 				BuilderProviderSymbolLayout.ShowIcon(this);
@@ -1271,7 +1271,7 @@ namespace TalvaFen.Teleporter
 			{
 				return;
 			}
-			TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = NetworkEditorSymbolLayout.get_AddView().eq(ActivatorProviderSymbolLayout.AddView(this));
+			TalvaFen.Teleporter.Wrappers.PanelHandles panelHandles = BookmarkCollectionStoreService.get_LoadAssistant().eq(ActivatorProviderSymbolLayout.AddView(this));
 			if (panelHandles == null)
 			{
 				return;
@@ -1285,13 +1285,13 @@ namespace TalvaFen.Teleporter
 			Win32Api.RECT rc4 = default(Win32Api.RECT);
 			StoreManagerSymbolLayout.AddView(ref rc4);
 			FunctionContextSymbolLayout.AddView(panelHandles.OutlookViewPanel, ref rc);
-			rc = NetworkEditorSymbolLayout.ShowIcon(rc, panelHandles.parent);
+			rc = BookmarkCollectionStoreService.FreeBookmark(rc, panelHandles.parent);
 			FunctionContextSymbolLayout.AddView(panelHandles.dockLeft, ref rc2);
-			rc2 = NetworkEditorSymbolLayout.ShowIcon(rc2, panelHandles.parent);
+			rc2 = BookmarkCollectionStoreService.FreeBookmark(rc2, panelHandles.parent);
 			FunctionContextSymbolLayout.AddView(panelHandles.dockRight, ref rc3);
-			rc3 = NetworkEditorSymbolLayout.ShowIcon(rc3, panelHandles.parent);
+			rc3 = BookmarkCollectionStoreService.FreeBookmark(rc3, panelHandles.parent);
 			FunctionContextSymbolLayout.AddView(panelHandles.folderPanel, ref rc4);
-			rc4 = NetworkEditorSymbolLayout.ShowIcon(rc4, panelHandles.parent);
+			rc4 = BookmarkCollectionStoreService.FreeBookmark(rc4, panelHandles.parent);
 			if (LineLayoutSymbolLayout.AddView(panelHandles.folderPanel))
 			{
 				ToolbarTokenSymbolLayout.AddView(panelHandles.OutlookViewPanel, DialogStreamSymbolLayout.AddView(rc), OptionsConverterSymbolLayout.AddView(rc), DialogStreamSymbolLayout.AddView(rc3) - (BookmarkServiceSymbolLayout.AddView(rc2) + BookmarkServiceSymbolLayout.AddView(rc4) + PaneWidth + IconSettingsSymbolLayout.AddView(972)), IconStreamSymbolLayout.AddView(rc), IconSettingsSymbolLayout.AddView(976) != 0);
@@ -1307,8 +1307,8 @@ namespace TalvaFen.Teleporter
 		{
 			if (indexer != null)
 			{
-				indexer.AddView(ref mail, folderPath, storeName);
-				indexer.ShowIcon(ref mail);
+				indexer.LoadAssistant(ref mail, folderPath, storeName);
+				indexer.FreeBookmark(ref mail);
 				return;
 			}
 			ResourceSerializerSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(8907));
@@ -1328,7 +1328,7 @@ namespace TalvaFen.Teleporter
 			LoggingHelper logger = SymbolAttributeSymbolLayout.AddView();
 			string format = OptionsSetSymbolLayout.AddView(9087);
 			object[] values = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(1000));
-			values[IconSettingsSymbolLayout.AddView(1004)] = RegistryContextSymbolLayout.get_AddView().ShowIcon(mail);
+			values[IconSettingsSymbolLayout.AddView(1004)] = PartitionSerializerStoreService.Instance.FreeBookmark(mail);
 			EditorSerializerSymbolLayout.AddView(logger, format, values);
 			IndexMailWithLocation(ref mail);
 			SymbolDesignerSymbolLayout.AddView(mail);
@@ -1345,7 +1345,7 @@ namespace TalvaFen.Teleporter
 					MailFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(1008), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
 				}
 				Interop.TalvaFenHelper.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(MailFolderSite.Convert.Target, MailFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(mail));
-				folderPath = RegistryContextSymbolLayout.get_AddView().fl(folder);
+				folderPath = PartitionSerializerStoreService.Instance.fl(folder);
 				SymbolDesignerSymbolLayout.AddView(folder);
 			}
 			catch
@@ -1354,7 +1354,7 @@ namespace TalvaFen.Teleporter
 			try
 			{
 				Interop.TalvaFenHelper.RDOStore store = ComponentInfoSymbolLayout.AddView(mail);
-				storeName = RegistryContextSymbolLayout.get_AddView().ShowIcon(store);
+				storeName = PartitionSerializerStoreService.Instance.FreeBookmark(store);
 				SymbolDesignerSymbolLayout.AddView(store);
 			}
 			catch
@@ -1423,8 +1423,8 @@ namespace TalvaFen.Teleporter
 
 		private void StartIndexerThread()
 		{
-			indexer = ComponentOptionsSymbolLayout.AddView(application, StoreFactorySymbolLayout.AddView(RegistryContextSymbolLayout.get_AddView()));
-			indexer.AddView((CurrentIndexingState)IconSettingsSymbolLayout.AddView(1044), IconSettingsSymbolLayout.AddView(1048) != 0, IconSettingsSymbolLayout.AddView(1052) != 0);
+			indexer = ComponentOptionsSymbolLayout.AddView(application, StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance));
+			indexer.LoadAssistant((CurrentIndexingState)IconSettingsSymbolLayout.AddView(1044), IconSettingsSymbolLayout.AddView(1048) != 0, IconSettingsSymbolLayout.AddView(1052) != 0);
 			indexerThread = VectorTokenSymbolLayout.AddView(new System.Threading.ThreadStart(indexer.Loop));
 			SelectionQueueSymbolLayout.AddView(indexerThread, OptionsSetSymbolLayout.AddView(9238));
 			ActivatorStreamSymbolLayout.AddView(indexerThread, (System.Threading.ApartmentState)IconSettingsSymbolLayout.AddView(1056));

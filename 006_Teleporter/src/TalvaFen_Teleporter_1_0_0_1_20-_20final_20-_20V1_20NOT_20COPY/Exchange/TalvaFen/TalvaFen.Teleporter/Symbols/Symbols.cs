@@ -1,5 +1,19 @@
 using System.Collections.Generic;
 using System.IO;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Interop.TalvaFenHelper;
+using Microsoft.CSharp.RuntimeBinder;
+using TalvaFen.Data.Objects;
+using TalvaFen.Data.Objects.Objects;
+using TalvaFen.PluginCore;
+using TalvaFen.Utilities;
+using TalvaFen.View.Controller;
+using TalvaFen.View.ViewModel;
+using Forms = System.Windows.Forms;
+using Ol = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Teleporter
 {
@@ -29,15 +43,18 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class MethodScopeSymbolLayout {
         protected internal static readonly MethodScopeSymbolLayout reasonDisposed;
+        internal static bool AddView(TalvaFenInspectorPane e) => e.Visible;
     }
     internal sealed class MethodSetSymbolLayout {
         protected internal static readonly MethodSetSymbolLayout reasonDisposed;
+        internal static TalvaFenViewType AddView(TalvaFenViewModel e) => e.ViewType;
     }
     internal sealed class MethodStreamSymbolLayout {
         internal static readonly MethodStreamSymbolLayout reasonDisposed;
     }
     internal sealed class MethodTokenSymbolLayout {
         protected internal static readonly MethodTokenSymbolLayout reasonDisposed;
+        internal static bool AddView(Dictionary<Ol.Inspector, TalvaFenInspectorPane> e, Ol.Inspector f) => e.ContainsKey(f);
     }
     internal sealed class MethodTypeSymbolLayout {
         internal static readonly MethodTypeSymbolLayout reasonDisposed;
@@ -47,6 +64,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class NetworkCollectionSymbolLayout {
         protected internal static readonly NetworkCollectionSymbolLayout reasonDisposed;
+        internal static TalvaFenInspectorPane AddView(Dictionary<Ol.Inspector, TalvaFenInspectorPane> e, Ol.Inspector f) => e[f];
     }
     internal sealed class NetworkConverterSymbolLayout {
         protected internal static readonly NetworkConverterSymbolLayout reasonDisposed;
@@ -65,18 +83,22 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class NetworkResolverSymbolLayout {
         internal static readonly NetworkResolverSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Form e, bool f) => e.ControlBox = f;
     }
     internal sealed class NetworkScopeSymbolLayout {
         protected internal static readonly NetworkScopeSymbolLayout reasonDisposed;
+        internal static string AddView(Ol.MeetingItem e) => e.EntryID;
     }
     internal sealed class NetworkSetSymbolLayout {
         protected internal static readonly NetworkSetSymbolLayout reasonDisposed;
     }
     internal sealed class NetworkSiteSymbolLayout {
         protected internal static readonly NetworkSiteSymbolLayout reasonDisposed;
+         internal static bool AddView(string e, string f, StringComparison g) => e.EndsWith(f, g);
      }
     internal sealed class NetworkStreamSymbolLayout {
         protected internal static readonly NetworkStreamSymbolLayout reasonDisposed;
+         internal static IEnumerator<string> AddView(IEnumerable<string> e) => e.GetEnumerator();
      }
     internal sealed class NetworkSymbolLayout {
         internal static readonly NetworkSymbolLayout reasonDisposed;
@@ -92,6 +114,7 @@ namespace TalvaFen.Teleporter
      }
     internal sealed class NodeConverterSymbolLayout {
         internal static readonly NodeConverterSymbolLayout reasonDisposed;
+         internal static KeyValuePair<string, int> AddView(ref Dictionary<string, int>.Enumerator e) => e.Current;
      }
     internal sealed class NodeDictionarySymbolLayout {
         internal static readonly NodeDictionarySymbolLayout reasonDisposed;
@@ -119,15 +142,19 @@ namespace TalvaFen.Teleporter
      }
     internal sealed class NodeTreeSymbolLayout {
         internal static readonly NodeTreeSymbolLayout reasonDisposed;
+        internal static void AddView(ToolbarProviderSymbolLayout e, ref Forms.Message f) => e.BaseWndProc(ref f);
     }
     internal sealed class OptionsCollectionSymbolLayout {
         protected internal static readonly OptionsCollectionSymbolLayout reasonDisposed;
+        internal static bool AddView(Dictionary<string, Dictionary<string, int>> e, string f, ref Dictionary<string, int> g) => e.TryGetValue(f, out g);
     }
     internal sealed class OptionsConverterSymbolLayout {
         internal static readonly OptionsConverterSymbolLayout reasonDisposed;
+        internal static int AddView(Win32Api.RECT e) => e.Top;
     }
     internal sealed class OptionsDesignerSymbolLayout {
         internal static readonly OptionsDesignerSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.ContainerControl e, Forms.AutoScaleMode f) => e.AutoScaleMode = f;
     }
     internal sealed class OptionsEventArgsSymbolLayout {
         protected internal static readonly OptionsEventArgsSymbolLayout reasonDisposed;
@@ -177,6 +204,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class OutlineDictionarySymbolLayout {
         internal static readonly OutlineDictionarySymbolLayout reasonDisposed;
+        internal static DateTime AddView(string e) => DateTime.Parse(e);
     }
     internal sealed class OutlineEditorSymbolLayout {
         internal static readonly OutlineEditorSymbolLayout reasonDisposed;
@@ -192,6 +220,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class OutlineListSymbolLayout {
         protected internal static readonly OutlineListSymbolLayout reasonDisposed;
+        internal static bool AddView(TalvaFenViewModel e) => e.IsIndexObsolete;
     }
     internal sealed class OutlineManagerSymbolLayout {
         internal static ToolbarProviderSymbolLayout reasonDisposed;
@@ -234,12 +263,14 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PackageHelperSymbolLayout {
         protected internal static readonly PackageHelperSymbolLayout reasonDisposed;
+        internal static System.Windows.MessageBoxResult AddView(string e, string f, System.Windows.MessageBoxButton g) => System.Windows.MessageBox.Show(f, e, g);
     }
     internal sealed class PackageInfoSymbolLayout {
         internal static readonly PackageInfoSymbolLayout reasonDisposed;
     }
     internal sealed class PackageLayoutSymbolLayout {
         protected internal static readonly PackageLayoutSymbolLayout reasonDisposed;
+        internal static void AddView(Thread e, ThreadPriority f) => e.Priority = f;
     }
     internal sealed class PackageManagerSymbolLayout {
         protected internal static readonly PackageManagerSymbolLayout reasonDisposed;
@@ -252,6 +283,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PackageSerializerSymbolLayout {
         protected internal static readonly PackageSerializerSymbolLayout reasonDisposed;
+        internal static void AddView(LivePlugins e, object f, TalvaFenInspectorPane g, string h, string i) => e.AddEventHandler(f, g, h, i);
     }
     internal sealed class PackageServiceSymbolLayout {
         internal static readonly PackageServiceSymbolLayout reasonDisposed;
@@ -264,12 +296,15 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PageContextSymbolLayout {
         internal static readonly PageContextSymbolLayout reasonDisposed;
+        internal static Utility AddView() => Utility.Instance;
     }
     internal sealed class PageDictionarySymbolLayout {
         protected internal static readonly PageDictionarySymbolLayout reasonDisposed;
+        internal static void AddView(Ol._AppointmentItem e, bool f) => e.Display(f);
     }
     internal sealed class PageEditorSymbolLayout {
         internal static readonly PageEditorSymbolLayout reasonDisposed;
+        internal static IntPtr AddView(ref Forms.Message e) => e.WParam;
     }
     internal sealed class PageEventArgsSymbolLayout {
         protected internal static readonly PageEventArgsSymbolLayout reasonDisposed;
@@ -279,6 +314,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PageInvokerSymbolLayout {
         internal static readonly PageInvokerSymbolLayout reasonDisposed;
+        internal static void AddView(string e, string f) => Utility.SetDisplayModeRegistry(e, f);
     }
     internal sealed class PageLayoutSymbolLayout {
         protected internal static readonly PageLayoutSymbolLayout reasonDisposed;
@@ -306,12 +342,15 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PageSiteSymbolLayout {
         protected internal static readonly PageSiteSymbolLayout reasonDisposed;
+        internal static object AddView(Ol._Inspector e) => e.CurrentItem;
     }
     internal sealed class PageStreamSymbolLayout {
         internal static readonly PageStreamSymbolLayout reasonDisposed;
+        internal static Utility AddView() => Utility.Instance;
     }
     internal sealed class PageSymbolLayout {
         protected internal static readonly PageSymbolLayout reasonDisposed;
+        internal static Forms.CloseReason AddView(Forms.FormClosingEventArgs e) => e.CloseReason;
     }
     internal sealed class PageTableSymbolLayout {
         protected internal static readonly PageTableSymbolLayout reasonDisposed;
@@ -324,6 +363,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PaneCollectionSymbolLayout {
         internal static readonly PaneCollectionSymbolLayout reasonDisposed;
+        internal static CallSiteBinder AddView(CSharpBinderFlags e, string f, Type g, IEnumerable<CSharpArgumentInfo> h) => Binder.GetMember(e, f, g, h);
     }
     internal sealed class PaneContextSymbolLayout {
         protected internal static readonly PaneContextSymbolLayout reasonDisposed;
@@ -357,6 +397,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PaneServiceSymbolLayout {
         protected internal static readonly PaneServiceSymbolLayout reasonDisposed;
+        internal static object AddView(Ol.Selection e, object f) => e[f];
     }
     internal sealed class PaneSetSymbolLayout {
         protected internal static readonly PaneSetSymbolLayout reasonDisposed;
@@ -375,6 +416,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PartitionEditorSymbolLayout {
         protected internal static readonly PartitionEditorSymbolLayout reasonDisposed;
+        internal static bool AddView(Dictionary<string, int> e, string f) => e.ContainsKey(f);
     }
     internal sealed class PartitionInfoSymbolLayout {
         protected internal static readonly PartitionInfoSymbolLayout reasonDisposed;
@@ -417,6 +459,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PathEditorSymbolLayout {
         protected internal static readonly PathEditorSymbolLayout reasonDisposed;
+        internal static void AddView(TalvaFenViewModel e, PropertyChangedEventHandler f) => e.PropertyChanged -= f;
     }
     internal sealed class PathEventArgsSymbolLayout {
         protected internal static readonly PathEventArgsSymbolLayout reasonDisposed;
@@ -438,9 +481,11 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PathSerializerSymbolLayout {
         protected internal static readonly PathSerializerSymbolLayout reasonDisposed;
+        internal static Ol.Explorer AddView(Ol.Application e) => e.ActiveExplorer();
     }
     internal sealed class PathServiceSymbolLayout {
         protected internal static readonly PathServiceSymbolLayout reasonDisposed;
+        internal static string AddView(Ol._MailItem e) => e.MessageClass;
     }
     internal sealed class PathTableSymbolLayout {
         protected internal static readonly PathTableSymbolLayout reasonDisposed;
@@ -450,6 +495,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PathTreeSymbolLayout {
         internal static readonly PathTreeSymbolLayout reasonDisposed;
+        internal static int AddView() => Utility.GetPaneWidthRegistry();
     }
     internal sealed class PathTypeSymbolLayout {
         protected internal static readonly PathTypeSymbolLayout reasonDisposed;
@@ -459,6 +505,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PcitureConverterSymbolLayout {
         internal static readonly PcitureConverterSymbolLayout reasonDisposed;
+        internal static int AddView(ref TimeSpan e) => e.Minutes;
     }
     internal sealed class PcitureFactorySymbolLayout {
         internal static readonly PcitureFactorySymbolLayout reasonDisposed;
@@ -471,6 +518,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PcitureListSymbolLayout {
         protected internal static readonly PcitureListSymbolLayout reasonDisposed;
+        internal static Ol._Inspector AddView(Func<CallSite, object, Ol._Inspector> e, CallSite<Func<CallSite, object, Ol._Inspector>> f, object g) => e(f, g);
     }
     internal sealed class PcitureManagerSymbolLayout {
         internal static readonly PcitureManagerSymbolLayout reasonDisposed;
@@ -513,6 +561,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PluginDesignerSymbolLayout {
         protected internal static readonly PluginDesignerSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Control e, int f) => e.TabIndex = f;
     }
     internal sealed class PluginFactorySymbolLayout {
         protected internal static readonly PluginFactorySymbolLayout reasonDisposed;
@@ -525,6 +574,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PluginOptionsSymbolLayout {
         protected internal static readonly PluginOptionsSymbolLayout reasonDisposed;
+        internal static string AddView(OutlookDataService e, string f, UserPictureType g, MemoryStream h, bool i) => e.SavePicture(f, g, h, i);
     }
     internal sealed class PluginProviderSymbolLayout {
         protected internal static readonly PluginProviderSymbolLayout reasonDisposed;
@@ -534,6 +584,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PluginScopeSymbolLayout {
         internal static readonly PluginScopeSymbolLayout reasonDisposed;
+        internal static LivePlugins AddView() => LivePlugins.Instance;
     }
     internal sealed class PluginSerializerSymbolLayout {
         protected internal static readonly PluginSerializerSymbolLayout reasonDisposed;
@@ -552,9 +603,11 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class PluginTokenSymbolLayout {
         protected internal static readonly PluginTokenSymbolLayout reasonDisposed;
+        internal static void AddView(LiveViewController e, string f, string g, bool h) => e.SelectContact(f, g, h);
     }
     internal sealed class PluginTreeSymbolLayout {
         protected internal static readonly PluginTreeSymbolLayout reasonDisposed;
+        internal static void AddView(System.Windows.Threading.Dispatcher e, System.Windows.Threading.DispatcherUnhandledExceptionEventHandler f) => e.UnhandledException += f;
     }
     internal sealed class ProcessAttributeSymbolLayout {
         internal static readonly ProcessAttributeSymbolLayout reasonDisposed;
@@ -564,15 +617,18 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class ProcessContextSymbolLayout {
         protected internal static readonly ProcessContextSymbolLayout reasonDisposed;
+        internal static void AddView(LiveViewController e, List<OutlookMailRecord> f) => e.ShowMailRecords(f);
     }
     internal sealed class ProcessDesignerSymbolLayout {
         protected internal static readonly ProcessDesignerSymbolLayout reasonDisposed;
+        internal static void AddView(IDisposable e) => e.Dispose();
     }
     internal sealed class ProcessDictionarySymbolLayout {
         internal static readonly ProcessDictionarySymbolLayout reasonDisposed;
     }
     internal sealed class ProcessEditorSymbolLayout {
         internal static readonly ProcessEditorSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Control e, EventHandler f) => e.Resize += f;
     }
     internal sealed class ProcessHelperSymbolLayout {
         protected internal static readonly ProcessHelperSymbolLayout reasonDisposed;
@@ -609,6 +665,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class ProcessTreeSymbolLayout {
         internal static readonly ProcessTreeSymbolLayout reasonDisposed;
+        internal static void AddView(int e) => Utility.SetPaneWidthRegistry(e);
     }
     internal sealed class ProcessTypeSymbolLayout {
         protected internal static readonly ProcessTypeSymbolLayout reasonDisposed;
@@ -627,6 +684,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class ProjectProviderSymbolLayout {
         protected internal static readonly ProjectProviderSymbolLayout reasonDisposed;
+        internal static void AddView(Forms.Control e, int f) => e.Width = f;
     }
     internal sealed class ProjectQueueSymbolLayout {
         protected internal static readonly ProjectQueueSymbolLayout reasonDisposed;
@@ -645,12 +703,14 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class ProjectStreamSymbolLayout {
         internal static readonly ProjectStreamSymbolLayout reasonDisposed;
+        internal static bool AddView(string e) => string.IsNullOrWhiteSpace(e);
     }
     internal sealed class ProjectTokenSymbolLayout {
         protected internal static readonly ProjectTokenSymbolLayout reasonDisposed;
     }
     internal sealed class ProjectTreeSymbolLayout {
         internal static readonly ProjectTreeSymbolLayout reasonDisposed;
+        internal static int AddView(Forms.Control e) => e.Height;
     }
     internal sealed class ProjectTypeSymbolLayout {
         protected internal static readonly ProjectTypeSymbolLayout reasonDisposed;
@@ -663,6 +723,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class QueueContextSymbolLayout {
         internal static readonly QueueContextSymbolLayout reasonDisposed;
+        internal static bool AddView(string e) => e.Contains("@");
     }
     internal sealed class QueueDictionarySymbolLayout {
         protected internal static readonly QueueDictionarySymbolLayout reasonDisposed;
@@ -681,9 +742,11 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class QueueManagerSymbolLayout {
         protected internal static readonly QueueManagerSymbolLayout reasonDisposed;
+        internal static string AddView(Ol._Inspector e) => e.Caption;
     }
     internal sealed class QueueOptionsSymbolLayout {
         protected internal static readonly QueueOptionsSymbolLayout reasonDisposed;
+        internal static void AddView(TalvaFenInspectorPane e, System.Windows.UIElement f) => e.AddChild(f);
     }
     internal sealed class QueueScopeSymbolLayout {
         protected internal static readonly QueueScopeSymbolLayout reasonDisposed;
