@@ -2524,14 +2524,14 @@ namespace TalvaFen.Utilities
                 return MIN_TALVAFEN_WIDTH_TO_COLLAPSE;
             }
 
-            double calculatedPaneWidth = GetWidthRatio();
+            double calculatedPaneWidth = GetWidthRatio() / 100.0;
 
             if (calculatedPaneWidth < minPaneWidthRatio || calculatedPaneWidth > maxPaneWidthRatio)
             {
                 calculatedPaneWidth = defaultPaneWidthRatio;
             }
 
-            double result = calculatedPaneWidth / 100.0;
+            double result = calculatedPaneWidth;
 
             int newWidth = (int)Math.Ceiling(Math.Round(actualOutlookWindowWidth * result));
             if (newWidth <= MIN_TALVAFEN_WIDTH_TO_COLLAPSE)
