@@ -69,7 +69,9 @@ namespace TalvaFen.Teleporter
         /// <summary>
         /// The side pane form: docked in Outlook's window by the window manager (host mode 1) or, where Outlook hands in
         /// its task-pane factory (Outlook 2010 and later), over a custom task pane whose width the form sets (host mode 2).
-        /// The View it creates is the licence controller and its window the owner that PluginCore's dialogs take.
+        /// The View it creates is the licence controller and its window the owner that PluginCore's dialogs take. The form
+        /// then shows its first view as after the user's address is known: the folders to index while none is, else the
+        /// starting page or, once the profile is indexed, the main view with Outlook's selection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreatePane(int version, Microsoft.Office.Core.ICTPFactory factory)
@@ -88,6 +90,7 @@ namespace TalvaFen.Teleporter
             }
             PluginServices.GetInstance.StoreContext = InboxObjects.Instance.LiveController;
             PluginServices.GetInstance.MainWindow = System.Windows.Application.Current?.MainWindow;
+            pane.OnEmailAdded();
         }
 
         /// <summary>The plug-in loader that the pane runs again when the View asks for it.</summary>
