@@ -1640,7 +1640,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class PageAttributeStoreService
     {
-        internal static string LoadAssistant(RDOFolder e) => e.Name;
+        internal static string LoadAssistant(RDOFolder e) => e.StoreID;
     }
 
     internal sealed class PageHelperStoreService
