@@ -7,7 +7,9 @@ using System.IO;
 using System.Linq;
 using TalvaFen.Data;
 using TalvaFen.Data.Objects;
+using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Logging;
 using TalvaFen.Utilities;
 
 namespace TalvaFen.Teleporter
@@ -40,6 +42,7 @@ namespace TalvaFen.Teleporter
                         {
                             index = opened;
                             LoadPeople();
+                            SetDataInterface(profile);
                         }
                     }
                     return index;
@@ -126,6 +129,7 @@ namespace TalvaFen.Teleporter
             LoadAssistant();
             lock (indexLock)
             {
+                SetDataInterface(null);
                 index?.Terminate();
                 index = null;
                 people = null;
@@ -294,18 +298,7 @@ namespace TalvaFen.Teleporter
 
         private void LoadPeople()
         {
-            people = index.LoadContacts().Where(p => !string.IsNullOrEmpty(p.email)).GroupBy(p => p.email, StringComparer.OrdinalIgnoreCase)
-                .ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
-            foreach (PersonInfoRecord frequency in index.LoadMailFrequency())
-            {
-                PersonInfoRecord person = Meet(new KeyValuePair<string, string>(frequency.AllEmailAddresses, null));
-                Array.Copy(frequency.MailFrequency, person.MailFrequency, person.MailFrequency.Length);
-            }
-            foreach (KeyValuePair<string, double> rank in index.LoadRanks())
-            {
-                Meet(new KeyValuePair<string, string>(rank.Key, null)).rank = rank.Value;
-            }
-            changedPeople.Clear();
+            people = index.LoadPeople();
         }
 
         /// <summary>The person of an (address, name) pair, known or new, marked as changed; null for no address.</summary>
@@ -326,6 +319,24 @@ namespace TalvaFen.Teleporter
             changedPeople.Add(person);
             return person;
         }
+
+        /// <summary>
+        /// Hands the open index to the data layer (InboxObjects.LiveData) as the profile's, or takes it back (null). Where WPF
+        /// is missing (Mono) the data interface cannot load: the index goes on without it.
+        /// </summary>
+        private void SetDataInterface(string profile)
+        {
+            try
+            {
+                InboxObjects.Instance.SetDataInterface(profile == null ? null : DataInterface(profile));
+            }
+            catch (TypeLoadException e)
+            {
+                LoggingHelper.Instance.Warn("The data interface needs WPF, which is missing here", e);
+            }
+        }
+
+        private ILiveData DataInterface(string profile) => new LiveIndexer.LiveData(index, profile);
 
         private static void Dates(ref long first, ref long last, long time)
         {

@@ -138,6 +138,7 @@ namespace TalvaFen.Teleporter
                 {
                     PaneShutdown();
                 }
+                OutlookDataService.Instance.Close();
                 PartitionSerializerStoreService.Instance.FreeBookmark(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
                 PartitionSerializerStoreService.Instance.FreeBookmark(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
                 PartitionSerializerStoreService.Instance.Dispose();

@@ -1627,6 +1627,7 @@ namespace TalvaFen.Utilities
             try
             {
 				string filepath = Path.Combine(Utility.GetStorageDirectory(currentProfileName).Trim(),("Folders" ));
+                Directory.CreateDirectory(Path.GetDirectoryName(filepath));
 
                 using (MemoryStream memoryStreamOutput = new MemoryStream())
                 {

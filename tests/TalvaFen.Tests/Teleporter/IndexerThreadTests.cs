@@ -150,6 +150,33 @@ namespace TalvaFen.Tests.Teleporter
                 "bob@example.com,carol@example.com,zoe@example.com", "0,1,3,4" }, result);
         }
 
+        /// <summary>
+        /// What the data layer (ILiveData, which the program hands to InboxObjects over the index it opens for the profile)
+        /// answers: read from that index through the members that the interface's class hands each call to, as no class
+        /// that implements ILiveData can load under Mono (its ImageSource signatures).
+        /// </summary>
+        [Fact]
+        public void TheDataLayerReadsTheIndexOfTheProfile()
+        {
+            string[] result = FreshDomain.Run(() =>
+            {
+                OutlookIndexerThread indexer = Start(Fill(), out Thread thread);
+                Pass(indexer, true);
+                LiveIndexer data = OutlookDataService.Instance.Index;
+                PersonInfoRecord bob = data.GetPersonInfoRecord("Bob@example.com");
+                int sent = data.GetSentFolders(false).Single(), rank = data.GetPersonRank("bob@example.com");
+                string[] found = { bob.FullName, (rank > 0 && rank == data.GetPersonRank("carol@example.com") && data.GetPersonRank("nobody@example.com") == 0).ToString(),
+                    bob.MailFrequency[9].ToString(), data.GetContactRecord("zoe@example.com").Email, data.IsSentFolder(sent).ToString(),
+                    data.GetFolderPath(sent, InboxObjects.Instance.OutlookEngine.CurrentProfileName), string.Join(",", data.GetOutlookEmailAddresses()),
+                    data.IsThisMe("Alice@example.com").ToString(), Join(data.GetPeopleAutoSuggestions("engineer").Select(p => p.email)),
+                    (data.GetPersonInfoRecord("nobody@example.com") == null).ToString(), (data.GetContactRecord("nobody@example.com") == null).ToString() };
+                Stop(indexer, thread);
+                return found;
+            }, ("DataFolder", folder));
+
+            Assert.Equal(new[] { "Bob Builder", "True", "1", "zoe@example.com", "True", @"\\Personal\Sent Items", "alice@example.com", "True", "zoe@example.com", "True", "True" }, result);
+        }
+
         [Fact]
         public void AMailHandedInLaterIsIndexedOnceAndAnotherPassAddsNoDuplicates()
         {
