@@ -102,8 +102,6 @@ namespace TalvaFen.Tests.Teleporter
         [Fact]
         public void FolderTreeNamesEachFolder()
         {
-            ((TalvaFen.Teleporter.PartitionSerializerStoreService)host.Outlook).LoadAssistant(null, null, null, null, null, null, null, null, null, null, null, null);
-
             StoreClass store = Assert.Single(TalvaFen.Teleporter.OutlookDataService.Instance.Stores);
             Assert.Contains("Inbox", store.Flatten().Select(f => f.FolderName));
             Assert.Contains("Sent Items", store.Flatten().Select(f => f.FolderName));

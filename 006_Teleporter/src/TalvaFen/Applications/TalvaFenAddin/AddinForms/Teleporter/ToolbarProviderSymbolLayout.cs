@@ -186,6 +186,8 @@ namespace TalvaFen.Teleporter
 				new TalvaFen.View.Controller.CollapseViewDelegete(CollapseView),
 				new TalvaFen.View.Controller.ActionAfterAddingEmailDelegate(OnEmailAdded),
 				new TalvaFen.View.Controller.ResizeTalvaFenDelegate(ResizePane));
+			TalvaFen.View.ViewModel.TalvaFenViewModel.Instance.OnGetOutlookAddressBookDelegate = GetContacts;
+			TalvaFen.View.ViewModel.TalvaFenViewModel.Instance.OnUpdateOutlookAddressBookDelegate = SaveContact;
 		}
 
 		private void OnHostLoad(object sender, System.EventArgs e)
@@ -698,6 +700,7 @@ namespace TalvaFen.Teleporter
 
 		private void StartIndexing(bool rebuild)
 		{
+			rebuild = rebuild || TalvaFen.Utilities.Utility.ShouldTalvaFenReindex();
 			string indexState = string.Empty;
 			string indexDetail = string.Empty;
 			try
@@ -936,6 +939,7 @@ namespace TalvaFen.Teleporter
 		private void OnReindexComplete()
 		{
 			ClientCollectionSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(6550));
+			TalvaFen.Utilities.Utility.ClearTalvaFenReindexFlag();
 			SwitchView((TalvaFen.Data.Objects.TalvaFenViewType)IconSettingsSymbolLayout.AddView(768));
 		}
 
@@ -1049,7 +1053,13 @@ namespace TalvaFen.Teleporter
 
 		private List<TalvaFen.Data.Objects.Objects.OutlookContact> GetContacts()
 		{
-			throw AddinEventArgsSymbolLayout.AddView(OptionsSetSymbolLayout.AddView(8220));
+			var contacts = new List<TalvaFen.Data.Objects.Objects.OutlookContact>();
+			IEnumerator<TalvaFen.Data.Objects.Objects.OutlookContact> addressBook = PartitionSerializerStoreService.Instance.GetOutlookContacts();
+			while (addressBook.MoveNext())
+			{
+				contacts.Add(addressBook.Current);
+			}
+			return contacts;
 		}
 
 		private TalvaFen.Data.Objects.Objects.PersonInfoRecord GetAddressRecord(string address)
