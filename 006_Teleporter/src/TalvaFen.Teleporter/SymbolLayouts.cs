@@ -473,7 +473,8 @@ namespace TalvaFen.Teleporter
 
     internal sealed class DialogServiceSymbolLayout
     {
-        internal static bool AddView(ObservableCollection<FolderClass> e, ObservableCollection<FolderClass> f) => ReferenceEquals(e, f);
+        /// <summary>The folders ticked in the View's chooser (f, the data service's own, e) are kept for the next start.</summary>
+        internal static void AddView(ObservableCollection<FolderClass> e, ObservableCollection<FolderClass> f) => OutlookDataService.Instance.KeepFolderSelection();
     }
 
     internal sealed class DialogStackSymbolLayout

@@ -137,8 +137,15 @@ namespace TalvaFen.Teleporter
             }
         }
 
-        /// <summary>The folders to index, as a copy that the folder walk may change meanwhile, or the walk's own list.</summary>
-        internal IList<FolderClass> GetFolderClasses(bool copy) => copy ? FolderClass.Clone(Folders) : Folders;
+        /// <summary>The folders to index (those ticked in the View's chooser), as a copy that the folder walk may change meanwhile, or as they are.</summary>
+        internal IList<FolderClass> GetFolderClasses(bool copy)
+        {
+            IList<FolderClass> ticked = Folders.Where(f => f.IsSelected).ToList();
+            return copy ? FolderClass.Clone(ticked) : ticked;
+        }
+
+        /// <summary>The ticks of the folders to index are kept in the profile's folder cache, which the folder walk reads at the next start.</summary>
+        internal void KeepFolderSelection() => Utility.SaveFoldersToCache(InboxObjects.Instance.OutlookEngine?.CurrentProfileName ?? string.Empty, Stores);
 
         internal bool IsIndexedFolder(string entryId) => GetFolderIndex(entryId) != 0;
 
@@ -169,8 +176,8 @@ namespace TalvaFen.Teleporter
             Index?.GetFolderMails(folderIndex, out complete, out headersOnly);
         }
 
-        /// <summary>A folder that indexing leaves out: one that the folder walk did not take (deleted items, junk, feeds ...).</summary>
-        internal bool IsSkippedFolder(string entryId) => GetFolder(entryId) == null;
+        /// <summary>A folder that indexing leaves out: one that the folder walk did not take (deleted items, junk, feeds ...) or that is not ticked.</summary>
+        internal bool IsSkippedFolder(string entryId) => GetFolder(entryId)?.IsSelected != true;
 
         /// <summary>
         /// Indexes a mail: its row, and, the first time, the people it shows: the recipients of a sent mail (mail out,

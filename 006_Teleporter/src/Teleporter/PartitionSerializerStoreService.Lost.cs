@@ -187,6 +187,10 @@ namespace TalvaFen.Teleporter
                 RDOFolder root = store.IPMRootFolder;
                 this.LoadAssistant(storeClass, storeClass.Folders, store.StoreID, folderId(rdoDefaultFolders.olFolderInbox),
                     folderId(rdoDefaultFolders.olFolderSentMail), folderId(rdoDefaultFolders.olFolderDrafts), root.EntryID, root);
+                foreach (FolderClass folder in storeClass.Flatten())
+                {
+                    folder.IsSelected = true;
+                }
                 stores.Add(storeClass);
             }
         }

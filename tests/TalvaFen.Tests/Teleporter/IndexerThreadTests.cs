@@ -150,6 +150,24 @@ namespace TalvaFen.Tests.Teleporter
                 "bob@example.com,carol@example.com,zoe@example.com", "0,1,3,4" }, result);
         }
 
+        [Fact]
+        public void AFolderUntickedInTheChooserIsLeftOut()
+        {
+            string[] result = FreshDomain.Run(() =>
+            {
+                OutlookIndexerThread indexer = Start(Fill(), out Thread thread);
+                OutlookDataService.Instance.Folders.Single(f => f.FolderName == "Sent Items").IsSelected = false;
+                Pass(indexer, true);
+                Stop(indexer, thread);
+                LiveIndexer index = Read();
+                string subjects = Join(index.LoadMails(0, 100, false).Select(m => m.Subject));
+                index.Terminate();
+                return new[] { subjects };
+            }, ("DataFolder", folder));
+
+            Assert.Equal(new[] { "Hello,Plans" }, result);
+        }
+
         /// <summary>
         /// What the data layer (ILiveData, which the program hands to InboxObjects over the index it opens for the profile)
         /// answers: read from that index through the members that the interface's class hands each call to, as no class
