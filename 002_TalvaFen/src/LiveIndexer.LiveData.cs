@@ -31,22 +31,29 @@ namespace TalvaFen.Data
         {
             Dictionary<string, PersonInfoRecord> people = LoadContacts().Where(p => !string.IsNullOrEmpty(p.email))
                 .GroupBy(p => p.email, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
-            PersonInfoRecord person;
             foreach (PersonInfoRecord frequency in LoadMailFrequency())
             {
-                if (people.TryGetValue(frequency.AllEmailAddresses ?? string.Empty, out person))
-                {
-                    Array.Copy(frequency.MailFrequency, person.MailFrequency, person.MailFrequency.Length);
-                }
+                PersonInfoRecord person = Person(people, frequency.AllEmailAddresses);
+                Array.Copy(frequency.MailFrequency, person.MailFrequency, person.MailFrequency.Length);
             }
             foreach (KeyValuePair<string, double> rank in LoadRanks())
             {
-                if (people.TryGetValue(rank.Key, out person))
-                {
-                    person.rank = rank.Value;
-                }
+                Person(people, rank.Key).rank = rank.Value;
             }
             return people;
+        }
+
+        /// <summary>The person of an address that the frequency or rank file holds: known, or new (the address as the frequency file keys it).</summary>
+        private static PersonInfoRecord Person(Dictionary<string, PersonInfoRecord> people, string email)
+        {
+            PersonInfoRecord person;
+            if (!people.TryGetValue(email ?? string.Empty, out person))
+            {
+                person = new PersonInfoRecord { email = (email ?? string.Empty).ToLowerInvariant() };
+                people[person.email] = person;
+            }
+            person.AllEmailAddresses = person.email;
+            return person;
         }
 
         public PersonInfoRecord GetPersonInfoRecord(string email)
