@@ -160,7 +160,11 @@ namespace TalvaFen.View.ViewModel
         public ObservableCollection<ContactItem> DestinationContactList
         {
             get { return ContactsList; }
-            set { ContactsList = value; }
+            set
+            {
+                ContactsList = value;
+                OnPropertyChanged("ContactsGoBackButtonVisibility");
+            }
         }
 
         public string ContactNamingScope
@@ -760,7 +764,8 @@ namespace TalvaFen.View.ViewModel
                 }
                 return (sender, fileName, entryId, openLocally) =>
                 {
-                    AttachmentItem attachment = AttachmentList.FirstOrDefault(a => a.EntryID == entryId && a.FileName == fileName);
+                    AttachmentItem attachment = AttachmentList.Concat(SearchAttachmentsList ?? new List<AttachmentItem>())
+                        .FirstOrDefault(a => a.EntryID == entryId && a.FileName == fileName);
                     open(entryId, fileName, attachment == null ? 0 : attachment.Position, openLocally);
                 };
             }
@@ -1031,6 +1036,13 @@ namespace TalvaFen.View.ViewModel
         private OutlookMailRecord SelectedMail
         {
             get { return selectedEmailRecord ?? ConversationsList.FirstOrDefault(); }
+        }
+
+        /// <summary>The mail row selected in a list of mails: the mail that the rows' copy commands read.</summary>
+        public OutlookMailRecord SelectedEmailRecord
+        {
+            get { return selectedEmailRecord; }
+            set { selectedEmailRecord = value; }
         }
 
         private void CreateMail()

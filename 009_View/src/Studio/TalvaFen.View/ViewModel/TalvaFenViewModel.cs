@@ -757,6 +757,10 @@ namespace TalvaFen.View.ViewModel
             {
                 scope = AppContext.Instance.LocalizationService.GetString("contacts_of");
             }
+            if (contact != null && (SubViewType == TalvaFenSubViewType.Contact || SubViewType == TalvaFenSubViewType.Contacts))
+            {
+                AddToContactsViewStack(ContactNamingScope, DestinationContactList);
+            }
             ContactNamingScope = scope;
             DestinationContactList = contacts;
             UpdateContactsHeader(scope, ContactsSortDirection);

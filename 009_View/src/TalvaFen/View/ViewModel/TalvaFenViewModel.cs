@@ -319,6 +319,7 @@ namespace TalvaFen.View.ViewModel
         public ICommand CloseContactsCommand => new RelayCommand(x =>
         {
             contactsViewStack.Clear();
+            OnPropertyChanged("ContactsGoBackButtonVisibility");
             CompactApplicationViewModel.Instance.ShowSubView(TalvaFenSubViewType.Main);
         });
 
