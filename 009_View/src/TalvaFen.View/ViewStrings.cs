@@ -57,7 +57,7 @@ namespace TalvaFen.View
 
     internal static class TalvaFenStrings
     {
-        internal const string TELLAFRIENDMAILBODY = "Hi {0}, have a look at TalvaFen: it shows who you mail with most.";
+        internal const string TELLAFRIENDMAILBODY = "{0}"; // the short name that the host's rank mail greets (its subject's and body's {0})
         internal const string MAILTOTEXT = "Hi, have a look at TalvaFen: it shows who you mail with most.";
         internal const string MODAL_TRACK_EMAIL_REMOVAL_SUCCESSFUL = "E-mail address {0} removed";
         internal const string MODAL_TRACK_EMAIL_REMOVAL_UNSUCCESSFUL = "E-mail address {0} not removed";
