@@ -91,6 +91,16 @@ namespace TalvaFen.Teleporter
             PluginServices.GetInstance.StoreContext = InboxObjects.Instance.LiveController;
             PluginServices.GetInstance.MainWindow = System.Windows.Application.Current?.MainWindow;
             pane.OnEmailAdded();
+            if (mode == 2)
+            {
+                // The form has shown the task pane: it takes the kept width, and the window manager finds its window in
+                // Outlook's dock and places the form over it, again whenever the dock's size changes.
+                pane.setParentWidth(ToolbarProviderSymbolLayout.PaneWidth);
+                BookmarkCollectionStoreService windows = BookmarkCollectionStoreService.get_LoadAssistant();
+                IntPtr handle = pane.Handle;
+                windows.DisableClient(PartitionSerializerStoreService.Instance.ez()?.Caption, handle);
+                windows.LoadAssistant(handle, (message, wParam, lParam) => windows.FreeBookmark(handle));
+            }
         }
 
         /// <summary>The plug-in loader that the pane runs again when the View asks for it.</summary>
