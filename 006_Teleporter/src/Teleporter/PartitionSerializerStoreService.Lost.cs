@@ -143,6 +143,11 @@ namespace TalvaFen.Teleporter
             try
             {
                 LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40039));
+                foreach (RDOSearchFolder folder in allMail.Values)
+                {
+                    folder.Delete();
+                }
+                allMail.Clear();
                 foreach (KeyValuePair<uint, RDOSession> pair in profiles)
                 {
                     pair.Value.Logoff();
@@ -266,7 +271,7 @@ namespace TalvaFen.Teleporter
 
         /// <summary>
         /// A search folder in each open store over all its mail (the View's data service filters what it shows), made
-        /// once a store and read again on each call.
+        /// once a store and read again on each call; the release (DisableClient) deletes them.
         /// </summary>
         internal List<RDOSearchFolder> SearchAllMail()
         {

@@ -140,6 +140,20 @@ namespace TalvaFen.Tests.Teleporter
         }
 
         [Fact]
+        public void MailSearchFolderOfAStartGoesWithItsShutdown()
+        {
+            Func<int> searches = () => host.Mailbox.DefaultStore.Searches.Cast<Interop.TalvaFenHelper.RDOFolder>().Count(f => f.Name.StartsWith("TalvaFen mail "));
+            long mails = 0, attachments = 0, links = 0;
+            TalvaFen.Teleporter.OutlookDataService.Instance.GetItemCounts("bob@example.com", true, ref mails, ref attachments, ref links);
+            int during = searches();
+            host.Start.Terminate();
+            int after = searches();
+            host.Begin();
+
+            Assert.Equal(new long[] { 2, 1, 0 }, new long[] { mails, during, after });
+        }
+
+        [Fact]
         public void NickNamesAreTheRecipientsOfSentMail()
         {
             PersonInfoRecord nickname = Assert.Single(host.Outlook.GetNickNames());
