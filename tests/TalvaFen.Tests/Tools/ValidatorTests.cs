@@ -73,6 +73,35 @@ namespace TalvaFen.Tests.Validator
         }
 
         [Fact]
+        public void AddinsDisabledBeforeAKeyThatCannotBeOpenedAreKeptAndEnabledAgain()
+        {
+            object[] result = ToolsDomain.Run(() =>
+            {
+                string mine = Addins + "Mine" + Guid.NewGuid().ToString("N");
+                Registry.CurrentUser.CreateSubKey(mine).SetValue("LoadBehavior", 3);
+                // Mono's registry checks no access rights: the machine's key that the loop cannot open for writing is one whose
+                // full path is longer than Mono's OpenSubKey takes, while its name alone lists it.
+                Registry.LocalMachine.CreateSubKey(Addins).CreateSubKey(new string('x', 230)).SetValue("LoadBehavior", 3);
+                try
+                {
+                    Exception error = Record.Exception(() => FeatureManager.Instance.DisablePlugins(out int disabled));
+                    object behaviour = Registry.CurrentUser.OpenSubKey(mine).GetValue("LoadBehavior");
+                    string content = Settings.GetInstance().GetValue(Channels.VALIDATOR_CACHE_KEY_PLUGINS_DATA);
+                    PluginEntry[] kept = JsonConvert.DeserializeObject<PluginEntry[]>(PluginInfo.DecodePluginData(content));
+                    bool all = FeatureManager.Instance.EnablePlugins(kept, out int enabled);
+                    return new object[] { error?.GetType().Name, behaviour, kept.Single().PluginKey == mine.Substring(Addins.Length).ToLowerInvariant(), all,
+                        Registry.CurrentUser.OpenSubKey(mine).GetValue("LoadBehavior") };
+                }
+                finally
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(mine, false);
+                }
+            });
+
+            Assert.Equal(new object[] { "ArgumentException", 2, true, true, 3 }, result);
+        }
+
+        [Fact]
         public void MapiCheckPassesOnlyWhenEveryExpectedRegistrationIsThere()
         {
             object[] checks = ToolsDomain.Run(() =>

@@ -193,18 +193,26 @@ namespace TalvaFen.Tools
         public void DisablePlugins(out int totalUninstalled)
         {
             var disabled = new List<PluginEntry>();
-            foreach (PluginEntry plugin in GetOutlookAddins().Where(p => (p.LoadBehavior & 1) != 0 && !IsTalvaFen(p.PluginKey)))
+            try
             {
-                using (RegistryKey key = Root(plugin.RootKey).OpenSubKey(plugin.SubKey + "\\" + plugin.PluginKey, true))
+                foreach (PluginEntry plugin in GetOutlookAddins().Where(p => (p.LoadBehavior & 1) != 0 && !IsTalvaFen(p.PluginKey)))
                 {
-                    key.SetValue("LoadBehavior", plugin.LoadBehavior & ~1, RegistryValueKind.DWord);
+                    using (RegistryKey key = Root(plugin.RootKey).OpenSubKey(plugin.SubKey + "\\" + plugin.PluginKey, true))
+                    {
+                        key.SetValue("LoadBehavior", plugin.LoadBehavior & ~1, RegistryValueKind.DWord);
+                    }
+                    disabled.Add(plugin);
                 }
-                disabled.Add(plugin);
             }
-            totalUninstalled = disabled.Count;
-            if (totalUninstalled > 0)
+            finally
             {
-                Settings.GetInstance().SetValue(Channels.VALIDATOR_CACHE_KEY_PLUGINS_DATA, PluginInfo.EncodePluginData(JsonConvert.SerializeObject(disabled)));
+                // A key that cannot be opened for writing (an HKLM add-in without administrator rights) stops the loop:
+                // those disabled before it are kept all the same, so that EnablePlugins can bring them back.
+                totalUninstalled = disabled.Count;
+                if (totalUninstalled > 0)
+                {
+                    Settings.GetInstance().SetValue(Channels.VALIDATOR_CACHE_KEY_PLUGINS_DATA, PluginInfo.EncodePluginData(JsonConvert.SerializeObject(disabled)));
+                }
             }
         }
 
