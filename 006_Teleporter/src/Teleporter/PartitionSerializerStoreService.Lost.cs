@@ -143,11 +143,12 @@ namespace TalvaFen.Teleporter
             try
             {
                 LoggingHelper.Instance.Debug(ProcessEventArgsStoreService.LoadAssistant(40039));
-                foreach (RDOSearchFolder folder in allMail.Values)
+                foreach (RDOSearchFolder folder in allMail.Values.Concat(cl.Values))
                 {
                     folder.Delete();
                 }
                 allMail.Clear();
+                cl.Clear();
                 foreach (KeyValuePair<uint, RDOSession> pair in profiles)
                 {
                     pair.Value.Logoff();
@@ -300,12 +301,16 @@ namespace TalvaFen.Teleporter
             {
                 ck = ck ?? new ManualResetEvent(false);
                 ck.Reset();
-                cl.Clear();
                 foreach (KeyValuePair<string, RDOStore> pair in cg)
                 {
                     try
                     {
-                        RDOSearchFolder folder = pair.Value.Searches.AddCustom("TalvaFen unread mail " + ++sequenceNumber);
+                        RDOSearchFolder folder;
+                        if (cl.TryGetValue(pair.Key, out folder))
+                        {
+                            continue; // the store's unread search folder of an earlier fetch goes on finding its unread mail
+                        }
+                        folder = pair.Value.Searches.AddCustom("TalvaFen unread mail " + ++sequenceNumber);
                         RestrictionBitmask unread = (RestrictionBitmask)folder.SearchCriteria.SetKind(rdoRestrictionKind.resBitmask);
                         unread.ulPropTag = (MAPITags)0x0E070003;
                         unread.ulMask = 1;

@@ -140,17 +140,23 @@ namespace TalvaFen.Tests.Teleporter
         }
 
         [Fact]
-        public void MailSearchFolderOfAStartGoesWithItsShutdown()
+        public void SearchFoldersOfAStartGoWithItsShutdown()
         {
-            Func<int> searches = () => host.Mailbox.DefaultStore.Searches.Cast<Interop.TalvaFenHelper.RDOFolder>().Count(f => f.Name.StartsWith("TalvaFen mail "));
+            Func<int> searches = () => host.Mailbox.DefaultStore.Searches.Cast<Interop.TalvaFenHelper.RDOFolder>().Count(f => f.Name.StartsWith("TalvaFen "));
             long mails = 0, attachments = 0, links = 0;
             TalvaFen.Teleporter.OutlookDataService.Instance.GetItemCounts("bob@example.com", true, ref mails, ref attachments, ref links);
+            for (int fetch = 0; fetch < 2; fetch++)
+            {
+                var done = new ManualResetEventSlim();
+                host.Outlook.FetchAllUnReadMails("unread", null, (id, payload, found) => done.Set());
+                Assert.True(done.Wait(10000));
+            }
             int during = searches();
             host.Start.Terminate();
             int after = searches();
             host.Begin();
 
-            Assert.Equal(new long[] { 2, 1, 0 }, new long[] { mails, during, after });
+            Assert.Equal(new long[] { 2, 2, 0 }, new long[] { mails, during, after });
         }
 
         [Fact]
