@@ -59,12 +59,24 @@ namespace TalvaFen.View
             }
         }
 
+        /// <summary>
+        /// The people found for the keyword: a keyword not looked up yet is looked up now (its background refresh
+        /// would come after the suggestions asked for it).
+        /// </summary>
         internal IEnumerable GetAddressesByKeyword(string keyword)
         {
             List<ContactItem> found;
             lock (byKeyword)
             {
                 byKeyword.TryGetValue(keyword ?? string.Empty, out found);
+            }
+            if (found == null)
+            {
+                Refresh(keyword);
+                lock (byKeyword)
+                {
+                    byKeyword.TryGetValue(keyword ?? string.Empty, out found);
+                }
             }
             return found ?? new List<ContactItem>();
         }
@@ -373,9 +385,24 @@ namespace TalvaFen.View
     /// </summary>
     public sealed class ContactsSuggestionProvider : TalvaFen.Resources.Components.ISuggestionProvider
     {
+        private readonly Func<AutoCompleteLoadStrategy> strategy;
+        private readonly Func<string, IEnumerable> find;
+
+        /// <summary>The view model's: its strategy as the settings chose it, its people by keyword.</summary>
+        public ContactsSuggestionProvider()
+            : this(() => TalvaFenViewModel.Instance.AutoCompleteStrategy, filter => TalvaFenViewModel.Instance.GetAutoSuggestions(filter))
+        {
+        }
+
+        internal ContactsSuggestionProvider(Func<AutoCompleteLoadStrategy> strategy, Func<string, IEnumerable> find)
+        {
+            this.strategy = strategy;
+            this.find = find;
+        }
+
         public IEnumerable GetSuggestions(string filter)
         {
-            return Suggest(TalvaFenViewModel.Instance.AutoCompleteStrategy, filter, TalvaFenViewModel.Instance.GetAutoSuggestions);
+            return Suggest(strategy(), filter, find);
         }
 
         /// <summary>

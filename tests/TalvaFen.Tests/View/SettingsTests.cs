@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using TalvaFen.Data.Objects;
+using TalvaFen.Resources.Components;
 using TalvaFen.Tests.Utilities;
 using TalvaFen.View;
 using Xunit;
@@ -35,14 +36,21 @@ namespace TalvaFen.Tests.View
         }
 
         [Fact]
-        public void SuggestionsFollowTheChosenStrategy()
+        public void TheSearchBoxGetsTheSuggestionsTheChosenStrategyAllows()
         {
             string[] people = { "anna@example.com", "annabel@example.com" };
-            IEnumerable<object> Suggest(AutoCompleteLoadStrategy strategy, string typed) =>
-                ContactsSuggestionProvider.Suggest(strategy, typed, filter => people).Cast<object>();
+            var strategy = AutoCompleteLoadStrategy.Disabled;
+            int lookups = 0;
+            ISuggestionProvider box = new ContactsSuggestionProvider(() => strategy, filter => { lookups++; return people; });
+            IEnumerable<object> Suggest(AutoCompleteLoadStrategy chosen, string typed)
+            {
+                strategy = chosen;
+                return box.GetSuggestions(typed).Cast<object>();
+            }
 
             Assert.Empty(Suggest(AutoCompleteLoadStrategy.Disabled, "anna"));
             Assert.Empty(Suggest(AutoCompleteLoadStrategy.Manual, "anna"));
+            Assert.Equal(0, lookups);
             Assert.Equal(2, Suggest(AutoCompleteLoadStrategy.OptionPlus, "a").Count());
             Assert.Empty(Suggest(AutoCompleteLoadStrategy.Option, "a"));
             Assert.Equal(2, Suggest(AutoCompleteLoadStrategy.Option, "an").Count());

@@ -128,6 +128,15 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
+        /// <summary>The search box's suggestion the user chose: that person is shown.</summary>
+        public ICommand PickUserFromSuggestionCommand
+        {
+            get
+            {
+                return new SimpleCommand<object>(ExecutePickUserFromSuggestion);
+            }
+        }
+
         internal IEnumerable GetAutoSuggestions(string filter)
         {
             UpdateContactCacheAsync(filter);
