@@ -1,8 +1,10 @@
 // Stand-in for LiveCharts.Wpf (namespace LiveCharts.Wpf), which no registry serves. Only what 009 names: the column
-// series that SetUiCommon builds, the chart control that the Charts view shows them in (with its tooltip), and the
-// tooltip interface and data that LiveChartTooltip implements and shows.
+// series that SetUiCommon builds, the chart control that the Charts view shows them in (with its tooltip and its X axis'
+// day labels), and the tooltip interface and data that LiveChartTooltip implements and shows.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using LiveCharts.Definitions.Series;
 
@@ -20,6 +22,22 @@ namespace LiveCharts.Wpf
         }
 
         public UserControl DataTooltip { get; set; }
+
+        public AxesCollection AxisX { get; set; } = new AxesCollection();
+    }
+
+    public class AxesCollection : ObservableCollection<Axis> { }
+
+    public class Axis : System.Windows.FrameworkElement
+    {
+        public static readonly System.Windows.DependencyProperty LabelsProperty =
+            System.Windows.DependencyProperty.Register("Labels", typeof(IList<string>), typeof(Axis));
+
+        public IList<string> Labels
+        {
+            get { return (IList<string>)GetValue(LabelsProperty); }
+            set { SetValue(LabelsProperty, value); }
+        }
     }
 
     public class ColumnSeries : Control, ISeriesView

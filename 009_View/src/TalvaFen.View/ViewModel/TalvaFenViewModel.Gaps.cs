@@ -920,9 +920,15 @@ namespace TalvaFen.View.ViewModel
             return operation;
         }
 
+        /// <summary>The chart is built for the person shown; its day labels are the chart's axis labels.</summary>
         private Action ShowChartAction(string email)
         {
-            return SetUiCommon;
+            return () =>
+            {
+                SetUiCommon();
+                AxisLabels = labels.ToArray();
+                OnPropertyChanged("AxisLabels");
+            };
         }
 
         private void OnAfterAddEmail(object parameter)
