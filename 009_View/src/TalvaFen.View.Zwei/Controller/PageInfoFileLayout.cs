@@ -18,6 +18,7 @@ namespace TalvaFen.View
         private CancellationTokenSource cancellationSource;
         private Thread workerThread;
         private ConcurrentStack<SearchRequest> requests;
+        private string shownFolder; // the folder whose lists the worker loaded last: the view model's person is shown (ShowUser) as it is selected, before its job runs
         private readonly int idleDelay = FunctionEventArgsFileLayout.LoadAssistant(1536);
 
         private PageInfoFileLayout()
@@ -377,8 +378,9 @@ namespace TalvaFen.View
             VirtualCollection<LinkItem> links = null;
             filter filter;
             long mailCount = 0, attachmentCount = 0, linkCount = 0;
-            if (LineQueueFileLayout.LoadAssistant(payload) || PcitureInvokerFileLayout.LoadAssistant(folder, ActivityResolverFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()), FunctionEventArgsFileLayout.LoadAssistant(1416) != 0) != 0)
+            if (LineQueueFileLayout.LoadAssistant(payload) || PcitureInvokerFileLayout.LoadAssistant(folder, this.shownFolder, FunctionEventArgsFileLayout.LoadAssistant(1416) != 0) != 0 || PcitureInvokerFileLayout.LoadAssistant(folder, ActivityResolverFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()), FunctionEventArgsFileLayout.LoadAssistant(1416) != 0) != 0)
             {
+                this.shownFolder = folder;
                 EmulatorFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), folder, name);
                 try
                 {

@@ -88,14 +88,16 @@ namespace TalvaFen.View.Controller
         }
 
         /// <summary>
-        /// Shows the person's mails, attachments, links and contacts (the worker loads them).
+        /// Shows the person's mails, attachments, links and contacts (the worker loads them). A search or a contact
+        /// search over the view is closed: the person's lists (which a search leaves) show again.
         /// </summary>
         public void SelectContact(string email, string name, bool force)
         {
-            if (Model.SubViewType == TalvaFenSubViewType.Search)
+            TalvaFenSubViewType shown = Model.SubViewType;
+            if (shown == TalvaFenSubViewType.Search || shown == TalvaFenSubViewType.Common || shown == TalvaFenSubViewType.ContactDetails)
             {
                 CloseInnerSlideView();
-                Model.SubViewType = TalvaFenSubViewType.None;
+                Model.SubViewType = TalvaFenSubViewType.Main;
             }
             Model.ShowUser(email, name);
             Model.ShowChart(email);
