@@ -63,7 +63,8 @@ namespace TalvaFen.Teleporter
 
         internal ObservableCollection<StoreClass> GetAllStores() => Stores;
 
-        internal ObservableCollection<FolderClass> GetAllRootFolders() => Folders;
+        /// <summary>Each store's top folders (the choosers' trees show the folders under them; Folders lists them all).</summary>
+        internal ObservableCollection<FolderClass> GetAllRootFolders() => new ObservableCollection<FolderClass>(Stores.SelectMany(s => s.Folders).Where(f => !string.IsNullOrWhiteSpace(f.EntryId)));
 
         internal ObservableCollection<FolderClass> GetFolderClasses() => Folders;
 

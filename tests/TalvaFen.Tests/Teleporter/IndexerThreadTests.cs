@@ -150,22 +150,26 @@ namespace TalvaFen.Tests.Teleporter
                 "bob@example.com,carol@example.com,zoe@example.com", "0,1,3,4" }, result);
         }
 
+        /// <summary>The chooser's tree lists each store's top folders, each with the folders under it (a sub folder once).</summary>
         [Fact]
-        public void AFolderUntickedInTheChooserIsLeftOut()
+        public void TheChooserListsEachFolderOnceAndAFolderUntickedThereIsLeftOut()
         {
             string[] result = FreshDomain.Run(() =>
             {
-                OutlookIndexerThread indexer = Start(Fill(), out Thread thread);
+                Mailbox mailbox = Fill();
+                mailbox.DefaultStore.GetDefaultFolder(rdoDefaultFolders.olFolderInbox).Folders.Add("Projects");
+                OutlookIndexerThread indexer = Start(mailbox, out Thread thread);
+                string tree = Join(OutlookDataService.Instance.GetAllRootFolders().Select(f => f.FolderName + "(" + string.Join(",", f.Folders.Select(c => c.FolderName)) + ")"));
                 OutlookDataService.Instance.Folders.Single(f => f.FolderName == "Sent Items").IsSelected = false;
                 Pass(indexer, true);
                 Stop(indexer, thread);
                 LiveIndexer index = Read();
                 string subjects = Join(index.LoadMails(0, 100, false).Select(m => m.Subject));
                 index.Terminate();
-                return new[] { subjects };
+                return new[] { tree, subjects };
             }, ("DataFolder", folder));
 
-            Assert.Equal(new[] { "Hello,Plans" }, result);
+            Assert.Equal(new[] { "Drafts(),Inbox(Projects),Outbox(),Sent Items()", "Hello,Plans" }, result);
         }
 
         /// <summary>

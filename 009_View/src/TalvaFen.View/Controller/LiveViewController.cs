@@ -25,6 +25,7 @@ namespace TalvaFen.View.Controller
         private static readonly LiveViewController instance = new LiveViewController();
         private readonly Stack<TalvaFenSubViewType> history = new Stack<TalvaFenSubViewType>();
         private object mainView; // the MainWindow, held as object so that the controller loads where WPF does not (Mono)
+        private object reIndexingView; // the re-indexing's progress window (ReIndexingUpdate), held as object likewise
 
         private LiveViewController()
         {
@@ -327,13 +328,28 @@ namespace TalvaFen.View.Controller
 
         /// <summary>
         /// Marks the index to be built again (the flag the host's StartIndexing takes as rebuild), has the host start
-        /// indexing (the indexing view shows) and shows the re-indexing's progress window.
+        /// indexing (the indexing view shows) and shows the re-indexing's progress window, until ReIndexCompleted.
         /// </summary>
         public void ReIndexMails()
         {
             Utility.SetTalvaFenForReindex();
             Commanding.IndexerController.Instance.IndexNow = true;
-            new Views.ReIndexingUpdate { DataContext = Model }.Show();
+            Window window = new Views.ReIndexingUpdate { DataContext = Model };
+            reIndexingView = window;
+            window.Show();
+        }
+
+        /// <summary>
+        /// The rebuild completed (the host's OnReindexComplete, on the indexer's thread): its progress window closes.
+        /// </summary>
+        public void ReIndexCompleted()
+        {
+            Window window = reIndexingView as Window;
+            reIndexingView = null;
+            if (window != null)
+            {
+                window.Dispatcher.BeginInvoke(new Action(window.Close));
+            }
         }
 
         /// <summary>Shows the indexing rows (the folder's among them).</summary>

@@ -1,6 +1,6 @@
 // The side pane form's members that its calls name and no copy holds (int slots 300-320 and 564-620 are unallocated),
 // written from their callers, and the base calls that its proxies (NodeTreeSymbolLayout, VectorContextSymbolLayout)
-// make for WndProc and Dispose.
+// make for WndProc and Dispose; and its handler of the View's indexing requests (IndexerController).
 using System.ComponentModel;
 using TalvaFen.View.ViewModel;
 
@@ -49,6 +49,18 @@ namespace TalvaFen.Teleporter
                 {
                     loadPlugins();
                 }
+            }
+        }
+
+        /// <summary>
+        /// The View cancelled a folder's indexing (IndexerController's FolderIndexCanceled, from its row): the indexer
+        /// leaves that folder.
+        /// </summary>
+        private void OnIndexerRequest(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "FolderIndexCanceled" && indexer != null)
+            {
+                indexer.LoadAssistant(((TalvaFen.View.Commanding.IndexerController)sender).FolderToCancel);
             }
         }
 

@@ -188,6 +188,7 @@ namespace TalvaFen.Teleporter
 				new TalvaFen.View.Controller.ResizeTalvaFenDelegate(ResizePane));
 			TalvaFen.View.ViewModel.TalvaFenViewModel.Instance.OnGetOutlookAddressBookDelegate = GetContacts;
 			TalvaFen.View.ViewModel.TalvaFenViewModel.Instance.OnUpdateOutlookAddressBookDelegate = SaveContact;
+			TalvaFen.View.Commanding.IndexerController.Instance.PropertyChanged += OnIndexerRequest;
 		}
 
 		private void OnHostLoad(object sender, System.EventArgs e)
@@ -940,6 +941,7 @@ namespace TalvaFen.Teleporter
 		{
 			ClientCollectionSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(6550));
 			TalvaFen.Utilities.Utility.ClearTalvaFenReindexFlag();
+			ServerLoaderSymbolLayout.AddView().ReIndexCompleted();
 			SwitchView((TalvaFen.Data.Objects.TalvaFenViewType)IconSettingsSymbolLayout.AddView(768));
 		}
 
@@ -1243,6 +1245,7 @@ namespace TalvaFen.Teleporter
 			SymbolListSymbolLayout.AddView(this, new System.Windows.Forms.MouseEventHandler(HandleMouseMove));
 			StopIndexerThread();
 			PathEditorSymbolLayout.AddView(BuilderQueueSymbolLayout.AddView(), new System.ComponentModel.PropertyChangedEventHandler(AddView));
+			TalvaFen.View.Commanding.IndexerController.Instance.PropertyChanged -= OnIndexerRequest;
 			TreeNodeQueueSymbolLayout.AddView(ServerLoaderSymbolLayout.AddView());
 			SymbolDesignerSymbolLayout.AddView(application);
 			application = ConfigInfoSymbolLayout.reasonDisposed;
