@@ -210,7 +210,7 @@ namespace TalvaFen.View
     }
 
     /// <summary>
-    /// The people the View keeps (its contacts), as the contacts popup compares them with Outlook's.
+    /// The people the View lists (ContactsList, the people screen's list), as the contacts popup compares them with Outlook's.
     /// </summary>
     internal sealed class AppConfig
     {
@@ -228,7 +228,7 @@ namespace TalvaFen.View
 
         internal IEnumerable<OutlookContact> ContactConfig
         {
-            get { return TalvaFenViewModel.Instance.Contacts.Select(c => c.ConvertToOutlookContact()).Where(c => c != null).ToList(); }
+            get { return TalvaFenViewModel.Instance.ContactsList.Select(c => c.ConvertToOutlookContact()).Where(c => c != null).ToList(); }
         }
 
         /// <summary>

@@ -1249,7 +1249,7 @@ namespace TalvaFen.View.ViewModel
             if (window.ShowDialog() == true)
             {
                 OutlookAddressItem chosen = window.lvContact.SelectedItem as OutlookAddressItem;
-                ContactItem contact = chosen == null ? null : Contacts.FirstOrDefault(c => string.Equals(c.Email, chosen.Email, StringComparison.OrdinalIgnoreCase));
+                ContactItem contact = chosen == null ? null : ContactsList.FirstOrDefault(c => string.Equals(c.Email, chosen.Email, StringComparison.OrdinalIgnoreCase));
                 UpdateOutlookAddressBookHandler update = OnUpdateOutlookAddressBookDelegate;
                 if (contact != null && update != null)
                 {
