@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
+using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Virtuallization.Core;
 using TalvaFen.Teleporter.Virtualization;
@@ -80,7 +81,29 @@ namespace TalvaFen.Teleporter
             }
         }
 
-        internal AsyncObservableCollection<string> ListEmails => InboxObjects.Instance.LiveData?.GetOutlookEmailAddresses() ?? new AsyncObservableCollection<string>();
+        /// <summary>The user's own addresses: those of the profile's accounts, as its accounts cache keeps them.</summary>
+        internal AsyncObservableCollection<string> ListEmails => new AsyncObservableCollection<string>(
+            (InboxObjects.Instance.OutlookEngine?.GetAssociatedEmailAddresses() ?? new List<OutlookEmailAccounts>()).Select(a => a.EmailAddress));
+
+        /// <summary>
+        /// Keeps the user's own addresses as the View's e-mails window leaves them, in the profile's accounts cache that
+        /// ListEmails reads: an account whose address is gone is dropped, an address added becomes an account of its own.
+        /// </summary>
+        internal void KeepEmails(IList<string> emails)
+        {
+            ILiveOutlook outlook = InboxObjects.Instance.OutlookEngine;
+            if (outlook == null)
+            {
+                return;
+            }
+            List<OutlookEmailAccounts> accounts = outlook.GetAssociatedEmailAddresses();
+            accounts.RemoveAll(a => !emails.Contains(a.EmailAddress, StringComparer.OrdinalIgnoreCase));
+            foreach (string email in emails.Where(e => !accounts.Any(a => string.Equals(a.EmailAddress, e, StringComparison.OrdinalIgnoreCase))))
+            {
+                accounts.Add(new OutlookEmailAccounts(email, string.Empty, email, string.Empty, 0, accounts.Count == 0, true));
+            }
+            TalvaFen.Utilities.Utility.Instance.SaveEmailsToCache(outlook.CurrentProfileName, accounts);
+        }
 
         internal ContactItem GetContactByEmail(string email) => InboxObjects.Instance.LiveData?.GetContactRecord(email);
 

@@ -80,6 +80,18 @@ namespace TalvaFen.Tests.Teleporter
         }
 
         [Fact]
+        public void AddressesTheUserAddsOrRemovesAreKeptAsTheirOwn()
+        {
+            var service = TalvaFen.Teleporter.OutlookDataService.Instance;
+            service.KeepEmails(new[] { "alice@example.com", "me@home.example" });
+            List<string> added = service.ListEmails.ToList();
+            service.KeepEmails(new[] { "ALICE@example.com" });
+
+            Assert.Equal(new[] { "alice@example.com", "me@home.example" }, added);
+            Assert.Equal("alice@example.com", Assert.Single(host.Outlook.GetAssociatedEmailAddresses()).EmailAddress);
+        }
+
+        [Fact]
         public void EachProfileKeepsItsOwnAccounts()
         {
             var other = new Interop.TalvaFenHelper.Mailbox { ProfileName = "Second" };
