@@ -67,8 +67,6 @@ namespace TalvaFen.View
     {
         internal static readonly OutlookAddInDataContainer Instance = new OutlookAddInDataContainer();
 
-        private ObservableCollection<string> currentUserEmails;
-
         internal static Utility OutlookAddIn
         {
             get { return Utility.Instance; }
@@ -86,9 +84,15 @@ namespace TalvaFen.View
 
         internal filter CurrentBrowseData { get; } = new filter();
 
+        /// <summary>The user's own addresses; what is added or removed is kept by the data service (which MyEmailAddresses reads).</summary>
         internal ObservableCollection<string> CurrentUserEmails
         {
-            get { return currentUserEmails ?? (currentUserEmails = new ObservableCollection<string>(TalvaFenViewModel.Instance.MyEmailAddresses)); }
+            get
+            {
+                var emails = new ObservableCollection<string>(TalvaFenViewModel.Instance.MyEmailAddresses);
+                emails.CollectionChanged += (sender, e) => TalvaFen.Teleporter.OutlookDataService.Instance.KeepEmails(emails);
+                return emails;
+            }
         }
     }
 
@@ -239,15 +243,25 @@ namespace TalvaFen.View
             return true;
         }
 
-        /// <summary>The system message's action: it is read, and its link is opened.</summary>
+        /// <summary>
+        /// The system message's action: it is read; a web address it carries is opened, else its callback runs (for a
+        /// folder that indexing could not reach, the folders to index are chosen again).
+        /// </summary>
         internal static void ExecuteSystemMessageCommand(string id)
         {
             SystemMessages message = ProviderService.Instance.SystemMessages.FirstOrDefault(m => m.Id == id);
-            if (message != null)
+            if (message == null)
             {
-                message.MarkAsRead();
-                OpenLink(message.Url);
+                return;
             }
+            message.MarkAsRead();
+            Uri uri;
+            if (Uri.TryCreate(message.Url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+            {
+                OpenLink(message.Url);
+                return;
+            }
+            ProviderService.Instance.RunCallback(message);
         }
 
         internal static void SetWidthOfTalvaFenWindow(object width)

@@ -350,13 +350,28 @@ namespace TalvaFen.View
     {
         internal static readonly ProviderService Instance = new ProviderService();
 
+        private readonly Dictionary<string, Action<object>> callbacks = new Dictionary<string, Action<object>>();
+
         internal ObservableCollection<SystemMessages> SystemMessages { get; } = new ObservableCollection<SystemMessages>();
 
+        /// <summary>Lists the message (under an id of its own when it comes without one) and keeps its callback.</summary>
         public void AddSystemMessage(string id, string type, string level, string url, bool persist, string message, DateTime messageTimeStamp, Action<object> callback)
         {
+            id = id ?? Guid.NewGuid().ToString();
             RemoveSystemMessage(id);
+            callbacks[id] = callback;
             SystemMessages.Add(new SystemMessages(id, type, level, url, true, message, messageTimeStamp, callback));
             TalvaFenViewModel.Instance.MessagesIconVisibility = System.Windows.Visibility.Visible;
+        }
+
+        /// <summary>Runs the message's callback (handed the message), when it came with one.</summary>
+        internal void RunCallback(SystemMessages message)
+        {
+            Action<object> callback;
+            if (callbacks.TryGetValue(message.Id, out callback) && callback != null)
+            {
+                callback(message);
+            }
         }
 
         public void RemoveSystemMessage(string id)

@@ -258,10 +258,11 @@ namespace TalvaFen.View.Controller
             }
         }
 
+        /// <summary>Lists the system messages (the pane's messages popup); the mark of new ones goes.</summary>
         public void ShowMessages()
         {
             Model.MessagesIconVisibility = Visibility.Collapsed;
-            SwitchView(TalvaFenSubViewType.Common);
+            ((Views.MainWindow)MainView).messages_Flyout.IsOpen = true;
         }
 
         public void ClearAll()

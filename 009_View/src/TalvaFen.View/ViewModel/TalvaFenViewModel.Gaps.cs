@@ -56,6 +56,10 @@ namespace TalvaFen.View.ViewModel
             InboxObjects.Instance.SetController(_self);
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             PageInfoFileLayout.Instance.Start();
+            foreach (License plugin in LivePlugins.Instance.GetLoadedPlugins().Values)
+            {
+                _self.AddInstalledPlugin(plugin);
+            }
             _self.RestoreSettings();
             Utility.Instance.OnSendLog = _self.SendLogArchive;
             logger.Info("View model set up");
@@ -934,10 +938,17 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
+        /// <summary>Edits the profile of the contact or address given (one of the user's own), else of the person shown.</summary>
         private void OnEditProfile(object parameter)
         {
             ContactItem contact = parameter as ContactItem;
-            EditProfile(contact == null ? SelectedUserName : contact.Name, contact == null ? SelectedUserEmail : contact.Email);
+            string email = parameter as string;
+            if (contact != null)
+            {
+                EditProfile(contact.Name, contact.Email);
+                return;
+            }
+            EditProfile(email ?? SelectedUserName, email ?? SelectedUserEmail);
         }
 
         private void OnExpandView(object parameter)
@@ -960,7 +971,8 @@ namespace TalvaFen.View.ViewModel
         }
 
         /// <summary>
-        /// Applies the licence text given, or opens the purchase page when none is.
+        /// Applies the licence text given (read first, as a licence file is, so that ApplyLicense checks it), or opens the
+        /// purchase page when none is.
         /// </summary>
         private void OnPurchaseOrApplyLicense(object parameter)
         {
@@ -969,6 +981,11 @@ namespace TalvaFen.View.ViewModel
             {
                 ParentViewContainer.PurchaseMoreLicenses();
                 return;
+            }
+            license = license.Trim();
+            if (!OutlookAddInDataContainer.LicenseInformation.ContainsKey(license))
+            {
+                OutlookAddInDataContainer.LicenseInformation[license] = LivePlugins.Instance.LoadLicenseV2(license);
             }
             ApplyLicense(license);
         }

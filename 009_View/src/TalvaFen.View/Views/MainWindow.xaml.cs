@@ -35,5 +35,12 @@ namespace TalvaFen.View.Views
 		{
 			DialogDictionary.Current.UpdateAppBounds();
 		}
+
+		/// <summary>An address's Remove: the removal popup asks why, and its Remove removes that address (RemoveMyEmailCommand).</summary>
+		private void OnRemoveEmailClick(object sender, RoutedEventArgs e)
+		{
+			remove_Reason_Flyout.Tag = ((FrameworkElement)sender).DataContext;
+			remove_Reason_Flyout.IsOpen = true;
+		}
 	}
 }
