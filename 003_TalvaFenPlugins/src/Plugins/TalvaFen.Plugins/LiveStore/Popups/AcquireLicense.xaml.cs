@@ -9,5 +9,10 @@ namespace TalvaFen.PluginCore.LiveStore.Popups
 		{
 			this.InitializeComponent();
 		}
+
+		private void OnOk(object sender, RoutedEventArgs e)
+		{
+			this.DialogResult = true;
+		}
 	}
 }
