@@ -352,14 +352,18 @@ namespace TalvaFen.View
 
         private readonly Dictionary<string, Action<object>> callbacks = new Dictionary<string, Action<object>>();
 
-        internal ObservableCollection<SystemMessages> SystemMessages { get; } = new ObservableCollection<SystemMessages>();
+        // The indexer thread adds messages too: the list tells the View on the thread that made it.
+        internal ObservableCollection<SystemMessages> SystemMessages { get; } = new TalvaFen.Data.Objects.Collections.AsyncObservableCollection<SystemMessages>();
 
         /// <summary>Lists the message (under an id of its own when it comes without one) and keeps its callback.</summary>
         public void AddSystemMessage(string id, string type, string level, string url, bool persist, string message, DateTime messageTimeStamp, Action<object> callback)
         {
             id = id ?? Guid.NewGuid().ToString();
             RemoveSystemMessage(id);
-            callbacks[id] = callback;
+            lock (callbacks)
+            {
+                callbacks[id] = callback;
+            }
             SystemMessages.Add(new SystemMessages(id, type, level, url, true, message, messageTimeStamp, callback));
             TalvaFenViewModel.Instance.MessagesIconVisibility = System.Windows.Visibility.Visible;
         }
@@ -368,7 +372,11 @@ namespace TalvaFen.View
         internal void RunCallback(SystemMessages message)
         {
             Action<object> callback;
-            if (callbacks.TryGetValue(message.Id, out callback) && callback != null)
+            lock (callbacks)
+            {
+                callbacks.TryGetValue(message.Id, out callback);
+            }
+            if (callback != null)
             {
                 callback(message);
             }

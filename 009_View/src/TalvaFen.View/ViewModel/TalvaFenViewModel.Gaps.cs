@@ -48,12 +48,14 @@ namespace TalvaFen.View.ViewModel
         }
 
         /// <summary>
-        /// Registers the new view model with the program (as the View's model and as its licence controller).
+        /// Registers the new view model with the program (as the View's model and as its licence controller, and the
+        /// View's list of system messages as the program's), and lists the plug-ins loaded.
         /// </summary>
         private static void Setup(LoggingHelper logger)
         {
             InboxObjects.Instance.SetTalvaFenViewModel(_self);
             InboxObjects.Instance.SetController(_self);
+            InboxObjects.Instance.SetSystemMessageManager(ProviderService.Instance);
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             PageInfoFileLayout.Instance.Start();
             foreach (License plugin in LivePlugins.Instance.GetLoadedPlugins().Values)
