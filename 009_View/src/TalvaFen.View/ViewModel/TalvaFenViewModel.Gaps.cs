@@ -48,14 +48,20 @@ namespace TalvaFen.View.ViewModel
         }
 
         /// <summary>
-        /// Registers the new view model with the program (as the View's model and as its licence controller).
+        /// Registers the new view model with the program (as the View's model and as its licence controller, and the
+        /// View's list of system messages as the program's), and lists the plug-ins loaded.
         /// </summary>
         private static void Setup(LoggingHelper logger)
         {
             InboxObjects.Instance.SetTalvaFenViewModel(_self);
             InboxObjects.Instance.SetController(_self);
+            InboxObjects.Instance.SetSystemMessageManager(ProviderService.Instance);
             IndexerController.Instance.PropertyChanged += _self.OnIndexerRequest;
             PageInfoFileLayout.Instance.Start();
+            foreach (License plugin in LivePlugins.Instance.GetLoadedPlugins().Values)
+            {
+                _self.AddInstalledPlugin(plugin);
+            }
             _self.RestoreSettings();
             Utility.Instance.OnSendLog = _self.SendLogArchive;
             logger.Info("View model set up");
@@ -945,10 +951,17 @@ namespace TalvaFen.View.ViewModel
             }
         }
 
+        /// <summary>Edits the profile of the contact or address given (one of the user's own), else of the person shown.</summary>
         private void OnEditProfile(object parameter)
         {
             ContactItem contact = parameter as ContactItem;
-            EditProfile(contact == null ? SelectedUserName : contact.Name, contact == null ? SelectedUserEmail : contact.Email);
+            string email = parameter as string;
+            if (contact != null)
+            {
+                EditProfile(contact.Name, contact.Email);
+                return;
+            }
+            EditProfile(email ?? SelectedUserName, email ?? SelectedUserEmail);
         }
 
         private void OnExpandView(object parameter)
@@ -971,7 +984,8 @@ namespace TalvaFen.View.ViewModel
         }
 
         /// <summary>
-        /// Applies the licence text given, or opens the purchase page when none is.
+        /// Applies the licence text given (read first, as a licence file is, so that ApplyLicense checks it), or opens the
+        /// purchase page when none is.
         /// </summary>
         private void OnPurchaseOrApplyLicense(object parameter)
         {
@@ -980,6 +994,11 @@ namespace TalvaFen.View.ViewModel
             {
                 ParentViewContainer.PurchaseMoreLicenses();
                 return;
+            }
+            license = license.Trim();
+            if (!OutlookAddInDataContainer.LicenseInformation.ContainsKey(license))
+            {
+                OutlookAddInDataContainer.LicenseInformation[license] = LivePlugins.Instance.LoadLicenseV2(license);
             }
             ApplyLicense(license);
         }
