@@ -261,7 +261,10 @@ namespace TalvaFen.View
                 OpenLink(message.Url);
                 return;
             }
-            ProviderService.Instance.RunCallback(message);
+            if (message.Callback != null)
+            {
+                message.Callback(message);
+            }
         }
 
         internal static void SetWidthOfTalvaFenWindow(object width)

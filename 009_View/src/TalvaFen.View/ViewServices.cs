@@ -362,36 +362,16 @@ namespace TalvaFen.View
     {
         internal static readonly ProviderService Instance = new ProviderService();
 
-        private readonly Dictionary<string, Action<object>> callbacks = new Dictionary<string, Action<object>>();
-
         // The indexer thread adds messages too: the list tells the View on the thread that made it.
         internal ObservableCollection<SystemMessages> SystemMessages { get; } = new TalvaFen.Data.Objects.Collections.AsyncObservableCollection<SystemMessages>();
 
-        /// <summary>Lists the message (under an id of its own when it comes without one) and keeps its callback.</summary>
+        /// <summary>Lists the message (under an id of its own when it comes without one).</summary>
         public void AddSystemMessage(string id, string type, string level, string url, bool persist, string message, DateTime messageTimeStamp, Action<object> callback)
         {
             id = id ?? Guid.NewGuid().ToString();
             RemoveSystemMessage(id);
-            lock (callbacks)
-            {
-                callbacks[id] = callback;
-            }
             SystemMessages.Add(new SystemMessages(id, type, level, url, true, message, messageTimeStamp, callback));
             TalvaFenViewModel.Instance.MessagesIconVisibility = System.Windows.Visibility.Visible;
-        }
-
-        /// <summary>Runs the message's callback (handed the message), when it came with one.</summary>
-        internal void RunCallback(SystemMessages message)
-        {
-            Action<object> callback;
-            lock (callbacks)
-            {
-                callbacks.TryGetValue(message.Id, out callback);
-            }
-            if (callback != null)
-            {
-                callback(message);
-            }
         }
 
         public void RemoveSystemMessage(string id)

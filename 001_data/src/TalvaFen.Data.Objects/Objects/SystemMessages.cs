@@ -101,7 +101,7 @@ namespace TalvaFen.Data.Objects.Objects
 			}
 		}
 		
-		private Action<object> Callback { get; set; }
+		internal Action<object> Callback { get; private set; }
 
 		public void MarkAsRead()
 		{
