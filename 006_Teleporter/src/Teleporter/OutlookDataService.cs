@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Interop.TalvaFenHelper;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Interfaces;
@@ -131,7 +132,7 @@ namespace TalvaFen.Teleporter
 
         internal string GetProfileUrl(string email, bool preferKnown) => GetPersonInfoRecord(email)?.website;
 
-        // The View's mail, as Outlook's search folders give it (all of each store's mail, filtered here).
+        // The View's mail, as Outlook's search folders give it (all of each store's mail, each made whole, filtered here).
         private static List<OutlookMailRecord> Mails(Func<OutlookMailRecord, bool> keep)
         {
             var outlook = InboxObjects.Instance.OutlookEngine as PartitionSerializerStoreService;
@@ -141,7 +142,31 @@ namespace TalvaFen.Teleporter
             }
             return outlook.SearchAllMail()
                 .SelectMany(folder => new OutlookItemsVirtualCollection<OutlookMailRecord>(new OutlookItemsVirtualCollectionProvider<OutlookMailRecord>(folder)))
-                .Where(mail => mail != null && keep(mail)).OrderByDescending(mail => mail.ReceivedTime).ToList();
+                .Where(mail => mail != null).Select(mail => Whole(outlook, mail)).Where(keep).OrderByDescending(mail => mail.ReceivedTime).ToList();
+        }
+
+        /// <summary>
+        /// The search folders' light record (sender, subject, dates) with what it leaves out, read from the mail's Outlook item:
+        /// the recipients, the body and its links, and the attachments, each at the position that SaveAttachment counts
+        /// (every attachment counts; one with a content id is inline, and SaveAttachment does not save it).
+        /// </summary>
+        private static OutlookMailRecord Whole(PartitionSerializerStoreService outlook, OutlookMailRecord mail)
+        {
+            RDOMail item = outlook.LoadAssistant(mail.EntryId, mail.StoreId);
+            if (item == null)
+            {
+                return mail;
+            }
+            List<RDORecipient> recipients = item.Recipients.Cast<RDORecipient>().ToList();
+            Func<int, List<KeyValuePair<string, string>>> ofType = type => recipients.Where(r => r.Type == type)
+                .Select(r => new KeyValuePair<string, string>(r.Fields[(MAPITags)0x39FE001F] is string smtp && smtp.Length > 0 ? smtp : r.Address, r.Name)).ToList();
+            List<OutlookAttachmentRecord> attachments = item.Attachments.Cast<RDOAttachment>()
+                .Select((a, position) => string.IsNullOrEmpty(a.Fields[(MAPITags)0x3712001F] as string) ? new OutlookAttachmentRecord(a.FileName, a.Size, position) : null)
+                .Where(a => a != null).ToList();
+            string body = item.Body ?? string.Empty;
+            List<string> links = TalvaFen.Utilities.Utility.Instance.GetLinks(body) ?? new List<string>();
+            return new OutlookMailRecord(mail.IsTemporary, mail.EntryId, mail.ConversationId, mail.StoreId, mail.FolderIndex, new KeyValuePair<string, string>(mail.FromName, mail.FromEmail),
+                ofType(1), ofType(2), ofType(3), mail.Subject, body, mail.Headers, attachments, links, attachments.Count > 0, links.Count > 0, mail.MailFlag, mail.ReceivedTime, mail.SentTime, mail.Importance);
         }
 
         private static bool Involves(OutlookMailRecord mail, string email) =>
@@ -172,8 +197,8 @@ namespace TalvaFen.Teleporter
         {
             List<OutlookMailRecord> found = Mails(mail => Involves(mail, email));
             mails = found.Count;
-            attachments = AttachmentsOf(found).Count();
-            links = LinksOf(found).Count();
+            attachments = found.Sum(mail => mail.Attachments?.Count ?? 0);
+            links = found.Sum(mail => mail.Links?.Count ?? 0);
         }
 
         internal void GetMails(string email, ref List<OutlookMailRecord> mails)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Interop.TalvaFenHelper;
 using Microsoft.Win32;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Stubs.Outlook;
@@ -169,6 +170,53 @@ namespace TalvaFen.Tests.Teleporter
             host.Begin();
 
             Assert.Equal(new long[] { 2, 2, 0 }, new long[] { mails, during, after });
+        }
+
+        [Fact]
+        public void APersonsMailsCarryTheirRecipientsBodyLinksAndAttachmentsAsSaveAttachmentCountsThem()
+        {
+            var service = TalvaFen.Teleporter.OutlookDataService.Instance;
+            RDOMail budget = Mail(rdoDefaultFolders.olFolderInbox, "Budget", "ann@verify.test", "alice@example.com", null);
+            budget.Body = "Figures at https://intranet.verify.test/budget";
+            budget.Attachments.Add(new byte[] { 9 }, null, null, "logo.png").Fields[(MAPITags)0x3712001F] = "logo@verify.test";
+            budget.Attachments.Add(new byte[] { 4, 5 }, null, null, "budget.xlsx");
+            budget.Save();
+            RDOMail[] mails = { budget, Mail(rdoDefaultFolders.olFolderSentMail, "Re: Budget", "alice@example.com", "ann@verify.test", null),
+                Mail(rdoDefaultFolders.olFolderInbox, "Lunch", "bob@example.com", "kim@verify.test", "ann@verify.test") };
+            try
+            {
+                long count = 0, attachments = 0, links = 0;
+                service.GetItemCounts("ann@verify.test", true, ref count, ref attachments, ref links);
+                List<OutlookMailRecord> found = null;
+                service.GetMails("ann@verify.test", ref found);
+                OutlookMailRecord first = found.Single(mail => mail.Subject == "Budget");
+                string path = Path.Combine(host.Folder, "budget.xlsx");
+
+                Assert.Equal(new long[] { 3, 1, 1 }, new[] { count, attachments, links });
+                Assert.Equal(new[] { "Budget", "Lunch", "Re: Budget" }, found.Select(mail => mail.Subject).OrderBy(subject => subject));
+                Assert.Equal(new[] { "https://intranet.verify.test/budget" }, first.Links);
+                Assert.Equal("Figures at https://intranet.verify.test/budget", first.Body);
+                Assert.True(host.Outlook.SaveAttachment(first.StoreId, first.EntryId, Assert.Single(first.Attachments).Position, path));
+                Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(path));
+            }
+            finally
+            {
+                Array.ForEach(mails, mail => mail.Delete());
+            }
+        }
+
+        private RDOMail Mail(rdoDefaultFolders folder, string subject, string from, string to, string cc)
+        {
+            RDOMail mail = host.Mailbox.DefaultStore.GetDefaultFolder(folder).Items.Add("IPM.Note");
+            mail.Subject = subject;
+            mail.SenderEmailAddress = from;
+            mail.Recipients.Add(to);
+            if (cc != null)
+            {
+                mail.Recipients.Add(cc).Type = 2;
+            }
+            mail.Save();
+            return mail;
         }
 
         [Fact]
