@@ -700,7 +700,7 @@ namespace TalvaFen.View.ViewModel
             {
                 ViewManager.Instance.ResetNavigation();
                 ViewManager.Instance.SelectContact(contact.AccountName, contact.DisplayName, true);
-                ViewManager.Instance.SwitchView(TalvaFenSubViewType.ContactDetails);
+                ViewManager.Instance.SwitchView(TalvaFenSubViewType.Main);
                 return;
             }
             if (MailClient != null)
