@@ -489,6 +489,12 @@ namespace TalvaFen.View
                 return;
             }
 
+            // The person's lists are those loaded last: a selection with no person between (the splash) hid them.
+            if ((int)DriveServiceFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == FunctionEventArgsFileLayout.LoadAssistant(1452) && LineSetFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == default(TalvaFenSubViewType))
+            {
+                LineSerializerFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), (TalvaFenSubViewType)FunctionEventArgsFileLayout.LoadAssistant(1456));
+            }
+
             LoggingHelper logger = ContextInfoFileLayout.LoadAssistant();
             string message = MethodOptionsFileLayout.LoadAssistant(12173);
             object[] args = StoreTypeFileLayout.LoadAssistant(FunctionEventArgsFileLayout.LoadAssistant(1472));
