@@ -909,7 +909,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ViewFactorySymbolLayout
     {
-        internal static string[] AddView(string e, char[] f) => e.Split(f);
+        internal static string[] AddView(string e, char[] f) => e.Split(f, StringSplitOptions.RemoveEmptyEntries);
     }
 
     internal sealed class ViewManagerSymbolLayout

@@ -1008,9 +1008,10 @@ namespace TalvaFen.View.ViewModel
             TellAFriend(SelectedUserName, SelectedUserEmail, RankText);
         }
 
+        /// <summary>The person's short name (the first word of the name), which the host's rank mail greets, as Tell of the rank hands it.</summary>
         private string rankMailRecipient
         {
-            get { return SelectedUserName; }
+            get { return (SelectedUserName ?? string.Empty).Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? SelectedUserName; }
         }
 
         private string rankMailSubject
@@ -1329,7 +1330,7 @@ namespace TalvaFen.View.ViewModel
 
         public bool GetMainLicense(out string name, out string email, out string company)
         {
-            name = AuthRegistrationName;
+            name = AuthRegistrationName ?? string.Empty; // the rank mail's signature splits it: no name signs it as a fan
             email = AuthRegistrationEmail;
             company = AuthRegistrationCompany;
             return !string.IsNullOrEmpty(email) && isLicenseValid;
