@@ -1,6 +1,6 @@
 // Stand-in for LiveCharts.Wpf (namespace LiveCharts.Wpf), which no registry serves. Only what 009 names: the column
 // series that SetUiCommon builds, the chart control that the Charts view shows them in (with its tooltip and its X axis'
-// day labels), and the tooltip interface and data that LiveChartTooltip implements and shows.
+// day labels, its axes taking its data context), and the tooltip interface and data that LiveChartTooltip implements and shows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,7 +23,21 @@ namespace LiveCharts.Wpf
 
         public UserControl DataTooltip { get; set; }
 
-        public AxesCollection AxisX { get; set; } = new AxesCollection();
+        /// <summary>The X axes: the chart's logical children, so that they take its data context (their labels are bound).</summary>
+        public AxesCollection AxisX { get; } = new AxesCollection();
+
+        public CartesianChart()
+        {
+            AxisX.CollectionChanged += (sender, e) =>
+            {
+                foreach (Axis axis in e.NewItems ?? new Axis[0])
+                {
+                    AddLogicalChild(axis);
+                }
+            };
+        }
+
+        protected override IEnumerator LogicalChildren => AxisX.GetEnumerator();
     }
 
     public class AxesCollection : ObservableCollection<Axis> { }
