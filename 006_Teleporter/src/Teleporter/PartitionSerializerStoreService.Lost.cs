@@ -18,6 +18,14 @@ namespace TalvaFen.Teleporter
 {
     internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
     {
+        private IRDOItemsEvents_ItemAddEventHandler itemAdd; // the folders' item-add handler that the start hooked
+
+        /// <summary>
+        /// Reads the stores' folders again (the View's Refresh): a folder made in Outlook since the start joins the data
+        /// service's folders and the View's choosers, hooked to the start's item-add handler as the others are.
+        /// </summary>
+        internal void LoadNewFolders() => DisableClient(itemAdd);
+
         public List<OutlookEmailAccounts> GetAssociatedEmailAddresses()
         {
             int totalStart = Environment.TickCount;

@@ -220,6 +220,21 @@ namespace TalvaFen.Tests.Teleporter
         }
 
         [Fact]
+        public void RefreshInTheFolderChoosersReadsTheFoldersMadeSinceTheStart()
+        {
+            RDOFolder made = host.Mailbox.DefaultStore.GetDefaultFolder(rdoDefaultFolders.olFolderInbox).Folders.Add("Projects");
+            Func<bool> listed = () => TalvaFen.Teleporter.OutlookDataService.Instance.Folders.Any(f => f.FolderName == "Projects");
+            bool before = listed();
+            // The View's Refresh; under Mono the View's own refresh that ends it cannot load the view model.
+            Record.Exception(() => TalvaFen.View.Controller.LiveViewController.Instance.LoadNewFolders());
+            bool after = listed();
+            made.Delete();
+            Record.Exception(() => TalvaFen.View.Controller.LiveViewController.Instance.LoadNewFolders());
+
+            Assert.Equal(new[] { false, true, false }, new[] { before, after, listed() });
+        }
+
+        [Fact]
         public void NickNamesAreTheRecipientsOfSentMail()
         {
             PersonInfoRecord nickname = Assert.Single(host.Outlook.GetNickNames());

@@ -155,6 +155,7 @@ namespace TalvaFen.Teleporter
             TreeNodeInvokerStoreService.LoadAssistant(MethodTokenStoreService.LoadAssistant(), serverFolders);
             this.LoadAssistant(newMailHandler, messageMovedHandler, messageCopiedHandler, messageCreatedHandler, messageDeletedHandler, folderCreatedHandler, folderModifiedHandler, folderCopiedHandler, folderDeletedHandler, folderMovedHandler, storeAddHandler);
             this.LoadAssistant(itemAddHandler);
+            itemAdd = itemAddHandler;
 
             if (serverFolders != null)
             {

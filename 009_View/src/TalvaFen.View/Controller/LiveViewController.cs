@@ -312,9 +312,10 @@ namespace TalvaFen.View.Controller
             Model.NotifyFolderReload();
         }
 
+        /// <summary>The stores' folders are read again from Outlook; the View's folders are then refreshed.</summary>
         public void LoadNewFolders()
         {
-            RefreshFolders();
+            TalvaFen.Teleporter.PartitionSerializerStoreService.Instance.LoadNewFolders();
         }
 
         public void BuildFoldersBar()
