@@ -75,7 +75,7 @@ namespace TalvaFen.View.ViewModel
         private bool isLicenseValid;
         private bool isLoadingContactsWhoUseOutlook;
         private IList<OutlookUser> OriginalContactsUsingOutlook;
-        private IList<OutlookUser> contactsUsingOutlook = new List<OutlookUser>();
+        private IList<OutlookUser> contactsUsingOutlook = new ObservableCollection<OutlookUser>();
         private IList<OutlookUser> chosenContactsUsingOutlook = new List<OutlookUser>();
         private ObservableCollection<FolderClass> sentFolders;
         private bool forceReloadPlugins;
