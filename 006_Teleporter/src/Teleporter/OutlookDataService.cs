@@ -11,7 +11,6 @@ using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Virtuallization.Core;
-using TalvaFen.Teleporter.Virtualization;
 
 namespace TalvaFen.Teleporter
 {
@@ -140,22 +139,22 @@ namespace TalvaFen.Teleporter
             {
                 return new List<OutlookMailRecord>();
             }
-            return outlook.SearchAllMail()
-                .SelectMany(folder => new OutlookItemsVirtualCollection<OutlookMailRecord>(new OutlookItemsVirtualCollectionProvider<OutlookMailRecord>(folder)))
-                .Where(mail => mail != null).Select(mail => Whole(outlook, mail)).Where(keep).OrderByDescending(mail => mail.ReceivedTime).ToList();
+            return outlook.SearchAllMail().SelectMany(folder => folder.Items.Cast<RDOMail>()).Select(Whole)
+                .Where(mail => mail != null && keep(mail)).OrderByDescending(mail => mail.ReceivedTime).ToList();
         }
 
         /// <summary>
-        /// The search folders' light record (sender, subject, dates) with what it leaves out, read from the mail's Outlook item:
-        /// the recipients, the body and its links, and the attachments, each at the position that SaveAttachment counts
-        /// (every attachment counts; one with a content id is inline, and SaveAttachment does not save it).
+        /// The mail's light record (PartitionSerializerStoreService.LoadAssistant: sender, subject, dates) with what it leaves
+        /// out, read from the same item: the recipients, the body and its links, and the attachments, each at the position
+        /// that SaveAttachment counts (every attachment counts; one with a content id is inline, and SaveAttachment does not
+        /// save it). Null where the light record could not be made.
         /// </summary>
-        private static OutlookMailRecord Whole(PartitionSerializerStoreService outlook, OutlookMailRecord mail)
+        private static OutlookMailRecord Whole(RDOMail item)
         {
-            RDOMail item = outlook.LoadAssistant(mail.EntryId, mail.StoreId);
-            if (item == null)
+            OutlookMailRecord mail = PartitionSerializerStoreService.LoadAssistant(item);
+            if (mail == null)
             {
-                return mail;
+                return null;
             }
             List<RDORecipient> recipients = item.Recipients.Cast<RDORecipient>().ToList();
             Func<int, List<KeyValuePair<string, string>>> ofType = type => recipients.Where(r => r.Type == type)
@@ -197,8 +196,8 @@ namespace TalvaFen.Teleporter
         {
             List<OutlookMailRecord> found = Mails(mail => Involves(mail, email));
             mails = found.Count;
-            attachments = found.Sum(mail => mail.Attachments?.Count ?? 0);
-            links = found.Sum(mail => mail.Links?.Count ?? 0);
+            attachments = found.Sum(mail => mail.Attachments.Count);
+            links = found.Sum(mail => mail.Links.Count);
         }
 
         internal void GetMails(string email, ref List<OutlookMailRecord> mails)
