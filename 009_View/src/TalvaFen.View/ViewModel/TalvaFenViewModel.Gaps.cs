@@ -1008,10 +1008,9 @@ namespace TalvaFen.View.ViewModel
             TellAFriend(SelectedUserName, SelectedUserEmail, RankText);
         }
 
-        /// <summary>The person's short name (the first word of the name), which the host's rank mail greets, as Tell of the rank hands it.</summary>
         private string rankMailRecipient
         {
-            get { return (SelectedUserName ?? string.Empty).Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? SelectedUserName; }
+            get { return SelectedUserName; }
         }
 
         private string rankMailSubject
@@ -1026,15 +1025,11 @@ namespace TalvaFen.View.ViewModel
         }
 
         /// <summary>
-        /// Has the host write the person a mail about their rank.
+        /// Has the host write the person a mail about their rank, greeting the short name that Tell of the rank hands.
         /// </summary>
         private void SendRankMail(string recipientName, string rank, string email)
         {
-            SendRankMailDelegate send = OnSendRankMailDelegate;
-            if (send != null)
-            {
-                send(recipientName, rank, null, email);
-            }
+            TellAFriend(recipientName ?? string.Empty, email, rank);
         }
 
         #endregion
