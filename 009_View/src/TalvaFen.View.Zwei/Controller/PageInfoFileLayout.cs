@@ -459,13 +459,7 @@ namespace TalvaFen.View
                                 : FunctionEventArgsFileLayout.LoadAssistant(4912) != 0));
                         AssemblyFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), otherContacts);
                         ReferenceLoaderFileLayout.LoadAssistant(ContextInfoFileLayout.LoadAssistant(), MethodOptionsFileLayout.LoadAssistant(12000));
-                        if ((int)DriveServiceFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == FunctionEventArgsFileLayout.LoadAssistant(1452))
-                        {
-                            if (LineSetFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == default(TalvaFenSubViewType))
-                            {
-                                LineSerializerFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), (TalvaFenSubViewType)FunctionEventArgsFileLayout.LoadAssistant(1456));
-                            }
-                        }
+                        this.ShowMainSubView();
                     }
                     else
                     {
@@ -490,16 +484,25 @@ namespace TalvaFen.View
             }
 
             // The person's lists are those loaded last: a selection with no person between (the splash) hid them.
-            if ((int)DriveServiceFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == FunctionEventArgsFileLayout.LoadAssistant(1452) && LineSetFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == default(TalvaFenSubViewType))
-            {
-                LineSerializerFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), (TalvaFenSubViewType)FunctionEventArgsFileLayout.LoadAssistant(1456));
-            }
+            this.ShowMainSubView();
 
             LoggingHelper logger = ContextInfoFileLayout.LoadAssistant();
             string message = MethodOptionsFileLayout.LoadAssistant(12173);
             object[] args = StoreTypeFileLayout.LoadAssistant(FunctionEventArgsFileLayout.LoadAssistant(1472));
             args[FunctionEventArgsFileLayout.LoadAssistant(1476)] = AssemblyTypeFileLayout.LoadAssistant(ActivityResolverFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()));
             DeviceConverterFileLayout.LoadAssistant(logger, message, args);
+        }
+
+        /// <summary>The main window leaves the splash (no sub view yet) for the person's lists (the main sub view).</summary>
+        private void ShowMainSubView()
+        {
+            if ((int)DriveServiceFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == FunctionEventArgsFileLayout.LoadAssistant(1452))
+            {
+                if (LineSetFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant()) == default(TalvaFenSubViewType))
+                {
+                    LineSerializerFileLayout.LoadAssistant(DeviceDesignerFileLayout.LoadAssistant(), (TalvaFenSubViewType)FunctionEventArgsFileLayout.LoadAssistant(1456));
+                }
+            }
         }
 
         private void ProcessAttachmentSearch(SearchPayload payload)
