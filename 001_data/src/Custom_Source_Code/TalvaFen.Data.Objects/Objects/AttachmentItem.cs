@@ -72,6 +72,7 @@ namespace TalvaFen.Data.Objects.Objects
 			this.ccAddresses = _omr.CcAddresses;
 			this.bccAddresses = _omr.BccAddresses;
 			this.from = new KeyValuePair<string, string>( _omr.FromEmail, _omr.FromName );
+			this.fromName = _omr.FromName;
 
 			this.FileSize = attachmentFileSize;
 
@@ -253,12 +254,13 @@ namespace TalvaFen.Data.Objects.Objects
 							                                       	(IconSize)XmlFileFactory.AddView(1384),
 							                                       	out this.iconToolTip );
 						
-						// Has the tool tip not been extracted?
-						if( string.IsNullOrEmpty( this.iconToolTip ) )
+					}
+
+					// Has the tool tip not been extracted?
+					if( string.IsNullOrEmpty( this.iconToolTip ) )
 							
 							// Fall back on a default tool tip
-							 this.iconToolTip = OutlineOptions.AddView(4155);
-					}
+						 this.iconToolTip = OutlineOptions.AddView(4155);
 				}
 
 				return this.iconToolTip;
