@@ -142,7 +142,7 @@ namespace TalvaFen.Data.Objects.Objects
             }
             pr.State = StateOrProvince.IsNullOrWhiteSpace() ? string.Empty : StateOrProvince;
             pr.Department = Department.IsNullOrWhiteSpace() ? string.Empty : Department;
-            pr.CompanyName = string.Empty;
+            pr.CompanyName = CompanyName.IsNullOrWhiteSpace() ? string.Empty : CompanyName;
             pr.BusinessPhone = BusinessTelephoneNumber.IsNullOrWhiteSpace() ? string.Empty : BusinessTelephoneNumber;
             pr.MobilePhone = MobileTelephoneNumber.IsNullOrWhiteSpace() ? string.Empty : MobileTelephoneNumber;
             pr.City = City.IsNullOrWhiteSpace() ? string.Empty : City;
@@ -160,7 +160,7 @@ namespace TalvaFen.Data.Objects.Objects
 
             if (!LastName.IsNullOrWhiteSpace())
             {
-                if (name.Length > 1)
+                if (name.Length > 0)
                 {
                     name = name + TalvaFenStringResources.Instance.Get(1052);
                 }
