@@ -425,9 +425,10 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 if (personInfoRecord != null)
                 {
-                    string loc = (Utils.GetCity(personInfoRecord) ?? string.Empty).Trim()
-                            + (Utils.GetState(personInfoRecord) ?? string.Empty).Trim()
-                            + (Utils.GetZip(personInfoRecord) ?? string.Empty).Trim();
+                    string loc = String.Join(", ", new[] {
+                              (Utils.GetCity(personInfoRecord) ?? string.Empty).Trim(),
+                              (Utils.GetState(personInfoRecord) ?? string.Empty).Trim(),
+                              (Utils.GetZip(personInfoRecord) ?? string.Empty).Trim() }.Where(s => s.Length > 0));
 
                     if (!String.IsNullOrEmpty(loc))
                     {
@@ -780,7 +781,7 @@ namespace TalvaFen.Data.Objects.Objects
                 outlookContact.DisplayName = this.Name;
                 outlookContact.Email = this.Email;
                 outlookContact.JobTitle = this.Designation;
-                outlookContact.CompanyName = this.Domain;
+                outlookContact.CompanyName = this.Company;
                 outlookContact.Zip = this.Zip;
                 outlookContact.WebSite = this.Website;
                 outlookContact.BusinessTelephoneNumber = this.Phone;
