@@ -215,7 +215,7 @@ namespace TalvaFen.Data.Objects.Objects
                 foreach (FolderClass fc in foldersList)
                 {
                     sbuiler.AppendFormat("{0} ({1}) | EntryID = {2} | StoreID = {3} | Folder Kind = {4} | Store Kind = {5} | Is IMap Folder = {6}",
-                        fc.FolderIndex, fc.FolderType, fc.IsSelected, fc.FolderName, fc.Count, fc.EntryId, fc.StoreId);
+                        fc.FolderName, fc.Count, fc.EntryId, fc.StoreId, fc.FolderType, fc.StoreKind, fc.IMapFolder);
                     sbuiler.AppendLine();
                 }
             }
