@@ -73,7 +73,7 @@ namespace TalvaFen.Data.Objects.Objects
         /// <returns>True if name has been saved, false otherwise</returns>
         public bool Upsert(String name, string email, int count, ContactNameType type)
         {
-            return UpsertForIndex(name, email, count, type, false);
+            return UpsertForIndex(name, email, count, type, true);
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace TalvaFen.Data.Objects.Objects
         /// <returns>True, if name has been saved; false - otherwise</returns>
         public bool LoadNameFromIndex(String name, string email, int count, ContactNameType type)
         {
-            return UpsertForIndex(name, email, count, type, true);
+            return UpsertForIndex(name, email, count, type, false);
         }
 
         /// <summary>
@@ -255,6 +255,7 @@ namespace TalvaFen.Data.Objects.Objects
             catch (LockTimeoutException)
             {
                 TalvaFen.Logging.LoggingHelper.Instance.Error(ErrorResource.lockTimeout);
+                return false;
             }
 
             return true;
