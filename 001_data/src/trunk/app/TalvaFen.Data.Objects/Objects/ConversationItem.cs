@@ -478,24 +478,28 @@ namespace TalvaFen.Data.Objects.Objects
             {
                 case "MessageKind":
                     this.messageKind = omr.MessageKind;
+                    this.NotifyPropertyChanged("IncomingMail"); this.NotifyPropertyChanged("ReferencedMail");
                     break;
                 case "Subject":
+                    this.actualSubject = null;
                     if (!String.IsNullOrEmpty(this.keyword))
                     {
-                        this.subject = Functions.Highlight(omr.Subject, this.keyword); this.NotifyPropertyChanged("Subject");
-                        this.NotifyPropertyChanged("ActualSubject");
+                        this.subject = Functions.Highlight(omr.Subject, this.keyword);
                     }
+                    this.NotifyPropertyChanged("Subject");
+                    this.NotifyPropertyChanged("ActualSubject");
                     break;
                 case "Body":
                     if (!String.IsNullOrEmpty(omr.Body))
                     {
-                        this.body = Functions.Highlight(omr.Body, this.keyword); this.NotifyPropertyChanged("Body"); this.NotifyPropertyChanged("TrimmedBody");
+                        this.body = null; this.trimmedBody = null; this.NotifyPropertyChanged("Body"); this.NotifyPropertyChanged("TrimmedBody");
                     }
                     break;
                 case "To":
                     if (!omr.ToAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
                         this.toEmail = omr.ToAddresses.Select(pair => pair.Key).ToList<String>();
+                        this.toEmailLineFeeded = null;
                         this.NotifyPropertyChanged("ToEmail"); this.NotifyPropertyChanged("ToEmailLineFeeded");
                     }
                     break;
@@ -503,6 +507,7 @@ namespace TalvaFen.Data.Objects.Objects
                     if (!omr.CcAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
                         this.ccEmail = omr.CcAddresses.Select(pair => pair.Key).ToList<String>();
+                        this.ccEmailLineFeeded = null;
                         this.NotifyPropertyChanged("CCEmail"); this.NotifyPropertyChanged("CCEmailLineFeeded");
                     }
                     break;
@@ -510,6 +515,7 @@ namespace TalvaFen.Data.Objects.Objects
                     if (!omr.BccAddresses.IsNullOrEmpty<KeyValuePair<String, String>>())
                     {
                         this.bccEmail = omr.BccAddresses.Select(pair => pair.Key).ToList<String>();
+                        this.bccEmailLineFeeded = null;
                         this.NotifyPropertyChanged("BCCEmail"); this.NotifyPropertyChanged("BCCEmailLineFeeded");
                     }
                     break;
