@@ -243,6 +243,10 @@ namespace TalvaFen.Data.Objects.Objects
             this.Importance = 0;
             this.Flag = 0;
             this.Date2 = String.Empty;
+            this.ReadStatus = 2;
+            this.FromEMail = null;
+            this.FolderFullName = null;
+            this.CategoryName = null;
         }
 
         #endregion
