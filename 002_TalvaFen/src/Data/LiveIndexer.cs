@@ -214,6 +214,11 @@ namespace TalvaFen.Data
             catch (Exception ex)
             {
                 result = ManagedDB.Current.GetErrorCode(ex.GetBaseException());
+                if (connection != null)
+                {
+                    try { ManagedDB.Current.Close(connection); }
+                    catch (Exception) { }
+                }
             }
             return result;
         }
@@ -224,6 +229,7 @@ namespace TalvaFen.Data
             {
                 ManagedDB.Current.Close(_mainDB);
                 ManagedDB.Current.Close(_commonDB);
+                ManagedDB.Current.Close(_mailFrequencyDB);
             }
             catch (Exception ex)
             {
