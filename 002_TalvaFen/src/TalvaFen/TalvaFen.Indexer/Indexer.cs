@@ -44,7 +44,7 @@ namespace TalvaFen.Data
                 string cachedImagePath = string.Empty;
                 if (!String.IsNullOrWhiteSpace(imagePath))
                 {
-                    cachedImagePath = "null";
+                    cachedImagePath = GenerateCachedImagePath(imagePath, pictureType);
                 }
 
                 var culture = CultureInfo.CurrentCulture;
@@ -124,7 +124,7 @@ namespace TalvaFen.Data
             {
                 Logger.LogError(DatabaseCommand, "FlushContacts", ex);
             }
-            return true;
+            return false;
         }
 
         public int LoadNames(PossibleContactNames possibleContactNames)
