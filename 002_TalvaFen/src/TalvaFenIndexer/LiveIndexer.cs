@@ -355,7 +355,7 @@ namespace TalvaFen.Data
 
             String query;
             String account = email.ToLower(CultureInfo.InvariantCulture);
-            query = String.Format(CultureInfo.InvariantCulture, "select count(*) from TwitterAccounts where Email='{0}'", email.Replace("'", "''"));
+            query = String.Format(CultureInfo.InvariantCulture, "select count(*) from TwitterAccounts where Email='{0}'", account.Replace("'", "''"));
             Int64 count = CountRows(query, _commonDB);
 
             try
