@@ -17,7 +17,7 @@ namespace TalvaFen.PluginCore.Converters
 				    long current = (long)values[0];
 
 				    total = (long)values[1];
-				    percentage = current * 100L / total;
+				    percentage = total == 0L ? 0L : current * 100L / total;
 			    }
             }
 
