@@ -108,6 +108,8 @@ namespace TalvaFen.PluginCore.Transport.OAuth
                                 this.callback(true, this.customPayload, errorParams);
                             }
 
+                            this.DialogResult = true;
+                            this.Close();
                             return;
                         }
                     }
