@@ -279,7 +279,8 @@ namespace SocialView {
                     }
                 }
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                TalvaFen.Plugins.SocialView.XmlFileFactoryAddinManager.AddView(TalvaFen.Plugins.SocialView.ContextInvokerAddinManager.AddView(), TalvaFen.Plugins.SocialView.ConnectionOptionsAddinManager.AddView(4134), ex);
             }
         }
         
