@@ -165,7 +165,7 @@ namespace SocialView
                                 return 1;
                             return -1;
                         });
-                        if (allPictues.Count > 1)
+                        if (allPictues.Count > 0)
                         {
                             //save images to local disk
                             Queue<KeyValuePair<SocialProvider, string>> pictures = new Queue<KeyValuePair<SocialProvider, string>>();
@@ -751,7 +751,7 @@ namespace SocialView
             postParameters.Add(new Transport.QueryParameter(Settings.APIFEATURE, Utility.BuildCollaborationView(Utility.GetPluginInstance<PluginContext>().SocialViewModel), Transport.MultiPartPostElementType.Text));
 
             string fullUrl = Utility.GetServerURL(Utility.GetTalvaFenSettings().TalvaFenServerUrl, Settings.APISOCIALPICTURE);
-            TalvaFenPluginService.TransportTalvaFenServer(Utility.ServerAddress, ApplicationOperations.SocialPicture.ToString(), Transport.Method.POST, customerId, postParameters, fullUrl, customerId, HttpDataCallback, null, null);
+            TalvaFenPluginService.TransportTalvaFenServer(Utility.ServerAddress, ApplicationOperations.SocialPicture.ToString(), Transport.Method.POST, email, postParameters, fullUrl, email, HttpDataCallback, null, null);
         }
 
         private void ProcessToken(string a)
