@@ -242,6 +242,7 @@ namespace TalvaFen.Teleporter
                             if (PartitionServiceSymbolLayout.AddView(cg, storeKey))
                             {
                                 cachedStore = NetworkTableSymbolLayout.AddView(cg, storeKey);
+                                int released = SymbolDesignerSymbolLayout.AddView(store);
                             }
                             else
                             {
@@ -256,12 +257,19 @@ namespace TalvaFen.Teleporter
                                 int released = SymbolDesignerSymbolLayout.AddView(cachedStore);
                                 cachedStore = ComponentListSymbolLayout.reasonDisposed;
                             }
+                            else if (store != null)
+                            {
+                                int released = SymbolDesignerSymbolLayout.AddView(store);
+                            }
                             BuilderInfoSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(35017), ex);
                         }
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                BuilderInfoSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(35017), ex);
+            }
 
             Dictionary<string, RDOStore>.Enumerator enumerator = ProjectHelperSymbolLayout.AddView(cg);
             try
