@@ -81,14 +81,17 @@ namespace TalvaFen.Teleporter
 
         private void Enqueue(WorkType work)
             {
-                if (EditorTokenSymbolLayout.AddView(workQueue) > IconSettingsSymbolLayout.AddView(2556))
+                lock (syncRoot)
                     {
-                        if (GroupEventArgsSymbolLayout.AddView(workQueue) == work)
+                        if (EditorTokenSymbolLayout.AddView(workQueue) > IconSettingsSymbolLayout.AddView(2556))
                             {
-                                return;
+                                if (GroupEventArgsSymbolLayout.AddView(workQueue) == work)
+                                    {
+                                        return;
+                                    }
                             }
+                        ClientManagerSymbolLayout.AddView(workQueue, work);
                     }
-                ClientManagerSymbolLayout.AddView(workQueue, work);
             }
 
         internal void Stop()
@@ -177,14 +180,26 @@ namespace TalvaFen.Teleporter
                 CancellationToken token = DiskScopeSymbolLayout.AddView(cancellationSource);
                 while (!LineQueueSymbolLayout.AddView(ref token))
                     {
-                        if (EditorTokenSymbolLayout.AddView(workQueue) > IconSettingsSymbolLayout.AddView(2600))
+                        WorkType work = WorkType.None;
+                        bool hasWork = false;
+                        lock (syncRoot)
                             {
-                                WorkType work = GroupEventArgsSymbolLayout.AddView(workQueue);
+                                if (EditorTokenSymbolLayout.AddView(workQueue) > IconSettingsSymbolLayout.AddView(2600))
+                                    {
+                                        work = GroupEventArgsSymbolLayout.AddView(workQueue);
+                                        hasWork = true;
+                                    }
+                            }
+                        if (hasWork)
+                            {
                                 if (work == WorkType.Convert)
                                     {
                                         GroupSettingsSymbolLayout.AddView(MemorySymbolLayout.AddView());
                                     }
-                                DialogFactorySymbolLayout.AddView(workQueue);
+                                lock (syncRoot)
+                                    {
+                                        DialogFactorySymbolLayout.AddView(workQueue);
+                                    }
                             }
                         token = DiskScopeSymbolLayout.AddView(cancellationSource);
                         if (!LineQueueSymbolLayout.AddView(ref token))
