@@ -255,6 +255,8 @@ namespace TalvaFen.Teleporter {
 								DialogCollectionStoreService.LoadAssistant(logger, format, args);
 								this.LoadAssistant(item, oc);
 								DialogConverterStoreService.LoadAssistant(item, (object)(ServerLayoutStoreService.LoadAssistant(6372) != 0));
+								AddinTokenStoreService.LoadAssistant(items);
+								AddinTokenStoreService.LoadAssistant(folder);
 								return ServerLayoutStoreService.LoadAssistant(6376) != 0;
 							}
 						}
@@ -266,6 +268,7 @@ namespace TalvaFen.Teleporter {
 							}
 						}
 					}
+					AddinTokenStoreService.LoadAssistant(items);
 					AddinTokenStoreService.LoadAssistant(folder);
 					LoggingHelper createLogger = TreeNodeSiteStoreService.LoadAssistant();
 					string createFormat = ProcessEventArgsStoreService.LoadAssistant(42876);
@@ -347,6 +350,10 @@ namespace TalvaFen.Teleporter {
 			}
 			if(TextFileTypeStoreService.LoadAssistant(notes)){
 				notes = String.Empty;
+			}
+			if(!XmlFileLoaderStoreService.LoadAssistant(existingText)){
+				ResourceStreamStoreService.LoadAssistant(builder, existingText);
+				ConnectionEventArgsStoreService.LoadAssistant(builder);
 			}
 			if(!XmlFileLoaderStoreService.LoadAssistant(notes)){
 				ResourceStreamStoreService.LoadAssistant(builder, notes);
