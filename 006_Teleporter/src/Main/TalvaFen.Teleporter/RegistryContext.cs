@@ -81,9 +81,10 @@ namespace TalvaFen.Teleporter
 
         internal void GetMailFolderInfo(string entryId, out string displayText, out string detailText)
         {
+            RDOMail mail = null;
             try
             {
-                RDOMail mail = this.AddView(entryId, (object)string.Empty, Type.Missing);
+                mail = this.AddView(entryId, (object)string.Empty, Type.Missing);
                 if (mail != null)
                 {
                     if (PathProviderSymbolLayout.reasonDisposed == null)
@@ -97,7 +98,6 @@ namespace TalvaFen.Teleporter
                         SymbolDesignerSymbolLayout.AddView(parentFolder);
                         bool folderFlag = ContextContextSymbolLayout.AddView(this.AddView, folderKey);
                         this.AddView(mail, out detailText, out displayText, folderFlag);
-                        SymbolDesignerSymbolLayout.AddView(mail);
                         return;
                     }
                 }
@@ -105,6 +105,13 @@ namespace TalvaFen.Teleporter
             catch (Exception ex)
             {
                 BuilderInfoSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(41425), ex);
+            }
+            finally
+            {
+                if (mail != null)
+                {
+                    SymbolDesignerSymbolLayout.AddView(mail);
+                }
             }
             displayText = detailText = string.Empty;
         }
@@ -322,9 +329,10 @@ namespace TalvaFen.Teleporter
 
         public bool SaveMail(string StoreId, string EntryId, string path)
         {
+            RDOMail mail = null;
             try
             {
-                RDOMail mail = this.AddView(EntryId, StoreId);
+                mail = this.AddView(EntryId, StoreId);
                 if (mail != null)
                 {
                     rdoSaveAsType saveType = (rdoSaveAsType) IconSettingsSymbolLayout.AddView(6144);
@@ -335,13 +343,19 @@ namespace TalvaFen.Teleporter
                     args[IconSettingsSymbolLayout.AddView(6152)] = EntryId;
                     args[IconSettingsSymbolLayout.AddView(6156)] = path;
                     EditorSerializerSymbolLayout.AddView(logger, format, args);
-                    SymbolDesignerSymbolLayout.AddView(mail);
                     return IconSettingsSymbolLayout.AddView(6160) != 0;
                 }
             }
             catch (Exception ex)
             {
                 BuilderInfoSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), FileSerializerSymbolLayout.AddView(OptionsSetSymbolLayout.AddView(41957), EntryId, path), ex);
+            }
+            finally
+            {
+                if (mail != null)
+                {
+                    SymbolDesignerSymbolLayout.AddView(mail);
+                }
             }
             return IconSettingsSymbolLayout.AddView(6164) != 0;
         }
