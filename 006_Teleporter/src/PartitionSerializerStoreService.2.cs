@@ -532,6 +532,7 @@ namespace TalvaFen.Teleporter
 
                                 // Получаем хранилище
                                 openedStore = ActionConverterStoreService.LoadAssistant(cg, storeKey);
+                                AddinTokenStoreService.LoadAssistant(store);
 
                                 #endregion
                             }
@@ -557,6 +558,10 @@ namespace TalvaFen.Teleporter
 
                                 openedStore = OptionsStoreService.rootValues;
                             }
+                            else if (store != null)
+                            {
+                                AddinTokenStoreService.LoadAssistant(store);
+                            }
 
                             FormManagerStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(35017), alz);
 
@@ -567,7 +572,10 @@ namespace TalvaFen.Teleporter
                     }
                 }
             }
-            catch {}
+            catch (Exception ese)
+            {
+                FormManagerStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(35017), ese);
+            }
 
             #endregion
 
