@@ -349,6 +349,8 @@ namespace TalvaFen.Teleporter {
                     }
 
                     contacts.Add(contactItem);
+                    AddinTokenStoreService.LoadAssistant(entry);
+                    continue;
                   }
 
                   AddinTokenStoreService.LoadAssistant(contactItem);
