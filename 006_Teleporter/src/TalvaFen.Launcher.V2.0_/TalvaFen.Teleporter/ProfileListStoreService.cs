@@ -90,7 +90,7 @@ namespace TalvaFen.Teleporter
 
         internal void LoadAssistant(RDOLib.IRDOItemsEvents_ItemAddEventHandler itemAddHandler, RDOLib.IRDOStoreEvents_OnNewMailEventHandler newMailHandler, RDOLib.IRDOStoreEvents_OnMessageMoved3EventHandler messageMovedHandler, RDOLib.IRDOStoreEvents_OnMessageCopiedEventHandler messageCopiedHandler, RDOLib.IRDOStoreEvents_OnMessageCreatedExEventHandler messageCreatedHandler, RDOLib.IRDOStoreEvents_OnMessageDeletedExEventHandler messageDeletedHandler, RDOLib.IRDOStoreEvents_OnFolderCreatedEventHandler folderCreatedHandler, RDOLib.IRDOStoreEvents_OnFolderModifiedEventHandler folderModifiedHandler, RDOLib.IRDOStoreEvents_OnFolderCopiedEventHandler folderCopiedHandler, RDOLib.IRDOStoreEvents_OnFolderDeletedEventHandler folderDeletedHandler, RDOLib.IRDOStoreEvents_OnFolderMoved3EventHandler folderMovedHandler, RDOLib.IRDOStoresEvents_StoreAddEventHandler storeAddHandler)
         {
-            RegistryFactoryStoreService.LoadAssistant();
+            int totalStart = RegistryFactoryStoreService.LoadAssistant();
 
             int stepStart = RegistryFactoryStoreService.LoadAssistant();
 
@@ -191,9 +191,9 @@ namespace TalvaFen.Teleporter
             string foldersInfo = GroupConverterStoreService.LoadAssistant(serverFolders);
             RegistryTypeStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), foldersInfo);
 
-            RegistryFactoryStoreService.LoadAssistant();
+            int totalEnd = RegistryFactoryStoreService.LoadAssistant();
 
-            ComponentServiceStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), stepStart, stepEnd, ProcessEventArgsStoreService.LoadAssistant(31436), BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(4456)));
+            ComponentServiceStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), totalStart, totalEnd, ProcessEventArgsStoreService.LoadAssistant(31436), BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(4456)));
         }
 
         private void LoadAssistant(ObservableCollection<StoreClass> stores)
