@@ -119,7 +119,8 @@ namespace TalvaFen.Teleporter {
                 }
                 return true;
             }
-            catch (System.Exception) {
+            catch (System.Exception ex) {
+                TalvaFen.Teleporter.PackageContextStoreService.LoadAssistant(TalvaFen.Teleporter.TreeNodeSiteStoreService.LoadAssistant(), "Folder definition failed: " + ex.Message);
                 return false;
             }
         }
