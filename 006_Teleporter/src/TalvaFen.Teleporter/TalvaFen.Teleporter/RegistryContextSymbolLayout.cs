@@ -17,15 +17,16 @@ namespace TalvaFen.Teleporter {
                 GenericCallback callback;
                 object lockObject = eh.reasonDisposed.logInstance;
                 bool lockTaken = IconSettingsSymbolLayout.AddView(6924) != 0;
+                Dictionary<string, RDOSearchFolder> folders = null;
                 try {
                     SolutionDictionarySymbolLayout.AddView(lockObject, ref lockTaken);
-                    Dictionary<string, RDOSearchFolder> folders = AddinEditorSymbolLayout.AddView(eh.reasonDisposed.cl);
+                    folders = AddinEditorSymbolLayout.AddView(eh.reasonDisposed.cl);
                 }
                 finally {
                     if (lockTaken)
                         PluginTableSymbolLayout.AddView(lockObject);
                 }
-                Dictionary<string, RDOSearchFolder>.Enumerator enumerator = OptionsLayoutSymbolLayout.AddView(eh.reasonDisposed.cl);
+                Dictionary<string, RDOSearchFolder>.Enumerator enumerator = OptionsLayoutSymbolLayout.AddView(folders);
                 try {
                     while (MethodInfoSymbolLayout.AddView(ref enumerator)) {
                         KeyValuePair<string, RDOSearchFolder> keyValuePair = DatabaseResolverSymbolLayout.AddView(ref enumerator);
