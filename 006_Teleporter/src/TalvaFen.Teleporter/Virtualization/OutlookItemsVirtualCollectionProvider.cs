@@ -71,7 +71,7 @@ namespace TalvaFen.Teleporter.Virtualization
                     catch (Exception exception)
                     {
                         LoggingHelper.Instance.Error("Fetch failed", exception);
-                        break;
+                        continue;
                     }
                 }
             }
