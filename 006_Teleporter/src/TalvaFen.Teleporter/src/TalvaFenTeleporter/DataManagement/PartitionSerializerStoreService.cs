@@ -148,6 +148,15 @@ namespace TalvaFen.Teleporter
 								else
 								{
 									string folderPath = PageTreeStoreService.LoadAssistant(ref eb);
+									if (dz != null)
+									{
+										AddinTokenStoreService.LoadAssistant(dz);
+									}
+									if (dy != null)
+									{
+										AddinTokenStoreService.LoadAssistant(dy);
+									}
+									dz = DeploymentResolverStoreService.rootValues;
 									dy = owner.LoadAssistant(folderPath, ea, System.Type.Missing);
 									if (dy == null)
 									{
