@@ -373,6 +373,7 @@ namespace TalvaFen.Teleporter.Components
 				foreach (KeyValuePair<string, string> pair in pendingItems)
 				{
 					KeyValuePair<string, string> current = pair;
+					RDOFolder rDOFolder = null;
 					try
 					{
 						if (m_bExit)
@@ -391,7 +392,7 @@ namespace TalvaFen.Teleporter.Components
 							DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24572), logArgs);
 							continue;
 						}
-						RDOFolder rDOFolder = PartitionSerializerStoreService.Instance.LoadAssistant(text3, Type.Missing);
+						rDOFolder = PartitionSerializerStoreService.Instance.LoadAssistant(text3, Type.Missing);
 						if (rDOFolder != null)
 						{
 							string key = PageAttributeStoreService.LoadAssistant(rDOFolder);
@@ -429,7 +430,6 @@ namespace TalvaFen.Teleporter.Components
 								logArgs[ServerLayoutStoreService.LoadAssistant(3000)] = text3;
 								DeploymentConverterStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24761), logArgs);
 							}
-							AddinTokenStoreService.LoadAssistant(rDOFolder);
 						}
 						else
 						{
@@ -444,6 +444,10 @@ namespace TalvaFen.Teleporter.Components
 					}
 					finally
 					{
+						if (rDOFolder != null)
+						{
+							AddinTokenStoreService.LoadAssistant(rDOFolder);
+						}
 						num2 += ServerLayoutStoreService.LoadAssistant(3012);
 						ClientQueueStoreService.LoadAssistant(IconTreeStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24259), string.Empty, text, string.Empty, num2, MethodLayoutStoreService.LoadAssistant(RegistryOptionsStoreService.LoadAssistant(), startTime, num2));
 					}
@@ -1074,7 +1078,7 @@ namespace TalvaFen.Teleporter.Components
 						{
 							value2 = (double)(personInfoRecord.lastContactedDate - personInfoRecord.firstContactedDate) / (double)span;
 						}
-						if (value2 <= ServerLayoutStoreService.eu(3628))
+						if (value2 <= ServerLayoutStoreService.eu(3628) && span > ServerLayoutStoreService.LoadAssistant(3624))
 						{
 							value2 = ServerLayoutStoreService.eu(3636) / span;
 						}
@@ -1373,6 +1377,10 @@ namespace TalvaFen.Teleporter.Components
 					logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(3888));
 					logArgs[ServerLayoutStoreService.LoadAssistant(3892)] = text3;
 					DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(28753), logArgs);
+					if (recipients != null)
+					{
+						AddinTokenStoreService.LoadAssistant(recipients);
+					}
 					return ServerLayoutStoreService.LoadAssistant(3896) != 0;
 				}
 				for (int i = ServerLayoutStoreService.LoadAssistant(3900); i <= num; i += ServerLayoutStoreService.LoadAssistant(3940))
