@@ -1016,7 +1016,7 @@ namespace TalvaFen.Teleporter
 						string text = fileName;
 						if ((int)PackageHelperSymbolLayout.AddView(ConnectionSiteSymbolLayout.AddView(), SolutionSettingsSymbolLayout.AddView(OptionsSetSymbolLayout.AddView(7815), text), (System.Windows.MessageBoxButton)IconSettingsSymbolLayout.AddView(860)) == IconSettingsSymbolLayout.AddView(864))
 						{
-							StreamSettingsSymbolLayout.AddView(fileName);
+							StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(PartitionSerializerStoreService.Instance, itemId, fileName, attachmentIndex));
 							return;
 						}
 					}
@@ -1075,6 +1075,7 @@ namespace TalvaFen.Teleporter
 
 		internal string GetStartupState()
 		{
+			PathEditorSymbolLayout.AddView(BuilderQueueSymbolLayout.AddView(), new System.ComponentModel.PropertyChangedEventHandler(AddView));
 			ContextTokenSymbolLayout.AddView(BuilderQueueSymbolLayout.AddView(), new System.ComponentModel.PropertyChangedEventHandler(AddView));
 			defaultCursor = MemoryConverterSymbolLayout.AddView(this);
 			string state = null;
