@@ -523,7 +523,7 @@ namespace TalvaFen.Teleporter
                         string str = ServerLoaderStoreService.LoadAssistant(NetworkManagerStoreService.LoadAssistant());
                         if (!XmlFileLoaderStoreService.LoadAssistant(str))
                         {
-                            string path = CommandListStoreService.LoadAssistant(str, attachmentName);
+                            string path = CommandListStoreService.LoadAssistant(str, System.IO.Path.GetFileName(attachmentName));
                             TreeNodeOptionsStoreService.LoadAssistant(attachment, path);
                             int num2 = AddinTokenStoreService.LoadAssistant(attachment);
                             return path;
