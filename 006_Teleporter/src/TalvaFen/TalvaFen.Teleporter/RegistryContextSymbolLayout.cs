@@ -78,6 +78,7 @@ namespace TalvaFen.Teleporter
 
                 try
                 {
+                    lock (this.sessions)
                     if (ActionInfoSymbolLayout.AddView(this.sessions, threadId))
                     {
                         result = AspectLayoutSymbolLayout.AddView(this.sessions, threadId);
@@ -328,6 +329,8 @@ namespace TalvaFen.Teleporter
                                         }
 
                                         DeploymentSerializerSymbolLayout.AddView(result, rdoContactItem);
+                                        SymbolDesignerSymbolLayout.AddView(rdoAddressEntry);
+                                        continue;
                                     }
 
                                     SymbolDesignerSymbolLayout.AddView(rdoContactItem);
