@@ -96,7 +96,7 @@ namespace TalvaFen.Teleporter
 
                 foreach (FolderClass folder in folders)
                 {
-                    if (folder.FolderType == FolderType.Outbox)
+                    if (folder.FolderType == FolderType.SentItems)
                     {
                         sentFolders.Add(folder.FolderPath);
                     }
@@ -257,6 +257,8 @@ namespace TalvaFen.Teleporter
                     object hiddenValue = olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x10F4000B];
 
                     int folderKind = TalvaFen.Data.Objects.Extensions.GetValueOfType<int>(olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x36010003]);
+
+                    Marshal.ReleaseComObject(olChildFolderItems);
 
                     Marshal.ReleaseComObject(olChildFolder);
 
