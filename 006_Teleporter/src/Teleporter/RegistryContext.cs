@@ -67,6 +67,16 @@ namespace TalvaFen.Teleporter
                         RetrievePublicFolderPaths(IconHelperSymbolLayout.AddView(store), IconSettingsSymbolLayout.AddView(6680), ref folderPaths);
                         foreach (string path in folderPaths)
                         {
+                            if (items2 != null)
+                            {
+                                SymbolDesignerSymbolLayout.AddView(items2);
+                                items2 = null;
+                            }
+                            if (fld != null)
+                            {
+                                SymbolDesignerSymbolLayout.AddView(fld);
+                                fld = null;
+                            }
                             fld = OpenFolder(path, storeId, Type.Missing);
 
                             if (fld == null)
@@ -229,13 +239,21 @@ namespace TalvaFen.Teleporter
                                 EditorSerializerSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(42740), updateArgs);
                                 CopyContactProperties(_contact, oc);
                                 FormHelperSymbolLayout.AddView(_contact, (object)(IconSettingsSymbolLayout.AddView(6372) != 0));
+                                SymbolDesignerSymbolLayout.AddView(oRest);
+                                SymbolDesignerSymbolLayout.AddView(oMAPIFolder);
                                 return IconSettingsSymbolLayout.AddView(6376) != 0;
                             }
 
                         }
                         catch (Exception)
                         {
-                            //Just continue
+                            //Just continue, unless the matched contact could not be saved
+                            if (found)
+                            {
+                                SymbolDesignerSymbolLayout.AddView(oRest);
+                                SymbolDesignerSymbolLayout.AddView(oMAPIFolder);
+                                throw;
+                            }
                         }
                         finally
                         {
@@ -247,12 +265,14 @@ namespace TalvaFen.Teleporter
                         }
                     }
                     //Release
+                    SymbolDesignerSymbolLayout.AddView(oRest);
                     int stopprocessing2 = SymbolDesignerSymbolLayout.AddView(oMAPIFolder);
                     object[] createArgs = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(6384));
                     createArgs[IconSettingsSymbolLayout.AddView(6388)] = DiskCollectionSymbolLayout.AddView(oc);
                     EditorSerializerSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(42876), createArgs);
                     if (CreateOutlookContact(oc) != null)
                     {
+                        myResult = true;
                         object[] successArgs = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(6392));
                         successArgs[IconSettingsSymbolLayout.AddView(6396)] = DiskCollectionSymbolLayout.AddView(oc);
                         EditorSerializerSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(43058), successArgs);
