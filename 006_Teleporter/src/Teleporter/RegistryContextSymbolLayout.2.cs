@@ -220,12 +220,14 @@ namespace TalvaFen.Teleporter
             int start;
             start = CommandTableSymbolLayout.AddView();
             values = BitmapStackSymbolLayout.AddView();
+            Interop.TalvaFenHelper.RDOItems items = null;
+            Interop.TalvaFenHelper.MAPITable table = null;
 
             try
             {
                 folderName = ImageQueueSymbolLayout.AddView(folder);
-                Interop.TalvaFenHelper.RDOItems items = FunctionOptionsSymbolLayout.AddView(folder);
-                Interop.TalvaFenHelper.MAPITable table = PartitionDictionarySymbolLayout.AddView();
+                items = FunctionOptionsSymbolLayout.AddView(folder);
+                table = PartitionDictionarySymbolLayout.AddView();
                 WindowHelperSymbolLayout.AddView(table, items);
                 FunctionDictionarySymbolLayout.AddView(DockingPaneSettingsSymbolLayout.AddView(table));
                 Interop.TalvaFenHelper.MAPITable columnsTable = table;
@@ -264,8 +266,6 @@ namespace TalvaFen.Teleporter
                         }
                     }
                 }
-                int releasedTable = SymbolDesignerSymbolLayout.AddView(table);
-                int releasedItems = SymbolDesignerSymbolLayout.AddView(items);
                 return;
             }
             catch (System.Exception ex)
@@ -286,6 +286,14 @@ namespace TalvaFen.Teleporter
                 object[] timingArgs = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(5884));
                 timingArgs[IconSettingsSymbolLayout.AddView(5888)] = folderName;
                 MemoryLayoutSymbolLayout.AddView(timingLogger, timingStart, timingEnd, timingMessage, timingArgs);
+                if ((table != null))
+                {
+                    int releasedTable = SymbolDesignerSymbolLayout.AddView(table);
+                }
+                if ((items != null))
+                {
+                    int releasedItems = SymbolDesignerSymbolLayout.AddView(items);
+                }
             }
         }
         
@@ -544,7 +552,7 @@ namespace TalvaFen.Teleporter
         
         public void Dispose()
         {
-            get_AddView().ExtractOptions();
+            this.ExtractOptions();
             RegistryContextSymbolLayout.co = StoreTokenSymbolLayout.reasonDisposed;
         }
         
