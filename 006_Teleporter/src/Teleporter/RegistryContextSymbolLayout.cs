@@ -217,6 +217,10 @@ namespace TalvaFen.Teleporter
                                             items = FunctionOptionsSymbolLayout.AddView(folder);
                                             int itemCount = ActionQueueSymbolLayout.AddView(items);
                                             total += itemCount;
+                                            SymbolDesignerSymbolLayout.AddView(items);
+                                            items = null;
+                                            SymbolDesignerSymbolLayout.AddView(folder);
+                                            folder = null;
                                         }
                                     }
                                 }
@@ -361,8 +365,8 @@ namespace TalvaFen.Teleporter
             if (contactItems == null || RegistryTypeSymbolLayout.AddView(contactItems) == 0)
             {
                 Interop.TalvaFenHelper.RDOFolder contactsFolder = PluginSerializerSymbolLayout.AddView(DiskManagerSymbolLayout.AddView(NetworkAttributeSymbolLayout.AddView(get_AddView())));
-                contactItem = FormAttributeSymbolLayout.AddView(ControlSymbolLayout.AddView(FunctionOptionsSymbolLayout.AddView(contactsFolder), OptionsSetSymbolLayout.AddView(37794)));
                 Interop.TalvaFenHelper.RDOMail mailItem = ControlSymbolLayout.AddView(FunctionOptionsSymbolLayout.AddView(contactsFolder), OptionsSetSymbolLayout.AddView(37794));
+                contactItem = FormAttributeSymbolLayout.AddView(mailItem);
                 AssistantStackSymbolLayout.AddView(contactItem, WindowSiteSymbolLayout.AddView(contact));
                 AddView(contact, ref contactItem);
                 StubConverterSymbolLayout.AddView(contactItem);
