@@ -261,6 +261,8 @@ namespace TalvaFen.Teleporter
                                     while (XmlFileCollectionStoreService.LoadAssistant(ref idEnumerator))
                                     {
                                         string folderId = PageTreeStoreService.LoadAssistant(ref idEnumerator);
+                                        if (items != null) { AddinTokenStoreService.LoadAssistant(items); items = null; }
+                                        if (folder != null) { AddinTokenStoreService.LoadAssistant(folder); folder = null; }
                                         folder = this.LoadAssistant(folderId, storeId, Type.Missing);
                                         if (folder != null)
                                         {
