@@ -568,7 +568,7 @@ namespace TalvaFen.Teleporter
                     }
                     else if (dock == (DockWhere)ServerLayoutStoreService.LoadAssistant(2196))
                     {
-                        handles.dockLeft = dockRightHandle;
+                        handles.dockRight = dockRightHandle;
                         this.LoadAssistant(handles.dockRight, paneHandle);
                         PathDictionaryStoreService.LoadAssistant(IconTreeStoreService.LoadAssistant(), 
                             (TalvaFenPaneLocation)ServerLayoutStoreService.LoadAssistant(2208));
