@@ -12,7 +12,11 @@ namespace TalvaFen.Tools.Behaviors
         public static void PropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
             Selector selector = (depObj as Selector);
-            if (null != selector) selector.SelectionChanged += new SelectionChangedEventHandler(controlSelectionChanged);
+            if (null != selector)
+            {
+                selector.SelectionChanged -= new SelectionChangedEventHandler(controlSelectionChanged);
+                selector.SelectionChanged += new SelectionChangedEventHandler(controlSelectionChanged);
+            }
         }
         public static ICommand GetCommand(UIElement element)
         {
