@@ -117,7 +117,7 @@ namespace TalvaFen.Logging
                 content = content.Replace("}", "}}");
                 content = content.Replace("\r", "");
 
-                this.DebugFormat("{0}{1}", header, content);
+                this.DebugFormat("{0}" + content, header);
             }
         }
 
