@@ -288,11 +288,11 @@ namespace TalvaFen.Tools.ValidatorViewModel
 
             ViewModel.GetInstance().FetchWebURL(Channels.HTTPS_WWW_GOOGLE_COM_VERSION_A);
 
-            ViewModel.GetInstance().FetchWebURL(Channels.HTTP_WWW_GOOGLE_COM, true);
+            ViewModel.GetInstance().FetchWebURL(Channels.HTTP_WWW_GOOGLE_COM, false, true);
 
-            ViewModel.GetInstance().FetchWebURL(Channels.HTTPS_WWW_GOOGLE_COM_HTTPS_URL, true);
+            ViewModel.GetInstance().FetchWebURL(Channels.HTTPS_WWW_GOOGLE_COM_HTTPS_URL, false, true);
 
-            ViewModel.GetInstance().FetchWebURL(Channels.HTTPS_WWW_GOOGLE_COM_VERSION_A, true);
+            ViewModel.GetInstance().FetchWebURL(Channels.HTTPS_WWW_GOOGLE_COM_VERSION_A, false, true);
 
             LoggingHelper.Instance.Log(Channels.VALIDATOR_TEST_WEB_URLS_COMPLETED);
         }
@@ -340,7 +340,8 @@ namespace TalvaFen.Tools.ValidatorViewModel
                     LoggingHelper.Instance.LogException("URL:TaskFactoryFail", ex);
                 }
 
-                WebResponse response = request.GetResponse();
+                using (WebResponse response = request.GetResponse())
+                {
 
                 LoggingHelper.Instance.Log(Channels.VALIDATOR_NOTIFY_WEB_URL_RESPONSE, ((HttpWebResponse)response).StatusCode);
                 
@@ -358,10 +359,14 @@ namespace TalvaFen.Tools.ValidatorViewModel
                     string content = reader.ReadToEnd();
                     LoggingHelper.Instance.Log(Channels.VALIDATOR_NOTIFY_WEB_URL_CONTENT, content);
                 }
+                }
             }
             catch(Exception ex)
             {
                 LoggingHelper.Instance.LogException(Channels.VALIDATOR_TEST_CONNECTION_ERROR, ex);
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null)
+                    webEx.Response.Close();
             }
         }
 
@@ -502,8 +507,10 @@ namespace TalvaFen.Tools.ValidatorViewModel
                                     }
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                LoggingHelper.Instance.LogException(Channels.VALIDATOR_TOGGLE_PLUGINS_EXCEPTION, ex);
+                                return;
                             }
 
                         int totalUninstalled;
