@@ -62,14 +62,19 @@ namespace TalvaFen.Utilities
                 {
                     lastRun = MenuItemManagerStoreService.LoadAssistant();
                     TimerCallback callback = state.callback;
-                    if (callback != null)
+                    try
                     {
-                        StoreTokenFileLayout.LoadAssistant(callback, RegistryLoaderFileLayout.rootValues);
+                        if (callback != null)
+                        {
+                            StoreTokenFileLayout.LoadAssistant(callback, RegistryLoaderFileLayout.rootValues);
+                        }
                     }
-
-                    if (!state.owner.stopped)
+                    finally
                     {
-                        MenuItemStoreService.LoadAssistant(state.owner.timer);
+                        if (!state.owner.stopped)
+                        {
+                            MenuItemStoreService.LoadAssistant(state.owner.timer);
+                        }
                     }
                 }
             }
