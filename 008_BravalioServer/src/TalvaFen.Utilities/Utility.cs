@@ -685,7 +685,7 @@ namespace TalvaFen.Utilities
                 string filePath = String.Empty;
                 if (assembly == null)
                 {
-                    if (interopAssemblies.Contains(dllToLoad.ToLower(CultureInfo.InvariantCulture)))
+                    if (interopAssemblies.Contains(dllToLoad, StringComparer.OrdinalIgnoreCase))
                     {
                         //we are in one of the interop assemblies, look next to this assembly first
                         filePath = Assembly.GetExecutingAssembly().Location;
@@ -756,7 +756,7 @@ namespace TalvaFen.Utilities
         {
 
             var emailName = String.Concat(name, "@");
-            if (String.Compare(email, emailName, StringComparison.CurrentCultureIgnoreCase) == 0)
+            if (email != null && email.StartsWith(emailName, StringComparison.CurrentCultureIgnoreCase))
             {
                 return true;
             }
@@ -1957,6 +1957,13 @@ namespace TalvaFen.Utilities
                 {
 
                     long length = response.ContentLength;
+                    if (length < 0)
+                    {
+                        MemoryStream copy = new MemoryStream();
+                        responseStream.CopyTo(copy);
+                        copy.Position = 0;
+                        return copy;
+                    }
                     byte[] buffer = new byte[checked((int)length)];
 
                     int nRead = 0;
@@ -2278,11 +2285,12 @@ namespace TalvaFen.Utilities
                 wobj.Add("session_key", sessionKey);
                 wobj.Add("current_user", currentUser);
 
-                var fileStreamOutput = new FileStream(Path.Combine(GetStorageDirectory(null), "_FB_OAUTH"), FileMode.Create, FileAccess.Write);
-
-                Serializer.Serialize<Dictionary<string, string>>(fileStreamOutput, wobj);
-                fileStreamOutput.Flush();
-                fileStreamOutput.Close();
+                using (var fileStreamOutput = new FileStream(Path.Combine(GetStorageDirectory(null), "_FB_OAUTH"), FileMode.Create, FileAccess.Write))
+                {
+                    Serializer.Serialize<Dictionary<string, string>>(fileStreamOutput, wobj);
+                    fileStreamOutput.Flush();
+                    fileStreamOutput.Close();
+                }
             }
             catch (Exception e)
             {
@@ -2303,9 +2311,11 @@ namespace TalvaFen.Utilities
 
             if (File.Exists(filePath))
             {
-                var fileStreamOutput = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                obj = Serializer.Deserialize<Dictionary<string, string>>(fileStreamOutput);
-                fileStreamOutput.Close();
+                using (var fileStreamOutput = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                {
+                    obj = Serializer.Deserialize<Dictionary<string, string>>(fileStreamOutput);
+                    fileStreamOutput.Close();
+                }
 
                 if (obj != null && 0 != obj.Count)
                 {
@@ -2573,7 +2583,7 @@ namespace TalvaFen.Utilities
 
                 if (nWidth <= 0)
                 {
-                    rootKey.DeleteValue("PaneWidth");
+                    rootKey.DeleteValue("PaneWidth", false);
                 }
                 else
                 {
@@ -2870,12 +2880,12 @@ namespace TalvaFen.Utilities
 
             if (width > 0)
             {
-                SetPaneWidthRegistry(0);
+                rootKey.DeleteValue("PaneWidth", false);
                 rootKey.SetValue("Width", width, RegistryValueKind.DWord);
             }
             else
             {
-                rootKey.DeleteValue("Width");
+                rootKey.DeleteValue("Width", false);
             }
             rootKey.Close();
             LoggingHelper.LogMessage("DisplayWidthRatio Set to {0}", width == 0 ? "Default" : width.ToString());
