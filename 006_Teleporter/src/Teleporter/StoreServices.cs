@@ -135,7 +135,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class DomainManagerStoreService
     {
-        internal static int LoadAssistant(IntPtr e, int f, IntPtr g) => TalvaFen.Utilities.Win32Api.SetWindowLong(e, f, g).ToInt32();
+        internal static int LoadAssistant(IntPtr e, int f, IntPtr g) => (int)TalvaFen.Utilities.Win32Api.SetWindowLong(e, f, g).ToInt64();
     }
 
     internal sealed class EmulatorStoreService
