@@ -169,6 +169,7 @@ namespace TalvaFen.View.ViewModel
                                                                         }
                                                                         catch (Exception ex)
                                                                         {
+                                                                            AppContext.Instance.LoggingService.LogDebugInfo("Search text could not be parsed: {0}", ex);
                                                                             textSearch = string.Empty;
                                                                         }
 
@@ -353,7 +354,7 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                return string.Format("index_full_text_search", CurrentAccountType);
+                return string.Format(AppContext.Instance.LocalizationService.GetString("index_full_text_search"), CurrentAccountType);
             }
         }
 
@@ -361,12 +362,12 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                string fulltextsearchTooltip = selectedUser.PersonDisplayName;
-                if (String.IsNullOrEmpty(fulltextsearchTooltip))
+                string fulltextsearchTooltip = selectedUser != null ? selectedUser.PersonDisplayName : null;
+                if (String.IsNullOrEmpty(fulltextsearchTooltip) && selectedEmailRecord != null)
                 {
                     fulltextsearchTooltip = selectedEmailRecord.SenderDisplayName;
                 }
-                return string.Format("search_attachments_for", fulltextsearchTooltip);
+                return string.Format(AppContext.Instance.LocalizationService.GetString("search_attachments_for"), fulltextsearchTooltip);
             }
         }
 
@@ -374,12 +375,12 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                string fulltextsearchTooltip = selectedUser.PersonDisplayName;
-                if (String.IsNullOrEmpty(fulltextsearchTooltip))
+                string fulltextsearchTooltip = selectedUser != null ? selectedUser.PersonDisplayName : null;
+                if (String.IsNullOrEmpty(fulltextsearchTooltip) && selectedEmailRecord != null)
                 {
                     fulltextsearchTooltip = selectedEmailRecord.SenderDisplayName;
                 }
-                return string.Format("search_everything_for", fulltextsearchTooltip);
+                return string.Format(AppContext.Instance.LocalizationService.GetString("search_everything_for"), fulltextsearchTooltip);
             }
         }
 
@@ -387,7 +388,7 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                return string.Format("search_contacts", CurrentAccountType);
+                return string.Format(AppContext.Instance.LocalizationService.GetString("search_contacts"), CurrentAccountType);
             }
         }
 
