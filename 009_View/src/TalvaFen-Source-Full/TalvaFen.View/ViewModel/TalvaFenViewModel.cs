@@ -739,7 +739,11 @@ namespace TalvaFen.View.ViewModel
                 }
                 else
                 {
-                    linkedInWebsite = string.Format("Col: [{0}]. Comp Res: [{1}]. [{2}]", pir.contactColocResult.AggregateOrEmpty(), pir.contactEmployResult.AggregateOrEmpty(), pir.contactPhoneResult.AggregateOrEmpty());
+                    LoggingHelper.LogInfo("{0} - Col: [{1}]. Comp Res: [{2}]. [{3}]", MethodBase.GetCurrentMethod(), pir.contactColocResult.AggregateOrEmpty(), pir.contactEmployResult.AggregateOrEmpty(), pir.contactPhoneResult.AggregateOrEmpty());
+                    if (lir != null)
+                    {
+                        linkedInWebsite = Utilities.IsNullOrEmpty(lir.websites) ? lir.linkedInProfileUrl : lir.websites;
+                    }
                 }
 
                 if (lir != null)
