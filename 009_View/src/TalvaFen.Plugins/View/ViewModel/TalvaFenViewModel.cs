@@ -407,11 +407,12 @@ namespace TalvaFen.View.ViewModel
 			{
 				MenuEventArgsFileLayout.LoadAssistant(DialogDictionaryFileLayout.LoadAssistant());
 				AssistantScopeFileLayout.LoadAssistant(ContextDictionaryFileLayout.LoadAssistant());
+				DomainDesignerFileLayout.LoadAssistant(ServerProviderFileLayout.LoadAssistant(), OutlineTypeFileLayout.LoadAssistant(MethodSettingsFileLayout.LoadAssistant(), MethodOptionsFileLayout.LoadAssistant(42402)), (MessageBoxButton)FunctionEventArgsFileLayout.LoadAssistant(5212));
 			}
-			catch
+			catch (Exception ex)
 			{
+				SelectionContextFileLayout.LoadAssistant(ContextInfoFileLayout.LoadAssistant(), ex.Message, ex);
 			}
-			DomainDesignerFileLayout.LoadAssistant(ServerProviderFileLayout.LoadAssistant(), OutlineTypeFileLayout.LoadAssistant(MethodSettingsFileLayout.LoadAssistant(), MethodOptionsFileLayout.LoadAssistant(42402)), (MessageBoxButton)FunctionEventArgsFileLayout.LoadAssistant(5212));
 		}
 		
 		private void CloseWidget(object x)
