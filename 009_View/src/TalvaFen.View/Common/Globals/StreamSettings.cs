@@ -23,7 +23,7 @@ namespace TalvaFen.View
             NameValueCollection c = new NameValueCollection();
 
             var cooky = cookies.Split(';');
-            for (int i = 0; i < cooky.Length; i += 2)
+            for (int i = 0; i < cooky.Length; i++)
             {
                 var name = cooky[i];
                 var keyValue = name.Split('=');
