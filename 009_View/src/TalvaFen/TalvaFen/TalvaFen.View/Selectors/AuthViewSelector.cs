@@ -130,7 +130,13 @@ namespace TalvaFen.View.Selectors
                 catch (Exception exception)
                 {
                     LoggingHelper.LogError("AuthViewSelector()", exception);
+                    throw new ArgumentException("AuthViewSelector()", exception);
                 }
+            }
+
+            if (item == null)
+            {
+                return base.SelectTemplate(item, container);
             }
 
             throw new ArgumentException("AuthViewSelector()");
