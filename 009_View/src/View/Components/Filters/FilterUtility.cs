@@ -96,7 +96,7 @@ namespace TalvaFen.View.Components.Filters
                 {
                     if (c.To.Count == 0)
                     {
-                        if (c.CC.Count == 0)
+                        if (c.CC.Count != 0)
                         {
                             return c.CC.ContainsAny(emailAddresses);
                         }
@@ -565,7 +565,7 @@ namespace TalvaFen.View.Components.Filters
                             if (!string.IsNullOrWhiteSpace(keyword))
                             {
                                 keyword = keyword.Trim(Functions.QuoteToken);
-                                IEnumerable<string> keywordPatterns = keyword.Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries).Select(delegate(string c) { return c.Trim(); }).Distinct().Select(delegate(string c) { return c.ToLower(); });
+                                IEnumerable<string> keywordPatterns = keyword.Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries).Select(delegate(string c) { return c.Trim(); }).Distinct().Select(delegate(string c) { return Regex.Escape(c.ToLower()); });
 
                                 string completePattern = string.Concat("(", string.Join("|", keywordPatterns), ")");
                                 Regex regex = new Regex(completePattern, RegexOptions.IgnoreCase);
@@ -660,7 +660,7 @@ namespace TalvaFen.View.Components.Filters
                 {
                     if (c.ToAddresses.Count == 0)
                     {
-                        if (c.CC.Count == 0)
+                        if (c.CC.Count != 0)
                         {
                             return c.CC.ContainsAny(emailAddresses);
                         }
@@ -803,7 +803,7 @@ namespace TalvaFen.View.Components.Filters
                 }
                 if (hasReferencedMails)
                 {
-                    if (emailAddress.IsIn(emailAddresses))
+                    if (!emailAddress.IsIn(emailAddresses))
                     {
                         linksReferencingAddress = selectedList.AsParallel().Where(delegate(LinkItem c)
                         {
