@@ -103,9 +103,14 @@ namespace TalvaFen.View
                 {
                     try
                     {
-                        if (pending.TryPop(out update))
+                        bool taken;
+                        lock (pending)
                         {
+                            taken = pending.TryPop(out update);
                             pending.Clear();
+                        }
+                        if (taken)
+                        {
 
                             int offset = (int)update.Kind - AspectLoaderOptionsSite.AddView(1312);
                             if (offset == 0)
@@ -166,11 +171,14 @@ namespace TalvaFen.View
         {
             SearchPayload b = c.Payload;
 
-            // see if we can merge with the task already in front
-            if (TryMerge(c.Kind, b)) return;
+            lock (pending)
+            {
+                // see if we can merge with the task already in front
+                if (TryMerge(c.Kind, b)) return;
 
-            // push item
-            pending.Push(c);
+                // push item
+                pending.Push(c);
+            }
         }
 
         internal void AddView(string key, string name, bool flag)
