@@ -430,7 +430,6 @@ namespace TalvaFen.View.ViewModel
         {
             get
             {
-                this.filterInfo.IsNotAnswered = this.IsFilterModified == true;
                 return this.filterInfo;
             }
         }
