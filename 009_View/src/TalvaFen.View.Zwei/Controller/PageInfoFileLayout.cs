@@ -104,9 +104,14 @@ namespace TalvaFen.View
                 {
                     try
                     {
-                        if (TextFileStackFileLayout.LoadAssistant(this.requests, ref request))
+                        bool taken;
+                        lock (this.requests)
                         {
+                            taken = TextFileStackFileLayout.LoadAssistant(this.requests, ref request);
                             DomainInvokerFileLayout.LoadAssistant(this.requests);
+                        }
+                        if (taken)
+                        {
 
                             SearchKind kind = request.Kind;
                             switch ((int)kind - FunctionEventArgsFileLayout.LoadAssistant(1312))
@@ -204,12 +209,15 @@ namespace TalvaFen.View
         private void Enqueue(SearchRequest request)
         {
             SearchPayload payload = request.Payload;
-            if (this.IsAlreadyQueued(request.Kind, payload))
+            lock (this.requests)
             {
-                return;
-            }
+                if (this.IsAlreadyQueued(request.Kind, payload))
+                {
+                    return;
+                }
 
-            WindowManagerFileLayout.LoadAssistant(this.requests, request);
+                WindowManagerFileLayout.LoadAssistant(this.requests, request);
+            }
         }
 
         internal void QueueFolder(string folder, string name, bool option)
