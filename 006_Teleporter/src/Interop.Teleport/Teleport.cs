@@ -261,6 +261,11 @@ namespace TalvaFen.Teleporter {
 							}
 						}
 						catch (Exception) {
+							if(found){
+								AddinTokenStoreService.LoadAssistant(items);
+								AddinTokenStoreService.LoadAssistant(folder);
+								throw;
+							}
 						}
 						finally {
 							if(item != null){
@@ -276,6 +281,7 @@ namespace TalvaFen.Teleporter {
 					createArgs[ServerLayoutStoreService.LoadAssistant(6388)] = AddinTypeStoreService.LoadAssistant(oc);
 					DialogCollectionStoreService.LoadAssistant(createLogger, createFormat, createArgs);
 					if(this.LoadAssistant(oc) != null){
+						saved = ServerLayoutStoreService.LoadAssistant(6376) != 0;
 						LoggingHelper doneLogger = TreeNodeSiteStoreService.LoadAssistant();
 						string doneFormat = ProcessEventArgsStoreService.LoadAssistant(43058);
 						object[] doneArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(6392));
