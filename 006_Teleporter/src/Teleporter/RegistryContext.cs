@@ -359,6 +359,12 @@ namespace TalvaFen.Teleporter
                 storepic = String.Empty;
             }
 
+            if (!(ProjectStreamSymbolLayout.AddView(selfPic)))
+            {
+                var tmpVarContactSelf = ControlAttributeSymbolLayout.AddView(mycontact1, selfPic);
+                var tmpVarContactSelf2 = DriveScopeSymbolLayout.AddView(mycontact1);
+            }
+
             if (!(ProjectStreamSymbolLayout.AddView(storepic)))
             {
                 var tmpVarContact = ControlAttributeSymbolLayout.AddView(mycontact1, storepic);
