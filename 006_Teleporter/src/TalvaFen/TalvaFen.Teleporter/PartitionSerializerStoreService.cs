@@ -308,9 +308,10 @@ namespace TalvaFen.Teleporter
 
         internal void FreeBookmark(string e, out string m, out string x)
         {
+            TalvaFenHelper.RDOMail item = null;
             try
             {
-                TalvaFenHelper.RDOMail item = this.LoadAssistant(e, (object)string.Empty, Type.Missing);
+                item = this.LoadAssistant(e, (object)string.Empty, Type.Missing);
                 if (item != null)
                 {
                     if (ReferenceDesignerStoreService.rootValues == null)
@@ -325,7 +326,6 @@ namespace TalvaFen.Teleporter
                         int num = AddinTokenStoreService.LoadAssistant(folder);
                         bool isArchiveFolder = ClientDesignerStoreService.LoadAssistant(Instance, str);
                         this.LoadAssistant(item, out x, out m, isArchiveFolder);
-                        int num2 = AddinTokenStoreService.LoadAssistant(item);
                         return;
                     }
                 }
@@ -333,6 +333,13 @@ namespace TalvaFen.Teleporter
             catch (Exception exception)
             {
                 FormManagerStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(41425), exception);
+            }
+            finally
+            {
+                if (item != null)
+                {
+                    int num2 = AddinTokenStoreService.LoadAssistant(item);
+                }
             }
             m = x = string.Empty;
         }
@@ -545,9 +552,10 @@ namespace TalvaFen.Teleporter
 
         public bool SaveMail(string StoreId, string EntryId, string path)
         {
+            TalvaFenHelper.RDOMail item = null;
             try
             {
-                TalvaFenHelper.RDOMail item = this.LoadAssistant(EntryId, StoreId);
+                item = this.LoadAssistant(EntryId, StoreId);
                 if (item != null)
                 {
                     TalvaFenHelper.rdoSaveAsType fMSGUnicode = (TalvaFenHelper.rdoSaveAsType) ServerLayoutStoreService.LoadAssistant(6144);
@@ -558,13 +566,19 @@ namespace TalvaFen.Teleporter
                     args[ServerLayoutStoreService.LoadAssistant(6152)] = EntryId;
                     args[ServerLayoutStoreService.LoadAssistant(6156)] = path;
                     DialogCollectionStoreService.LoadAssistant(context, message, args);
-                    int num = AddinTokenStoreService.LoadAssistant(item);
                     return ServerLayoutStoreService.LoadAssistant(6160) != 0;
                 }
             }
             catch (Exception exception)
             {
                 FormManagerStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ConnectionTokenStoreService.LoadAssistant(ProcessEventArgsStoreService.LoadAssistant(41957), EntryId, path), exception);
+            }
+            finally
+            {
+                if (item != null)
+                {
+                    int num = AddinTokenStoreService.LoadAssistant(item);
+                }
             }
             return ServerLayoutStoreService.LoadAssistant(6164) != 0;
         }
