@@ -306,7 +306,7 @@ namespace TalvaFen.Teleporter
                         string folder = XmlFileServiceSymbolLayout.AddView(PageStreamSymbolLayout.AddView());
                         if (!ProjectStreamSymbolLayout.AddView(folder))
                         {
-                            string filePath = WindowServiceSymbolLayout.AddView(folder, attachmentName);
+                            string filePath = WindowServiceSymbolLayout.AddView(folder, System.IO.Path.GetFileName(attachmentName));
                             DatabaseOptionsSymbolLayout.AddView(attachment, filePath);
                             SymbolDesignerSymbolLayout.AddView(attachment);
                             return filePath;
