@@ -383,10 +383,11 @@ namespace TalvaFen.Teleporter
 				GenericCallback callback;
 				object syncRoot = eh.rootValues.versionEnabled;
 				bool lockTaken = ServerLayoutStoreService.LoadAssistant(6924) != 0;
+				Dictionary<string, RDOSearchFolder> snapshot = null;
 				try
 				{
 					ConfigTypeStoreService.LoadAssistant(syncRoot, ref lockTaken);
-					PaneDesignerStoreService.LoadAssistant(eh.rootValues.cl);
+					snapshot = PaneDesignerStoreService.LoadAssistant(eh.rootValues.cl);
 				}
 				finally
 				{
@@ -395,7 +396,7 @@ namespace TalvaFen.Teleporter
 						NodeStreamStoreService.LoadAssistant(syncRoot);
 					}
 				}
-				Dictionary<string, RDOSearchFolder>.Enumerator searchFolders = AspectInfoStoreService.LoadAssistant(eh.rootValues.cl);
+				Dictionary<string, RDOSearchFolder>.Enumerator searchFolders = AspectInfoStoreService.LoadAssistant(snapshot);
 				try
 				{
 					while (CommandStoreService.LoadAssistant(ref searchFolders))
