@@ -101,6 +101,7 @@ namespace TalvaFen.Teleporter {
 
         try
         {
+          lock (profiles)
           if (profiles.ContainsKey(stamp))
           {
             rdo = profiles[stamp];
