@@ -168,7 +168,7 @@ namespace TalvaFen.Teleporter
                     {
                         FolderClass serverFolder = PartitionInvokerStoreService.LoadAssistant(folderEnumerator);
 
-                        if (GroupDictionaryStoreService.LoadAssistant(serverFolder) == default(FolderType))
+                        if (GroupDictionaryStoreService.LoadAssistant(serverFolder) == (FolderType)ServerLayoutStoreService.LoadAssistant(4848))
                             ResourceResolverStoreService.LoadAssistant(folderIds, BitmapContextStoreService.LoadAssistant(serverFolder));
                     }
                 }
@@ -372,6 +372,7 @@ namespace TalvaFen.Teleporter
                         TalvaFen.Data.Objects.Extensions.GetValueOfType<int>((object)ResourceTypeStoreService.LoadAssistant(folder, (RDOLib.MAPITags)ServerLayoutStoreService.LoadAssistant(4748)));
                         object mailIds = ResourceTypeStoreService.LoadAssistant(folder, (RDOLib.MAPITags)ServerLayoutStoreService.LoadAssistant(4752));
                         int folderType = TalvaFen.Data.Objects.Extensions.GetValueOfType<int>((object)ResourceTypeStoreService.LoadAssistant(folder, (RDOLib.MAPITags)ServerLayoutStoreService.LoadAssistant(4756)));
+                        AddinTokenStoreService.LoadAssistant(folderItems);
                         AddinTokenStoreService.LoadAssistant(folder);
 
                         RDOLib.rdoFolderKind FolderKind = (RDOLib.rdoFolderKind)folderType;
