@@ -42,6 +42,7 @@ namespace TalvaFen.Teleporter
                                     Interop.TalvaFenHelper.IRDOStoresEvents_StoreAddEventHandler StoreAdded)
         {
             int start = Environment.TickCount;
+            int totalStart = start;
 
             this.RefreshFolders();
 
@@ -114,7 +115,7 @@ namespace TalvaFen.Teleporter
             string folderSummary = FolderClass.GetSummary(folders);
             LoggingHelper.Instance.Debug(folderSummary);
 
-            LoggingHelper.Instance.Timing(start, end, Addresses.StringResources.Outlook_GetEvents_Complete);
+            LoggingHelper.Instance.Timing(totalStart, Environment.TickCount, Addresses.StringResources.Outlook_GetEvents_Complete);
         }
 
         private void RemoveEmptyObjects(ObservableCollection<StoreClass> data)
