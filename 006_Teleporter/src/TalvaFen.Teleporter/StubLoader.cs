@@ -139,8 +139,9 @@ namespace TalvaFen.Teleporter
 
                 return ConstantTable.GetInt32(2472) != 0;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AssemblyStreamSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), ex.Message);
                 return ConstantTable.GetInt32(2476) != 0;
             }
         }
