@@ -221,11 +221,13 @@ namespace TalvaFen.Teleporter
             int start = Environment.TickCount;
             string folderName = string.Empty;
             entryIds = new List<string>();
+            RDOItems items = null;
+            MAPITable table = null;
             try
             {
                 folderName = folder.Name;
-                RDOItems items = folder.Items;
-                var table = new MAPITable { Item = items };
+                items = folder.Items;
+                table = new MAPITable { Item = items };
                 int[] columns = new int[ServerLayoutStoreService.LoadAssistant(5828)];
                 columns[ServerLayoutStoreService.LoadAssistant(5832)] = ServerLayoutStoreService.LoadAssistant(5836);
                 columns[ServerLayoutStoreService.LoadAssistant(5840)] = ServerLayoutStoreService.LoadAssistant(5844);
@@ -244,8 +246,6 @@ namespace TalvaFen.Teleporter
                         break;
                     }
                 }
-                AddinTokenStoreService.LoadAssistant(table);
-                AddinTokenStoreService.LoadAssistant(items);
             }
             catch (Exception ex)
             {
@@ -255,6 +255,14 @@ namespace TalvaFen.Teleporter
             finally
             {
                 LoggingHelper.Instance.LogPerformance(start, Environment.TickCount, ProcessEventArgsStoreService.LoadAssistant(39823), new object[] { folderName });
+                if (table != null)
+                {
+                    AddinTokenStoreService.LoadAssistant(table);
+                }
+                if (items != null)
+                {
+                    AddinTokenStoreService.LoadAssistant(items);
+                }
             }
         }
 
