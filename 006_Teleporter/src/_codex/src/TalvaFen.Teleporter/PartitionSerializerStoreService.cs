@@ -418,7 +418,6 @@ namespace TalvaFen.Teleporter
             {
                 RDOFolder oi = ComponentCollectionStoreService.LoadAssistant(IconProviderStoreService.LoadAssistant(VectorTokenStoreService.LoadAssistant(this.Session)));
                 RDOContactItem ci = WindowTokenStoreService.LoadAssistant(NodeTreeStoreService.LoadAssistant(MethodLoaderStoreService.LoadAssistant(oi), ProcessEventArgsStoreService.LoadAssistant(37794)));
-                NodeTreeStoreService.LoadAssistant(MethodLoaderStoreService.LoadAssistant(oi), ProcessEventArgsStoreService.LoadAssistant(37794));
 
                 MethodSiteStoreService.LoadAssistant(ci, RegistryCollectionStoreService.LoadAssistant(e));
 
