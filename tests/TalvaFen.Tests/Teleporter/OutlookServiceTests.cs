@@ -68,8 +68,30 @@ namespace TalvaFen.Tests.Teleporter
             PersonInfoRecord person = host.Outlook.GetPersonDetailsFromOutlook("bob@example.com");
 
             Assert.Equal(new[] { "Bob", "Builder", "Acme", "bob@example.com" }, new[] { contact.FirstName, contact.LastName, contact.CompanyName, contact.Email });
-            Assert.Equal("Bob Builder", person.FullName);
+            Assert.Equal(new[] { "Bob Builder", "Acme" }, new[] { person.FullName, person.CompanyName });
             Assert.Null(host.Outlook.GetOutlookContact("nobody@example.com"));
+        }
+
+        [Fact]
+        public void SavingAPersonToOutlookUpdatesTheirContactAndKeepsItsNotes()
+        {
+            RDOContactItem dora = (RDOContactItem)host.Mailbox.DefaultStore.GetDefaultFolder(rdoDefaultFolders.olFolderContacts).Items.Add("IPM.Contact");
+            dora.FirstName = "Dora";
+            dora.Email1Address = "dora@example.com";
+            dora.Body = "Met at the fair";
+            dora.Save();
+            try
+            {
+                bool saved = host.Outlook.SaveTalvaFenContactToOutlookPAB(new OutlookContact(new PersonInfoRecord { email = "dora@example.com", FullName = "Dora Lee" }));
+
+                Assert.True(saved);
+                Assert.StartsWith("Met at the fair", dora.Body);
+                Assert.Contains("TalvaFen", dora.Body);
+            }
+            finally
+            {
+                dora.Delete();
+            }
         }
 
         [Fact]
