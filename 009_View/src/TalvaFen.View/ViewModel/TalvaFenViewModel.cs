@@ -1,776 +1,504 @@
 using System;
+using System.Collections;
+using System.Collections.ObjectModel;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO.Compression;
 using System.Linq;
-using System.Text;
 using System.Windows;
 using System.Windows.Input;
-
-using TalvaFen.Data;
+using Newtonsoft.Json.Linq;
+using TalvaFen.Logging;
 using TalvaFen.Data.Objects;
-using TalvaFen.Data.Objects.Helpers;
 using TalvaFen.Data.Objects.Behaviours;
 using TalvaFen.Data.Objects.Objects;
+using TalvaFen.Resources.Components;
 using TalvaFen.Utilities;
-using TalvaFen.Logging;
-using TalvaFen.Resources;
+using TalvaFen.View.Components;
+using TalvaFen.View.Structures;
+using TalvaFen.PluginCore;
 using TalvaFen.PluginCore.Structures;
-using TalvaFen.View.Controller;
+using static TalvaFen.PluginCore.Transport.Transport;
+using TalvaFen.Data.Virtuallization.Core;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using TalvaFen.Data.Objects.Collections;
+
+
 
 namespace TalvaFen.View.ViewModel
 {
-    #region ViewModel
-    public sealed partial class TalvaFenViewModel : ViewModelBase, IDisposable
+    /// <summary>
+    /// Implements ViewModelBase for the MainWindow view
+    /// application.
+    /// </summary>
+    public sealed partial class TalvaFenViewModel : ViewModelBase, TransportCallback, IDisposable
     {
-        private void TellAFriend(string name, string email, string rankText)
-        {
-            string mailto;
-            var parts = name.Split(Functions.SpaceToken, StringSplitOptions.RemoveEmptyEntries);
-            if (parts.Count() > 0)
-            {
-                mailto = string.Format(TalvaFenStrings.TELLAFRIENDMAILBODY, parts[0]);
-            }
-            else
-            {
-                mailto = TalvaFenStrings.MAILTOTEXT;
-            }
+        private TalvaFenAuthSubViewType authSubViewType;
+        private string authProgressMessage;
+        private string authErrorMessage;
+        private string authErrorRetryActionText;
+        private string authCompletedMessage;
+        private string authRevokedExpiredMessage;
+        private RegistrationOperations CurrentOperation;
+        private Visibility graphVisibility;
+        private bool isAxisVisible;
+        private TalvaFenViewType viewType;
+        private TalvaFenSubViewType subViewType = TalvaFenSubViewType.None;
+        private bool _isIndexInProgress;
+        private long _selectedUserRank;
+        private string _selectedUserName = string.Empty;
+        private string _selectedUserEmail = string.Empty;
+        private string _selectedUserDesignation = string.Empty;
+        private string _selectedUserCompany = string.Empty;
+        private string _selectedUserLocation = string.Empty;
+        private string _selectedUserPhoneNumber = string.Empty;
+        private string _selectedUserWebsite = string.Empty;
+        private long incomingMailCount;
+        private long outgoingMailCount;
+        private long referencedMailCount;
+        private long conversationsCount;
+        private long attachmentsCount;
+        private long contactsCount;
+        private long extendedContactsCount;
+        private long linksCount;
+        private ObservableCollection<ContactItem> contacts;
+        private ObservableCollection<ContactItem> extendedContacts;
+        private ObservableCollection<ContactItem> originalContactsList = new ObservableCollection<ContactItem>();
+        private IList<OutlookMailRecord> originalConversationsList = new List<OutlookMailRecord>();
+        private IList<AttachmentItem> originalAttachmentList = new List<AttachmentItem>();
+        private IList<LinkItem> originalLinksList = new List<LinkItem>();
+        private VirtualCollection<OutlookMailRecord> originalConversationVirtualCollection;
+        private readonly Stack<KeyValuePair<string, ObservableCollection<ContactItem>>> contactsViewStack =
+            new Stack<KeyValuePair<string, ObservableCollection<ContactItem>>>();
+        private readonly FilterViewModel filterViewModel = new FilterViewModel();
+        private bool isLicenseValid;
+        private bool isLoadingContactsWhoUseOutlook;
+        private IList<OutlookUser> OriginalContactsUsingOutlook;
+        private IList<OutlookUser> contactsUsingOutlook = new ObservableCollection<OutlookUser>();
+        private IList<OutlookUser> chosenContactsUsingOutlook = new List<OutlookUser>();
+        private ObservableCollection<FolderClass> sentFolders;
+        private bool forceReloadPlugins;
+        private IList<OutlookMailRecord> conversationsList = new List<OutlookMailRecord>();
+        private IList<AttachmentItem> attachmentList = new List<AttachmentItem>();
+        private IList<LinkItem> linksList = new List<LinkItem>();
+        private ObservableCollection<ContactItem> contactsList = new ObservableCollection<ContactItem>();
+        private string contactsListHeading;
+        private string inviteSearchKeyword;
+        private double searchBoxWidth;
+        private double searchContextWindowWidth;
 
-            var delegateClass = OnSendRankMailDelegate;
-            if (delegateClass != null)
-                delegateClass(mailto, rankText, null, email);
+        private Dictionary<string, int> talvaFenAvailableWidths = new Dictionary<string, int>
+        {
+            { TalvaFenViewModel.DefaultWidthSelection, 1600 },
+            { "Width 2", 1440 },
+            { "Width 3", 1366 },
+            { "Width 4", 1280 },
+            { "Width 5", 1152 },
+            { "Width 6", 1024 },
+            { "Width 7", 800 },
+            { "Width 8", 640 }
+        };
+
+        private Dictionary<string, AutoCompleteLoadStrategy> talvaFenAvailableAutoCompleteStrategies =
+            new Dictionary<string, AutoCompleteLoadStrategy>
+            {
+                { TalvaFenViewModel.AutoCompleteLoadFirstStrategy, Data.Objects.AutoCompleteLoadStrategy.LoadFirstSuggestion },
+                { TalvaFenViewModel.AutoCompleteLoadAllResultsStrategy, Data.Objects.AutoCompleteLoadStrategy.LoadAllSuggestions },
+                { TalvaFenViewModel.AutoCompleteManualStrategy, Data.Objects.AutoCompleteLoadStrategy.Manual },
+                { TalvaFenViewModel.AutoCompleteDisabledStrategy, Data.Objects.AutoCompleteLoadStrategy.Disabled },
+                { TalvaFenViewModel.AutoCompleteModeEverylettertyped, Data.Objects.AutoCompleteLoadStrategy.OptionPlus },
+                { TalvaFenViewModel.AutoCompleteModeTwolletters, Data.Objects.AutoCompleteLoadStrategy.Option },
+                { TalvaFenViewModel.AutoCompleteModeFourletters, Data.Objects.AutoCompleteLoadStrategy.OptionIIStringPlus },
+                { TalvaFenViewModel.AutoCompleteModeSixletters, Data.Objects.AutoCompleteLoadStrategy.OptionIIString },
+                { TalvaFenViewModel.AutoCompleteModeEightletters, Data.Objects.AutoCompleteLoadStrategy.OptionIIIStringPlus }
+            };
+
+        private string currentTalvaFenAvailableAutoCompleteStrategy;
+        private string talvaFenSelectedWidth;
+        private bool canIndexPublicFolders;
+        private bool isContactsScoped;
+        private AsyncObservableCollection<IndexedItem> folderList;
+        private object locker = new object();
+        private List<License> _socialIntegrationPlugins;
+        private PermissionsV2 v2License;
+        private PermissionsV3 v3License;
+        private string productName = string.Empty;
+        private string licenseText = string.Empty;
+        private int trialDaysAllowed;
+        private int trialDaysElapsed;
+        public string trialText;
+        private Visibility trialProgressVisibility = Visibility.Collapsed;
+        private IList<OutlookMailRecord> originalSearchSubjectListCollection = new List<OutlookMailRecord>();
+        private IList<OutlookMailRecord> originalSearchBodyListCollection = new List<OutlookMailRecord>();
+        private IList<AttachmentItem> originalSearchAttachmentListCollection = new List<AttachmentItem>();
+        private VirtualCollection<OutlookMailRecord> originalSearchSubjectVirtualCollection;
+        private VirtualCollection<OutlookMailRecord> originalSearchBodyVirtualCollection;
+        private ObservableCollection<ContactItem> _searchContactList = new ObservableCollection<ContactItem>();
+        private ObservableCollection<ContactItem> _searchExtendedContactList = new ObservableCollection<ContactItem>();
+        private ObservableCollection<ContactItem> _searchUnknownContactList = new ObservableCollection<ContactItem>();
+        private IList<OutlookMailRecord> _searchConversationsList = new List<OutlookMailRecord>();
+        private IList<OutlookMailRecord> _searchBodyList = new List<OutlookMailRecord>();
+        private IList<AttachmentItem> _searchAttachmentsList = new List<AttachmentItem>();
+        private string tempSearchKeywords;
+        private string searchKeywords;
+        private int _searchIndexTab;
+        private ISuggestionProvider contactSuggestions;
+        private AsyncObservableCollection<License> pluginsList = new AsyncObservableCollection<License>();
+        private bool isLinkedInValid;
+        private bool isFacebookValid;
+        private bool isTwitterValid;
+        private ObservableCollection<SocialTab> socialTabs = new ObservableCollection<SocialTab>();
+        private Visibility statisticsVisibility;
+        private string selectedUserFirstContactedDate;
+        private string selectedUserFirstHeardDate;
+        private string selectedUserLastContactedDate;
+        private string selectedUserLastHeardDate;
+        private Dictionary<string, UIElement> _externalPluginsFullScreenUI = new Dictionary<string, UIElement>();
+        private Dictionary<string, UIElement> _externalPluginsTabUI = new Dictionary<string, UIElement>();
+        private string currentDisplayedPlugin;
+        private bool isProfilePinned;
+        private GridLength socialTabHeight;
+        private GridLength mailTabHeight;
+        private TalvaFenPaneLocation paneLocation;
+        private Visibility messagesIconVisibility = Visibility.Collapsed;
+
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        private TalvaFenViewModel()
+        {
+            LoggingHelper.Logger.LogEntry();
+            TrackIndexing = Properties.Settings.Default.TrackIndexing;
+            IsUILoaded = false;
+
+            LoggingHelper.Logger.Log(LogSeverity.Info, "Pinned state: " + PaneLocation);
+
+            IEnumerable<KeyValuePair<string, int>> availableWidth =
+                talvaFenAvailableWidths.Where(kvp => kvp.Value < TalvaFenWidth);
+            talvaFenSelectedWidth = availableWidth.Select(kvp => kvp.Key).FirstOrDefault();
+            talvaFenSelectedWidth = string.IsNullOrEmpty(talvaFenSelectedWidth)
+                                        ? TalvaFenViewModel.DefaultWidthSelection
+                                        : talvaFenSelectedWidth;
+
+            LoggingHelper.Logger.Log(LogSeverity.Info,
+                                     "Selected TalvaFenWidth: " +
+                                     talvaFenSelectedWidth);
+
+            LoggingHelper.Logger.Log(LogSeverity.Info, "Auto suggest strategy state: " + TalvaFenViewModel.AutoCompleteLoadFirstStrategy);
+
+            contactSuggestions = new ContactsSuggestionProvider();
+
+            KeyValuePair<string, AutoCompleteLoadStrategy> strategy =
+                talvaFenAvailableAutoCompleteStrategies.FirstOrDefault(
+                    kvp => kvp.Key == CurrentTalvaFenAvailableAutoCompleteStrategy);
+            AutoCompleteStrategy = strategy.Value;
+
+            LoggingHelper.Logger.Log(LogSeverity.Info, "Selected auto suggest strategy:" + AutoCompleteStrategy);
+
+            LoadInitialViewAndCheckTrialStatus();
         }
 
-        #region ICommands
-        public ICommand InviteContactsCommand
+        private static TalvaFenViewModel _self;
+        private static readonly object singletonLocker = new object();
+
+        /// <summary>
+        /// Refresh The AuthCompletedMessage UI.
+        /// </summary>
+        public TalvaFenAuthSubViewType AuthSubViewType
         {
             get
             {
-                return new RelayCommand((object parameter) =>
-                {
-                    InviteContacts();
-                });
+                return authSubViewType;
+            }
+            
+            internal set
+            {
+                LoggingHelper.Logger.Log(LogSeverity.Info, "[Transition] viewType " + authSubViewType + " -> " + value);
+                authSubViewType = value;
+                OnPropertyChanged("AuthSubViewType");
             }
         }
 
-        public ICommand SendLogsCommand
+        /// <summary>
+        /// Command used to forward to signup screen.
+        /// </summary>
+        /// <value>The gotosignup command.</value>
+        public ICommand AuthGotoSignupScreenCommand
         {
             get
             {
-                return new RelayCommand((object parameter) =>
-                {
-                    StringBuilder bodytext = new StringBuilder(LSR.ERROR_SENDING_LOGS);
-                    bodytext.AppendLine();
-                    StringBuilder str = bodytext.Append(LoggingHelper.GetDetails(false));
-                    bodytext.AppendLine();
-                    LoggingHelper.ErrorLog(bodytext.ToString());
-                    LoggingHelper.SendMailWithErrorLogs(OutlookAddInDataContainer.OutlookAddIn);
-                });
-            }
-        }
-
-        public ICommand LaunchToolsCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    LaunchTools();
-                });
-            }
-        }
-
-        public ICommand CreateMailCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => CreateMail());
-            }
-        }
-
-        public ICommand CreateMeetingCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => CreateMeeting());
-            }
-        }
-
-        public ICommand CreateAppointmentCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => CreateAppointment());
-            }
-        }
-
-        public ICommand CollapseViewCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => CollapseView());
-            }
-        }
-
-        public ICommand EditCurrentProfileCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => CreateContact());
-            }
-        }
-
-        public ICommand EditContactCommand
-        {
-            get
-            {
-                return new RelayCommand((_) => EditContact());
-            }
-        }
-
-        public ICommand PluginInvokeCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    PluginInvoke(parameter as string);
-                });
-            }
-        }
-
-        public ICommand CancelFolderIndexCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    CancelFolderIndex();
-                });
-            }
-        }
-
-        public ICommand CloseSearchViewCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    ParentViewContainer.CloseInnerSlideView();
-                    ParentViewContainer.SubViewNavigate(TalvaFenSubViewType.LAST);
-                });
-            }
-        }
-
-        public ICommand GotoMainViewCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    ParentViewContainer.SubViewNavigate(TalvaFenSubViewType.DEFAULT_VIEW);
-                });
-            }
-        }
-
-        public ICommand TalvaFenSetLanguageCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    TalvaFenFunctions.SetLanguage(parameter as string);
-                });
-            }
-        }
-
-        public ICommand TalvaFenSetAutocompleteItemCountCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    var param = x != null ? x.ToString() : "";
-                    AutoCompleteLoadStrategy value = FunctionFactory.ToAutocompleteItemsCount(param);
-                    ParentViewContainer.SetAutoItemCount(value);
-                });
-            }
-        }
-
-        public ICommand TalvaFenVisibilityCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    TalvaFenVisibility(parameter);
-                });
-            }
-        }
-
-        public ICommand CopyTextCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    Clipboard.SetText(parameter as string);
-                });
-            }
-        }
-
-        public ICommand CopyEmailCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    CopyEmail(parameter);
-                });
-            }
-        }
-
-        public ICommand CopyAsVCFCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    CopyVCF(parameter as string);
-                });
-            }
-        }
-
-
-        public ICommand ViewAllConversationsCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    ViewAllConversations();
-                });
-            }
-        }
-
-        public ICommand ViewAllAttachmentsCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    ViewAllAttachments();
-                });
-            }
-        }
-
-        public ICommand ViewAllLinksCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    ViewAllLinks();
-                });
-            }
-        }
-
-        public ICommand OpenLinkCommand
-        {
-            get
-            {
-                return new RelayCommand((object parameter) =>
-                {
-                    var path = parameter as string;
-                    TalvaFenFunctions.OpenLink(path);
-                });
-            }
-        }
-
-        public ICommand StopIndexingCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    ParentViewContainer.BuildFoldersBar();
-                    ParentViewContainer.HandleCleanupAndSuccessIndexState(Visibility.Visible);
-                }
-                );
-            }
-        }
-
-        public ICommand CloseIndexingWindowCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    ParentViewContainer.HandleCleanupAndSuccessIndexState(Visibility.Hidden);
-                });
-            }
-        }
-
-        public ICommand RefreshFoldersCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    ParentViewContainer.LoadNewFolders();
-                });
-            }
-        }
-
-        public ICommand UpdateFoldersCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    if (OutlookAddInDataContainer.TalvaFenFolders == null
-                            && SelectedFolder == null)
-                        return;
-
-                    if (foldersEdit == null)
-                    {
-                        OutlookAddInDataContainer.TalvaFenFoldersChildrens = LibraryConversions.ConvertToObservableCollection(OutlookAddInDataContainer.TalvaFenFolders);
-                        foldersEdit = new FolderListEdit(IsMRU,
-                            OutlookAddInDataContainer.TalvaFenFoldersChildrens, this.SelectedFolder, CommonValues.MAIN_WINDOW_HEIGHT);
-                    }
-
-            foldersEdit.ToggleEdit();
-                });
-            }
-        }
-
-        public ICommand UpdateSentFoldersCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    if (OutlookAddInDataContainer.TalvaFenFolders == null
-                            && SelectedFolder == null)
-                        return;
-
-            if (sentFoldersEdit == null)
-                    {
-                        OutlookAddInDataContainer.TalvaFenFoldersChildrens = LibraryConversions.ConvertToObservableCollection(OutlookAddInDataContainer.TalvaFenFolders);
-                        sentFoldersEdit = new FolderListEdit(IsMRU,
-                            OutlookAddInDataContainer.TalvaFenFoldersChildrens, this.SelectedFolder, CommonValues.MAIN_WINDOW_HEIGHT, true);
-                    }
-
-
-                    sentFoldersEdit.ToggleEdit();
-                });
-            }
-        }
-
-        public ICommand ResetTalvaFenCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    TalvaFenFunctions.Reset();
-                });
-            }
-        }
-
-        public ICommand BrowseTalvaFenLicenseCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    LicenseHelper.BrowseForLicense(ParentViewContainer);
-                });
-            }
-        }
-
-        private void ApplyLicense(string license)
-        {
-            if (!string.IsNullOrEmpty(license)
-                    && this.OutlookAddInDataContainer.LicenseInformation != null
-                    && this.OutlookAddInDataContainer.LicenseInformation.ContainsKey(license))
-            {
-                var permissions = this.OutlookAddInDataContainer.
-                        LicenseInformation[license] as PermissionsV2;
-                if(permissions != null)
-                {
-                    if (TalvaFenConversions.ToValidationResult(permissions) == LicenseValidationResult.VALID)
-                    {
-                        var limited = TalvaFenConversions.ToLimited(permissions);
-                        TalvaFenFunctions.UpdateUI(limited);
-                        var isValid = LibraryFunctions.SetLicense(this.OutlookAddInDataContainer.LicenseInformation, license, LibraryConversions.ToType(permissions), string.Empty, LicenseVersion.V3);
-                        return;
-                    }
-                    else
-                    {
-                        TalvaFenFunctions.UpdateUI(true);
-                        var result = TalvaFenConversions.ToLicenseMessageBox(
-                                LibraryStrings.ResourceManager.GetString(LicenseValidationResult.INVALID.ToString()),
-                                MessageBoxButton.OK);
-                        return;
-                    }
-                }
-            }
-
-            var res = TalvaFenConversions.ToLicenseMessageBox(
-                    LibraryStrings.ResourceManager.GetString(LicenseValidationResult.INVALID.ToString()),
-                    MessageBoxButton.OK);
-            return;
-        }
-
-        public ICommand ShowReferencedMailsCommand
-        {
-            get
-            {
-                return new RelayCommand((x) => ApplyFilterToBrowseTab(FilterMailTypes.REFERENCED));
-            }
-        }
-
-        public ICommand ShowOutgoingMailsCommand
-        {
-            get
-            {
-                return new RelayCommand((x) => ApplyFilterToBrowseTab(FilterMailTypes.OUTGOING));
-            }
-        }
-
-        public ICommand ShowIncomingMailsCommand
-        {
-            get
-            {
-                return new RelayCommand((x) => ApplyFilterToBrowseTab(FilterMailTypes.INCOMING));
-            }
-        }
-
-        private void ApplyFilterToBrowseTab(FilterMailTypes type)
-        {
-            if (type == FilterMailTypes.NONE)
-            {
-                return;
-            }
-
-            if (!isLicenseValid)
-            {
-                var message = LSR.UPSELL_BROWSE_VIEW_MAIL_TYPE;
-                ParentViewContainer.ShowFreemiumUpsell(
-                    OutlookAddInDataContainer.OutlookAddIn.PRODUCT_ID, message, IsMRU);
-                return;
-            }
-            var mode = string.Empty;
-            var filter = this.OutlookAddInDataContainer.CurrentBrowseData;
-            switch (SelectedIndexOfPanoramaItem)
-            {
-                case (int)PanoramaItemType.LIVEDOCS:
-                    mode = LSR.LIVEDOCVIEWPARAMETERTEXT;
-                    break;
-                case (int)PanoramaItemType.AS_REFERENCE:
-                    mode = LSR.OUTLOOKITEMVIEWINANYMAILREFPARAMETERTEXT;
-                    break;
-                case (int)PanoramaItemType.FROM_THIS_SERVICE:
-                    mode = LSR.OUTLOOKITEMVIEWTHISSERVICEPARAMETERTEXT;
-                    break;
-            }
-
-            if (!mode.IsValid())
-                return;
-
-            filter.BuildDynamicSql(mode);
-
-            switch (type)
-            {
-                case FilterMailTypes.REFERENCED:
-                    {
-                        if (filter.HasReferencedMailEnabled()
-                                && !filter.HasOutgoingMailEnabled()
-                                && !filter.HasIncomingMailEnabled())
+                return new RelayCommand(
+                    x =>
                         {
-                            filter.DisableOutgoingMail();
-                            filter.DisableIncomingMail();
-                            filter.DisableReferencedMail();
-                            break;
-                        }
+                            AuthSubViewType = TalvaFenAuthSubViewType.Signup;
+                        });
+            }
+        }
 
-                        filter.DisableOutgoingMail();
-                        filter.DisableIncomingMail();
-                        filter.DisableReferencedMail();
-                        filter.EnableReferencedMail();
-                        break;
-                    }
-                case FilterMailTypes.OUTGOING:
+        /// <summary>
+        /// Command used to forward to signin screen.
+        /// </summary>
+        /// <value>The gotosignin command.</value>
+        public ICommand AuthGotoSigninScreenCommand
+        {
+            get
+            {
+                return new RelayCommand(
+                    x =>
                     {
-                        if (filter.HasOutgoingMailEnabled()
-                                && !filter.HasReferencedMailEnabled()
-                                && !filter.HasIncomingMailEnabled())
-                        {
-                            filter.DisableOutgoingMail();
-                            filter.DisableIncomingMail();
-                            filter.DisableReferencedMail();
-                            break;
-                        }
-
-                        filter.DisableOutgoingMail();
-                        filter.DisableIncomingMail();
-                        filter.DisableReferencedMail();
-                        filter.EnableOutgoingMail();
-                        break;
-                    }
-                case FilterMailTypes.INCOMING:
-                    {
-                        if (filter.HasIncomingMailEnabled()
-                                && !filter.HasReferencedMailEnabled()
-                                && !filter.HasOutgoingMailEnabled())
-                        {
-                            filter.DisableOutgoingMail();
-                            filter.DisableIncomingMail();
-                            filter.DisableReferencedMail();
-                            break;
-                        }
-
-                        filter.DisableOutgoingMail();
-                        filter.DisableIncomingMail();
-                        filter.DisableReferencedMail();
-                        filter.EnableIncomingMail();
-                        break;
-                    }
-
-            }
-
-            var result = filter.BuildDynamicSqlParser();
-            ParentViewContainer.FilterListView(result);
-        }
-
-        public ICommand RemoveMyEmailCommand
-        {
-            get
-            {
-                return new RelayCommand((x) =>
-                {
-                    string email = x != null ? x.ToString() : "";
-                    RemoveMyEmail(email);
-                });
-            }
-        }
-
-        public ICommand AddMyEmailCommand
-        {
-            get
-            {
-                return new RelayCommand((x) => AddMyEmail());
-            }
-        }
-
-        private void RemoveMyEmail(string email)
-        {
-            var removalReasonsUpdateStatus = this.OutlookAddInDataContainer.CurrentUserEmails.Remove(email);
-
-            TalvaFenFunctions.RefreshEmailAddressesListing(this);
-
-            Views.MainWindow userFlyout = LibraryFunctions.GetUserFlyout(TalvaFenFunctions.GetUserControl()); 
-            if (userFlyout.remove_Reason_Flyout.IsOpen)
-            {
-                var result = TalvaFenFunctions.UpdateUserRemovalRemark(this.RemovalReasons, ParentViewContainer);
-
-                LoggingHelper.ErrorLog(TalvaFenStrings.MODAL_TRACK_EMAIL_REMOVAL_SUCCESSFUL, email);
-            }
-            else
-            {
-                    LoggingHelper.ErrorLog(TalvaFenStrings.MODAL_TRACK_EMAIL_REMOVAL_UNSUCCESSFUL, email);
-            }
-        }
-
-        public ICommand AttachmentDraggedDropped
-        {
-            get
-            {
-                return new RelayCommand(DragAttachment);
-
-            }
-        }
-
-        public ICommand MailDraggedDropped
-        {
-            get
-            {
-                return new RelayCommand(DragConversation);
-
-            }
-        }
-
-        public ICommand VCardDragDropped
-        {
-            get
-            {
-                return new RelayCommand(DragContact);
-
-            }
-        }
-
-        public ICommand CloseWindowCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
-                    {
-                        ParentViewContainer.CloseTalvaFenWindow();
+                        AuthSubViewType = TalvaFenAuthSubViewType.Signin;
                     });
             }
         }
 
-        public ICommand InviteSelectedUsersReloadCommand
+        /// <summary>
+        /// Command used show terms in browser screen.
+        /// </summary>
+        /// <value>The gototerms command.</value>
+        public ICommand ShowTalvaFenTermsCommand
         {
             get
             {
-                return new RelayCommand((object x) =>
+                return new RelayCommand(
+                    x => Process.Start(TalvaFenProperties.Resources.TalvaFenTermsUri));
+            }
+        }
+
+        /// <summary>
+        /// Gets the AuthCompletedNextCommand.
+        /// </summary>
+        /// <value>The AuthCompletedNextCommand.</value>
+        public ICommand AuthCompletedNextCommand
+        {
+            get
+            {
+                return new RelayCommand(
+                    x =>
                     {
-                        InviteSelectedUsersReload();
-                    }
-                );
+                        SetViewAfterRegistration(TalvaFenProperties.Resources.AuthSigninMessage);
+                    });
             }
         }
 
-        public ICommand ClearInvitedUsersCommand
+        /// <summary>
+        /// Gets the AuthRevokedExpiredNextCommand.
+        /// </summary>
+        /// <value>The AuthRevokedExpiredNextCommand.</value>
+        public ICommand AuthRevokedExpiredNextCommand
         {
             get
             {
-                return new RelayCommand((object x) =>
-                {
-                    this.ClearCheckedUsers();
-                });
+                return new RelayCommand(
+                    x => Self.SaveAndSwitchView(TalvaFenViewType.First));
             }
         }
 
-        public ICommand InviteSelectedUsersCommand
+        /// <summary>
+        /// Gets or sets AuthRegistrationName.
+        /// </summary>
+        /// <value>The AuthRegistrationName.</value>
+        public string AuthRegistrationName { get; set; }
+
+        /// <summary>
+        /// Gets or sets AuthRegistrationEmail.
+        /// </summary>
+        /// <value>The AuthRegistrationEmail.</value>
+        public string AuthRegistrationEmail { get; set; }
+
+        public string AuthRegistrationCompany { get; set; }
+
+        public bool SigninEnableSocialView { get; set; }
+
+        /// <summary>
+        /// Gets or sets AuthProgressMessage.
+        /// </summary>
+        /// <value>The AuthProgressMessage.</value>
+        public string AuthProgressMessage
         {
             get
             {
-                return new RelayCommand((object x) =>
-                {
-                    InviteContacts(x);
-                });
+                return authProgressMessage;
+            }
+
+            internal set
+            {
+                authProgressMessage = value;
+                OnPropertyChanged("AuthProgressMessage");
             }
         }
 
-        public ICommand InviteAllUsersCommand
+        /// <summary>
+        /// Gets/Sets the AuthErrorMessage.
+        /// </summary>
+        /// <value>The AuthErrorMessage.</value>
+        public string AuthErrorMessage
         {
             get
             {
-                return new RelayCommand((object x) =>
-                {
-                    TriggerInviteAll();
-                }
-                );
+                return authErrorMessage;
+            }
+            set
+            {
+                authErrorMessage = value;
+                OnPropertyChanged("AuthErrorMessage");
             }
         }
 
-        public ICommand PreviewInviteTextCommand
+        /// <summary>
+        /// Gets/Sets the AuthErrorRetryActionText.
+        /// </summary>
+        /// <value>The AuthErrorRetryActionText.</value>
+        public string AuthErrorRetryActionText
         {
             get
             {
-                return new RelayCommand((object x) =>
-                {
-                    PreviewInviteText();
-                });
+                return authErrorRetryActionText;
+            }
+            set
+            {
+                authErrorRetryActionText = value;
+                OnPropertyChanged("AuthErrorRetryActionText");
             }
         }
 
-        public ICommand CopyMailObjectCommand
+        /// <summary>
+        /// Gets the AuthCompletedMessage.
+        /// </summary>
+        /// <value>The AuthCompletedMessage.</value>
+        public string AuthCompletedMessage
         {
             get
             {
-                return new RelayCommand((object x) => 
-                {
-                    IncomingMailOptions incomingMailOperation = (IncomingMailOptions)Enum.Parse(typeof(IncomingMailOptions), x as string);
-                    switch(incomingMailOperation)
+                return authCompletedMessage;
+            }
+            set
+            {
+                authCompletedMessage = value;
+                OnPropertyChanged("AuthCompletedMessage");
+            }
+        }
+
+        /// <summary>
+        /// Gets the AuthRevokedExpiredMessage.
+        /// </summary>
+        /// <value>The AuthRevokedExpiredMessage.</value>
+        public string AuthRevokedExpiredMessage
+        {
+            get
+            {
+                return authRevokedExpiredMessage;
+            }
+            set
+            {
+                authRevokedExpiredMessage = value;
+                OnPropertyChanged("AuthRevokedExpiredMessage");
+            }
+        }
+
+        /// <summary>
+        /// Gets/Sets the checkbox control state.
+        /// </summary>
+        /// <value>.</value>
+        public bool AuthRegistrationTermsAccepted { get; set; }
+
+        /// <summary>
+        /// Gets the AuthExecuteSignup.
+        /// </summary>
+        /// <value>The AuthExecuteSignup.</value>
+        public ICommand AuthExecuteSignupCommand
+        {
+            get
+            {
+                return new RelayCommand(
+                    x =>
                     {
-                        case IncomingMailOptions.CopyMailObjectOption:
-                            CopyInboundMessageSubject();
-                            break;
-                        case IncomingMailOptions.CopyMailBodyOption:
-                            CopyInboundMessageTextBody();
-                            break;
-                    }
-                });
+                        try
+                        {
+                            VerboseAuthTrace("Executing signup");
+                            ExecuteWebSignup(AuthRegistrationEmail, AuthRegistrationName, AuthRegistrationCompany,
+                                             OutlookRoutines.Self.PRODUCT_ID);
+                        }
+                        catch (Exception ex)
+                        {
+                            LoggingHelper.Logger.Log(LogSeverity.Warning, "Error signing up", ex);
+                        }
+                    }, y => this.AuthRegistrationTermsAccepted);
             }
         }
 
-        public ICommand ExecuteSystemMessageCommand
+        /// <summary>
+        /// Gets the AuthExecuteSigninCommand.
+        /// </summary>
+        /// <value>The AuthExecuteSigninCommand.</value>
+        public ICommand AuthExecuteSigninCommand
         {
             get
             {
-                return new RelayCommand((object x) =>
-                {
-                    string str = x as string;
-                    TalvaFenFunctions.ExecuteSystemMessageCommand(str);
-                });
-            }    
-        }
-
-        public ICommand TalvaFenSetWidthCommand
-        {
-            get
-            {
-                return new RelayCommand((object x) =>
+                return new RelayCommand(
+                    x =>
                     {
-                        TalvaFenFunctions.SetWidthOfTalvaFenWindow(x);
-                    }
-                );
+                        VerboseAuthTrace("Executing signin");
+                        string operationResource = Engine.WebSignupToServerString(x);
+                        this.ExecuteAuthenticate(AuthRegistrationEmail, operationResource, SigninEnableSocialView);
+                    }, y => CanExecuteSigninOrGotoCurrentCommand(y));
             }
         }
 
-        public ICommand IndexPublicFoldersCommand
+        /// <summary>
+        /// Gets the AuthExecuteGotoCurrentOperationCommand.
+        /// </summary>
+        /// <value>The AuthExecuteGotoCurrentOperationCommand.</value>
+        public ICommand AuthGotoCurrentOperationScreenCommand
         {
             get
             {
-                return new RelayCommand((object x) =>
+                return new RelayCommand(
+                    x =>
                     {
-                        PluginHelper.IndexPublicFolders(x);
-                    }
-                );
+                        AuthSubViewType = TalvaFenAuthSubViewType.ProgressMessage;
+                    });
             }
         }
 
-        public ICommand ResetPositionCommand
+        /// <summary>
+        /// Executes web signup for the provided email, name, company, and product Id.
+        /// </summary>
+        /// <param name="email">The email.</param>
+        /// <param name="name">The name.</param>
+        /// <param name="company">The company.</param>
+        /// <param name="productId">The product id.</param>
+        private void ExecuteWebSignup(string email, string name, string company, string productId)
         {
-            get
-            {
-                return new RelayCommand((object x) =>
-                {
-                    LibraryFunctions.ApplicationSaveAndRestoreLocationSettings(HelperFunctions.DimensionDisplayLeft);
-                    LibraryFunctions.ApplicationSaveAndRestoreLocationSettings(HelperFunctions.DimensionDisplayTop);
-                    LibraryFunctions.SetColumnWidth(this, new GridLength((float)HelperFunctions.SetGridLength, GridUnitType.Star));
-                    LibraryFunctions.SetRowHeight( this, new GridLength((float)TalvaFenSettings.PanoramaResetHeight, GridUnitType.Pixel));
-                    OnPropertyChanged(HelperFunctions.DimensionDisplayTop);
-                    OnPropertyChanged(HelperFunctions.DimensionDisplayLeft);
-                });
-            }
+            // Build the parameters
+            List<QueryParameter> parameters = new List<QueryParameter>();
+            parameters.Add(
+                new QueryParameter(
+                    TalvaFenProperties.Resources.TransportParameterEmail, email, MultiPartPostElementType.Param));
+            parameters.Add(
+                new QueryParameter(
+                    TalvaFenProperties.Resources.TransportParameterFirstName, name, MultiPartPostElementType.Form));
+            parameters.Add(
+                new QueryParameter(
+                    TalvaFenProperties.Resources.TransportParameterCompany,
+                    company ?? string.Empty,
+                    MultiPartPostElementType.Form));
+            parameters.Add(
+                new QueryParameter(
+                    TalvaFenProperties.Resources.TransportParameterProduct, productId, MultiPartPostElementType.Form));
+
+            // Send email back to the service to trigger follow up registration process
+            TransportManager.Manager.InvokeService(
+                ApplicationOperations.ProductRegistration.ToString(),
+                Method.PUT,
+                email,
+                parameters,
+                OutlookRoutines.Self.TalvaFenServerUrl + TalvaFenProperties.Resources.PutProductRegistrationsPath,
+                RegistrationOperations.SignUp,
+                OnAuthCallback,
+                null,
+                null);
+
         }
-        #endregion
-
-        #region CallBacks
-
-        public OnExpandViewDelegete ExpandViewCallback { get; set; }
-        public StartIndexingCallback StartIndexingCallback { get; set; }
-        public DeleteLiveDoc DeleteLiveDocumentCallback { get; set; }
-
-        public OpenAttachmentDelegate OnOpenAttachmentDelegate { get; set; }
-        public OpenMailDelegate OnOpenMailDelegate { get; set; }
-        public SendRankMailDelegate OnSendRankMailDelegate { get; set; }
-        public OnTellAFriendDelegate OnTellAFriendDelegate { get; set; }
-        public OnCreateMailDelegate OnCreateMailDelegate { get; set; }
-        public OnCreateMeetingDelegate OnCreateMeetingDelegate { get; set; }
-        public OnCreateAppointmentDelegate OnCreateAppointmentDelegate { get; set; }
-        public GetOutlookAddressRecord OnGetOutlookAddressRecordDelegate { get; set; }
-        public UpdateOutlookAddressBookHandler OnUpdateOutlookAddressBookDelegate { get; set; }
-        public GetOutlookAddressBook OnGetOutlookAddressBookDelegate { get; set; }
-        public UpdateUserCredentialsHandler OnUpdateUserForLiveDocuments { get; set; }
-        public CollapseViewDelegete OnCollapseView { get; set; }
-        public DeleteLiveDoc OnDeleteLiveDocDelegate { get; set; }
-
-        #endregion
     }
-
-    #endregion
 }
