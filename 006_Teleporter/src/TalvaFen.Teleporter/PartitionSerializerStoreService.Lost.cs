@@ -1,6 +1,6 @@
 // Members of the ILiveOutlook class (PartitionSerializerStoreService) that no T piece holds.
 // - accounts, IsInitialized, the ItemSend hook, the explorer (ez) and the release of the sessions (5752-5904; the T
-//   copy starts at 5908) are written from the S twin (Teleporter/RegistryContextSymbolLayout.2.cs), with its table offsets;
+//   copy starts at 5908) are written from the S twin (RegistryContextSymbolLayout.Accounts.cs), with its table offsets;
 // - the store list (ff), opening a store and hooking its events, and the unread-mail searches are lost in every
 //   copy (no offset of theirs is read); they are written from their callers (GetEvents, InitEvents, the unread-mail
 //   worker, CompleteSearchFolder) and the release code beside them.
