@@ -134,7 +134,7 @@ namespace TalvaFen.Teleporter
         // The View's mail, as Outlook's search folders give it (all of each store's mail, each made whole, filtered here).
         private static List<OutlookMailRecord> Mails(Func<OutlookMailRecord, bool> keep)
         {
-            var outlook = InboxObjects.Instance.OutlookEngine as PartitionSerializerStoreService;
+            var outlook = InboxObjects.Instance.OutlookEngine as CMAPIUtils;
             if (outlook == null)
             {
                 return new List<OutlookMailRecord>();
@@ -144,14 +144,14 @@ namespace TalvaFen.Teleporter
         }
 
         /// <summary>
-        /// The mail's light record (PartitionSerializerStoreService.LoadAssistant: sender, subject, dates) with what it leaves
+        /// The mail's light record (CMAPIUtils.LoadAssistant: sender, subject, dates) with what it leaves
         /// out, read from the same item: the recipients, the body and its links, and the attachments, each at the position
         /// that SaveAttachment counts (every attachment counts; one with a content id is inline, and SaveAttachment does not
         /// save it). Null where the light record could not be made.
         /// </summary>
         private static OutlookMailRecord Whole(RDOMail item)
         {
-            OutlookMailRecord mail = PartitionSerializerStoreService.LoadAssistant(item);
+            OutlookMailRecord mail = CMAPIUtils.LoadAssistant(item);
             if (mail == null)
             {
                 return null;

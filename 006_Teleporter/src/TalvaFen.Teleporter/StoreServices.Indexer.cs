@@ -369,7 +369,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class OptionsStreamStoreService
     {
-        internal static IEnumerator<OutlookContact> LoadAssistant(PartitionSerializerStoreService e) => e.GetOutlookContacts();
+        internal static IEnumerator<OutlookContact> LoadAssistant(CMAPIUtils e) => e.GetOutlookContacts();
     }
 
     internal sealed class OutlineAttributeStoreService

@@ -1,5 +1,5 @@
 // Proxies of the ILiveOutlook class that name types the build does not hold yet: the class itself
-// (PartitionSerializerStoreService, with its Virtualization provider and OutlookDataService), 001's StoreClass,
+// (CMAPIUtils, with its Virtualization provider and OutlookDataService), 001's StoreClass,
 // 008's Utility, and 009's TalvaFenViewModel and LiveViewController. This file joins the build with the class.
 using System.Collections.Generic;
 using Interop.TalvaFenHelper;
@@ -18,7 +18,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ClientDesignerStoreService
     {
-        internal static bool LoadAssistant(PartitionSerializerStoreService e, string f) => e.IsSentFolder(f);
+        internal static bool LoadAssistant(CMAPIUtils e, string f) => e.IsSentFolder(f);
     }
 
     internal sealed class ComponentStackStoreService
@@ -28,7 +28,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class FileContextStoreService
     {
-        internal static System.RuntimeTypeHandle LoadAssistant() => typeof(PartitionSerializerStoreService).TypeHandle;
+        internal static System.RuntimeTypeHandle LoadAssistant() => typeof(CMAPIUtils).TypeHandle;
     }
 
     internal sealed class MenuItemLayoutStoreService
@@ -38,12 +38,12 @@ namespace TalvaFen.Teleporter
 
     internal sealed class OutlineHelperStoreService
     {
-        internal static OutlookContact LoadAssistant(PartitionSerializerStoreService e, string f) => e.GetOutlookContact(f);
+        internal static OutlookContact LoadAssistant(CMAPIUtils e, string f) => e.GetOutlookContact(f);
     }
 
     internal sealed class OptionsQueueStoreService
     {
-        internal static PartitionSerializerStoreService rootValues;
+        internal static CMAPIUtils rootValues;
     }
 
     internal sealed class ActionResolverStoreService
@@ -199,7 +199,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed partial class ProcessContextStoreService
     {
-        internal static string FreeBookmark(PartitionSerializerStoreService e) => e.CurrentProfileName;
+        internal static string FreeBookmark(CMAPIUtils e) => e.CurrentProfileName;
     }
 
     internal sealed partial class ProcessListStoreService
@@ -234,7 +234,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed partial class SymbolResolverStoreService
     {
-        internal static bool FreeBookmark(PartitionSerializerStoreService e, string f) => e.CanIgnoreFolder(f);
+        internal static bool FreeBookmark(CMAPIUtils e, string f) => e.CanIgnoreFolder(f);
     }
 
     internal sealed partial class TreeNodeInvokerStoreService

@@ -338,7 +338,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ContextContextSymbolLayout
     {
-        internal static bool AddView(PartitionSerializerStoreService e, string f) => e.IsSentFolder(f);
+        internal static bool AddView(CMAPIUtils e, string f) => e.IsSentFolder(f);
     }
 
     internal sealed class ContextConverterSymbolLayout
@@ -393,7 +393,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class ControlResolverSymbolLayout
     {
-        internal static PersonInfoRecord AddView(PartitionSerializerStoreService e, string f) => e.GetPersonDetailsFromOutlook(f);
+        internal static PersonInfoRecord AddView(CMAPIUtils e, string f) => e.GetPersonDetailsFromOutlook(f);
     }
 
     internal sealed class ControlScopeSymbolLayout
@@ -694,7 +694,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class StoreFactorySymbolLayout
     {
-        internal static string AddView(PartitionSerializerStoreService e) => e.CurrentProfileName;
+        internal static string AddView(CMAPIUtils e) => e.CurrentProfileName;
     }
 
     internal sealed class StoreInfoSymbolLayout
@@ -889,7 +889,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class VectorScopeSymbolLayout
     {
-        internal static string AddView(PartitionSerializerStoreService e, string f, string g, int h) => e.GetExtractedAttachmentPath(f, g, h);
+        internal static string AddView(CMAPIUtils e, string f, string g, int h) => e.GetExtractedAttachmentPath(f, g, h);
     }
 
     internal sealed class VectorSymbolLayout

@@ -36,9 +36,9 @@ namespace TalvaFen.Teleporter
             Outlook.Application application = (Outlook.Application)_application;
             int version = int.Parse(application.Version.Split('.')[0]);
             this.application = application;
-            PartitionSerializerStoreService.Instance.OutlookApplication = application;
-            InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
-            PluginServices.GetInstance.ApplicationObject = PartitionSerializerStoreService.Instance;
+            CMAPIUtils.Instance.OutlookApplication = application;
+            InboxObjects.Instance.SetOutlookInterface(version, CMAPIUtils.Instance);
+            PluginServices.GetInstance.ApplicationObject = CMAPIUtils.Instance;
             PluginServices.GetInstance.OfficeVersion = version;
         }
 
@@ -46,8 +46,8 @@ namespace TalvaFen.Teleporter
         {
             try
             {
-                InboxObjects.Instance.SetOutlookInterface(version, PartitionSerializerStoreService.Instance);
-                PartitionSerializerStoreService.Instance.LoadAssistant(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
+                InboxObjects.Instance.SetOutlookInterface(version, CMAPIUtils.Instance);
+                CMAPIUtils.Instance.LoadAssistant(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
                 LoadPlugins();
                 try
                 {
@@ -57,7 +57,7 @@ namespace TalvaFen.Teleporter
                 {
                     LoggingHelper.Instance.Error("The side pane cannot be shown here", ex);
                 }
-                PartitionSerializerStoreService.Instance.LoadAssistant(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
+                CMAPIUtils.Instance.LoadAssistant(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
                 initialized = true;
             }
             catch (Exception ex)
@@ -98,7 +98,7 @@ namespace TalvaFen.Teleporter
                 pane.setParentWidth(ToolbarProviderSymbolLayout.PaneWidth);
                 BookmarkCollectionStoreService windows = BookmarkCollectionStoreService.get_LoadAssistant();
                 IntPtr handle = pane.Handle;
-                windows.DisableClient(PartitionSerializerStoreService.Instance.ez()?.Caption, handle);
+                windows.DisableClient(CMAPIUtils.Instance.ez()?.Caption, handle);
                 windows.LoadAssistant(handle, (message, wParam, lParam) => windows.FreeBookmark(handle));
             }
         }
@@ -137,7 +137,7 @@ namespace TalvaFen.Teleporter
 
         public bool IsTalvaFenInitiallized()
         {
-            return initialized && PartitionSerializerStoreService.Instance.IsInitialized();
+            return initialized && CMAPIUtils.Instance.IsInitialized();
         }
 
         public void Terminate()
@@ -149,9 +149,9 @@ namespace TalvaFen.Teleporter
                     PaneShutdown();
                 }
                 OutlookDataService.Instance.Close();
-                PartitionSerializerStoreService.Instance.FreeBookmark(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
-                PartitionSerializerStoreService.Instance.FreeBookmark(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
-                PartitionSerializerStoreService.Instance.Dispose();
+                CMAPIUtils.Instance.FreeBookmark(new Outlook.ApplicationEvents_11_ItemSendEventHandler(OnItemSend));
+                CMAPIUtils.Instance.FreeBookmark(OnItemAdd, null, null, null, null, null, null, null, null, null, null, null);
+                CMAPIUtils.Instance.Dispose();
                 LivePlugins.Instance.Destroy();
                 LivePlugins.Instance.Dispose();
                 PluginServices.GetInstance.ApplicationObject = null;

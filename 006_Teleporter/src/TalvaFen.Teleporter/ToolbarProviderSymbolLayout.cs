@@ -101,7 +101,7 @@ namespace TalvaFen.Teleporter
 		private int GetHostWindowWidth()
 		{
 			int width = IconSettingsSymbolLayout.AddView(136);
-			string windowName = SymbolSerializerSymbolLayout.AddView(PartitionSerializerStoreService.Instance.ez());
+			string windowName = SymbolSerializerSymbolLayout.AddView(CMAPIUtils.Instance.ez());
 			nint windowHandle = ActivityEventArgsSymbolLayout.AddView(System.IntPtr.Zero, System.IntPtr.Zero, OptionsSetSymbolLayout.AddView(250), windowName);
 
 			Win32Api.RECT rc = default(Win32Api.RECT);
@@ -708,7 +708,7 @@ namespace TalvaFen.Teleporter
 			{
 				if (!rebuild)
 				{
-					CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance), ref indexState, ref indexDetail);
+					CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(CMAPIUtils.Instance), ref indexState, ref indexDetail);
 				}
 			}
 			catch
@@ -805,14 +805,14 @@ namespace TalvaFen.Teleporter
 					string folderId = string.Empty;
 
 					MailItem mailItem = ViewManagerSymbolLayout.AddView(item);
-					Interop.TalvaFenHelper.RDOMail rdoMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailItem);
+					Interop.TalvaFenHelper.RDOMail rdoMail = CMAPIUtils.Instance.LoadAssistant(mailItem);
 					SymbolDesignerSymbolLayout.AddView(mailItem);
 
 					if (rdoMail != null)
 					{
 						string mailEntryId = ComponentEditorSymbolLayout.AddView(rdoMail);
 						entryId = mailEntryId;
-						storeId = PartitionSerializerStoreService.DisableClient(rdoMail);
+						storeId = CMAPIUtils.DisableClient(rdoMail);
 						if (SelectionFolderSite.Convert == null)
 						{
 							SelectionFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(700), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
@@ -830,7 +830,7 @@ namespace TalvaFen.Teleporter
 							SymbolDesignerSymbolLayout.AddView(folder);
 						}
 						SymbolDesignerSymbolLayout.AddView(rdoMail);
-						bool isKnownFolder = ContextContextSymbolLayout.AddView(PartitionSerializerStoreService.Instance, folderName);
+						bool isKnownFolder = ContextContextSymbolLayout.AddView(CMAPIUtils.Instance, folderName);
 						LoggingHelper folderLogger = SymbolAttributeSymbolLayout.AddView();
 						string folderFormat = OptionsSetSymbolLayout.AddView(5755);
 						object[] folderValues = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(708));
@@ -841,8 +841,8 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailEntryId, folderId);
-								PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(720) != 0);
+								Interop.TalvaFenHelper.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
+								CMAPIUtils.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(720) != 0);
 								SymbolDesignerSymbolLayout.AddView(folderMail);
 							}
 							catch (Exception exception)
@@ -854,7 +854,7 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = PartitionSerializerStoreService.Instance.LoadAssistant(mailEntryId, folderId);
+								Interop.TalvaFenHelper.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
 								if (folderMail != null)
 								{
 									bool readAttributes = IconSettingsSymbolLayout.AddView(724) != 0;
@@ -868,7 +868,7 @@ namespace TalvaFen.Teleporter
 									readValues[IconSettingsSymbolLayout.AddView(736)] = folderName;
 									readValues[IconSettingsSymbolLayout.AddView(740)] = ((readAttributes) ? OptionsSetSymbolLayout.AddView(6012) : OptionsSetSymbolLayout.AddView(5993));
 									EditorSerializerSymbolLayout.AddView(readLogger, readFormat, readValues);
-									PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, readAttributes);
+									CMAPIUtils.Instance.LoadAssistant(folderMail, out displayText, out displayKey, readAttributes);
 									if (ProjectStreamSymbolLayout.AddView(displayKey) & readAttributes)
 									{
 										LoggingHelper retryLogger = SymbolAttributeSymbolLayout.AddView();
@@ -876,7 +876,7 @@ namespace TalvaFen.Teleporter
 										object[] retryValues = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(744));
 										retryValues[IconSettingsSymbolLayout.AddView(748)] = folderName;
 										EditorSerializerSymbolLayout.AddView(retryLogger, retryFormat, retryValues);
-										PartitionSerializerStoreService.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(752) != 0);
+										CMAPIUtils.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(752) != 0);
 									}
 									SymbolDesignerSymbolLayout.AddView(folderMail);
 								}
@@ -899,25 +899,25 @@ namespace TalvaFen.Teleporter
 				else if (StoreConverterSymbolLayout.AddView(item) != null)
 				{
 					ReportItem reportItem = DomainProviderSymbolLayout.AddView(item);
-					PartitionSerializerStoreService.Instance.LoadAssistant(reportItem, out displayKey, out displayText);
+					CMAPIUtils.Instance.LoadAssistant(reportItem, out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(reportItem);
 				}
 				else if (ProcessServiceSymbolLayout.AddView(item) != null)
 				{
 					Microsoft.Office.Interop.Outlook.ContactItem contactItem = StreamQueueSymbolLayout.AddView(item);
-					PartitionSerializerStoreService.Instance.LoadAssistant(contactItem, out displayKey, out displayText);
+					CMAPIUtils.Instance.LoadAssistant(contactItem, out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(contactItem);
 				}
 				else if (PaneInvokerSymbolLayout.AddView(item) != null)
 				{
 					MeetingItem meetingItem = PaneSiteSymbolLayout.AddView(item);
-					PartitionSerializerStoreService.Instance.FreeBookmark(NetworkScopeSymbolLayout.AddView(meetingItem), out displayKey, out displayText);
+					CMAPIUtils.Instance.FreeBookmark(NetworkScopeSymbolLayout.AddView(meetingItem), out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(meetingItem);
 				}
 				else if (ClientStackSymbolLayout.AddView(item) != null)
 				{
 					AppointmentItem appointmentItem = EmulatorOptionsSymbolLayout.AddView(item);
-					PartitionSerializerStoreService.Instance.FreeBookmark(BookmarkSetSymbolLayout.AddView(appointmentItem), out displayKey, out displayText);
+					CMAPIUtils.Instance.FreeBookmark(BookmarkSetSymbolLayout.AddView(appointmentItem), out displayKey, out displayText);
 					SymbolDesignerSymbolLayout.AddView(appointmentItem);
 				}
 			}
@@ -1016,13 +1016,13 @@ namespace TalvaFen.Teleporter
 						string text = fileName;
 						if ((int)PackageHelperSymbolLayout.AddView(ConnectionSiteSymbolLayout.AddView(), SolutionSettingsSymbolLayout.AddView(OptionsSetSymbolLayout.AddView(7815), text), (System.Windows.MessageBoxButton)IconSettingsSymbolLayout.AddView(860)) == IconSettingsSymbolLayout.AddView(864))
 						{
-							StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(PartitionSerializerStoreService.Instance, itemId, fileName, attachmentIndex));
+							StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(CMAPIUtils.Instance, itemId, fileName, attachmentIndex));
 							return;
 						}
 					}
 					else
 					{
-						StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(PartitionSerializerStoreService.Instance, itemId, fileName, attachmentIndex));
+						StreamSettingsSymbolLayout.AddView(VectorScopeSymbolLayout.AddView(CMAPIUtils.Instance, itemId, fileName, attachmentIndex));
 						return;
 					}
 				}
@@ -1050,13 +1050,13 @@ namespace TalvaFen.Teleporter
 			{
 				return;
 			}
-			PartitionSerializerStoreService.Instance.LoadAssistant(contact);
+			CMAPIUtils.Instance.LoadAssistant(contact);
 		}
 
 		private List<TalvaFen.Data.Objects.Objects.OutlookContact> GetContacts()
 		{
 			var contacts = new List<TalvaFen.Data.Objects.Objects.OutlookContact>();
-			IEnumerator<TalvaFen.Data.Objects.Objects.OutlookContact> addressBook = PartitionSerializerStoreService.Instance.GetOutlookContacts();
+			IEnumerator<TalvaFen.Data.Objects.Objects.OutlookContact> addressBook = CMAPIUtils.Instance.GetOutlookContacts();
 			while (addressBook.MoveNext())
 			{
 				contacts.Add(addressBook.Current);
@@ -1066,7 +1066,7 @@ namespace TalvaFen.Teleporter
 
 		private TalvaFen.Data.Objects.Objects.PersonInfoRecord GetAddressRecord(string address)
 		{
-			return ControlResolverSymbolLayout.AddView(PartitionSerializerStoreService.Instance, address);
+			return ControlResolverSymbolLayout.AddView(CMAPIUtils.Instance, address);
 		}
 
 		internal void UpdateStatus(string status)
@@ -1082,7 +1082,7 @@ namespace TalvaFen.Teleporter
 			string detail = null;
 			try
 			{
-				CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance), ref state, ref detail);
+				CommandAttributeSymbolLayout.AddView(StoreFactorySymbolLayout.AddView(CMAPIUtils.Instance), ref state, ref detail);
 			}
 			catch (Exception)
 			{
@@ -1263,7 +1263,7 @@ namespace TalvaFen.Teleporter
 				if (HostMode == IconSettingsSymbolLayout.AddView(952))
 				{
 					BookmarkSiteSymbolLayout.AddView(this, IconSettingsSymbolLayout.AddView(956) != 0);
-					BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(SymbolSerializerSymbolLayout.AddView(PartitionSerializerStoreService.Instance.ez()), ActivatorProviderSymbolLayout.AddView(this));
+					BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(SymbolSerializerSymbolLayout.AddView(CMAPIUtils.Instance.ez()), ActivatorProviderSymbolLayout.AddView(this));
 					BookmarkCollectionStoreService.get_LoadAssistant().DisableClient(ActivatorProviderSymbolLayout.AddView(this));
 					BookmarkCollectionStoreService.get_LoadAssistant().LoadAssistant(ActivatorProviderSymbolLayout.AddView(this), new BookmarkCollectionStoreService.DirectoryScopeStoreService(ArrangePanels));
 				}
@@ -1342,7 +1342,7 @@ namespace TalvaFen.Teleporter
 			LoggingHelper logger = SymbolAttributeSymbolLayout.AddView();
 			string format = OptionsSetSymbolLayout.AddView(9087);
 			object[] values = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(1000));
-			values[IconSettingsSymbolLayout.AddView(1004)] = PartitionSerializerStoreService.Instance.FreeBookmark(mail);
+			values[IconSettingsSymbolLayout.AddView(1004)] = CMAPIUtils.Instance.FreeBookmark(mail);
 			EditorSerializerSymbolLayout.AddView(logger, format, values);
 			IndexMailWithLocation(ref mail);
 			SymbolDesignerSymbolLayout.AddView(mail);
@@ -1359,7 +1359,7 @@ namespace TalvaFen.Teleporter
 					MailFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(1008), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
 				}
 				Interop.TalvaFenHelper.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(MailFolderSite.Convert.Target, MailFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(mail));
-				folderPath = PartitionSerializerStoreService.Instance.fl(folder);
+				folderPath = CMAPIUtils.Instance.fl(folder);
 				SymbolDesignerSymbolLayout.AddView(folder);
 			}
 			catch
@@ -1368,7 +1368,7 @@ namespace TalvaFen.Teleporter
 			try
 			{
 				Interop.TalvaFenHelper.RDOStore store = ComponentInfoSymbolLayout.AddView(mail);
-				storeName = PartitionSerializerStoreService.Instance.FreeBookmark(store);
+				storeName = CMAPIUtils.Instance.FreeBookmark(store);
 				SymbolDesignerSymbolLayout.AddView(store);
 			}
 			catch
@@ -1437,7 +1437,7 @@ namespace TalvaFen.Teleporter
 
 		private void StartIndexerThread()
 		{
-			indexer = ComponentOptionsSymbolLayout.AddView(application, StoreFactorySymbolLayout.AddView(PartitionSerializerStoreService.Instance));
+			indexer = ComponentOptionsSymbolLayout.AddView(application, StoreFactorySymbolLayout.AddView(CMAPIUtils.Instance));
 			indexer.LoadAssistant((CurrentIndexingState)IconSettingsSymbolLayout.AddView(1044), IconSettingsSymbolLayout.AddView(1048) != 0, IconSettingsSymbolLayout.AddView(1052) != 0);
 			indexerThread = VectorTokenSymbolLayout.AddView(new System.Threading.ThreadStart(indexer.Loop));
 			SelectionQueueSymbolLayout.AddView(indexerThread, OptionsSetSymbolLayout.AddView(9238));

@@ -115,8 +115,8 @@ namespace TalvaFen.Tests.Teleporter
         /// <summary>Hands a mail in as the pane form's IndexMail does: with its folder and store as the ILiveOutlook class names them.</summary>
         private static bool QueueMail(OutlookIndexerThread indexer, RDOMail mail)
         {
-            string folderPath = PartitionSerializerStoreService.Instance.fl((RDOFolder)mail.Parent);
-            string storeName = PartitionSerializerStoreService.Instance.FreeBookmark(mail.Store);
+            string folderPath = CMAPIUtils.Instance.fl((RDOFolder)mail.Parent);
+            string storeName = CMAPIUtils.Instance.FreeBookmark(mail.Store);
             bool indexed = indexer.LoadAssistant(ref mail, folderPath, storeName);
             indexer.FreeBookmark(ref mail);
             return indexed;

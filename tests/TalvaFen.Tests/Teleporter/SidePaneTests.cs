@@ -20,14 +20,14 @@ namespace TalvaFen.Tests.Teleporter
             this.host = host;
         }
 
-        private static PartitionSerializerStoreService Outlook => PartitionSerializerStoreService.Instance;
+        private static CMAPIUtils Outlook => CMAPIUtils.Instance;
 
         [Fact]
         public void SelectedMailShowsItsSenderAndMailOfASentFolderItsRecipient()
         {
             var outlook = new Application(host.Mailbox);
             RDOMail selected = Outlook.LoadAssistant((Ol.MailItem)outlook.Wrap(host.Unread));
-            RDOMail mail = Outlook.LoadAssistant(selected.EntryID, PartitionSerializerStoreService.DisableClient(selected));
+            RDOMail mail = Outlook.LoadAssistant(selected.EntryID, CMAPIUtils.DisableClient(selected));
             RDOFolder sentFolder = host.Mailbox.DefaultStore.GetDefaultFolder(rdoDefaultFolders.olFolderSentMail);
             RDOMail sent = sentFolder.Items[1];
 

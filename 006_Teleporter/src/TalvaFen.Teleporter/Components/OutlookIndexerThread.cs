@@ -116,7 +116,7 @@ namespace TalvaFen.Teleporter.Components
 			logArgs[ServerLayoutStoreService.LoadAssistant(2648)] = ServerDesignerStoreService.LoadAssistant();
 			logArgs[ServerLayoutStoreService.LoadAssistant(2652)] = text;
 			DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(22328), logArgs);
-			PartitionSerializerStoreService.Instance.SplitNetwork();
+			CMAPIUtils.Instance.SplitNetwork();
 			m_nLastPause = RegistryFactoryStoreService.LoadAssistant();
 			while (!m_bExit)
 			{
@@ -242,7 +242,7 @@ namespace TalvaFen.Teleporter.Components
 					{
 						try
 						{
-							rootValues = PartitionSerializerStoreService.Instance.FreeBookmark(folderPath, storeId, Type.Missing);
+							rootValues = CMAPIUtils.Instance.FreeBookmark(folderPath, storeId, Type.Missing);
 							if (rootValues != null)
 							{
 								int num = ServerLayoutStoreService.LoadAssistant(2784);
@@ -257,7 +257,7 @@ namespace TalvaFen.Teleporter.Components
 									best = ServerTypeStoreService.LoadAssistant();
 									lowest = ServerTypeStoreService.LoadAssistant();
 								}
-								int num3 = PartitionSerializerStoreService.Instance.LoadAssistant(rootValues);
+								int num3 = CMAPIUtils.Instance.LoadAssistant(rootValues);
 								string sectionType = string.Empty;
 								if (DatabaseStoreService.LoadAssistant(folderClass))
 								{
@@ -392,7 +392,7 @@ namespace TalvaFen.Teleporter.Components
 							DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24572), logArgs);
 							continue;
 						}
-						rDOFolder = PartitionSerializerStoreService.Instance.LoadAssistant(text3, Type.Missing);
+						rDOFolder = CMAPIUtils.Instance.LoadAssistant(text3, Type.Missing);
 						if (rDOFolder != null)
 						{
 							string key = PageAttributeStoreService.LoadAssistant(rDOFolder);
@@ -406,7 +406,7 @@ namespace TalvaFen.Teleporter.Components
 								logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(2968));
 								logArgs[ServerLayoutStoreService.LoadAssistant(2972)] = text3;
 								DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(24708), logArgs);
-								RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(entryID, key);
+								RDOMail rDOMail = CMAPIUtils.Instance.LoadAssistant(entryID, key);
 								if (rDOMail != null)
 								{
 									text = ToolbarInvokerStoreService.LoadAssistant(rDOMail);
@@ -473,9 +473,9 @@ namespace TalvaFen.Teleporter.Components
 			string text = string.Empty;
 			try
 			{
-				text = PartitionSerializerStoreService.Instance.fl(folder);
+				text = CMAPIUtils.Instance.fl(folder);
 				NetworkStreamStoreService.LoadAssistant(folder);
-				int num2 = PartitionSerializerStoreService.Instance.LoadAssistant(folder);
+				int num2 = CMAPIUtils.Instance.LoadAssistant(folder);
 				StreamOptionsStoreService.LoadAssistant(folder);
 				int num3 = ServerLayoutStoreService.LoadAssistant(3036);
 				try
@@ -523,8 +523,8 @@ namespace TalvaFen.Teleporter.Components
 		{
 			try
 			{
-				int num = PartitionSerializerStoreService.Instance.LoadAssistant(folder);
-				string text = PartitionSerializerStoreService.Instance.fl(folder);
+				int num = CMAPIUtils.Instance.LoadAssistant(folder);
+				string text = CMAPIUtils.Instance.fl(folder);
 				NetworkStreamStoreService.LoadAssistant(folder);
 				int num2 = ServerLayoutStoreService.LoadAssistant(3088);
 				object[] logArgs;
@@ -539,7 +539,7 @@ namespace TalvaFen.Teleporter.Components
 					logArgs[ServerLayoutStoreService.LoadAssistant(3116)] = text;
 					DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(25440), logArgs);
 					List<string> entryIDList;
-					PartitionSerializerStoreService.Instance.FreeBookmark(folder, limit, out entryIDList);
+					CMAPIUtils.Instance.FreeBookmark(folder, limit, out entryIDList);
 					int num3 = ServerLayoutStoreService.LoadAssistant(3120);
 					foreach (string item in entryIDList)
 					{
@@ -547,10 +547,10 @@ namespace TalvaFen.Teleporter.Components
 						{
 							break;
 						}
-						RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(item, (object)storeId, Type.Missing);
+						RDOMail rDOMail = CMAPIUtils.Instance.LoadAssistant(item, (object)storeId, Type.Missing);
 						if (rDOMail != null)
 						{
-							string dKey = PartitionSerializerStoreService.Instance.FreeBookmark(rDOMail);
+							string dKey = CMAPIUtils.Instance.FreeBookmark(rDOMail);
 							DiskEditorStoreService.LoadAssistant(MethodTokenStoreService.LoadAssistant(), text, dKey);
 							IndexMailItem(ServerLayoutStoreService.LoadAssistant(3128) != 0, folderId, text, storeId, rDOMail, folderType, ServerLayoutStoreService.LoadAssistant(3132) != 0);
 							AddinTokenStoreService.LoadAssistant(rDOMail);
@@ -585,13 +585,13 @@ namespace TalvaFen.Teleporter.Components
 		{
 			try
 			{
-				string text = PartitionSerializerStoreService.Instance.fl(folder);
+				string text = CMAPIUtils.Instance.fl(folder);
 				object[] logArgs = BitmapServiceStoreService.LoadAssistant(ServerLayoutStoreService.LoadAssistant(3156));
 				logArgs[ServerLayoutStoreService.LoadAssistant(3160)] = text;
 				DialogCollectionStoreService.LoadAssistant(TreeNodeSiteStoreService.LoadAssistant(), ProcessEventArgsStoreService.LoadAssistant(25724), logArgs);
 				ClientQueueStoreService.LoadAssistant(IconTreeStoreService.LoadAssistant(), text, string.Empty, null, ProcessEventArgsStoreService.LoadAssistant(25773), ServerLayoutStoreService.LoadAssistant(3164), string.Empty);
 				List<string> entryIDList;
-				PartitionSerializerStoreService.Instance.FreeBookmark(folder, ServerLayoutStoreService.LoadAssistant(3168), out entryIDList);
+				CMAPIUtils.Instance.FreeBookmark(folder, ServerLayoutStoreService.LoadAssistant(3168), out entryIDList);
 				if (m_bExit || ReferenceTypeStoreService.LoadAssistant(m_CheckedFolders, text) || m_eIndexingState != (CurrentIndexingState)ServerLayoutStoreService.LoadAssistant(3172))
 				{
 					return;
@@ -620,7 +620,7 @@ namespace TalvaFen.Teleporter.Components
 					{
 						break;
 					}
-					RDOMail rDOMail = PartitionSerializerStoreService.Instance.LoadAssistant(item2, (object)storeId, Type.Missing);
+					RDOMail rDOMail = CMAPIUtils.Instance.LoadAssistant(item2, (object)storeId, Type.Missing);
 					if (rDOMail != null)
 					{
 						bool alreadyIndexed = CommandLoaderStoreService.LoadAssistant(partialItems, item2);
@@ -717,14 +717,14 @@ namespace TalvaFen.Teleporter.Components
 				List<KeyValuePair<string, string>> toTable;
 				List<KeyValuePair<string, string>> ccTable;
 				List<KeyValuePair<string, string>> bccTable;
-				if (flag || !PartitionSerializerStoreService.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text6))
+				if (flag || !CMAPIUtils.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text6))
 				{
 					text5 = ProjectSettingsStoreService.LoadAssistant(array[ServerLayoutStoreService.LoadAssistant(3288)]);
 					try
 					{
-						string value = PartitionSerializerStoreService.Instance.LoadAssistant(ref mail);
+						string value = CMAPIUtils.Instance.LoadAssistant(ref mail);
 						RDOAddressEntry addressEntry = MethodSetStoreService.LoadAssistant(mail);
-						PartitionSerializerStoreService.Instance.LoadAssistant(addressEntry, value, ref text5, ref text4);
+						CMAPIUtils.Instance.LoadAssistant(addressEntry, value, ref text5, ref text4);
 					}
 					catch (Exception x2)
 					{
@@ -1105,7 +1105,7 @@ namespace TalvaFen.Teleporter.Components
 
 		private void RankContacts()
 		{
-			Dictionary<string, RDOItems> dictionary = PartitionSerializerStoreService.Instance.ew();
+			Dictionary<string, RDOItems> dictionary = CMAPIUtils.Instance.ew();
 			Dictionary<int, string> dictionary2 = VectorSiteStoreService.LoadAssistant();
 			long num = ServerLayoutStoreService.LoadAssistant(3660);
 			long activeTimeSpan = 0L;
@@ -1146,7 +1146,7 @@ namespace TalvaFen.Teleporter.Components
 		private void IndexContacts()
 		{
 			List<OutlookContact> list = DriveDesignerStoreService.rootValues;
-			int num = PartitionSerializerStoreService.Instance.ex();
+			int num = CMAPIUtils.Instance.ex();
 			string text = ProcessEventArgsStoreService.LoadAssistant(27798);
 			int num2 = ServerLayoutStoreService.LoadAssistant(3684);
 			int num3 = ((num == 0) ? ServerLayoutStoreService.LoadAssistant(3688) : num);
@@ -1156,7 +1156,7 @@ namespace TalvaFen.Teleporter.Components
 			try
 			{
 				list = TextFileProviderStoreService.LoadAssistant();
-				IEnumerator<OutlookContact> enumerator = OptionsStreamStoreService.LoadAssistant(PartitionSerializerStoreService.Instance);
+				IEnumerator<OutlookContact> enumerator = OptionsStreamStoreService.LoadAssistant(CMAPIUtils.Instance);
 				int progressStart = RegistryFactoryStoreService.LoadAssistant();
 				while (true)
 				{
@@ -1351,16 +1351,16 @@ namespace TalvaFen.Teleporter.Components
 			string senderAddress = string.Empty;
 			string senderName = string.Empty;
 			string text4;
-			string text3 = PartitionSerializerStoreService.Instance.FreeBookmark(mail);
+			string text3 = CMAPIUtils.Instance.FreeBookmark(mail);
 			object[] logArgs;
-			if (!PartitionSerializerStoreService.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text4))
+			if (!CMAPIUtils.Instance.LoadAssistant(mail, out keyValuePair, out toTable, out ccTable, out bccTable, out text4))
 			{
 				senderName = (dynamic)DomainTokenStoreService.LoadAssistant(mail, (object)(MAPITags)ServerLayoutStoreService.LoadAssistant(3884));
 				try
 				{
-					string value = PartitionSerializerStoreService.Instance.LoadAssistant(ref mail);
+					string value = CMAPIUtils.Instance.LoadAssistant(ref mail);
 					RDOAddressEntry addressEntry = MethodSetStoreService.LoadAssistant(mail);
-					PartitionSerializerStoreService.Instance.LoadAssistant(addressEntry, value, ref senderName, ref senderAddress);
+					CMAPIUtils.Instance.LoadAssistant(addressEntry, value, ref senderName, ref senderAddress);
 				}
 				catch (Exception x)
 				{

@@ -57,7 +57,7 @@ namespace TalvaFen.Teleporter.Virtualization
                     try
                     {
                         RDOMail row = Items[(object)i];
-                        OutlookMailRecord OutlookRow = PartitionSerializerStoreService.LoadAssistant(row);
+                        OutlookMailRecord OutlookRow = CMAPIUtils.LoadAssistant(row);
 
                         int id = AddinTokenStoreService.LoadAssistant(row); 
 

@@ -315,7 +315,7 @@ namespace TalvaFen.View.Controller
         /// <summary>The stores' folders are read again from Outlook; the View's folders are then refreshed.</summary>
         public void LoadNewFolders()
         {
-            TalvaFen.Teleporter.PartitionSerializerStoreService.Instance.LoadNewFolders();
+            TalvaFen.Teleporter.CMAPIUtils.Instance.LoadNewFolders();
         }
 
         public void BuildFoldersBar()

@@ -10,7 +10,7 @@ using TalvaFen.Logging;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable
     {
         #region OutlookMails
 

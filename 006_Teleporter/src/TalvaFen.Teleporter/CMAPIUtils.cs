@@ -13,7 +13,7 @@ namespace TalvaFen.Teleporter {
   /// <summary>
   /// Provides basics services to build the application profile
   /// </summary>
-  internal sealed partial class PartitionSerializerStoreService : TalvaFen.Data.Objects.Interfaces.ILiveOutlook, IDisposable {
+  internal sealed partial class CMAPIUtils : TalvaFen.Data.Objects.Interfaces.ILiveOutlook, IDisposable {
     /// <summary>
     /// MAPI object of the default profile session
     /// </summary>
@@ -69,7 +69,7 @@ namespace TalvaFen.Teleporter {
     private object[] cn = new object[] {
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6468),
       (MAPITags)ServerLayoutStoreService.LoadAssistant(6476)};
-    private static PartitionSerializerStoreService instance;
+    private static CMAPIUtils instance;
     private char[] firstCharacterSet = new char[] {
       (char)ServerLayoutStoreService.LoadAssistant(6488),
       (char)ServerLayoutStoreService.LoadAssistant(6496)};
@@ -82,7 +82,7 @@ namespace TalvaFen.Teleporter {
     /// <summary>
     /// Do not allow outside callers to use new, enforce singleton behaviour 
     /// </summary>
-    private PartitionSerializerStoreService() { }
+    private CMAPIUtils() { }
 
     static readonly object instanceLock = ActivityQueueStoreService.LoadAssistant();
 
@@ -264,7 +264,7 @@ namespace TalvaFen.Teleporter {
     /// <summary>
     /// Gets the singleton instance of the service
     /// </summary>
-    public static PartitionSerializerStoreService Instance {
+    public static CMAPIUtils Instance {
       get {
         if (instance == null)
         {
@@ -277,7 +277,7 @@ namespace TalvaFen.Teleporter {
 
             if (instance == null)
             {
-              instance = new PartitionSerializerStoreService();
+              instance = new CMAPIUtils();
             }
           }
           finally
@@ -416,12 +416,12 @@ namespace TalvaFen.Teleporter {
 
       OutlookContact target = contact;
 
-      if (PartitionSerializerStoreService.EditorSettingsStoreService.rootValues == null)
+      if (CMAPIUtils.EditorSettingsStoreService.rootValues == null)
       {
-        PartitionSerializerStoreService.EditorSettingsStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.None,EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()),EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
+        CMAPIUtils.EditorSettingsStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.None,EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()),EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
       }
 
-      TextFileStoreService.LoadAssistant(target, PathManagerStoreService.LoadAssistant(PartitionSerializerStoreService.EditorSettingsStoreService.rootValues.Target, PartitionSerializerStoreService.EditorSettingsStoreService.rootValues, StubLayoutStoreService.LoadAssistant(e, (MAPITags)ServerLayoutStoreService.LoadAssistant(4368))));
+      TextFileStoreService.LoadAssistant(target, PathManagerStoreService.LoadAssistant(CMAPIUtils.EditorSettingsStoreService.rootValues.Target, CMAPIUtils.EditorSettingsStoreService.rootValues, StubLayoutStoreService.LoadAssistant(e, (MAPITags)ServerLayoutStoreService.LoadAssistant(4368))));
 
       IconOptionsStoreService.LoadAssistant(contact, AssistantSetStoreService.LoadAssistant(e));
 
@@ -524,13 +524,13 @@ namespace TalvaFen.Teleporter {
                     {
                       string fileInfo = AddinLoaderStoreService.LoadAssistant(fileName);
 
-                      if (PartitionSerializerStoreService.EditorSettingsStoreService.du == null)
+                      if (CMAPIUtils.EditorSettingsStoreService.du == null)
                       {
-                        PartitionSerializerStoreService.EditorSettingsStoreService.du =
+                        CMAPIUtils.EditorSettingsStoreService.du =
                           ConditionSerializerStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.None, EditorTreeStoreService.LoadAssistant(DatabaseInfoStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
                       }
 
-                      byte[] picture = PathSetStoreService.LoadAssistant(PartitionSerializerStoreService.EditorSettingsStoreService.du.Target, PartitionSerializerStoreService.EditorSettingsStoreService.du, PaneInfoStoreService.LoadAssistant(attachment));
+                      byte[] picture = PathSetStoreService.LoadAssistant(CMAPIUtils.EditorSettingsStoreService.du.Target, CMAPIUtils.EditorSettingsStoreService.du, PaneInfoStoreService.LoadAssistant(attachment));
 
                       DiskLoaderStoreService.LoadAssistant(contact, picture);
                     }

@@ -11,7 +11,7 @@ using TalvaFen.Logging;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService: ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils: ILiveOutlook, IDisposable
     {
         internal void LoadAssistant(RDOAddressEntry e, string m, ref string x, ref string y)
         {

@@ -13,7 +13,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable
     {
         #region « Assistant »
         private void LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e, ref Interop.TalvaFenHelper.RDOContactItem m)

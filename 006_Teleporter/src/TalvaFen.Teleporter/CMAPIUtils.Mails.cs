@@ -13,7 +13,7 @@ using TalvaFenHelper = Interop.TalvaFenHelper;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService : TalvaFen.Data.Objects.Interfaces.ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils : TalvaFen.Data.Objects.Interfaces.ILiveOutlook, IDisposable
     {
         internal bool LoadAssistant(ReportItem e, out string m, out string x)
         {
@@ -435,11 +435,11 @@ namespace TalvaFen.Teleporter
                 List<KeyValuePair<string, string>> bcc = PartitionStreamStoreService.rootValues;
                 List<KeyValuePair<string, string>> to = PartitionStreamStoreService.rootValues;
                 List<OutlookAttachmentRecord> attachments = FormStoreService.LoadAssistant();
-                if (PartitionSerializerStoreService.DeviceSetStoreService.rootValues == null)
+                if (CMAPIUtils.DeviceSetStoreService.rootValues == null)
                 {
-                    PartitionSerializerStoreService.DeviceSetStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(6068), EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
+                    CMAPIUtils.DeviceSetStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(6068), EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
                 }
-                string str7 = PathManagerStoreService.LoadAssistant(PartitionSerializerStoreService.DeviceSetStoreService.rootValues.Target, PartitionSerializerStoreService.DeviceSetStoreService.rootValues, DomainTokenStoreService.LoadAssistant(e, (object)(TalvaFenHelper.MAPITags)ServerLayoutStoreService.LoadAssistant(6072)));
+                string str7 = PathManagerStoreService.LoadAssistant(CMAPIUtils.DeviceSetStoreService.rootValues.Target, CMAPIUtils.DeviceSetStoreService.rootValues, DomainTokenStoreService.LoadAssistant(e, (object)(TalvaFenHelper.MAPITags)ServerLayoutStoreService.LoadAssistant(6072)));
                 DateTime sentDate = DialogContextStoreService.LoadAssistant(e);
                 DateTime messageDate = TreeNodeDictionaryStoreService.LoadAssistant(e);
                 int priority = ServerLayoutStoreService.LoadAssistant(6076);

@@ -18,7 +18,7 @@ namespace TalvaFen.Teleporter {
 
 	#endregion
 	
-	internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable {
+	internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable {
 		#region Methods
 
 		bool LoadAssistant(RDOStore store, out string path){
@@ -387,7 +387,7 @@ namespace TalvaFen.Teleporter {
 		private sealed partial class DockingPaneOptionsStoreService : IEnumerator<OutlookContact>, IDisposable, IEnumerator {
 			#region Fields
 
-			public PartitionSerializerStoreService dw;
+			public CMAPIUtils dw;
 			
 			private OutlookContact dv;
 			private int rootValues;

@@ -1,4 +1,4 @@
-// Members of the ILiveOutlook class (PartitionSerializerStoreService) that no T piece holds.
+// Members of the ILiveOutlook class (CMAPIUtils) that no T piece holds.
 // - accounts, IsInitialized, the ItemSend hook, the explorer (ez) and the release of the sessions (5752-5904; the T
 //   copy starts at 5908) are written from the S twin (RegistryContextSymbolLayout.Accounts.cs), with its table offsets;
 // - the store list (ff), opening a store and hooking its events, and the unread-mail searches are lost in every
@@ -16,7 +16,7 @@ using TalvaFen.Logging;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable
     {
         private IRDOItemsEvents_ItemAddEventHandler itemAdd; // the folders' item-add handler that the start hooked
 

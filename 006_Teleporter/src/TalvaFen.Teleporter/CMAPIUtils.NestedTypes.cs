@@ -20,7 +20,7 @@ namespace TalvaFen.Teleporter
     /// <summary>
     /// Main class used for handling Outlook functionalities such as grabbing emails, contacts, folders etc.
     /// </summary>
-	internal sealed partial class PartitionSerializerStoreService : ILiveOutlook
+	internal sealed partial class CMAPIUtils : ILiveOutlook
 	{        
 		private sealed partial class DockingPaneOptionsStoreService : IEnumerator<OutlookContact>
 		{
@@ -31,7 +31,7 @@ namespace TalvaFen.Teleporter
 				try
 				{
 					int state = rootValues;
-					PartitionSerializerStoreService owner = dw;
+					CMAPIUtils owner = dw;
 					int resumePoint = 0;
 					switch (state)
 					{
@@ -352,7 +352,7 @@ namespace TalvaFen.Teleporter
 		private sealed class ProjectOptionsStoreService
 		{
 		
-			public PartitionSerializerStoreService rootValues;
+			public CMAPIUtils rootValues;
 		
 			public GenericCallback ed;
 		

@@ -12,7 +12,7 @@ using Interop.TalvaFenHelper;
 
 namespace TalvaFen.Teleporter
 {
-    internal sealed partial class PartitionSerializerStoreService : ILiveOutlook, IDisposable
+    internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable
     {
         /// <summary>
         /// Запускаем помощника
