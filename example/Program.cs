@@ -1,7 +1,7 @@
 // The host's part: builds an Outlook stand-in with a few folders, mails and contacts, creates the add-in's start
 // by its type as Outlook's shim does, and calls it in the order Outlook would, printing each call and its result.
 using System;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Stubs.Outlook;
 using TalvaFen.Teleporter;
 

@@ -3,7 +3,7 @@
 using System;
 using System.Collections;
 using System.Linq;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Ol = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Stubs.Outlook

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     public class RDOFolder : MapiProp, IRDOFolderEvents_Event, RDOFolder2
     {

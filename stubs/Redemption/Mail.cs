@@ -8,7 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     public class RDOMail : MapiProp
     {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     /// <summary>The mailbox of one profile. Outlook's NameSpace.MAPIOBJECT hands it to RDOSession.MAPIOBJECT.</summary>
     public sealed class Mailbox

@@ -1,7 +1,7 @@
 // Stand-in for Redemption (RDO), the MAPI library that the add-in reaches Outlook's store through.
 // Called members only, each working over the in-memory mailbox. This file: enumerations, event delegates and
 // event interfaces (006 wires the events by reflection, by event name), and the types 006 only casts to.
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     /// <summary>Property tags; the add-in casts the numeric MAPI tags (PR_SUBJECT = 0x0037001F, ...).</summary>
     public enum MAPITags { }

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     /// <summary>A MAPI session; it logs on when MAPIOBJECT is given the mailbox (Outlook's NameSpace.MAPIOBJECT).</summary>
     public class RDOSession

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-namespace Interop.TalvaFenHelper
+namespace Interop.Redemption
 {
     public class RDOStore : MapiProp, IRDOStoreEvents_Event, RDOStore2
     {

@@ -7,7 +7,7 @@ namespace TalvaFen.Teleporter {
 	using System.Diagnostics;
 	using System.Text;
 
-	using Interop.TalvaFenHelper;
+	using Interop.Redemption;
 
 	using TalvaFen.Data.Objects;
 	using TalvaFen.Data.Objects.Interfaces;

@@ -7,7 +7,7 @@ using TalvaFen.Data.Objects.Objects;
 
 using TalvaFen.Logging;
 using System.Collections.ObjectModel;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 
 
 namespace TalvaFen.Teleporter

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using RDOLib = Interop.TalvaFenHelper;
+using RDOLib = Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;

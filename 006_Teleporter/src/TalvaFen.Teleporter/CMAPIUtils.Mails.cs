@@ -9,7 +9,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Interop.Outlook;
 using Exception = System.Exception;
 using ContactItem = Microsoft.Office.Interop.Outlook.ContactItem;
-using TalvaFenHelper = Interop.TalvaFenHelper;
+using Redemption = Interop.Redemption;
 
 namespace TalvaFen.Teleporter
 {
@@ -23,7 +23,7 @@ namespace TalvaFen.Teleporter
             {
                 VectorHelperStoreService.rootValues = VectorOptionsStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(5908), EditorTreeStoreService.LoadAssistant(DatabaseListStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
             }
-            TalvaFenHelper.RDOReportItem item = ActionSerializerStoreService.LoadAssistant(VectorHelperStoreService.rootValues.Target, VectorHelperStoreService.rootValues, DiskSiteStoreService.LoadAssistant(this.LoadAssistant(), e, Type.Missing));
+            Redemption.RDOReportItem item = ActionSerializerStoreService.LoadAssistant(VectorHelperStoreService.rootValues.Target, VectorHelperStoreService.rootValues, DiskSiteStoreService.LoadAssistant(this.LoadAssistant(), e, Type.Missing));
             if (item != null)
             {
                 m = ControlLayoutStoreService.LoadAssistant(item);
@@ -67,14 +67,14 @@ namespace TalvaFen.Teleporter
             if (e != null)
             {
                 string sender = DockingPaneListStoreService.LoadAssistant(e);
-                TalvaFenHelper.RDOMail item = this.LoadAssistant(sender, StubAttributeStoreService.rootValues);
+                Redemption.RDOMail item = this.LoadAssistant(sender, StubAttributeStoreService.rootValues);
                 if (item != null)
                 {
                     if (ProcessOptionsStoreService.rootValues == null)
                     {
                         ProcessOptionsStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(5920), EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
                     }
-                    string key = PathManagerStoreService.LoadAssistant(ProcessOptionsStoreService.rootValues.Target, ProcessOptionsStoreService.rootValues, DomainTokenStoreService.LoadAssistant(item, (object)(TalvaFenHelper.MAPITags)ServerLayoutStoreService.LoadAssistant(5924)));
+                    string key = PathManagerStoreService.LoadAssistant(ProcessOptionsStoreService.rootValues.Target, ProcessOptionsStoreService.rootValues, DomainTokenStoreService.LoadAssistant(item, (object)(Redemption.MAPITags)ServerLayoutStoreService.LoadAssistant(5924)));
                     string str2 = ProjectSettingsStoreService.LoadAssistant(DomainTokenStoreService.LoadAssistant(item, ProcessEventArgsStoreService.LoadAssistant(40537)));
                     int num = AddinTokenStoreService.LoadAssistant(item);
                     if (!TextFileTypeStoreService.LoadAssistant(str2))
@@ -88,7 +88,7 @@ namespace TalvaFen.Teleporter
             return ServerLayoutStoreService.LoadAssistant(5932) != 0;
         }
 
-        private string fd(TalvaFenHelper.RDOAddressEntry e)
+        private string fd(Redemption.RDOAddressEntry e)
         {
             string str = string.Empty;
             if (e != null)
@@ -98,7 +98,7 @@ namespace TalvaFen.Teleporter
                     string id = StubManagerStoreService.LoadAssistant(e);
                     if (!XmlFileLoaderStoreService.LoadAssistant(id))
                     {
-                        TalvaFenHelper.RDOMail item = this.LoadAssistant(id, StubAttributeStoreService.rootValues);
+                        Redemption.RDOMail item = this.LoadAssistant(id, StubAttributeStoreService.rootValues);
                         if (item != null)
                         {
                             str = ProjectSettingsStoreService.LoadAssistant(DomainTokenStoreService.LoadAssistant(item, ProcessEventArgsStoreService.LoadAssistant(40707)));
@@ -117,13 +117,13 @@ namespace TalvaFen.Teleporter
             return str;
         }
 
-        private string fe(TalvaFenHelper.RDOContactItem e)
+        private string fe(Redemption.RDOContactItem e)
         {
             string str = string.Empty;
             if (e != null)
             {
                 string id = MethodStreamStoreService.LoadAssistant(e);
-                TalvaFenHelper.RDOMail item = this.LoadAssistant(id, StubAttributeStoreService.rootValues);
+                Redemption.RDOMail item = this.LoadAssistant(id, StubAttributeStoreService.rootValues);
                 if (item != null)
                 {
                     string str2 = ProjectSettingsStoreService.LoadAssistant(DomainTokenStoreService.LoadAssistant(item, ProcessEventArgsStoreService.LoadAssistant(40707)));
@@ -137,9 +137,9 @@ namespace TalvaFen.Teleporter
             return str;
         }
 
-        internal TalvaFenHelper.RDOStore fc(string e)
+        internal Redemption.RDOStore fc(string e)
         {
-            TalvaFenHelper.RDOStore rootValues = OptionsStoreService.rootValues;
+            Redemption.RDOStore rootValues = OptionsStoreService.rootValues;
             if (AspectFactoryStoreService.LoadAssistant(this.cg, e, ref rootValues))
             {
                 return rootValues;
@@ -185,17 +185,17 @@ namespace TalvaFen.Teleporter
             instance = OptionsQueueStoreService.rootValues;
         }
 
-        internal string fl(TalvaFenHelper.RDOFolder e)
+        internal string fl(Redemption.RDOFolder e)
         {
             return DomainSiteStoreService.LoadAssistant(e);
         }
 
-        internal string FreeBookmark(TalvaFenHelper.RDOMail e)
+        internal string FreeBookmark(Redemption.RDOMail e)
         {
             return SymbolServiceStoreService.LoadAssistant(e);
         }
 
-        internal string FreeBookmark(TalvaFenHelper.RDOStore e)
+        internal string FreeBookmark(Redemption.RDOStore e)
         {
             int pID = RegistryFactoryStoreService.LoadAssistant();
             string str = GroupTokenStoreService.LoadAssistant(e);
@@ -217,7 +217,7 @@ namespace TalvaFen.Teleporter
             {
                 try
                 {
-                    TalvaFenHelper.RDOFolder item = this.LoadAssistant(e, Type.Missing);
+                    Redemption.RDOFolder item = this.LoadAssistant(e, Type.Missing);
                     if (item != null)
                     {
                         str = DomainSiteStoreService.LoadAssistant(item);
@@ -253,7 +253,7 @@ namespace TalvaFen.Teleporter
                 {
                     try
                     {
-                        TalvaFenHelper.RDOFolder item = Instance.LoadAssistant(m, Type.Missing);
+                        Redemption.RDOFolder item = Instance.LoadAssistant(m, Type.Missing);
                         if (item != null)
                         {
                             string str2 = PageAttributeStoreService.LoadAssistant(item);
@@ -268,7 +268,7 @@ namespace TalvaFen.Teleporter
                             DialogCollectionStoreService.LoadAssistant(helper2, str4, objArray2);
                             if (!TextFileTypeStoreService.LoadAssistant(str2))
                             {
-                                TalvaFenHelper.RDOMail mail = this.LoadAssistant(e, str2);
+                                Redemption.RDOMail mail = this.LoadAssistant(e, str2);
                                 if (mail != null)
                                 {
                                     str = SymbolServiceStoreService.LoadAssistant(mail);
@@ -308,7 +308,7 @@ namespace TalvaFen.Teleporter
 
         internal void FreeBookmark(string e, out string m, out string x)
         {
-            TalvaFenHelper.RDOMail item = null;
+            Redemption.RDOMail item = null;
             try
             {
                 item = this.LoadAssistant(e, (object)string.Empty, Type.Missing);
@@ -319,7 +319,7 @@ namespace TalvaFen.Teleporter
                         ReferenceDesignerStoreService.rootValues = PackageProviderStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(6024), EditorTreeStoreService.LoadAssistant(MemoryLayoutStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
                     }
                     string str;
-                    TalvaFenHelper.RDOFolder folder = PaneProviderStoreService.LoadAssistant(ReferenceDesignerStoreService.rootValues.Target, ReferenceDesignerStoreService.rootValues, TextFileLoaderStoreService.LoadAssistant(item));
+                    Redemption.RDOFolder folder = PaneProviderStoreService.LoadAssistant(ReferenceDesignerStoreService.rootValues.Target, ReferenceDesignerStoreService.rootValues, TextFileLoaderStoreService.LoadAssistant(item));
                     if (folder != null)
                     {
                         str = DomainSiteStoreService.LoadAssistant(folder);
@@ -344,7 +344,7 @@ namespace TalvaFen.Teleporter
             m = x = string.Empty;
         }
 
-        internal TalvaFenHelper.RDOMail LoadAssistant(MailItem e)
+        internal Redemption.RDOMail LoadAssistant(MailItem e)
         {
             if (MenuItemSettingsStoreService.rootValues == null)
             {
@@ -418,7 +418,7 @@ namespace TalvaFen.Teleporter
             }
         }
 
-        internal static OutlookMailRecord LoadAssistant(TalvaFenHelper.RDOMail e)
+        internal static OutlookMailRecord LoadAssistant(Redemption.RDOMail e)
         {
             OutlookMailRecord rootValues = StreamTableStoreService.rootValues;
             try
@@ -426,7 +426,7 @@ namespace TalvaFen.Teleporter
                 KeyValuePair<string, string> replyTo = default(KeyValuePair<string, string>);
                 string msgId = ToolbarInvokerStoreService.LoadAssistant(e);
                 string entryId = SymbolServiceStoreService.LoadAssistant(e);
-                TalvaFenHelper.RDOStore store = ToolboxLoaderStoreService.LoadAssistant(e);
+                Redemption.RDOStore store = ToolboxLoaderStoreService.LoadAssistant(e);
                 string str3 = GroupTokenStoreService.LoadAssistant(store);
                 int num = AddinTokenStoreService.LoadAssistant(store);
                 string str4 = MenuTypeStoreService.LoadAssistant(e);
@@ -439,7 +439,7 @@ namespace TalvaFen.Teleporter
                 {
                     CMAPIUtils.DeviceSetStoreService.rootValues = OptionsEditorStoreService.LoadAssistant(ActivatorEditorStoreService.LoadAssistant((CSharpBinderFlags)ServerLayoutStoreService.LoadAssistant(6068), EditorTreeStoreService.LoadAssistant(VectorTypeStoreService.LoadAssistant()), EditorTreeStoreService.LoadAssistant(FileContextStoreService.LoadAssistant())));
                 }
-                string str7 = PathManagerStoreService.LoadAssistant(CMAPIUtils.DeviceSetStoreService.rootValues.Target, CMAPIUtils.DeviceSetStoreService.rootValues, DomainTokenStoreService.LoadAssistant(e, (object)(TalvaFenHelper.MAPITags)ServerLayoutStoreService.LoadAssistant(6072)));
+                string str7 = PathManagerStoreService.LoadAssistant(CMAPIUtils.DeviceSetStoreService.rootValues.Target, CMAPIUtils.DeviceSetStoreService.rootValues, DomainTokenStoreService.LoadAssistant(e, (object)(Redemption.MAPITags)ServerLayoutStoreService.LoadAssistant(6072)));
                 DateTime sentDate = DialogContextStoreService.LoadAssistant(e);
                 DateTime messageDate = TreeNodeDictionaryStoreService.LoadAssistant(e);
                 int priority = ServerLayoutStoreService.LoadAssistant(6076);
@@ -457,20 +457,20 @@ namespace TalvaFen.Teleporter
 
         public bool SaveAttachment(string StoreID, string EntryID, int Position, string path)
         {
-            TalvaFenHelper.RDOMail item = this.LoadAssistant(EntryID, StoreID);
+            Redemption.RDOMail item = this.LoadAssistant(EntryID, StoreID);
             if (item != null)
             {
                 try
                 {
-                    TalvaFenHelper.RDOAttachments attachments = TemplateAttributeStoreService.LoadAssistant(item);
+                    Redemption.RDOAttachments attachments = TemplateAttributeStoreService.LoadAssistant(item);
                     int num = ServerLayoutStoreService.LoadAssistant(6096);
                     IEnumerator enumerator = FormAttributeStoreService.LoadAssistant(attachments);
                     try
                     {
                         while (MenuItemQueueStoreService.LoadAssistant(enumerator))
                         {
-                            TalvaFenHelper.RDOAttachment attachment = AddinScopeStoreService.LoadAssistant(PaneConverterStoreService.LoadAssistant(enumerator));
-                            if (TextFileTypeStoreService.LoadAssistant(ProjectSettingsStoreService.LoadAssistant(EditorStackStoreService.LoadAssistant(attachment, (object)(TalvaFenHelper.MAPITags)ServerLayoutStoreService.LoadAssistant(6100)))) && (Position == num))
+                            Redemption.RDOAttachment attachment = AddinScopeStoreService.LoadAssistant(PaneConverterStoreService.LoadAssistant(enumerator));
+                            if (TextFileTypeStoreService.LoadAssistant(ProjectSettingsStoreService.LoadAssistant(EditorStackStoreService.LoadAssistant(attachment, (object)(Redemption.MAPITags)ServerLayoutStoreService.LoadAssistant(6100)))) && (Position == num))
                             {
                                 try
                                 {
@@ -518,13 +518,13 @@ namespace TalvaFen.Teleporter
 
         public string GetExtractedAttachmentPath(string entryID, string attachmentName, int pos)
         {
-            TalvaFenHelper.RDOMail item = this.LoadAssistant(entryID, StubAttributeStoreService.rootValues);
+            Redemption.RDOMail item = this.LoadAssistant(entryID, StubAttributeStoreService.rootValues);
             if (item != null)
             {
-                TalvaFenHelper.RDOAttachments attachments = TemplateAttributeStoreService.LoadAssistant(item);
+                Redemption.RDOAttachments attachments = TemplateAttributeStoreService.LoadAssistant(item);
                 try
                 {
-                    TalvaFenHelper.RDOAttachment attachment = StoreOptionsStoreService.LoadAssistant(attachments, pos + ServerLayoutStoreService.LoadAssistant(6136));
+                    Redemption.RDOAttachment attachment = StoreOptionsStoreService.LoadAssistant(attachments, pos + ServerLayoutStoreService.LoadAssistant(6136));
                     if (ViewConverterStoreService.LoadAssistant(attachmentName, DockingPaneStreamStoreService.LoadAssistant(attachment)) == 0)
                     {
                         string str = ServerLoaderStoreService.LoadAssistant(NetworkManagerStoreService.LoadAssistant());
@@ -552,13 +552,13 @@ namespace TalvaFen.Teleporter
 
         public bool SaveMail(string StoreId, string EntryId, string path)
         {
-            TalvaFenHelper.RDOMail item = null;
+            Redemption.RDOMail item = null;
             try
             {
                 item = this.LoadAssistant(EntryId, StoreId);
                 if (item != null)
                 {
-                    TalvaFenHelper.rdoSaveAsType fMSGUnicode = (TalvaFenHelper.rdoSaveAsType) ServerLayoutStoreService.LoadAssistant(6144);
+                    Redemption.rdoSaveAsType fMSGUnicode = (Redemption.rdoSaveAsType) ServerLayoutStoreService.LoadAssistant(6144);
                     ToolbarStoreService.LoadAssistant(item, path, fMSGUnicode);
                     LoggingHelper context = TreeNodeSiteStoreService.LoadAssistant();
                     string message = ProcessEventArgsStoreService.LoadAssistant(41888);
@@ -583,12 +583,12 @@ namespace TalvaFen.Teleporter
             return ServerLayoutStoreService.LoadAssistant(6164) != 0;
         }
 
-        internal static string DisableClient(TalvaFenHelper.RDOMail e)
+        internal static string DisableClient(Redemption.RDOMail e)
         {
             string str = string.Empty;
             if (e != null)
             {
-                TalvaFenHelper.RDOStore store = ToolboxLoaderStoreService.LoadAssistant(e);
+                Redemption.RDOStore store = ToolboxLoaderStoreService.LoadAssistant(e);
                 if (store != null)
                 {
                     str = GroupTokenStoreService.LoadAssistant(store);

@@ -6,7 +6,7 @@ using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Objects;
 using Microsoft.Office.Interop.Outlook;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using ContactItem = Microsoft.Office.Interop.Outlook.ContactItem;
 using TalvaFen.Logging;
 using TalvaFen.Utilities;
@@ -119,7 +119,7 @@ namespace TalvaFen.Teleporter
 							}
 							else
 							{
-								Interop.TalvaFenHelper.rdoDefaultFolders defaultFolder = (Interop.TalvaFenHelper.rdoDefaultFolders)ServerLayoutStoreService.LoadAssistant(6720);
+								Interop.Redemption.rdoDefaultFolders defaultFolder = (Interop.Redemption.rdoDefaultFolders)ServerLayoutStoreService.LoadAssistant(6720);
 								versionEnabled = ServerLayoutStoreService.LoadAssistant(6724);
 								try
 								{

@@ -4,7 +4,7 @@ using System.Linq;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 
 using System.IO;
 using TalvaFen.Logging;

@@ -8,7 +8,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace TalvaFen.Teleporter
@@ -16,7 +16,7 @@ namespace TalvaFen.Teleporter
     internal sealed partial class CMAPIUtils : ILiveOutlook, IDisposable
     {
         #region « Assistant »
-        private void LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e, ref Interop.TalvaFenHelper.RDOContactItem m)
+        private void LoadAssistant(TalvaFen.Data.Objects.Objects.ContactItem e, ref Interop.Redemption.RDOContactItem m)
         {
             if (!XmlFileLoaderStoreService.LoadAssistant(LineDesignerStoreService.LoadAssistant(e)))
             {
@@ -192,7 +192,7 @@ namespace TalvaFen.Teleporter
             return spouse;
         }
 
-        internal bool LoadAssistant(Interop.TalvaFenHelper.RDOMail e, out KeyValuePair<String, String> m, out List<KeyValuePair<String, String>> x, out List<KeyValuePair<String, String>> y, out List<KeyValuePair<String, String>> @as, out String by)
+        internal bool LoadAssistant(Interop.Redemption.RDOMail e, out KeyValuePair<String, String> m, out List<KeyValuePair<String, String>> x, out List<KeyValuePair<String, String>> y, out List<KeyValuePair<String, String>> @as, out String by)
         {
             var exchangeAddressEntry = String.Empty;
             var exchUserAddressEntry = String.Empty;
@@ -304,7 +304,7 @@ namespace TalvaFen.Teleporter
             return (ServerLayoutStoreService.LoadAssistant(5640) != 0);
         }
 
-        internal FolderType fk(Interop.TalvaFenHelper.RDOFolder e)
+        internal FolderType fk(Interop.Redemption.RDOFolder e)
         {
             int s = RegistryFactoryStoreService.LoadAssistant();
             FolderType t = (FolderType)ServerLayoutStoreService.LoadAssistant(5644);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Logging;

@@ -49,7 +49,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryHelperStoreService rootValues = default(RegistryHelperStoreService);
-        internal static Interop.TalvaFenHelper.RDONickName LoadAssistant(Interop.TalvaFenHelper.RDONicknames e, int f) => e[f];
+        internal static Interop.Redemption.RDONickName LoadAssistant(Interop.Redemption.RDONicknames e, int f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -58,7 +58,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryInvokerStoreService rootValues = default(RegistryInvokerStoreService);
-        internal static Interop.TalvaFenHelper.RDOMail LoadAssistant(Interop.TalvaFenHelper.RDOSession e, string f, object g, object h) => e.GetMessageFromID(f, g, h);
+        internal static Interop.Redemption.RDOMail LoadAssistant(Interop.Redemption.RDOSession e, string f, object g, object h) => e.GetMessageFromID(f, g, h);
 
     #pragma warning restore 1591
     }
@@ -128,7 +128,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly RegistryStreamStoreService rootValues = default(RegistryStreamStoreService);
-        internal static int LoadAssistant(Interop.TalvaFenHelper.RDORecipients e) => e.Count;
+        internal static int LoadAssistant(Interop.Redemption.RDORecipients e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -179,7 +179,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PaneTypeStoreService rootValues = default(PaneTypeStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressCountry;
+        internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.BusinessAddressCountry;
 
     #pragma warning restore 1591
     }
@@ -274,7 +274,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PartitionSetStoreService rootValues = default(PartitionSetStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDONickName e) => e.Name;
+        internal static string LoadAssistant(Interop.Redemption.RDONickName e) => e.Name;
 
     #pragma warning restore 1591
     }
@@ -308,7 +308,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathCollectionStoreService rootValues = default(PathCollectionStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOStore e) => e.Name;
+        internal static string LoadAssistant(Interop.Redemption.RDOStore e) => e.Name;
 
     #pragma warning restore 1591
     }
@@ -326,7 +326,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PathEventArgsStoreService rootValues = default(PathEventArgsStoreService);
-        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOFolder e) => e.DefaultItemType;
+        internal static int LoadAssistant(Interop.Redemption.RDOFolder e) => e.DefaultItemType;
 
     #pragma warning restore 1591
     }
@@ -367,7 +367,7 @@ namespace TalvaFen.Teleporter {
     internal sealed class PathProviderStoreService {
     #pragma warning disable 1591
 
-        internal static Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderDeletedEventHandler rootValues;
+        internal static Interop.Redemption.IRDOStoreEvents_OnFolderDeletedEventHandler rootValues;
 
     #pragma warning restore 1591
     }
@@ -536,7 +536,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PcitureStackStoreService rootValues = default(PcitureStackStoreService);
-        internal static System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore>.Enumerator LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore> e) => e.GetEnumerator();
+        internal static System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOStore>.Enumerator LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOStore> e) => e.GetEnumerator();
 
     #pragma warning restore 1591
     }
@@ -594,7 +594,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PluginListStoreService rootValues = default(PluginListStoreService);
-        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, object f) => e.Fields[f];
+        internal static object LoadAssistant(Interop.Redemption.RDOContactItem e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -669,7 +669,7 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly PluginTokenStoreService rootValues = default(PluginTokenStoreService);
 
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.BCC;
+        internal static string LoadAssistant(Interop.Redemption.RDOMail e) => e.BCC;
 
     #pragma warning restore 1591
     }
@@ -686,7 +686,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly PluginTypeStoreService rootValues = default(PluginTypeStoreService);
-        internal static Interop.TalvaFenHelper.RDOFolder LoadAssistant(Interop.TalvaFenHelper.RDOStore e) => e.IPMRootFolder;
+        internal static Interop.Redemption.RDOFolder LoadAssistant(Interop.Redemption.RDOStore e) => e.IPMRootFolder;
 
     #pragma warning restore 1591
     }
@@ -712,7 +712,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProcessFactoryStoreService rootValues = default(ProcessFactoryStoreService);
-        internal static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOMail>> LoadAssistant(System.Runtime.CompilerServices.CallSiteBinder e) => System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOMail>>.Create(e);
+        internal static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOMail>> LoadAssistant(System.Runtime.CompilerServices.CallSiteBinder e) => System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOMail>>.Create(e);
 
     #pragma warning restore 1591
     }
@@ -782,7 +782,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessTableStoreService rootValues = default(ProcessTableStoreService);
-        internal static Interop.TalvaFenHelper.RDOAddressLists LoadAssistant(Interop.TalvaFenHelper.RDOAddressBook e, bool f) => e.AddressLists(f);
+        internal static Interop.Redemption.RDOAddressLists LoadAssistant(Interop.Redemption.RDOAddressBook e, bool f) => e.AddressLists(f);
 
     #pragma warning restore 1591
     }
@@ -791,7 +791,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ProcessTypeStoreService rootValues = default(ProcessTypeStoreService);
-        internal static void LoadAssistant(System.Collections.Generic.List<Interop.TalvaFenHelper.RDOContactItem> e) => e.Clear();
+        internal static void LoadAssistant(System.Collections.Generic.List<Interop.Redemption.RDOContactItem> e) => e.Clear();
 
     #pragma warning restore 1591
     }
@@ -800,7 +800,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProjectDesignerStoreService rootValues = default(ProjectDesignerStoreService);
-        internal static System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOSearchFolder> LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOSearchFolder>.Enumerator e) => e.Current;
+        internal static System.Collections.Generic.KeyValuePair<string, Interop.Redemption.RDOSearchFolder> LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOSearchFolder>.Enumerator e) => e.Current;
 
     #pragma warning restore 1591
     }
@@ -867,7 +867,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ProjectResolverStoreService rootValues = default(ProjectResolverStoreService);
-        internal static string LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, Interop.TalvaFenHelper.RDOItems> e) => e.Key;
+        internal static string LoadAssistant(ref System.Collections.Generic.KeyValuePair<string, Interop.Redemption.RDOItems> e) => e.Key;
 
     #pragma warning restore 1591
     }
@@ -967,7 +967,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly QueueManagerStoreService rootValues = default(QueueManagerStoreService);
-        internal static Interop.TalvaFenHelper.RDOAddressList LoadAssistant(Interop.TalvaFenHelper.RDOAddressLists e, int f) => e[f];
+        internal static Interop.Redemption.RDOAddressList LoadAssistant(Interop.Redemption.RDOAddressLists e, int f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -1062,7 +1062,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ReferenceConverterStoreService rootValues = default(ReferenceConverterStoreService);
-        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOItems e) => e.Count;
+        internal static int LoadAssistant(Interop.Redemption.RDOItems e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -1232,7 +1232,7 @@ namespace TalvaFen.Teleporter {
     internal sealed class ResourceAttributeStoreService {
     #pragma warning disable 1591
 
-        internal static System.Collections.Generic.List<Interop.TalvaFenHelper.RDOContactItem> rootValues;
+        internal static System.Collections.Generic.List<Interop.Redemption.RDOContactItem> rootValues;
 
     #pragma warning restore 1591
     }
@@ -1249,7 +1249,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceFactoryStoreService rootValues = default(ResourceFactoryStoreService);
-        internal static void LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore> e, string f, Interop.TalvaFenHelper.RDOStore g) => e.Add(f, g);
+        internal static void LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOStore> e, string f, Interop.Redemption.RDOStore g) => e.Add(f, g);
 
     #pragma warning restore 1591
     }
@@ -1344,7 +1344,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         internal static readonly ResourceSettingsStoreService rootValues = default(ResourceSettingsStoreService);
-        internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOItems>.Enumerator e) => e.MoveNext();
+        internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOItems>.Enumerator e) => e.MoveNext();
 
     #pragma warning restore 1591
     }
@@ -1379,7 +1379,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ResourceTypeStoreService rootValues = default(ResourceTypeStoreService);
-        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOFolder e, object f) => e.Fields[f];
+        internal static object LoadAssistant(Interop.Redemption.RDOFolder e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -1388,7 +1388,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionCollectionStoreService rootValues = default(SelectionCollectionStoreService);
-        internal static System.Collections.IEnumerator LoadAssistant(Interop.TalvaFenHelper.RDOFolders e) => e.GetEnumerator();
+        internal static System.Collections.IEnumerator LoadAssistant(Interop.Redemption.RDOFolders e) => e.GetEnumerator();
 
     #pragma warning restore 1591
     }
@@ -1423,7 +1423,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionEditorStoreService rootValues = default(SelectionEditorStoreService);
-        internal static object[] LoadAssistant(Interop.TalvaFenHelper.RDOMail e, object[] f) => e.GetProps(f);
+        internal static object[] LoadAssistant(Interop.Redemption.RDOMail e, object[] f) => e.GetProps(f);
 
     #pragma warning restore 1591
     }
@@ -1448,7 +1448,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionInvokerStoreService rootValues = default(SelectionInvokerStoreService);
-        internal static void LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, Interop.TalvaFenHelper.MAPITags f, string g) => e.Fields[f] = g;
+        internal static void LoadAssistant(Interop.Redemption.RDOContactItem e, Interop.Redemption.MAPITags f, string g) => e.Fields[f] = g;
 
     #pragma warning restore 1591
     }
@@ -1457,7 +1457,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionLoaderStoreService rootValues = default(SelectionLoaderStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressCity;
+        internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.BusinessAddressCity;
 
     #pragma warning restore 1591
     }
@@ -1474,7 +1474,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SelectionQueueStoreService rootValues = default(SelectionQueueStoreService);
-        internal static Interop.TalvaFenHelper.RDOStores LoadAssistant(Interop.TalvaFenHelper.RDOSession e) => e.Stores;
+        internal static Interop.Redemption.RDOStores LoadAssistant(Interop.Redemption.RDOSession e) => e.Stores;
 
     #pragma warning restore 1591
     }
@@ -1619,7 +1619,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerResolverStoreService rootValues = default(ServerResolverStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOExchangeMailboxStore e) => e.OstPath;
+        internal static string LoadAssistant(Interop.Redemption.RDOExchangeMailboxStore e) => e.OstPath;
 
     #pragma warning restore 1591
     }
@@ -1628,7 +1628,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerScopeStoreService rootValues = default(ServerScopeStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.Country;
+        internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.Country;
 
     #pragma warning restore 1591
     }
@@ -1656,7 +1656,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly ServerStackStoreService rootValues = default(ServerStackStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.FileAs;
+        internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.FileAs;
 
     #pragma warning restore 1591
     }
@@ -1858,7 +1858,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreOptionsStoreService rootValues = default(StoreOptionsStoreService);
-        internal static Interop.TalvaFenHelper.RDOAttachment LoadAssistant(Interop.TalvaFenHelper.RDOAttachments e, object f) => e[f];
+        internal static Interop.Redemption.RDOAttachment LoadAssistant(Interop.Redemption.RDOAttachments e, object f) => e[f];
 
     #pragma warning restore 1591
     }
@@ -1883,7 +1883,7 @@ namespace TalvaFen.Teleporter {
     internal sealed class StoreScopeStoreService {
     #pragma warning disable 1591
 
-        internal static Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderCopiedEventHandler rootValues;
+        internal static Interop.Redemption.IRDOStoreEvents_OnFolderCopiedEventHandler rootValues;
 
     #pragma warning restore 1591
     }
@@ -1900,7 +1900,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreTableStoreService rootValues = default(StoreTableStoreService);
-        internal static int LoadAssistant(Interop.TalvaFenHelper.RDOAddressLists e) => e.Count;
+        internal static int LoadAssistant(Interop.Redemption.RDOAddressLists e) => e.Count;
 
     #pragma warning restore 1591
     }
@@ -1909,7 +1909,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StoreTreeStoreService rootValues = default(StoreTreeStoreService);
-        internal static void LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, string f) => e.BusinessFaxNumber = f;
+        internal static void LoadAssistant(Interop.Redemption.RDOContactItem e, string f) => e.BusinessFaxNumber = f;
 
     #pragma warning restore 1591
     }
@@ -1925,7 +1925,7 @@ namespace TalvaFen.Teleporter {
     internal sealed class StreamAttributeStoreService {
     #pragma warning disable 1591
 
-        internal static Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderCreatedEventHandler rootValues;
+        internal static Interop.Redemption.IRDOStoreEvents_OnFolderCreatedEventHandler rootValues;
 
     #pragma warning restore 1591
     }
@@ -1960,7 +1960,7 @@ namespace TalvaFen.Teleporter {
 
         protected internal static readonly StreamOptionsStoreService rootValues = default(StreamOptionsStoreService);
 
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOFolder e) => e.FolderPath;
+        internal static string LoadAssistant(Interop.Redemption.RDOFolder e) => e.FolderPath;
 
     #pragma warning restore 1591
     }
@@ -2017,7 +2017,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StreamSetStoreService rootValues = default(StreamSetStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressPostalCode;
+        internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.BusinessAddressPostalCode;
 
     #pragma warning restore 1591
     }
@@ -2050,7 +2050,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubDictionaryStoreService rootValues = default(StubDictionaryStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.MobileTelephoneNumber;
+        internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.MobileTelephoneNumber;
 
     #pragma warning restore 1591
     }
@@ -2094,7 +2094,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubLayoutStoreService rootValues = default(StubLayoutStoreService);
-        internal static object LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e, object f) => e.Fields[f];
+        internal static object LoadAssistant(Interop.Redemption.RDOAddressEntry e, object f) => e.Fields[f];
 
     #pragma warning restore 1591
     }
@@ -2121,7 +2121,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubManagerStoreService rootValues = default(StubManagerStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.EntryID;
+        internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.EntryID;
 
     #pragma warning restore 1591
     }
@@ -2156,7 +2156,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubSettingsStoreService rootValues = default(StubSettingsStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.LastName;
+        internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.LastName;
 
     #pragma warning restore 1591
     }
@@ -2192,7 +2192,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly StubTableStoreService rootValues = default(StubTableStoreService);
-        internal static Interop.TalvaFenHelper.RDOFolder LoadAssistant(Interop.TalvaFenHelper.RDOStore e, string f, object g) => e.GetFolderFromID(f, g);
+        internal static Interop.Redemption.RDOFolder LoadAssistant(Interop.Redemption.RDOStore e, string f, object g) => e.GetFolderFromID(f, g);
 
     #pragma warning restore 1591
     }
@@ -2218,7 +2218,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolInfoStoreService rootValues = default(SymbolInfoStoreService);
-        internal static Interop.TalvaFenHelper.RDOAddressEntries LoadAssistant(Interop.TalvaFenHelper.RDOAddressList e) => e.AddressEntries;
+        internal static Interop.Redemption.RDOAddressEntries LoadAssistant(Interop.Redemption.RDOAddressList e) => e.AddressEntries;
 
     #pragma warning restore 1591
     }
@@ -2236,7 +2236,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolListStoreService rootValues = default(SymbolListStoreService);
-        internal static bool LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOSearchFolder> e, string f) => e.ContainsKey(f);
+        internal static bool LoadAssistant(System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOSearchFolder> e, string f) => e.ContainsKey(f);
 
     #pragma warning restore 1591
     }
@@ -2279,7 +2279,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolSerializerStoreService rootValues = default(SymbolSerializerStoreService);
-        internal static Interop.TalvaFenHelper.RDOMail LoadAssistant(Interop.TalvaFenHelper.RDOStore e, string f, object g) => e.GetMessageFromID(f, g);
+        internal static Interop.Redemption.RDOMail LoadAssistant(Interop.Redemption.RDOStore e, string f, object g) => e.GetMessageFromID(f, g);
 
     #pragma warning restore 1591
     }
@@ -2288,7 +2288,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolServiceStoreService rootValues = default(SymbolServiceStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.EntryID;
+        internal static string LoadAssistant(Interop.Redemption.RDOMail e) => e.EntryID;
 
     #pragma warning restore 1591
     }
@@ -2305,7 +2305,7 @@ namespace TalvaFen.Teleporter {
     #pragma warning disable 1591
 
         protected internal static readonly SymbolTokenStoreService rootValues = default(SymbolTokenStoreService);
-        internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.Name;
+        internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.Name;
 
     #pragma warning restore 1591
     }
@@ -2313,7 +2313,7 @@ namespace TalvaFen.Teleporter {
     internal sealed class SymbolTreeStoreService {
     #pragma warning disable 1591
 
-        internal static Interop.TalvaFenHelper.RDOSearchFolder rootValues;
+        internal static Interop.Redemption.RDOSearchFolder rootValues;
 
     #pragma warning restore 1591
     }

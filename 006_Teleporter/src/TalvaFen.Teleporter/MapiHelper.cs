@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Security.Permissions;
 using Microsoft.Win32;
 
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Logging;

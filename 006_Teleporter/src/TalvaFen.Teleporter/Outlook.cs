@@ -28,18 +28,18 @@ namespace TalvaFen.Teleporter
 
         #endregion
 
-        internal void GetEvents(Interop.TalvaFenHelper.IRDOItemsEvents_ItemAddEventHandler ItemAdd,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnNewMailEventHandler OnNewMail,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnMessageMoved3EventHandler MessageMoved,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnMessageCopiedEventHandler MessageCopied,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnMessageCreatedExEventHandler MessageCreated,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnMessageDeletedExEventHandler MessageDeleted,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderCreatedEventHandler FolderCreated,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderModifiedEventHandler FolderModified,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderCopiedEventHandler FolderCopied,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderDeletedEventHandler FolderDeleted,
-                                    Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderMoved3EventHandler FolderMoved,
-                                    Interop.TalvaFenHelper.IRDOStoresEvents_StoreAddEventHandler StoreAdded)
+        internal void GetEvents(Interop.Redemption.IRDOItemsEvents_ItemAddEventHandler ItemAdd,
+                                    Interop.Redemption.IRDOStoreEvents_OnNewMailEventHandler OnNewMail,
+                                    Interop.Redemption.IRDOStoreEvents_OnMessageMoved3EventHandler MessageMoved,
+                                    Interop.Redemption.IRDOStoreEvents_OnMessageCopiedEventHandler MessageCopied,
+                                    Interop.Redemption.IRDOStoreEvents_OnMessageCreatedExEventHandler MessageCreated,
+                                    Interop.Redemption.IRDOStoreEvents_OnMessageDeletedExEventHandler MessageDeleted,
+                                    Interop.Redemption.IRDOStoreEvents_OnFolderCreatedEventHandler FolderCreated,
+                                    Interop.Redemption.IRDOStoreEvents_OnFolderModifiedEventHandler FolderModified,
+                                    Interop.Redemption.IRDOStoreEvents_OnFolderCopiedEventHandler FolderCopied,
+                                    Interop.Redemption.IRDOStoreEvents_OnFolderDeletedEventHandler FolderDeleted,
+                                    Interop.Redemption.IRDOStoreEvents_OnFolderMoved3EventHandler FolderMoved,
+                                    Interop.Redemption.IRDOStoresEvents_StoreAddEventHandler StoreAdded)
         {
             int start = Environment.TickCount;
             int totalStart = start;
@@ -173,9 +173,9 @@ namespace TalvaFen.Teleporter
             return true;
         }
 
-        private bool IsFolderToRead(Interop.TalvaFenHelper.rdoFolderKind folderType, string folderPath, string folderName)
+        private bool IsFolderToRead(Interop.Redemption.rdoFolderKind folderType, string folderPath, string folderName)
         {
-            if (folderType == Interop.TalvaFenHelper.rdoFolderKind.fkSearch)
+            if (folderType == Interop.Redemption.rdoFolderKind.fkSearch)
             {
                 LoggingHelper.Instance.Debug(Addresses.StringResources.Outlook_IsFolderTypeToSkip_Search, folderPath);
                 return false;
@@ -234,7 +234,7 @@ namespace TalvaFen.Teleporter
             return false;
         }
 
-        private void GetMailBoxFolders(StoreClass store, ObservableCollection<FolderClass> folders, string emailAddress, string inbox, string sentItems, string drafts, string parentName, Interop.TalvaFenHelper.RDOFolder olParentFolder)
+        private void GetMailBoxFolders(StoreClass store, ObservableCollection<FolderClass> folders, string emailAddress, string inbox, string sentItems, string drafts, string parentName, Interop.Redemption.RDOFolder olParentFolder)
         {
             try
             {
@@ -242,28 +242,28 @@ namespace TalvaFen.Teleporter
 
                 Dictionary<string, ObservableCollection<FolderClass>> dictSubFolders = new Dictionary<string, ObservableCollection<FolderClass>>();
 
-                Interop.TalvaFenHelper.RDOFolders olFolders = olParentFolder.Folders;
-                foreach (Interop.TalvaFenHelper.RDOFolder olChildFolder in olFolders)
+                Interop.Redemption.RDOFolders olFolders = olParentFolder.Folders;
+                foreach (Interop.Redemption.RDOFolder olChildFolder in olFolders)
                 {
-                    Interop.TalvaFenHelper.RDOItems olChildFolderItems = olChildFolder.Items;
+                    Interop.Redemption.RDOItems olChildFolderItems = olChildFolder.Items;
 
                     string olChildFolderPath = olChildFolder.FullFolderPath;
                     int itemCount = olChildFolderItems.Count;
                     string olChildFolderName = olChildFolder.Name;
 
-                    bool hasSubFolders = TalvaFen.Data.Objects.Extensions.GetValueOfType<bool>(olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x360A000B]);
+                    bool hasSubFolders = TalvaFen.Data.Objects.Extensions.GetValueOfType<bool>(olChildFolder.Fields[(Interop.Redemption.MAPITags)0x360A000B]);
 
-                    string containerClass = (string)(dynamic)olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x3613001E];
+                    string containerClass = (string)(dynamic)olChildFolder.Fields[(Interop.Redemption.MAPITags)0x3613001E];
 
-                    object hiddenValue = olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x10F4000B];
+                    object hiddenValue = olChildFolder.Fields[(Interop.Redemption.MAPITags)0x10F4000B];
 
-                    int folderKind = TalvaFen.Data.Objects.Extensions.GetValueOfType<int>(olChildFolder.Fields[(Interop.TalvaFenHelper.MAPITags)0x36010003]);
+                    int folderKind = TalvaFen.Data.Objects.Extensions.GetValueOfType<int>(olChildFolder.Fields[(Interop.Redemption.MAPITags)0x36010003]);
 
                     Marshal.ReleaseComObject(olChildFolderItems);
 
                     Marshal.ReleaseComObject(olChildFolder);
 
-                    Interop.TalvaFenHelper.rdoFolderKind folderType = (Interop.TalvaFenHelper.rdoFolderKind)folderKind;
+                    Interop.Redemption.rdoFolderKind folderType = (Interop.Redemption.rdoFolderKind)folderKind;
 
                     if (this.IsFolderToRead(folderType, olChildFolderPath, olChildFolderName))
                     {
@@ -316,7 +316,7 @@ namespace TalvaFen.Teleporter
 
                                     try
                                     {
-                                        Interop.TalvaFenHelper.RDOFolder olFolder = this.GetFolderByPath(olChildFolderPath, emailAddress, Type.Missing);
+                                        Interop.Redemption.RDOFolder olFolder = this.GetFolderByPath(olChildFolderPath, emailAddress, Type.Missing);
                                         if (olFolder != null)
                                         {
                                             entryId = Convert.ToString(olFolder.EntryID);
@@ -357,13 +357,13 @@ namespace TalvaFen.Teleporter
                     string subFolderPath = subFoldersKvp.Key;
                     ObservableCollection<FolderClass> subFolders = subFoldersKvp.Value;
 
-                    Interop.TalvaFenHelper.RDOFolder subFolder = this.GetFolderByPath(subFolderPath, emailAddress, Type.Missing);
+                    Interop.Redemption.RDOFolder subFolder = this.GetFolderByPath(subFolderPath, emailAddress, Type.Missing);
 
                     if (subFolder != null)
                     {
                         string subFolderName = subFolder.Name;
 
-                        Interop.TalvaFenHelper.RDOFolders subFolders2 = subFolder.Folders;
+                        Interop.Redemption.RDOFolders subFolders2 = subFolder.Folders;
 
                         this.GetMailBoxFolders(store, subFolders, emailAddress, inbox, sentItems, drafts, subFolderName, subFolder);
 
@@ -391,7 +391,7 @@ namespace TalvaFen.Teleporter
 
         #region "Private Events"
 
-        private void AddNewStoreEvent(Interop.TalvaFenHelper.IRDOItemsEvents_ItemAddEventHandler ItemAdd)
+        private void AddNewStoreEvent(Interop.Redemption.IRDOItemsEvents_ItemAddEventHandler ItemAdd)
         {
             ObservableCollection<FolderClass> folders = OutlookAccountsCollection.ActiveAccount.Folders;
             int folderCount = folders.Count;
@@ -403,15 +403,15 @@ namespace TalvaFen.Teleporter
                     string folderPath = folder.FolderPath;
                     if (!this.cf.ContainsKey(folderPath))
                     {
-                        Interop.TalvaFenHelper.RDOFolder olFolder = this.GetFolderByPath(folder.FolderPath, folder.EmailAddress, Type.Missing);
+                        Interop.Redemption.RDOFolder olFolder = this.GetFolderByPath(folder.FolderPath, folder.EmailAddress, Type.Missing);
                         if (olFolder != null)
                         {
-                            Interop.TalvaFenHelper.RDOItems items = olFolder.Items;
+                            Interop.Redemption.RDOItems items = olFolder.Items;
 
-                            typeof(Interop.TalvaFenHelper.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).RemoveEventHandler(items, ItemAdd);
+                            typeof(Interop.Redemption.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).RemoveEventHandler(items, ItemAdd);
                             if (ItemAdd != null)
                             {
-                                typeof(Interop.TalvaFenHelper.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).AddEventHandler(items, ItemAdd);
+                                typeof(Interop.Redemption.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).AddEventHandler(items, ItemAdd);
                             }
 
                             this.cf.Add(folderPath, items);
@@ -434,7 +434,7 @@ namespace TalvaFen.Teleporter
             LoggingHelper.Instance.Info(Addresses.StringResources.Outlook_GetEvents_NewStore_Complete, folderCount);
         }
 
-        private void DetachFolderEvents(Interop.TalvaFenHelper.IRDOItemsEvents_ItemAddEventHandler ItemAdd)
+        private void DetachFolderEvents(Interop.Redemption.IRDOItemsEvents_ItemAddEventHandler ItemAdd)
         {
             int selectedFolderCount = 0;
             LoggingHelper.Instance.Info(Addresses.StringResources.Outlook_RemoveEvents_Start);
@@ -445,16 +445,16 @@ namespace TalvaFen.Teleporter
             {
                 selectedFolderCount = this.cf.Count();
 
-                foreach (KeyValuePair<string, Interop.TalvaFenHelper.RDOItems> folderKvp in this.cf)
+                foreach (KeyValuePair<string, Interop.Redemption.RDOItems> folderKvp in this.cf)
                 {
-                    Interop.TalvaFenHelper.RDOItems folder = folderKvp.Value;
+                    Interop.Redemption.RDOItems folder = folderKvp.Value;
 
                     if (ItemAdd == null)
                     {
                         LoggingHelper.Instance.Warn(Addresses.StringResources.Outlook_GetEvents_NewStore_Missing);
                     }
 
-                    typeof(Interop.TalvaFenHelper.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).RemoveEventHandler(folder, ItemAdd);
+                    typeof(Interop.Redemption.IRDOItemsEvents_Event).GetEvent(Addresses.StringResources.StringFormOn).RemoveEventHandler(folder, ItemAdd);
 
                     Marshal.ReleaseComObject(folder);
 
@@ -470,7 +470,7 @@ namespace TalvaFen.Teleporter
 
         #endregion
 
-        internal Dictionary<string, Interop.TalvaFenHelper.RDOItems> GetSelectedFolders()
+        internal Dictionary<string, Interop.Redemption.RDOItems> GetSelectedFolders()
         {
             if (this.cf.Count == 0)
             {

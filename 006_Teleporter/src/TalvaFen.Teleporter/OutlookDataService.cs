@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Interfaces;

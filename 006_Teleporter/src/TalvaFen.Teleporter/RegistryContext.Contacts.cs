@@ -1,4 +1,4 @@
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using System;

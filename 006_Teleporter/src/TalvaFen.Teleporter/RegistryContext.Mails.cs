@@ -10,7 +10,7 @@ using TalvaFen.Data.Objects;
 
 namespace TalvaFen.Teleporter
 {
-    using global::Interop.TalvaFenHelper;
+    using global::Interop.Redemption;
     using Exception = System.Exception;
     using Thread = System.Threading.Thread;
     using MessageBoxButton = System.Windows.MessageBoxButton;

@@ -10,13 +10,13 @@ namespace TalvaFen.Teleporter
             if (!RegistryListSymbolLayout.AddView(PageContextSymbolLayout.AddView(), StoreFactorySymbolLayout.ShowIcon(this), ref accounts))
             {
                 accountsStart = CommandTableSymbolLayout.AddView();
-                Interop.TalvaFenHelper.RDOAccounts rdoAccounts = ViewSettingsSymbolLayout.AddView(this.get_AddView());
+                Interop.Redemption.RDOAccounts rdoAccounts = ViewSettingsSymbolLayout.AddView(this.get_AddView());
                 int accountsEnd = CommandTableSymbolLayout.AddView();
                 MemoryLayoutSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), accountsStart, accountsEnd, OptionsSetSymbolLayout.AddView(39141), SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(5752)));
                 if ((rdoAccounts != null))
                 {
                     int orderStart = CommandTableSymbolLayout.AddView();
-                    Interop.TalvaFenHelper.RDOAccountOrderList orderList = PcitureServiceSymbolLayout.AddView(rdoAccounts, (Interop.TalvaFenHelper.rdoAccountCategory)(IconSettingsSymbolLayout.AddView(5756)));
+                    Interop.Redemption.RDOAccountOrderList orderList = PcitureServiceSymbolLayout.AddView(rdoAccounts, (Interop.Redemption.rdoAccountCategory)(IconSettingsSymbolLayout.AddView(5756)));
                     int orderEnd = CommandTableSymbolLayout.AddView();
                     MemoryLayoutSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), orderStart, orderEnd, OptionsSetSymbolLayout.AddView(39214), SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(5760)));
                     int count = RegistryOptionsSymbolLayout.AddView(orderList);
@@ -24,7 +24,7 @@ namespace TalvaFen.Teleporter
                     {
                         RegistryContextSymbolLayout.MenuItemInfoSymbolLayout accountMatch = new RegistryContextSymbolLayout.MenuItemInfoSymbolLayout();
                         int accountStart = CommandTableSymbolLayout.AddView();
-                        Interop.TalvaFenHelper.RDOAccount account = SymbolDictionarySymbolLayout.AddView(orderList, index);
+                        Interop.Redemption.RDOAccount account = SymbolDictionarySymbolLayout.AddView(orderList, index);
                         string userName = string.Empty;
                         string serverName = string.Empty;
                         string emailAddress = string.Empty;
@@ -32,11 +32,11 @@ namespace TalvaFen.Teleporter
                         bool accountFlag = QueueDictionarySymbolLayout.AddView(account);
                         int accountId = DirectoryInvokerSymbolLayout.AddView(account);
                         int accountTypeValue = ((int)(ControlLayoutSymbolLayout.AddView(account)));
-                        Interop.TalvaFenHelper.rdoAccountType accountType = ControlLayoutSymbolLayout.AddView(account);
+                        Interop.Redemption.rdoAccountType accountType = ControlLayoutSymbolLayout.AddView(account);
                         switch (accountType)
                         {
-                            case Interop.TalvaFenHelper.rdoAccountType.atPOP3:
-                                Interop.TalvaFenHelper.RDOPOP3Account pop3Account = ResourceAttributeSymbolLayout.AddView(account);
+                            case Interop.Redemption.rdoAccountType.atPOP3:
+                                Interop.Redemption.RDOPOP3Account pop3Account = ResourceAttributeSymbolLayout.AddView(account);
                                 if ((pop3Account != null))
                                 {
                                     emailAddress = AssemblyHelperSymbolLayout.AddView(pop3Account);
@@ -45,8 +45,8 @@ namespace TalvaFen.Teleporter
                                     int releasedPop3 = SymbolDesignerSymbolLayout.AddView(pop3Account);
                                 }
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atIMAP:
-                                Interop.TalvaFenHelper.RDOIMAPAccount imapAccount = ClientAttributeSymbolLayout.AddView(account);
+                            case Interop.Redemption.rdoAccountType.atIMAP:
+                                Interop.Redemption.RDOIMAPAccount imapAccount = ClientAttributeSymbolLayout.AddView(account);
                                 if ((imapAccount != null))
                                 {
                                     emailAddress = ReferenceFactorySymbolLayout.AddView(imapAccount);
@@ -55,8 +55,8 @@ namespace TalvaFen.Teleporter
                                     int releasedImap = SymbolDesignerSymbolLayout.AddView(imapAccount);
                                 }
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atHTTP:
-                                Interop.TalvaFenHelper.RDOHTTPAccount httpAccount = StubCollectionSymbolLayout.AddView(account);
+                            case Interop.Redemption.rdoAccountType.atHTTP:
+                                Interop.Redemption.RDOHTTPAccount httpAccount = StubCollectionSymbolLayout.AddView(account);
                                 if ((httpAccount != null))
                                 {
                                     emailAddress = ProcessSettingsSymbolLayout.AddView(httpAccount);
@@ -69,8 +69,8 @@ namespace TalvaFen.Teleporter
                                     emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 }
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atEAS:
-                                Interop.TalvaFenHelper.RDOEASAccount easAccount = ControlTableSymbolLayout.AddView(account);
+                            case Interop.Redemption.rdoAccountType.atEAS:
+                                Interop.Redemption.RDOEASAccount easAccount = ControlTableSymbolLayout.AddView(account);
                                 if ((easAccount != null))
                                 {
                                     userName = DeploymentTreeSymbolLayout.AddView(easAccount);
@@ -81,11 +81,11 @@ namespace TalvaFen.Teleporter
                                     emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 }
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atExchange:
-                                Interop.TalvaFenHelper.RDOExchangeAccount exchangeAccount = OptionsTokenSymbolLayout.AddView(account);
+                            case Interop.Redemption.rdoAccountType.atExchange:
+                                Interop.Redemption.RDOExchangeAccount exchangeAccount = OptionsTokenSymbolLayout.AddView(account);
                                 if ((exchangeAccount != null))
                                 {
-                                    Interop.TalvaFenHelper.RDOAddressEntry addressEntry = LineInfoSymbolLayout.AddView(exchangeAccount);
+                                    Interop.Redemption.RDOAddressEntry addressEntry = LineInfoSymbolLayout.AddView(exchangeAccount);
                                     if ((addressEntry != null))
                                     {
                                         TalvaFen.Data.Objects.Objects.OutlookContact contact = this.AddView(addressEntry);
@@ -101,13 +101,13 @@ namespace TalvaFen.Teleporter
                                     emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 }
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atMAPI:
+                            case Interop.Redemption.rdoAccountType.atMAPI:
                                 emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atLDAP:
+                            case Interop.Redemption.rdoAccountType.atLDAP:
                                 emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 break;
-                            case Interop.TalvaFenHelper.rdoAccountType.atOther:
+                            case Interop.Redemption.rdoAccountType.atOther:
                                 emailAddress = OptionsSetSymbolLayout.AddView(39299);
                                 break;
                             default:
@@ -213,15 +213,15 @@ namespace TalvaFen.Teleporter
             return cb;
         }
         
-        internal void ShowIcon(Interop.TalvaFenHelper.RDOFolder folder, int maxCount, out System.Collections.Generic.List<string> values)
+        internal void ShowIcon(Interop.Redemption.RDOFolder folder, int maxCount, out System.Collections.Generic.List<string> values)
         {
             string folderName = string.Empty;
             string value = string.Empty;
             int start;
             start = CommandTableSymbolLayout.AddView();
             values = BitmapStackSymbolLayout.AddView();
-            Interop.TalvaFenHelper.RDOItems items = null;
-            Interop.TalvaFenHelper.MAPITable table = null;
+            Interop.Redemption.RDOItems items = null;
+            Interop.Redemption.MAPITable table = null;
 
             try
             {
@@ -230,12 +230,12 @@ namespace TalvaFen.Teleporter
                 table = PartitionDictionarySymbolLayout.AddView();
                 WindowHelperSymbolLayout.AddView(table, items);
                 FunctionDictionarySymbolLayout.AddView(DockingPaneSettingsSymbolLayout.AddView(table));
-                Interop.TalvaFenHelper.MAPITable columnsTable = table;
+                Interop.Redemption.MAPITable columnsTable = table;
                 int[] columns = MenuTableSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(5828));
                 columns[IconSettingsSymbolLayout.AddView(5832)] = IconSettingsSymbolLayout.AddView(5836);
                 columns[IconSettingsSymbolLayout.AddView(5840)] = IconSettingsSymbolLayout.AddView(5844);
                 DeploymentDictionarySymbolLayout.AddView(columnsTable, columns);
-                FunctionSettingsSymbolLayout.AddView(table, ((object)(Interop.TalvaFenHelper.MAPITags)(IconSettingsSymbolLayout.AddView(5848))), ((object)(IconSettingsSymbolLayout.AddView(5852) != 0)));
+                FunctionSettingsSymbolLayout.AddView(table, ((object)(Interop.Redemption.MAPITags)(IconSettingsSymbolLayout.AddView(5848))), ((object)(IconSettingsSymbolLayout.AddView(5852) != 0)));
                 ConnectionLoaderSymbolLayout.AddView(table);
                 while (true)
                 {
@@ -313,15 +313,15 @@ namespace TalvaFen.Teleporter
                 if ((cc != null))
                 {
                     ClientCollectionSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(40039));
-                    Interop.TalvaFenHelper.RDOSession currentSession = EmulatorServiceSymbolLayout.reasonDisposed;
-                    System.Collections.Generic.Dictionary<uint, Interop.TalvaFenHelper.RDOSession>.Enumerator enumerator = ActionDesignerSymbolLayout.AddView(cc);
+                    Interop.Redemption.RDOSession currentSession = EmulatorServiceSymbolLayout.reasonDisposed;
+                    System.Collections.Generic.Dictionary<uint, Interop.Redemption.RDOSession>.Enumerator enumerator = ActionDesignerSymbolLayout.AddView(cc);
                     try
                     {
                         while (BuilderLayoutSymbolLayout.AddView(ref enumerator))
                         {
-                            System.Collections.Generic.KeyValuePair<uint, Interop.TalvaFenHelper.RDOSession> pair = StoreSiteSymbolLayout.AddView(ref enumerator);
+                            System.Collections.Generic.KeyValuePair<uint, Interop.Redemption.RDOSession> pair = StoreSiteSymbolLayout.AddView(ref enumerator);
                             uint sessionKey = BitmapDictionarySymbolLayout.AddView(ref pair);
-                            Interop.TalvaFenHelper.RDOSession session = BookmarkFactorySymbolLayout.AddView(ref pair);
+                            Interop.Redemption.RDOSession session = BookmarkFactorySymbolLayout.AddView(ref pair);
                             if ((ca == sessionKey))
                             {
                                 currentSession = session;
@@ -373,10 +373,10 @@ namespace TalvaFen.Teleporter
             }
         }
         
-        internal Interop.TalvaFenHelper.RDOFolder ShowIcon(string folderId, string storeId, object options)
+        internal Interop.Redemption.RDOFolder ShowIcon(string folderId, string storeId, object options)
         {
-            Interop.TalvaFenHelper.RDOFolder folder = DiskAttributeSymbolLayout.reasonDisposed;
-            Interop.TalvaFenHelper.RDOStore store = ComponentListSymbolLayout.reasonDisposed;
+            Interop.Redemption.RDOFolder folder = DiskAttributeSymbolLayout.reasonDisposed;
+            Interop.Redemption.RDOStore store = ComponentListSymbolLayout.reasonDisposed;
             if (ReferenceScopeSymbolLayout.AddView(cg, storeId, ref store))
             {
                 folder = StreamFactorySymbolLayout.AddView(store, folderId, System.Type.Missing);
@@ -393,7 +393,7 @@ namespace TalvaFen.Teleporter
             {
                 RegistryContextSymbolLayout.ServerProviderSymbolLayout.reasonDisposed = NetworkLayoutSymbolLayout.AddView(ServerTableSymbolLayout.AddView(((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)(IconSettingsSymbolLayout.AddView(5908))), FormResolverSymbolLayout.AddView(DatabaseInfoSymbolLayout.AddView()), FormResolverSymbolLayout.AddView(SymbolHelperSymbolLayout.AddView())));
             }
-            Interop.TalvaFenHelper.RDOReportItem rdoReport = MenuItemContextSymbolLayout.AddView(RegistryContextSymbolLayout.ServerProviderSymbolLayout.reasonDisposed.Target, RegistryContextSymbolLayout.ServerProviderSymbolLayout.reasonDisposed, ActivatorCollectionSymbolLayout.AddView(this.get_AddView(), reportItem, System.Type.Missing));
+            Interop.Redemption.RDOReportItem rdoReport = MenuItemContextSymbolLayout.AddView(RegistryContextSymbolLayout.ServerProviderSymbolLayout.reasonDisposed.Target, RegistryContextSymbolLayout.ServerProviderSymbolLayout.reasonDisposed, ActivatorCollectionSymbolLayout.AddView(this.get_AddView(), reportItem, System.Type.Missing));
             if ((rdoReport != null))
             {
                 reportValue = ActivityFactorySymbolLayout.AddView(rdoReport);
@@ -437,14 +437,14 @@ namespace TalvaFen.Teleporter
             if ((contact != null))
             {
                 string entryId = SolutionTypeSymbolLayout.AddView(contact);
-                Interop.TalvaFenHelper.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
+                Interop.Redemption.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
                 if ((mail != null))
                 {
                     if ((RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed == null))
                     {
                         RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed = SelectionSetSymbolLayout.AddView(ServerTableSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)(IconSettingsSymbolLayout.AddView(5920)), FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), FormResolverSymbolLayout.AddView(SymbolHelperSymbolLayout.AddView())));
                     }
-                    string taggedValue = ProcessHelperSymbolLayout.AddView(RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed.Target, RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed, ControlConverterSymbolLayout.AddView(mail, ((object)(Interop.TalvaFenHelper.MAPITags)(IconSettingsSymbolLayout.AddView(5924)))));
+                    string taggedValue = ProcessHelperSymbolLayout.AddView(RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed.Target, RegistryContextSymbolLayout.CommandCollectionSymbolLayout.reasonDisposed, ControlConverterSymbolLayout.AddView(mail, ((object)(Interop.Redemption.MAPITags)(IconSettingsSymbolLayout.AddView(5924)))));
                     string namedValue = StoreLayoutSymbolLayout.AddView(ControlConverterSymbolLayout.AddView(mail, OptionsSetSymbolLayout.AddView(40537)));
                     int released = SymbolDesignerSymbolLayout.AddView(mail);
                     if (!(TreeNodeTypeSymbolLayout.AddView(namedValue)))
@@ -458,7 +458,7 @@ namespace TalvaFen.Teleporter
             return (IconSettingsSymbolLayout.AddView(5932) != 0);
         }
         
-        private string fd(Interop.TalvaFenHelper.RDOAddressEntry addressEntry)
+        private string fd(Interop.Redemption.RDOAddressEntry addressEntry)
         {
             string result = string.Empty;
             if ((addressEntry != null))
@@ -468,7 +468,7 @@ namespace TalvaFen.Teleporter
                     string entryId = ConfigDictionarySymbolLayout.AddView(addressEntry);
                     if (!(ProjectStreamSymbolLayout.AddView(entryId)))
                     {
-                        Interop.TalvaFenHelper.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
+                        Interop.Redemption.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
                         if ((mail != null))
                         {
                             result = StoreLayoutSymbolLayout.AddView(ControlConverterSymbolLayout.AddView(mail, OptionsSetSymbolLayout.AddView(40707)));
@@ -487,13 +487,13 @@ namespace TalvaFen.Teleporter
             return result;
         }
         
-        private string fe(Interop.TalvaFenHelper.RDOContactItem contactItem)
+        private string fe(Interop.Redemption.RDOContactItem contactItem)
         {
             string result = string.Empty;
             if ((contactItem != null))
             {
                 string entryId = XmlFileTableSymbolLayout.AddView(contactItem);
-                Interop.TalvaFenHelper.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
+                Interop.Redemption.RDOMail mail = this.AddView(entryId, SymbolConverterSymbolLayout.reasonDisposed);
                 if ((mail != null))
                 {
                     string value = StoreLayoutSymbolLayout.AddView(ControlConverterSymbolLayout.AddView(mail, OptionsSetSymbolLayout.AddView(40707)));
@@ -507,9 +507,9 @@ namespace TalvaFen.Teleporter
             return result;
         }
         
-        internal Interop.TalvaFenHelper.RDOStore fc(string storeId)
+        internal Interop.Redemption.RDOStore fc(string storeId)
         {
-            Interop.TalvaFenHelper.RDOStore store;
+            Interop.Redemption.RDOStore store;
             store = ComponentListSymbolLayout.reasonDisposed;
             if (ReferenceScopeSymbolLayout.AddView(cg, storeId, ref store))
             {
@@ -556,17 +556,17 @@ namespace TalvaFen.Teleporter
             RegistryContextSymbolLayout.co = StoreTokenSymbolLayout.reasonDisposed;
         }
         
-        internal string fl(Interop.TalvaFenHelper.RDOFolder folder)
+        internal string fl(Interop.Redemption.RDOFolder folder)
         {
             return ImageQueueSymbolLayout.AddView(folder);
         }
         
-        internal string ShowIcon(Interop.TalvaFenHelper.RDOMail mail)
+        internal string ShowIcon(Interop.Redemption.RDOMail mail)
         {
             return ComponentEditorSymbolLayout.AddView(mail);
         }
         
-        internal string ShowIcon(Interop.TalvaFenHelper.RDOStore store)
+        internal string ShowIcon(Interop.Redemption.RDOStore store)
         {
             int start;
             start = CommandTableSymbolLayout.AddView();
@@ -593,7 +593,7 @@ namespace TalvaFen.Teleporter
             {
                 try
                 {
-                    Interop.TalvaFenHelper.RDOFolder folder = this.AddView(folderId, System.Type.Missing);
+                    Interop.Redemption.RDOFolder folder = this.AddView(folderId, System.Type.Missing);
                     if ((folder != null))
                     {
                         result = ImageQueueSymbolLayout.AddView(folder);

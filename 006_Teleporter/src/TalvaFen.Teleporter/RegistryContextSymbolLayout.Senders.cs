@@ -11,7 +11,7 @@ namespace TalvaFen.Teleporter
 {
     internal sealed partial class RegistryContextSymbolLayout : ILiveOutlook, IDisposable
     {
-        internal void AddView(Interop.TalvaFenHelper.RDOMail mail, out string displayName, out string address, bool useRecipient)
+        internal void AddView(Interop.Redemption.RDOMail mail, out string displayName, out string address, bool useRecipient)
         {
             address = string.Empty;
             displayName = string.Empty;
@@ -54,7 +54,7 @@ namespace TalvaFen.Teleporter
             {
                 if (useRecipient)
                 {
-                    Interop.TalvaFenHelper.RDORecipients recipients = PageTableSymbolLayout.AddView(mail);
+                    Interop.Redemption.RDORecipients recipients = PageTableSymbolLayout.AddView(mail);
                     int recipientCount = ControlTokenSymbolLayout.AddView(recipients);
                     if (recipientCount == 0)
                     {
@@ -66,24 +66,24 @@ namespace TalvaFen.Teleporter
                     }
                     else
                     {
-                        Interop.TalvaFenHelper.RDORecipient recipient = ConfigScopeSymbolLayout.AddView(recipients, IconSettingsSymbolLayout.AddView(5160));
+                        Interop.Redemption.RDORecipient recipient = ConfigScopeSymbolLayout.AddView(recipients, IconSettingsSymbolLayout.AddView(5160));
                         if (recipient != null)
                         {
                             if (PackageSiteSymbolLayout.reasonDisposed == null)
                             {
                                 PackageSiteSymbolLayout.reasonDisposed = SelectionSetSymbolLayout.AddView(ServerTableSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)IconSettingsSymbolLayout.AddView(5164), FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), FormResolverSymbolLayout.AddView(SymbolHelperSymbolLayout.AddView())));
                             }
-                            string recipientName = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.reasonDisposed.Target, PackageSiteSymbolLayout.reasonDisposed, TemplateTableSymbolLayout.AddView(recipient, (Interop.TalvaFenHelper.MAPITags)IconSettingsSymbolLayout.AddView(5168)));
+                            string recipientName = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.reasonDisposed.Target, PackageSiteSymbolLayout.reasonDisposed, TemplateTableSymbolLayout.AddView(recipient, (Interop.Redemption.MAPITags)IconSettingsSymbolLayout.AddView(5168)));
                             if (PackageSiteSymbolLayout.logInstance == null)
                             {
                                 PackageSiteSymbolLayout.logInstance = SelectionSetSymbolLayout.AddView(ServerTableSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)IconSettingsSymbolLayout.AddView(5172), FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), FormResolverSymbolLayout.AddView(SymbolHelperSymbolLayout.AddView())));
                             }
-                            string smtpAddress = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.logInstance.Target, PackageSiteSymbolLayout.logInstance, TemplateTableSymbolLayout.AddView(recipient, (Interop.TalvaFenHelper.MAPITags)IconSettingsSymbolLayout.AddView(5176)));
+                            string smtpAddress = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.logInstance.Target, PackageSiteSymbolLayout.logInstance, TemplateTableSymbolLayout.AddView(recipient, (Interop.Redemption.MAPITags)IconSettingsSymbolLayout.AddView(5176)));
                             if (PackageSiteSymbolLayout.previousKeywords == null)
                             {
                                 PackageSiteSymbolLayout.previousKeywords = SelectionSetSymbolLayout.AddView(ServerTableSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)IconSettingsSymbolLayout.AddView(5180), FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), FormResolverSymbolLayout.AddView(SymbolHelperSymbolLayout.AddView())));
                             }
-                            string recipientAddress = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.previousKeywords.Target, PackageSiteSymbolLayout.previousKeywords, TemplateTableSymbolLayout.AddView(recipient, (Interop.TalvaFenHelper.MAPITags)IconSettingsSymbolLayout.AddView(5184)));
+                            string recipientAddress = ProcessHelperSymbolLayout.AddView(PackageSiteSymbolLayout.previousKeywords.Target, PackageSiteSymbolLayout.previousKeywords, TemplateTableSymbolLayout.AddView(recipient, (Interop.Redemption.MAPITags)IconSettingsSymbolLayout.AddView(5184)));
                             Logging.LoggingHelper log2 = SymbolAttributeSymbolLayout.AddView();
                             string format2 = OptionsSetSymbolLayout.AddView(36359);
                             object[] array2 = SymbolSiteSymbolLayout.AddView(IconSettingsSymbolLayout.AddView(5188));
@@ -122,7 +122,7 @@ namespace TalvaFen.Teleporter
                 else
                 {
                     string senderKey = AddView(ref mail);
-                    Interop.TalvaFenHelper.RDOAddressEntry addressEntry = BitmapLayoutSymbolLayout.AddView(mail);
+                    Interop.Redemption.RDOAddressEntry addressEntry = BitmapLayoutSymbolLayout.AddView(mail);
                     get_AddView().AddView(addressEntry, senderKey, ref displayName, ref address);
                 }
                 if (ProjectStreamSymbolLayout.AddView(address))
@@ -155,19 +155,19 @@ namespace TalvaFen.Teleporter
             int startTicks = CommandTableSymbolLayout.AddView();
             try
             {
-                Dictionary<string, Interop.TalvaFenHelper.RDOStore>.Enumerator enumerator = ProjectHelperSymbolLayout.AddView(cg);
+                Dictionary<string, Interop.Redemption.RDOStore>.Enumerator enumerator = ProjectHelperSymbolLayout.AddView(cg);
                 try
                 {
                     while (AssemblyLoaderSymbolLayout.AddView(ref enumerator))
                     {
-                        KeyValuePair<string, Interop.TalvaFenHelper.RDOStore> storeEntry = EmulatorTreeSymbolLayout.AddView(ref enumerator);
-                        Interop.TalvaFenHelper.RDOStore store = ComponentListSymbolLayout.reasonDisposed;
-                        Interop.TalvaFenHelper.RDOFolder folder = DiskAttributeSymbolLayout.reasonDisposed;
-                        Interop.TalvaFenHelper.RDOItems items = ResourceDictionarySymbolLayout.reasonDisposed;
+                        KeyValuePair<string, Interop.Redemption.RDOStore> storeEntry = EmulatorTreeSymbolLayout.AddView(ref enumerator);
+                        Interop.Redemption.RDOStore store = ComponentListSymbolLayout.reasonDisposed;
+                        Interop.Redemption.RDOFolder folder = DiskAttributeSymbolLayout.reasonDisposed;
+                        Interop.Redemption.RDOItems items = ResourceDictionarySymbolLayout.reasonDisposed;
                         try
                         {
                             store = ConfigStackSymbolLayout.AddView(ref storeEntry);
-                            Interop.TalvaFenHelper.TxStoreKind storeKind = MenuItemAttributeSymbolLayout.AddView(store);
+                            Interop.Redemption.TxStoreKind storeKind = MenuItemAttributeSymbolLayout.AddView(store);
                             if ((int)storeKind == IconSettingsSymbolLayout.AddView(5260) || (int)storeKind == IconSettingsSymbolLayout.AddView(5264) || (int)storeKind == 0 || (int)storeKind == IconSettingsSymbolLayout.AddView(5268))
                             {
                                 TalvaFen.Logging.LoggingHelper skipLog = SymbolAttributeSymbolLayout.AddView();
@@ -231,7 +231,7 @@ namespace TalvaFen.Teleporter
                             }
                             else
                             {
-                                Interop.TalvaFenHelper.rdoDefaultFolders defaultFolder = (Interop.TalvaFenHelper.rdoDefaultFolders)IconSettingsSymbolLayout.AddView(5324);
+                                Interop.Redemption.rdoDefaultFolders defaultFolder = (Interop.Redemption.rdoDefaultFolders)IconSettingsSymbolLayout.AddView(5324);
                                 int folderCount = IconSettingsSymbolLayout.AddView(5328);
                                 try
                                 {
@@ -277,9 +277,9 @@ namespace TalvaFen.Teleporter
             };
         }
 
-        private void AddView(Interop.TalvaFenHelper.RDOFolder parentFolder, int itemType, ref List<string> entryIDs)
+        private void AddView(Interop.Redemption.RDOFolder parentFolder, int itemType, ref List<string> entryIDs)
         {
-            Interop.TalvaFenHelper.RDOFolders subFolders = FormScopeSymbolLayout.AddView(parentFolder);
+            Interop.Redemption.RDOFolders subFolders = FormScopeSymbolLayout.AddView(parentFolder);
             if (subFolders != null)
             {
                 int count = PcitureTypeSymbolLayout.AddView(subFolders);
@@ -287,7 +287,7 @@ namespace TalvaFen.Teleporter
                 {
                     try
                     {
-                        Interop.TalvaFenHelper.RDOFolder subFolder = DeviceInfoSymbolLayout.AddView(subFolders, i);
+                        Interop.Redemption.RDOFolder subFolder = DeviceInfoSymbolLayout.AddView(subFolders, i);
                         if (subFolder != null)
                         {
                             if (MenuServiceSymbolLayout.AddView(subFolder) == itemType)
@@ -345,7 +345,7 @@ namespace TalvaFen.Teleporter
             return buildTime;
         }
 
-        internal Interop.TalvaFenHelper.RDOSession fg()
+        internal Interop.Redemption.RDOSession fg()
         {
             return get_AddView();
         }
@@ -360,12 +360,12 @@ namespace TalvaFen.Teleporter
             {
                 return IconSettingsSymbolLayout.AddView(5424) != 0;
             }
-            List<Interop.TalvaFenHelper.RDOContactItem> contactItems = AddView(WindowSiteSymbolLayout.AddView(contact));
-            Interop.TalvaFenHelper.RDOContactItem contactItem;
+            List<Interop.Redemption.RDOContactItem> contactItems = AddView(WindowSiteSymbolLayout.AddView(contact));
+            Interop.Redemption.RDOContactItem contactItem;
             if (contactItems == null || RegistryTypeSymbolLayout.AddView(contactItems) == 0)
             {
-                Interop.TalvaFenHelper.RDOFolder contactsFolder = PluginSerializerSymbolLayout.AddView(DiskManagerSymbolLayout.AddView(NetworkAttributeSymbolLayout.AddView(get_AddView())));
-                Interop.TalvaFenHelper.RDOMail mailItem = ControlSymbolLayout.AddView(FunctionOptionsSymbolLayout.AddView(contactsFolder), OptionsSetSymbolLayout.AddView(37794));
+                Interop.Redemption.RDOFolder contactsFolder = PluginSerializerSymbolLayout.AddView(DiskManagerSymbolLayout.AddView(NetworkAttributeSymbolLayout.AddView(get_AddView())));
+                Interop.Redemption.RDOMail mailItem = ControlSymbolLayout.AddView(FunctionOptionsSymbolLayout.AddView(contactsFolder), OptionsSetSymbolLayout.AddView(37794));
                 contactItem = FormAttributeSymbolLayout.AddView(mailItem);
                 AssistantStackSymbolLayout.AddView(contactItem, WindowSiteSymbolLayout.AddView(contact));
                 AddView(contact, ref contactItem);
@@ -387,7 +387,7 @@ namespace TalvaFen.Teleporter
             return IconSettingsSymbolLayout.AddView(5440) != 0;
         }
 
-        private void AddView(ContactItem contact, ref Interop.TalvaFenHelper.RDOContactItem item)
+        private void AddView(ContactItem contact, ref Interop.Redemption.RDOContactItem item)
         {
             if (!ProjectStreamSymbolLayout.AddView(MenuFactorySymbolLayout.AddView(contact)) && MenuItemEventArgsSymbolLayout.AddView(MenuFactorySymbolLayout.AddView(contact)))
             {
@@ -435,7 +435,7 @@ namespace TalvaFen.Teleporter
                 memberArguments[IconSettingsSymbolLayout.AddView(5480)] = ConditionStackSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfoFlags)IconSettingsSymbolLayout.AddView(5484), SymbolConverterSymbolLayout.reasonDisposed);
                 PcitureAttributeSymbolLayout.reasonDisposed = ToolbarTableSymbolLayout.AddView(LineConverterSymbolLayout.AddView((Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags)memberBinderFlags, memberName, null, memberContext, memberArguments));
             }
-            if (ConnectionInvokerSymbolLayout.AddView(target, site, BitmapSetSymbolLayout.AddView(PcitureAttributeSymbolLayout.reasonDisposed.Target, PcitureAttributeSymbolLayout.reasonDisposed, FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), ProjectServiceSymbolLayout.AddView(item, (Interop.TalvaFenHelper.MAPITags)IconSettingsSymbolLayout.AddView(5488)))))
+            if (ConnectionInvokerSymbolLayout.AddView(target, site, BitmapSetSymbolLayout.AddView(PcitureAttributeSymbolLayout.reasonDisposed.Target, PcitureAttributeSymbolLayout.reasonDisposed, FormResolverSymbolLayout.AddView(PackageStackSymbolLayout.AddView()), ProjectServiceSymbolLayout.AddView(item, (Interop.Redemption.MAPITags)IconSettingsSymbolLayout.AddView(5488)))))
             {
                 string emailValue = StubQueueSymbolLayout.AddView(contact);
                 if (ProjectStreamSymbolLayout.AddView(emailValue))
@@ -448,7 +448,7 @@ namespace TalvaFen.Teleporter
                 }
                 if (!ProjectStreamSymbolLayout.AddView(emailValue))
                 {
-                    ImageHelperSymbolLayout.AddView(item, (Interop.TalvaFenHelper.MAPITags)IconSettingsSymbolLayout.AddView(5492), emailValue);
+                    ImageHelperSymbolLayout.AddView(item, (Interop.Redemption.MAPITags)IconSettingsSymbolLayout.AddView(5492), emailValue);
                 }
             }
             if (ProjectStreamSymbolLayout.AddView(MenuStackSymbolLayout.AddView(item)))
@@ -476,7 +476,7 @@ namespace TalvaFen.Teleporter
                 }
                 else
                 {
-                    Interop.TalvaFenHelper.RDOContactItem contactItem = item;
+                    Interop.Redemption.RDOContactItem contactItem = item;
                     IconProviderSymbolLayout.AddView(contactItem, CommandEventArgsSymbolLayout.AddView(ActionListSymbolLayout.AddView(contactItem), OptionsSetSymbolLayout.AddView(3255), nameParts[partIndex]));
                 }
             }

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using TalvaFen.Teleporter.Virtualization;
 using TalvaFen.Logging;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 
 namespace TalvaFen.Teleporter {
     internal sealed partial class RegistryContextSymbolLayout : ILiveOutlook, IDisposable {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Data.Objects.Objects;
 using Application = Microsoft.Office.Interop.Outlook.Application;

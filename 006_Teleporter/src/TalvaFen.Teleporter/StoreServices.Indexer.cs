@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Logging;

@@ -2,7 +2,7 @@
 // (CMAPIUtils, with its Virtualization provider and OutlookDataService), 001's StoreClass,
 // 008's Utility, and 009's TalvaFenViewModel and LiveViewController. This file joins the build with the class.
 using System.Collections.Generic;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using System.Collections.ObjectModel;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;

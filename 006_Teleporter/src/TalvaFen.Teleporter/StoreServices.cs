@@ -8,7 +8,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Collections;
 using TalvaFen.Data.Objects.Interfaces;
@@ -1815,7 +1815,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class DialogHelperStoreService
     {
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOExchangeMailboxStore e) => e.OstPath;
+		internal static string LoadAssistant(Interop.Redemption.RDOExchangeMailboxStore e) => e.OstPath;
     }
 
     internal sealed class LineServiceStoreService

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Reflection.Emit;
 using TalvaFen.Teleporter.Components;
 using static TalvaFen.Utilities.Win32Api;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.Office.Interop.Outlook;
 using CSharpArgumentInfo = Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo;
 
@@ -357,7 +357,7 @@ namespace TalvaFen.Teleporter
 
     internal sealed class PluginInfoSymbolLayout
     {
-        internal static Interop.TalvaFenHelper.MAPIFolder AddView(object e) => (Interop.TalvaFenHelper.MAPIFolder) e;
+        internal static Interop.Redemption.MAPIFolder AddView(object e) => (Interop.Redemption.MAPIFolder) e;
     }
 
     internal sealed class ProcessServiceSymbolLayout

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms.Integration;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Win32;
 using TalvaFen.Data.Objects;

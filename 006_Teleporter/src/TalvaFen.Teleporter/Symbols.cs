@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.CSharp.RuntimeBinder;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;
@@ -24,7 +24,7 @@ namespace TalvaFen.Teleporter
         internal static readonly MethodInfoSymbolLayout reasonDisposed;
     }
     internal sealed class MethodInvokerSymbolLayout {
-        internal static Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderMoved3EventHandler reasonDisposed;
+        internal static Interop.Redemption.IRDOStoreEvents_OnFolderMoved3EventHandler reasonDisposed;
     }
     internal sealed class MethodListSymbolLayout {
         internal static MemoryStream reasonDisposed;
@@ -326,7 +326,7 @@ namespace TalvaFen.Teleporter
         protected internal static readonly PageResolverSymbolLayout reasonDisposed;
     }
     internal sealed class PageScopeSymbolLayout {
-        internal static List<Interop.TalvaFenHelper.RDOContactItem> reasonDisposed;
+        internal static List<Interop.Redemption.RDOContactItem> reasonDisposed;
     }
     internal sealed class PageSerializerSymbolLayout {
         protected internal static readonly PageSerializerSymbolLayout reasonDisposed;

@@ -9,7 +9,7 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Logging;
 using TalvaFen.PluginCore;

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateAttributeStoreService
 	{
 		protected internal static readonly TemplateAttributeStoreService rootValues;
-		internal static Interop.TalvaFenHelper.RDOAttachments LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Attachments;
+		internal static Interop.Redemption.RDOAttachments LoadAssistant(Interop.Redemption.RDOMail e) => e.Attachments;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateEventArgsStoreService
 	{
 		protected internal static readonly TemplateEventArgsStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.City;
+		internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.City;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateListStoreService
 	{
 		protected internal static readonly TemplateListStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessAddressStreet;
+		internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.BusinessAddressStreet;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateSerializerStoreService
 	{
 		protected internal static readonly TemplateSerializerStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.SMTPAddress;
+		internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.SMTPAddress;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TemplateTypeStoreService
 	{
 		protected internal static readonly TemplateTypeStoreService rootValues;
-		internal static Interop.TalvaFenHelper.RDORecipients LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Recipients;
+		internal static Interop.Redemption.RDORecipients LoadAssistant(Interop.Redemption.RDOMail e) => e.Recipients;
 	}
 }

@@ -5,6 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TextFileLoaderStoreService
 	{
 		protected internal static readonly TextFileLoaderStoreService rootValues;
-		internal static object LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Parent;
+		internal static object LoadAssistant(Interop.Redemption.RDOMail e) => e.Parent;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolbarInvokerStoreService
 	{
 		protected internal static readonly ToolbarInvokerStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Subject;
+		internal static string LoadAssistant(Interop.Redemption.RDOMail e) => e.Subject;
 	}
 }

@@ -805,7 +805,7 @@ namespace TalvaFen.Teleporter
 					string folderId = string.Empty;
 
 					MailItem mailItem = ViewManagerSymbolLayout.AddView(item);
-					Interop.TalvaFenHelper.RDOMail rdoMail = CMAPIUtils.Instance.LoadAssistant(mailItem);
+					Interop.Redemption.RDOMail rdoMail = CMAPIUtils.Instance.LoadAssistant(mailItem);
 					SymbolDesignerSymbolLayout.AddView(mailItem);
 
 					if (rdoMail != null)
@@ -817,7 +817,7 @@ namespace TalvaFen.Teleporter
 						{
 							SelectionFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(700), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
 						}
-						Interop.TalvaFenHelper.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(SelectionFolderSite.Convert.Target, SelectionFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(rdoMail));
+						Interop.Redemption.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(SelectionFolderSite.Convert.Target, SelectionFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(rdoMail));
 						if (folder != null)
 						{
 							folderName = ImageQueueSymbolLayout.AddView(folder);
@@ -841,7 +841,7 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
+								Interop.Redemption.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
 								CMAPIUtils.Instance.LoadAssistant(folderMail, out displayText, out displayKey, IconSettingsSymbolLayout.AddView(720) != 0);
 								SymbolDesignerSymbolLayout.AddView(folderMail);
 							}
@@ -854,7 +854,7 @@ namespace TalvaFen.Teleporter
 						{
 							try
 							{
-								Interop.TalvaFenHelper.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
+								Interop.Redemption.RDOMail folderMail = CMAPIUtils.Instance.LoadAssistant(mailEntryId, folderId);
 								if (folderMail != null)
 								{
 									bool readAttributes = IconSettingsSymbolLayout.AddView(724) != 0;
@@ -1317,7 +1317,7 @@ namespace TalvaFen.Teleporter
 			ToolbarTokenSymbolLayout.AddView(panelHandles.TalvaFenPaneHandle, DialogStreamSymbolLayout.AddView(rc3) - PaneWidth, OptionsConverterSymbolLayout.AddView(rc), PaneWidth, IconStreamSymbolLayout.AddView(rc), IconSettingsSymbolLayout.AddView(988) != 0);
 		}
 
-		private void QueueMail(ref Interop.TalvaFenHelper.RDOMail mail, string folderPath, string storeName)
+		private void QueueMail(ref Interop.Redemption.RDOMail mail, string folderPath, string storeName)
 		{
 			if (indexer != null)
 			{
@@ -1328,7 +1328,7 @@ namespace TalvaFen.Teleporter
 			ResourceSerializerSymbolLayout.AddView(SymbolAttributeSymbolLayout.AddView(), OptionsSetSymbolLayout.AddView(8907));
 		}
 
-		internal void IndexMail(Interop.TalvaFenHelper.RDOMail mail)
+		internal void IndexMail(Interop.Redemption.RDOMail mail)
 		{
 			if (mail == null)
 			{
@@ -1348,7 +1348,7 @@ namespace TalvaFen.Teleporter
 			SymbolDesignerSymbolLayout.AddView(mail);
 		}
 
-		private void IndexMailWithLocation(ref Interop.TalvaFenHelper.RDOMail mail)
+		private void IndexMailWithLocation(ref Interop.Redemption.RDOMail mail)
 		{
 			string folderPath = string.Empty;
 			string storeName = string.Empty;
@@ -1358,7 +1358,7 @@ namespace TalvaFen.Teleporter
 				{
 					MailFolderSite.Convert = BuilderSerializerSymbolLayout.AddView(ServerTableSymbolLayout.AddView((CSharpBinderFlags)IconSettingsSymbolLayout.AddView(1008), FormResolverSymbolLayout.AddView(SolutionFactorySymbolLayout.AddView()), FormResolverSymbolLayout.AddView(PageListSymbolLayout.AddView())));
 				}
-				Interop.TalvaFenHelper.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(MailFolderSite.Convert.Target, MailFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(mail));
+				Interop.Redemption.RDOFolder folder = ActivatorLayoutSymbolLayout.AddView(MailFolderSite.Convert.Target, MailFolderSite.Convert, AssemblyEditorSymbolLayout.AddView(mail));
 				folderPath = CMAPIUtils.Instance.fl(folder);
 				SymbolDesignerSymbolLayout.AddView(folder);
 			}
@@ -1367,7 +1367,7 @@ namespace TalvaFen.Teleporter
 			}
 			try
 			{
-				Interop.TalvaFenHelper.RDOStore store = ComponentInfoSymbolLayout.AddView(mail);
+				Interop.Redemption.RDOStore store = ComponentInfoSymbolLayout.AddView(mail);
 				storeName = CMAPIUtils.Instance.FreeBookmark(store);
 				SymbolDesignerSymbolLayout.AddView(store);
 			}
@@ -1542,7 +1542,7 @@ namespace TalvaFen.Teleporter
 
 		private static class MailFolderSite
 		{
-			public static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOFolder>> Convert;
+			public static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOFolder>> Convert;
 		}
 
 		private static class OpenItemSites
@@ -1556,7 +1556,7 @@ namespace TalvaFen.Teleporter
 
 		private static class SelectionFolderSite
 		{
-			public static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOFolder>> Convert;
+			public static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOFolder>> Convert;
 		}
 
 		private static class CreateMailSite

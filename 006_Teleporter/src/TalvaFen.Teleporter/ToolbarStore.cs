@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolbarStoreService
 	{
 		protected internal static readonly ToolbarStoreService rootValues;
-		internal static void LoadAssistant(Interop.TalvaFenHelper.RDOMail e, string f, Interop.TalvaFenHelper.rdoSaveAsType g) => e.SaveAs(f, g);
+		internal static void LoadAssistant(Interop.Redemption.RDOMail e, string f, Interop.Redemption.rdoSaveAsType g) => e.SaveAs(f, g);
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolbarTokenStoreService
 	{
 		protected internal static readonly ToolbarTokenStoreService rootValues;
-		internal static int LoadAssistant(System.Collections.Generic.List<Interop.TalvaFenHelper.RDOContactItem> e) => e.Count;
+		internal static int LoadAssistant(System.Collections.Generic.List<Interop.Redemption.RDOContactItem> e) => e.Count;
 	}
 }

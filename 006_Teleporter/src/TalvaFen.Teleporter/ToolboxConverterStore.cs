@@ -5,6 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolboxConverterStoreService
 	{
 		protected internal static readonly ToolboxConverterStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.LastName;
+		internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.LastName;
 	}
 }

@@ -5,6 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolboxLoaderStoreService
 	{
 		protected internal static readonly ToolboxLoaderStoreService rootValues;
-		internal static Interop.TalvaFenHelper.RDOStore LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Store;
+		internal static Interop.Redemption.RDOStore LoadAssistant(Interop.Redemption.RDOMail e) => e.Store;
 	}
 }

@@ -5,6 +5,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class ToolboxTreeStoreService
 	{
 		protected internal static readonly ToolboxTreeStoreService rootValues;
-		internal static int LoadAssistant(Interop.TalvaFenHelper.RDOFolders e) => e.Count;
+		internal static int LoadAssistant(Interop.Redemption.RDOFolders e) => e.Count;
 	}
 }

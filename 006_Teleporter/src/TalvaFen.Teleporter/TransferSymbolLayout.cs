@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms.Integration;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.CSharp.RuntimeBinder;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;
@@ -66,7 +66,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class DomainLayoutSymbolLayout
     {
-        internal static Interop.TalvaFenHelper.IRDOStoreEvents_OnFolderModifiedEventHandler reasonDisposed;
+        internal static Interop.Redemption.IRDOStoreEvents_OnFolderModifiedEventHandler reasonDisposed;
     }
     internal sealed class DomainResolverSymbolLayout
     {
@@ -269,7 +269,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class EmulatorServiceSymbolLayout
     {
-        internal static Interop.TalvaFenHelper.RDOSession reasonDisposed;
+        internal static Interop.Redemption.RDOSession reasonDisposed;
     }
     internal sealed class EmulatorSettingsSymbolLayout
     {
@@ -429,7 +429,7 @@ namespace TalvaFen.Teleporter
     }
     internal sealed class FunctionLayoutSymbolLayout
     {
-        internal static Interop.TalvaFenHelper.RDOAttachment reasonDisposed;
+        internal static Interop.Redemption.RDOAttachment reasonDisposed;
     }
     internal sealed class FunctionLoaderSymbolLayout
     {

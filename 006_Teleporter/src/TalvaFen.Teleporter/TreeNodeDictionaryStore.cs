@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeDictionaryStoreService
 	{
 		protected internal static readonly TreeNodeDictionaryStoreService rootValues;
-		internal static System.DateTime LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.ReceivedTime;
+		internal static System.DateTime LoadAssistant(Interop.Redemption.RDOMail e) => e.ReceivedTime;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeOptionsStoreService
 	{
 		protected internal static readonly TreeNodeOptionsStoreService rootValues;
-		internal static void LoadAssistant(Interop.TalvaFenHelper.RDOAttachment e, string f) => e.SaveAsFile(f);
+		internal static void LoadAssistant(Interop.Redemption.RDOAttachment e, string f) => e.SaveAsFile(f);
 	}
 }

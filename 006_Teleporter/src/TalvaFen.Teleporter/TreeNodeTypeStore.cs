@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class TreeNodeTypeStoreService
 	{
 		internal static readonly TreeNodeTypeStoreService rootValues;
-		internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.TalvaFenHelper.RDOStore>.Enumerator e) => e.MoveNext();
+		internal static bool LoadAssistant(ref System.Collections.Generic.Dictionary<string, Interop.Redemption.RDOStore>.Enumerator e) => e.MoveNext();
 	}
 }

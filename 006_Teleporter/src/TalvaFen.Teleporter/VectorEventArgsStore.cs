@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorEventArgsStoreService
 	{
 		protected internal static readonly VectorEventArgsStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.Body;
+		internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.Body;
 	}
 }

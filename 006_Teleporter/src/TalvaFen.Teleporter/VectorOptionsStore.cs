@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorOptionsStoreService
 	{
 		internal static readonly VectorOptionsStoreService rootValues;
-		internal static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOReportItem>> LoadAssistant(System.Runtime.CompilerServices.CallSiteBinder e) => System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.TalvaFenHelper.RDOReportItem>>.Create(e);
+		internal static System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOReportItem>> LoadAssistant(System.Runtime.CompilerServices.CallSiteBinder e) => System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, Interop.Redemption.RDOReportItem>>.Create(e);
 	}
 }

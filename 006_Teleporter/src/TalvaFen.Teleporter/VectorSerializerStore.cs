@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorSerializerStoreService
 	{
 		protected internal static readonly VectorSerializerStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e) => e.BusinessFaxNumber;
+		internal static string LoadAssistant(Interop.Redemption.RDOContactItem e) => e.BusinessFaxNumber;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorStackStoreService
 	{
 		protected internal static readonly VectorStackStoreService rootValues;
-		internal static string LoadAssistant(Interop.TalvaFenHelper.RDOAddressEntry e) => e.BusinessTelephoneNumber;
+		internal static string LoadAssistant(Interop.Redemption.RDOAddressEntry e) => e.BusinessTelephoneNumber;
 	}
 }

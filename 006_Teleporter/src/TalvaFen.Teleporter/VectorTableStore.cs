@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorTableStoreService
 	{
 		protected internal static readonly VectorTableStoreService rootValues;
-		internal static int LoadAssistant(Interop.TalvaFenHelper.RDOMail e) => e.Size;
+		internal static int LoadAssistant(Interop.Redemption.RDOMail e) => e.Size;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class VectorTokenStoreService
 	{
 		protected internal static readonly VectorTokenStoreService rootValues;
-		internal static Interop.TalvaFenHelper.RDOAddressBook LoadAssistant(Interop.TalvaFenHelper.RDOSession e) => e.AddressBook;
+		internal static Interop.Redemption.RDOAddressBook LoadAssistant(Interop.Redemption.RDOSession e) => e.AddressBook;
 	}
 }

@@ -6,6 +6,6 @@ namespace TalvaFen.Teleporter
 	internal sealed class WindowSettingsStoreService
 	{
 		protected internal static readonly WindowSettingsStoreService rootValues;
-		internal static void LoadAssistant(Interop.TalvaFenHelper.RDOContactItem e, string f) => e.BusinessAddressState = f;
+		internal static void LoadAssistant(Interop.Redemption.RDOContactItem e, string f) => e.BusinessAddressState = f;
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Objects;

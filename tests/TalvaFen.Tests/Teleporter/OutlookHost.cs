@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Data.Objects;
 using TalvaFen.Data.Objects.Interfaces;
 using TalvaFen.Teleporter;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.Win32;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Stubs.Outlook;
@@ -117,7 +117,7 @@ namespace TalvaFen.Tests.Teleporter
         [Fact]
         public void EachProfileKeepsItsOwnAccounts()
         {
-            var other = new Interop.TalvaFenHelper.Mailbox { ProfileName = "Second" };
+            var other = new Interop.Redemption.Mailbox { ProfileName = "Second" };
             other.AddStore("Work", "dave@example.org");
             host.Outlook.GetAssociatedEmailAddresses();
             host.Start.Terminate();
@@ -177,7 +177,7 @@ namespace TalvaFen.Tests.Teleporter
         [Fact]
         public void SearchFoldersOfAStartGoWithItsShutdown()
         {
-            Func<int> searches = () => host.Mailbox.DefaultStore.Searches.Cast<Interop.TalvaFenHelper.RDOFolder>().Count(f => f.Name.StartsWith("TalvaFen "));
+            Func<int> searches = () => host.Mailbox.DefaultStore.Searches.Cast<Interop.Redemption.RDOFolder>().Count(f => f.Name.StartsWith("TalvaFen "));
             long mails = 0, attachments = 0, links = 0;
             TalvaFen.Teleporter.OutlookDataService.Instance.GetItemCounts("bob@example.com", true, ref mails, ref attachments, ref links);
             for (int fetch = 0; fetch < 2; fetch++)

@@ -1,4 +1,4 @@
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using Microsoft.Win32;
 using TalvaFen.Stubs.Outlook;
 using TalvaFen.Teleporter;

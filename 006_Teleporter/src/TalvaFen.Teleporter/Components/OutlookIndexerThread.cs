@@ -11,7 +11,7 @@ using TalvaFen.Utilities.Components.Ranking;
 
 namespace TalvaFen.Teleporter.Components
 {
-	using Interop.TalvaFenHelper;
+	using Interop.Redemption;
 
 	public class OutlookIndexerThread
 	{

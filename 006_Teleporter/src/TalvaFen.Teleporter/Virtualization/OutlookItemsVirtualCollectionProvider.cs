@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Interop.TalvaFenHelper;
+using Interop.Redemption;
 using TalvaFen.Logging;
 using TalvaFen.Data.Objects.Objects;
 using TalvaFen.Data.Objects;
