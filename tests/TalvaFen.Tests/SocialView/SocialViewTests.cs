@@ -152,6 +152,23 @@ namespace TalvaFen.Tests.SocialView
         }
 
         [Fact]
+        public void AssociatingFetchesThePictureOfThePersonInViewAndKeepsItUnderTheirAddress()
+        {
+            File.WriteAllBytes(Path.Combine(folder, "profiles", "bob@example.com.png"),
+                Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
+
+            string picture = WithAddin((plugin, model) =>
+            {
+                LivePlugins.Instance.OnContextChanged("bob@example.com", "Bob");
+                Associate(plugin, model);
+                Until(() => TalvaFen.Utilities.Utility.Instance.GetUserPicture("bob@example.com", "None") != string.Empty);
+                return new[] { TalvaFen.Utilities.Utility.Instance.GetUserPicture("bob@example.com", "None") };
+            })[0];
+
+            Assert.NotEmpty(picture);
+        }
+
+        [Fact]
         public void ReloadingTheConfigurationRestoresTheSavedTokenAndSearchesAgain()
         {
             string token = WithAddin((plugin, model) =>
