@@ -94,6 +94,7 @@ namespace TalvaFen.Tests.SocialView
         {
             LivePlugins.Instance.AssociatePlugin(plugin.Activator, plugin.DatabaseType, plugin.Id, (error, id, operation) => true);
             Until(() => !string.IsNullOrEmpty((string)Get(model, "AuthToken")));
+            Until(() => File.Exists(Path.Combine(TalvaFen.Utilities.Utility.GetStorageDirectory(null), "SocialView.token")));
         }
 
         private static void Look(object model, string email, string name)
@@ -141,6 +142,7 @@ namespace TalvaFen.Tests.SocialView
                 LivePlugins.Instance.AssociatePlugin(plugin.Activator, plugin.DatabaseType, plugin.Id, (error, id, operation) => { lock (operations) operations.Add(operation.ToString()); return true; });
                 Until(() => !string.IsNullOrEmpty((string)Get(model, "AuthToken")));
                 string file = Path.Combine(TalvaFen.Utilities.Utility.GetStorageDirectory(null), "SocialView.token");
+                Until(() => File.Exists(file));
                 string saved = File.Exists(file) ? File.ReadAllText(file) : string.Empty;
                 bool kept = saved.Contains((string)Get(model, "AuthToken"));
                 LivePlugins.Instance.DisassociatePlugin(plugin.Activator, plugin.DatabaseType, plugin.Id, (error, id, operation) => { lock (operations) operations.Add(operation.ToString()); return true; });
