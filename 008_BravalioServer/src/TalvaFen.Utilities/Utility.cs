@@ -18,6 +18,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Net.Mail;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using TalvaFen.Data.Objects;
 using TalvaFen.Logging;
@@ -1706,6 +1707,7 @@ namespace TalvaFen.Utilities
                 using (MemoryStream memoryStreamOutput = new MemoryStream(Functions.UnzipStream(File.ReadAllText(filepath), false)))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new EmailsCacheBinder();
                     emails = (List<OutlookEmailAccounts>)formatter.Deserialize(memoryStreamOutput);
                 }
                 return true;
@@ -1728,6 +1730,21 @@ namespace TalvaFen.Utilities
                 emails = new List<OutlookEmailAccounts>();
                 LoggingHelper.LogMessage("Utility.LoadFoldersFromCache: Exception reading file.");
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Lets the email cache (a file in a folder that other users may write) make only the types that SaveEmailsToCache writes.
+        /// </summary>
+        private sealed class EmailsCacheBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(List<OutlookEmailAccounts>).FullName)
+                    return typeof(List<OutlookEmailAccounts>);
+                if (typeName == typeof(OutlookEmailAccounts).FullName)
+                    return typeof(OutlookEmailAccounts);
+                throw new SerializationException(typeName);
             }
         }
 
