@@ -78,7 +78,7 @@ namespace TalvaFen.Tools.ValidatorViewModel
             {
                 return new RelayCommand(x =>
                 {
-                    if (true == OSHelper.IsWin7OrHigher()) return;
+                    if (false == OSHelper.IsWin7OrHigher()) return;
                     if (MessageBox.Show(Channels.VALIDATOR_RESET_TALVAFEN_CONFIRMATION,
                         Channels.VALIDATOR_INFORMATION, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
                         return;
