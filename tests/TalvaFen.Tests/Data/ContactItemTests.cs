@@ -6,7 +6,7 @@ namespace TalvaFen.Tests.DataObjects
 {
     public class ContactItemTests
     {
-        private static ContactItem Ann(string city) => new ContactItem(new PersonInfoRecord { email = "ann.lee@fen.test", fullName = "Ann Lee", jobTitle = "Chief Engineer", city = city });
+        private static ContactItem Ann(string city, string company = null) => new ContactItem(new PersonInfoRecord { email = "ann.lee@fen.test", fullName = "Ann Lee", jobTitle = "Chief Engineer", city = city, company = company });
 
         [Fact]
         public void TheChecksumFollowsTheContactsData()
@@ -15,6 +15,7 @@ namespace TalvaFen.Tests.DataObjects
 
             Assert.Equal(checksum, Ann("Oslo").GenerateChecksum());
             Assert.NotEqual(checksum, Ann("Bergen").GenerateChecksum());
+            Assert.NotEqual(checksum, Ann("Oslo", "Fen").GenerateChecksum());
             Assert.Matches("^[0-9a-f]{32}$", new ContactItem(null).GenerateChecksum());
         }
 

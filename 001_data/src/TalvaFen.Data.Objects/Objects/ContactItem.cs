@@ -750,7 +750,7 @@ namespace TalvaFen.Data.Objects.Objects
 
             StringBuilder addE = checkItems.Append(this.Email);
             StringBuilder designation = checkItems.Append(this.Designation);
-            StringBuilder company = checkItems.Append(this.Domain);
+            StringBuilder company = checkItems.Append(this.Company);
             StringBuilder zip = checkItems.Append(this.Zip);
             StringBuilder website = checkItems.Append(this.Website);
             StringBuilder phone = checkItems.Append(this.Phone);
