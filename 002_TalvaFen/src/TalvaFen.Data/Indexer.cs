@@ -202,6 +202,7 @@ namespace TalvaFen.Data
                 catch (Exception e)
                 {
                     Logger.LogError(DatabaseCommand, "FlushPossibleNames", e);
+                    return false;
                 }
 
                 transaction.Commit();

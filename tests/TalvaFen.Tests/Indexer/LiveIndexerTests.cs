@@ -81,11 +81,12 @@ namespace TalvaFen.Tests.Indexer
                 LiveIndexer indexer = Open();
                 indexer.FlushPossibleNames(new[] { new PossibleContactName("Ann Lee", "ann@talvafen.test", 3, ContactNameType.Name), new PossibleContactName("Annie", "ann@talvafen.test", 1, ContactNameType.Alias) });
                 indexer.FlushPossibleNames(new[] { new PossibleContactName("Annie", "ann@talvafen.test", 5, ContactNameType.Alias) });
+                bool failed = indexer.FlushPossibleNames(new[] { new PossibleContactName("Bob", "bob@talvafen.test", 1, ContactNameType.Name), new PossibleContactName(null, "bob@talvafen.test", 1, ContactNameType.Name) });
                 int loaded = indexer.LoadNames(PossibleContactNames.Instance);
-                return Results(indexer, loaded, PossibleContactNames.Instance.GetBestMatchingName("ann@talvafen.test"));
+                return Results(indexer, failed, loaded, PossibleContactNames.Instance.GetBestMatchingName("ann@talvafen.test"));
             }, ("DataFolder", folder));
 
-            Assert.Equal(new[] { "2", "Annie" }, result);
+            Assert.Equal(new[] { "False", "2", "Annie" }, result);
         }
 
         [Fact]
