@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using TalvaFen.PluginCore.Transport;
 using Xunit;
 
@@ -69,6 +72,29 @@ namespace TalvaFen.Tests.Plugins
 
             Assert.True(answer.Item1);
             Assert.True(answer.Item2.IsComplete);
+            Assert.StartsWith("GET\n/fail\n", answer.Item2.Result);
+        }
+
+        [Fact]
+        public void AnswerThatBreaksOffReachesTheCallbackAsAnError()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            server.BeginAcceptTcpClient(accepted =>
+            {
+                using (TcpClient client = server.EndAcceptTcpClient(accepted))
+                {
+                    client.GetStream().Read(new byte[4096], 0, 4096);
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n100\r\npartial");
+                    client.GetStream().Write(head, 0, head.Length);
+                }
+            }, null);
+
+            var answer = Echo.Wait(callback => transport.FetchAsync("Get", null, Transport.Method.GET, null, "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/", null, callback));
+            server.Stop();
+
+            Assert.NotNull(answer);
+            Assert.True(answer.Item1);
         }
     }
 }

@@ -432,6 +432,7 @@ namespace TalvaFen.PluginCore.Transport
                             }
                         }
                     }
+                    Plugins.WindowTokenAddinManager.AddView(responseStream);
                 }
             }
             catch (WebException ex)
@@ -445,6 +446,8 @@ namespace TalvaFen.PluginCore.Transport
                 }
                 if (x)
                 {
+                    if (ex.Response != null)
+                        ex.Response.Close();
                     return;
                 }
                 HandleWebException(e, ex);
@@ -685,10 +688,16 @@ namespace TalvaFen.PluginCore.Transport
                 }
 
                 Plugins.AssistantDesignerAddinManager.AddView(Plugins.TreeNodeTableAddinManager.AddView(), Plugins.ComponentManagerAddinManager.AddView(13986), ex);
+                HandleWebException(transportData, ex);
             }
             catch (Exception ex)
             {
                 Plugins.AssistantDesignerAddinManager.AddView(Plugins.TreeNodeTableAddinManager.AddView(), Plugins.ComponentManagerAddinManager.AddView(13986), ex);
+                if (transportData != null && !transportData.IsComplete)
+                {
+                    Plugins.DeviceStackAddinManager.AddView(transportData);
+                    Plugins.ResourceTreeAddinManager.AddView(Plugins.AspectTreeAddinManager.AddView(transportData), true, transportData);
+                }
             }
         }
 
@@ -980,36 +989,50 @@ namespace TalvaFen.PluginCore.Transport
 
                 UploadStatusCallback uploadCallback = null;
                 TransportData transportData = procInfo.transportData;
-                if (transportData != null)
-                    uploadCallback = Plugins.DirectorySetAddinManager.AddView(transportData);
+                try
+                {
+                    procInfo.requestStream.EndWrite(e);
+                    if (transportData != null)
+                        uploadCallback = Plugins.DirectorySetAddinManager.AddView(transportData);
 
-                if (uploadCallback != null)
-                {
-                    Plugins.ProjectStreamAddinManager.AddView(uploadCallback, Plugins.MethodSetAddinManager.AddView(transportData), procInfo.bytesSent, procInfo.totalLength, procInfo.startTime, Plugins.OptionsConverterAddinManager.AddView(transportData));
-                }
-
-                int howmuchread = Plugins.SymbolTypeAddinManager.AddView(procInfo.sourceStream, procInfo.buffer, 0, procInfo.buffer.Length);
-                if (howmuchread > 0)
-                {
-                    procInfo.bytesSent = procInfo.bytesSent + howmuchread;
-                    IAsyncResult res =
-                        Plugins.OutlineListAddinManager.AddView(procInfo.requestStream, procInfo.buffer, 0, howmuchread, new AsyncCallback(WriteCallback), procInfo);
-                }
-                else
-                {
-                    if (procInfo.isHugeRequest)
+                    if (uploadCallback != null)
                     {
-                        Thread getResponseThread = new Thread(new ParameterizedThreadStart(GetResponseThread));
-                        getResponseThread.SetApartmentState(ApartmentState.STA);
-                        getResponseThread.Start(transportData);
-                        var logger = Plugins.TreeNodeTableAddinManager.AddView();
-                        string scope = Plugins.ComponentManagerAddinManager.AddView(13444);
-                        object[] parameters = { Plugins.VectorProviderAddinManager.ShowIcon(transportData) };
-                        Plugins.StoreTreeAddinManager.AddView(logger, scope, parameters);
+                        Plugins.ProjectStreamAddinManager.AddView(uploadCallback, Plugins.MethodSetAddinManager.AddView(transportData), procInfo.bytesSent, procInfo.totalLength, procInfo.startTime, Plugins.OptionsConverterAddinManager.AddView(transportData));
+                    }
+
+                    int howmuchread = Plugins.SymbolTypeAddinManager.AddView(procInfo.sourceStream, procInfo.buffer, 0, procInfo.buffer.Length);
+                    if (howmuchread > 0)
+                    {
+                        procInfo.bytesSent = procInfo.bytesSent + howmuchread;
+                        IAsyncResult res =
+                            Plugins.OutlineListAddinManager.AddView(procInfo.requestStream, procInfo.buffer, 0, howmuchread, new AsyncCallback(WriteCallback), procInfo);
                     }
                     else
                     {
-                        IAsyncResult res = Plugins.PackageHelperAddinManager.AddView(Plugins.ImageInfoAddinManager.AddView(transportData), new AsyncCallback(ResponseCallback), transportData);
+                        Plugins.WindowTokenAddinManager.AddView(procInfo.requestStream);
+                        if (procInfo.isHugeRequest)
+                        {
+                            Thread getResponseThread = new Thread(new ParameterizedThreadStart(GetResponseThread));
+                            getResponseThread.SetApartmentState(ApartmentState.STA);
+                            getResponseThread.Start(transportData);
+                            var logger = Plugins.TreeNodeTableAddinManager.AddView();
+                            string scope = Plugins.ComponentManagerAddinManager.AddView(13444);
+                            object[] parameters = { Plugins.VectorProviderAddinManager.ShowIcon(transportData) };
+                            Plugins.StoreTreeAddinManager.AddView(logger, scope, parameters);
+                        }
+                        else
+                        {
+                            IAsyncResult res = Plugins.PackageHelperAddinManager.AddView(Plugins.ImageInfoAddinManager.AddView(transportData), new AsyncCallback(ResponseCallback), transportData);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Plugins.AssistantDesignerAddinManager.AddView(Plugins.TreeNodeTableAddinManager.AddView(), Plugins.ComponentManagerAddinManager.AddView(13867), ex);
+                    if (transportData != null)
+                    {
+                        Plugins.DeviceStackAddinManager.AddView(transportData);
+                        Plugins.ResourceTreeAddinManager.AddView(Plugins.AspectTreeAddinManager.AddView(transportData), true, transportData);
                     }
                 }
             }
@@ -1030,7 +1053,8 @@ namespace TalvaFen.PluginCore.Transport
                             int beginWith = 0;
                             int read = 0;
 
-                            Plugins.DirectoryEditorAddinManager.AddView(responseStream, 0);
+                            if (responseStream.CanSeek)
+                                Plugins.DirectoryEditorAddinManager.AddView(responseStream, 0);
 
                             do
                             {
@@ -1042,6 +1066,7 @@ namespace TalvaFen.PluginCore.Transport
                                 }
                             } while (read > 0);
                         }
+                        response.Close();
                     }
                 }
                 catch (Exception e1)
